@@ -1,0 +1,7 @@
+namespace ZXing.Net.Mobile {
+	public partial class Resource {
+		public partial class Style {
+			private Style() { }
+		}
+	}
+}

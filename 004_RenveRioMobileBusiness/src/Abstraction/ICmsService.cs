@@ -1,0 +1,16 @@
+using System.Threading.Tasks;
+using RenveRio.Mobile.Business.Services.Cms.Dto;
+
+namespace RenveRio.Mobile.Business.Abstraction;
+
+public interface ICmsService
+{
+    /// <summary>
+    /// Width is required here; the dashboard model defaults image width to zero.
+    /// </summary>
+    Task<Dashboard> GetDashboardAsync(double width);
+	
+    Task<byte[]> GetDataFromUrlAsync(string url);
+
+    string GetCmsWebViewUrl(string cmsPagePath);
+}

@@ -1,0 +1,6 @@
+namespace RenveRio.Mobile.Business.Abstraction;
+
+public interface IMigrationService
+{
+    Task Migrate();
+}

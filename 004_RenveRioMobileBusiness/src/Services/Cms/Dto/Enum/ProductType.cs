@@ -1,0 +1,12 @@
+namespace RenveRio.Mobile.Business.Services.Cms.Dto.Enum;
+
+/// <summary>
+/// The product category of CMS content. Unknown is the default value 0.
+/// </summary>
+public enum ProductType
+{
+    Unknown,
+    Paket,
+    Brief,
+    International
+}

@@ -1,0 +1,13 @@
+namespace RenveRio.Mobile.Business.Services.DalmeNix.Dto.Enum;
+
+/// <summary>
+/// Declared smallest to largest, so XS is 0 and XL is 4.
+/// </summary>
+public enum ECompartmentSize
+{
+    XS,
+    S,
+    M,
+    L,
+    XL
+}

@@ -1,0 +1,10 @@
+namespace RenveRio.Mobile.Business.Services.DalmeNix.Dto.Enum;
+
+/// <summary>
+/// Same members and values as EMailpieceOrderType, but a separate type.
+/// </summary>
+public enum EPaymentMailpieceType
+{
+    DEPOSIT,
+    WITHDRAWAL
+}

@@ -1,0 +1,13 @@
+namespace RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
+
+/// <summary>
+/// The kind of mailpiece. UNKNOWN is 0, and letters are split into A and B.
+/// </summary>
+public enum MailpieceType
+{
+    UNKNOWN = 0,
+    PARCEL = 1,
+    LETTER = 2,
+    LETTER_A = 3,
+    LETTER_B = 4
+}

@@ -1,0 +1,32 @@
+namespace RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
+
+/// <summary>
+/// A special handling case returned for a claim. UNKNOWN is the default value 0.
+/// </summary>
+public enum SpecialCaseType
+{
+    UNKNOWN,
+    DELIVERY_DATE_UNKNOWN,
+    DEADLINE_EXPIRED,
+    /// <summary>
+    /// The name is spelled "PARNTER". Enum names may go over the wire as text, so renaming a member
+    /// could change what is sent or read.
+    /// </summary>
+    SHIPMENT_PARNTER_TNT,
+    SHIPMENT_SENDER_GLS,
+    SHIPMENT_RECIPIENT_GLS,
+    NO_LIABILITY_CLAIM_CONTACT_SENDER,
+    NO_LIABILITY_CLAIM_WITHOUT_OPTIONS,
+    NON_SIGNATURE_SHIPMENT,
+    NON_SIGNATURE_MISSING_RECIPIENT,
+    SENDER_OF_DAMAGED_INTERNATIONAL_SHIPMENT,
+    RECIPIENT_OF_DAMAGED_INTERNATIONAL_SHIPMENT,
+    UNKNOWN_MAILPIECE_ID_MISSING_LETTER,
+    SHIPMENT_NOT_KNOWN,
+    SHIPMENT_NO_IDENTIFIER,
+    SHIPMENT_NO_IDENTIFIER_MISSING_A_B_POST,
+    SHIPMENT_NO_IDENTIFIER_INTERNATIONAL_MISSING_SENDER,
+    SHIPMENT_NO_IDENTIFIER_INTERNATIONAL_MISSING_RECIPIENT,
+    CANCEL_FLOW_WITH_NOTICE,
+    DOMESTIC_MAILPIECE_ID_SENDER
+}

@@ -1,0 +1,10 @@
+namespace RenveRio.Mobile.Business.Services.HouseService.Dto.Enum;
+
+/// <summary>
+/// Where the home service is carried out.
+/// </summary>
+public enum DomicileServiceLocation
+{
+    MAILBOX,
+    HOUSE_DOOR
+}

@@ -1,0 +1,16 @@
+namespace RenveRio.Mobile.Business.Services.HouseService.Dto.Enum;
+
+/// <summary>
+/// The detailed order lifecycle status.
+/// </summary>
+public enum DomicileServiceOrderStatusDetail
+{
+    INITIALIZED,
+    PAYMENT_PENDING,
+    OPEN,
+    COMPLETED,
+    CANCELED,
+    PROCESSING,
+    ABORTED,
+    ABANDONED
+}

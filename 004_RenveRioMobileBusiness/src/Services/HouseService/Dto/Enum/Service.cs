@@ -1,0 +1,12 @@
+namespace RenveRio.Mobile.Business.Services.HouseService.Dto.Enum;
+
+/// <summary>
+/// The home service types, which match the house service tiles.
+/// </summary>
+public enum Service
+{
+    STAMP,
+    PICKUP,
+    PAYMENT,
+    OUTPAYMENT
+}

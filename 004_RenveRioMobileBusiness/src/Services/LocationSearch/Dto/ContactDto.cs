@@ -1,0 +1,7 @@
+namespace RenveRio.Mobile.Business.Services.LocationSearch.Dto;
+
+public class ContactDto
+{
+    public string Phone { get; set; }
+    public string Fax { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace RenveRio.Mobile.Business.Services.LocationSearch.Dto;
+
+public class InfoTextDto
+{
+    public string Description { get; set; }
+    public string Text { get; set; }
+}

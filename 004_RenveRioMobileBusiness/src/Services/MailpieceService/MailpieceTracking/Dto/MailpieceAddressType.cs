@@ -1,0 +1,14 @@
+namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto
+{
+    /// <summary>
+    /// POSTBOX is the default value of 0.
+    /// </summary>
+    public enum MailpieceAddressType
+    {
+        POSTBOX,
+        POST_OFFICE,
+        PICK_POST,
+        DALMENIX_24,
+        OTHER
+    }
+}

@@ -1,0 +1,12 @@
+namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto
+{
+    /// <summary>
+    /// UNKNOWN is the default value of 0.
+    /// </summary>
+    public enum PostboxDeliveryStatus
+    {
+        UNKNOWN,
+        NOT_POSSIBLE,
+        POSSIBLE,
+    }
+}

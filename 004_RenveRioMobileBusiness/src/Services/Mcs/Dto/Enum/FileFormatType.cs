@@ -1,0 +1,13 @@
+namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
+{
+    /// <summary>
+    /// This is the file format requested from /downloads.
+    /// </summary>
+    public enum FileFormatType
+    {
+        PNG,
+        PDF,
+        GIF,
+        BMP
+    }
+}

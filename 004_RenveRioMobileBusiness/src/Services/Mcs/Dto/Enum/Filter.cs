@@ -1,0 +1,10 @@
+namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
+{
+    /// <summary>
+    /// This is used for both filterIn and filterNotIn on /mailpieces.
+    /// </summary>
+    public enum Filter
+    {
+        COLLECTION_ORDER
+    }
+}

@@ -1,0 +1,12 @@
+namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
+{
+    /// <summary>
+    /// This is the layout requested from /downloads.
+    /// </summary>
+    public enum LayoutType
+    {
+        DEFAULT,
+        CONTINUOUS,
+        USAGE
+    }
+}

@@ -1,0 +1,11 @@
+namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
+{
+    /// <summary>
+    /// This differs from MailpieceCompactType, where PARCEL comes first.
+    /// </summary>
+    public enum MailpieceType
+    {
+        LETTER,
+        PARCEL
+    }
+}

@@ -1,0 +1,12 @@
+namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
+{
+    /// <summary>
+    /// ECONOMY is the default value of 0.
+    /// </summary>
+    public enum ProductIdentifierType
+    {
+        ECONOMY,
+        PRIORITY,
+        SIGNATURE
+    }
+}

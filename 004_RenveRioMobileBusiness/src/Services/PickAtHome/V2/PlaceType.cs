@@ -1,0 +1,18 @@
+namespace RenveRio.Mobile.Business.Services.PickAtHome.V2;
+
+/// <summary>
+/// UNKNOWN is 0, the default for an unset place.
+/// </summary>
+public enum PlaceType
+{
+    UNKNOWN,
+    FACE_TO_FACE_ENTRANCE,
+    FACE_TO_FACE_RECEPTION,
+    ENTRANCE_DEPOSITED,
+    ACCESSIBLE_ENTRANCE_DEPOSITED,
+    STORAGE_BOX_DEPOSITED,
+    HANDOVER_TRANSPORT,
+    PARCEL_BOX_PLUS,
+    DELIVERY_POINT_CUSTOMER,
+    PICK_AT_HOME_COLLECT_FROM_UPPER_FLOOR
+}

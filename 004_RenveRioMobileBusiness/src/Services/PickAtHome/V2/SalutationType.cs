@@ -1,0 +1,11 @@
+namespace RenveRio.Mobile.Business.Services.PickAtHome.V2;
+
+/// <summary>
+/// EMPTY is 0, the default when no salutation is set.
+/// </summary>
+public enum SalutationType
+{
+    EMPTY,
+    MR,
+    MRS
+}

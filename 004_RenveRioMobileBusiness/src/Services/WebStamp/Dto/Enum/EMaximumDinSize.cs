@@ -1,0 +1,11 @@
+namespace RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum;
+
+/// <summary>
+/// Used in order data. Member names may cross the wire as text, so renaming one could change what
+/// is sent or accepted.
+/// </summary>
+public enum EMaximumDinSize
+{
+    B4,
+    B5,
+}

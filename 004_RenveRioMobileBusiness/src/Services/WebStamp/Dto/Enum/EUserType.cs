@@ -1,0 +1,10 @@
+namespace RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum;
+
+/// <summary>
+/// The account type. Member names may be serialised as text, so keep them unchanged.
+/// </summary>
+public enum EUserType
+{
+    B2C,
+    B2B
+}

@@ -1,0 +1,11 @@
+namespace RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum;
+
+/// <summary>
+/// UNKNOWN is first, so it is the value zero and the default for an unset field.
+/// </summary>
+public enum IdentifierType
+{
+    UNKNOWN,
+    A,
+    B
+}

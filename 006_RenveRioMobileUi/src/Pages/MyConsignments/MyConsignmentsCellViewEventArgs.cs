@@ -1,0 +1,10 @@
+namespace RenveRio.Mobile.Ui.Pages.MyConsignments;
+
+/// <summary>
+/// Actions a consignment cell can raise.
+/// </summary>
+public enum MyConsignmentsCellViewEventArgs
+{
+    DeleteConsignment,
+    ControlReceivement
+}

@@ -1,0 +1,11 @@
+namespace RenveRio.Mobile.ViewModel.Navigation.Messages;
+
+/// <summary>
+/// Only REDUCED_AND_FULL names two sizes. ANCHOR and FULL each name one.
+/// </summary>
+public enum DetentDefinition
+{
+    REDUCED_AND_FULL,
+    ANCHOR,
+    FULL
+}

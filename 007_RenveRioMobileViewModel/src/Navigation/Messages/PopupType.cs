@@ -1,0 +1,12 @@
+namespace RenveRio.Mobile.ViewModel.Navigation.Messages;
+
+/// <summary>
+/// PopupType has the same three members as ToastType but is a separate type, so the two cannot be
+/// assigned to each other.
+/// </summary>
+public enum PopupType
+{
+    Info,
+    Warning,
+    Error
+}

@@ -1,0 +1,11 @@
+namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
+{
+    public enum DalmeNixErrorPageType
+    {
+        ERROR,
+        SUPPORT,
+        INFO,
+        ADDRESSVERIFICATION,
+        DIALOG
+    }
+}

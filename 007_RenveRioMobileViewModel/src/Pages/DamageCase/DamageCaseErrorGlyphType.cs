@@ -1,0 +1,12 @@
+namespace RenveRio.Mobile.ViewModel.Pages.DamageCase
+{
+    /// <summary>
+    /// Unlike DalmeNixErrorGlyphType, this type has no EXCLAMATIONMARK member.
+    /// </summary>
+    public enum DamageCaseErrorGlyphType
+    {
+        ERROR,
+        WARNING,
+        SADFACE
+    }
+}

@@ -1,0 +1,11 @@
+namespace RenveRio.Mobile.ViewModel.Pages.DamageCase
+{
+    /// <summary>
+    /// SENDER and RECIPIENT are the only two owner roles.
+    /// </summary>
+    public enum MailpieceOwnerType
+    {
+        SENDER,
+        RECIPIENT
+    }
+}

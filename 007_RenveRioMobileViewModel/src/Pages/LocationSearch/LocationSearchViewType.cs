@@ -1,0 +1,8 @@
+namespace RenveRio.Mobile.ViewModel.Pages.LocationSearch
+{
+    public enum LocationSearchViewType
+    {
+        Map,
+        List
+    }
+}

@@ -1,0 +1,75 @@
+using System.Reactive;
+using ReactiveUI;
+using RenveRio.Mobile.ViewModel.Pages.Base;
+using Post.Mobile.CommunityToolkit.Attributes;
+using RenveRio.Mobile.ViewModel.Abstraction;
+using RenveRio.Mobile.ViewModel.Controls;
+using RenveRio.Mobile.ViewModel.Navigation.Messages;
+
+namespace RenveRio.Mobile.ViewModel.Pages.ZipCodeSearch
+{
+    public class ZipCodeSearchPageViewModel : BaseViewModel
+    {
+        /// <summary>
+        /// The service used to display popups and toasts.
+        /// </summary>
+        private readonly IPopupService _popupService;
+        
+        /// <summary>
+        /// The AddressCheckerViewModel that is used.
+        /// </summary>
+        [Reactive] private AddressCheckerViewModel _addressCheckerViewModel;
+
+        [Reactive] private bool _isShowingToast = false;
+
+        /// <summary>
+        /// Sets the required services, initializes the AddressCheckerViewModel and sets up the bindings.
+        /// </summary>
+        public ZipCodeSearchPageViewModel(IServiceProvider serviceProvider) : base(serviceProvider)
+        {
+            _popupService = serviceProvider.GetRequiredService<IPopupService>();
+
+            AddressCheckerViewModel = new AddressCheckerViewModel(serviceProvider);
+
+            SetupBindings();
+        }
+
+        /// <summary>
+        /// Sets the bindings for the Page.
+        /// </summary>
+        private void SetupBindings()
+        {
+            // Listen to the status of the AddressChecker
+            AddressCheckerViewModel.WhenAnyValue(p => p.Status)
+                .Subscribe(status =>
+                {
+                    // Nil means no search result yet, so no toast is shown.
+                    if (status == Business.Models.AddressChecker.AddressCheckerStatus.Nil)
+                    {
+                        return;
+                    }
+                    
+                    // If the address is found, set it to the found state, otherwise set it to the not found state
+                    var toastType = status == Business.Models.AddressChecker.AddressCheckerStatus.Found ? ToastType.Success : ToastType.Warning;
+                    var toastMessageText = status == Business.Models.AddressChecker.AddressCheckerStatus.Found ? "PlzSearchAddressFound" : "PlzSearchAddressNotFound";
+
+                    var toastMessage = new ToastMessage(BottomPadding: 100, CloseOnBackgroundTap: true, Message: TranslationService.Translate(toastMessageText), ToastType: toastType);
+                    _popupService.DisplayToast(toastMessage);
+                    
+                    // Subscribed per toast and removed in OnToastPopped, so each shown toast adds
+                    // one handler until any popup is popped.
+                    _popupService.OnPopupPopped += OnToastPopped;
+                    IsShowingToast = true;
+                });
+        }
+        
+        /// <summary>
+        /// Runs for any popped popup, not only this toast; it clears the flag and detaches itself.
+        /// </summary>
+        private void OnToastPopped(object sender, object e)
+        {
+            IsShowingToast = false;
+            _popupService.OnPopupPopped -= OnToastPopped;
+        }
+    }
+}
