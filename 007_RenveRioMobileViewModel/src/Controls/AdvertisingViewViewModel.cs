@@ -12,7 +12,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// Shows an advert banner for one position only when an ad unit id exists, the user allows ads and
 /// remote configuration enables the ADMob feature.
 /// </summary>
-public class AdvertisingViewViewModel : BaseViewModel
+public partial class AdvertisingViewViewModel : BaseViewModel
 {
 	private readonly ITranslationService _translationService;
 	private readonly IAdvertisingService _advertisingService;

@@ -19,7 +19,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// Loads alerts for the given services, hides closed ones, and records a view event for every alert
 /// still shown.
 /// </summary>
-public class AlertViewModel : BaseViewModel
+public partial class AlertViewModel : BaseViewModel
 {
 	private readonly IHubServiceModel _hubServiceModel;
 	private readonly ISettingsService _settingsService;

@@ -8,7 +8,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// <summary>
 /// One dashboard entry; the first and last flags let the view style the ends of the list.
 /// </summary>
-public class DashboardCard : ReactiveObject
+public partial class DashboardCard : ReactiveObject
 {
 	/// <summary>
 	/// Not reactive, so replacing it after binding is not signalled.

@@ -8,7 +8,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// <summary>
 /// Holds only the cards whose feature is enabled in remote configuration.
 /// </summary>
-public class DashboardCardViewModel : ReactiveObject
+public partial class DashboardCardViewModel : ReactiveObject
 {
 	public ObservableCollection<DashboardCard> Cards { get; } = new();
 

@@ -19,7 +19,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// Suggests matching addresses while the user edits CurrentSearchParameter; while there is no
 /// internet connection the suggestion list is left unchanged.
 /// </summary>
-public class DropDownTableViewModel : BaseViewModel
+public partial class DropDownTableViewModel : BaseViewModel
 {
     #region members and properties
 

@@ -18,7 +18,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// Final feedback popup: its action sends users whose rating reaches the remote happy threshold to
 /// the store review page and all others to feedback.
 /// </summary>
-public class FeedbackFinalViewModel : BaseViewModel
+public partial class FeedbackFinalViewModel : BaseViewModel
 {
     private readonly IDeviceInfo _deviceInfo;
     private readonly IServiceProvider _serviceProvider;

@@ -14,7 +14,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// Rating popup: stores the tapped star count and, on Next, records it and replaces itself with the
 /// final feedback popup.
 /// </summary>
-public class FeedbackRatingViewModel : BaseViewModel
+public partial class FeedbackRatingViewModel : BaseViewModel
 {
 
     private readonly IPopupService _popupService;

@@ -9,7 +9,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// <summary>
 /// A group of menu items; exactly the last visible item carries IsLastItem.
 /// </summary>
-public class MenuListSection : ReactiveObject
+public partial class MenuListSection : ReactiveObject
 {
     [Reactive] private string _subtitle;
     [Reactive] private ObservableCollection<MenuListSectionItem> _sectionItems;

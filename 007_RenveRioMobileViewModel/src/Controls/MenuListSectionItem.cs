@@ -11,7 +11,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// A menu entry that is visible by default and hidden when its feature flag is disabled in remote
 /// config.
 /// </summary>
-public class MenuListSectionItem : ReactiveObject
+public partial class MenuListSectionItem : ReactiveObject
 {
     public MenuListSectionItem(IServiceProvider serviceProvider)
     {

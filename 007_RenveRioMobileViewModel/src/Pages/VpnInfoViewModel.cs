@@ -14,7 +14,7 @@ namespace RenveRio.Mobile.ViewModel.Pages;
 /// Modal screen shown while a VPN is running; it closes when the VPN stops or when the user accepts
 /// the restriction.
 /// </summary>
-public class VpnInfoViewModel : BaseViewModel
+public partial class VpnInfoViewModel : BaseViewModel
 {
     [Reactive]
     private ReactiveCommand<Unit, Unit> _loadCommand;

@@ -13,7 +13,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets;
 /// Base for dashboard tiles. Content is loaded through LoadCommand, or once on first expansion when
 /// the tile is expandable and the expanded listener is set up.
 /// </summary>
-public abstract class BaseWidgetViewModel : BaseViewModel
+public abstract partial class BaseWidgetViewModel : BaseViewModel
 {
     [Reactive]
     private bool _listenToTicker;

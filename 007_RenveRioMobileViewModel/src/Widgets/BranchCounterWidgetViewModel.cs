@@ -11,7 +11,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets;
 /// Shows the stored or newly issued branch queue ticket. Ticket is the single source; the display
 /// fields follow it through the subscription below.
 /// </summary>
-public class BranchCounterWidgetViewModel : BaseWidgetViewModel
+public partial class BranchCounterWidgetViewModel : BaseWidgetViewModel
 {
     private readonly IBranchCounterModel _branchCounterModel;
 

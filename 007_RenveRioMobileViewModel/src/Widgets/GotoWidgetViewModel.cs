@@ -13,7 +13,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets;
 /// Link tile: opens the configured page in a web view, or the feedback form when no URL is
 /// configured.
 /// </summary>
-public class GotoWidgetViewModel : BaseWidgetViewModel
+public partial class GotoWidgetViewModel : BaseWidgetViewModel
 {
     [Reactive]
     private ReactiveCommand<Unit, Unit> _navigateToDetailCommand;

@@ -14,7 +14,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets;
 /// <summary>
 /// Tile offering home services; HasHouseServices decides whether the user has any.
 /// </summary>
-public class HouseServiceWidgetViewModel : BaseWidgetViewModel
+public partial class HouseServiceWidgetViewModel : BaseWidgetViewModel
 {
     [Reactive]
     private ReactiveCommand<Unit, Unit> _navigateToDetailCommand;

@@ -12,7 +12,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets;
 /// Dashboard carousel that shows either nearby service points or the user's location favourites;
 /// IsNearbyLocations picks which list is copied into DisplayedLocations.
 /// </summary>
-public class LocationWidgetViewModel : BaseLocationWidgetViewModel
+public partial class LocationWidgetViewModel : BaseLocationWidgetViewModel
 {
     private readonly IFavoriteModel _favoriteModel;
     private readonly IAvailabilityService _availabilityService;

@@ -8,7 +8,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets
     /// Dashboard banner showing the top CMS message with an optional image; it can be tapped to
     /// follow its link or closed to mark it read.
     /// </summary>
-    public class MessageWidgetViewModel : BaseWidgetViewModel
+    public partial class MessageWidgetViewModel : BaseWidgetViewModel
     {
         private readonly ICmsDashboardModel _cmsDashboardModel;
         private readonly IPlatformFeatures _platformFeatures;

@@ -8,7 +8,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets;
 /// Bindable model for a shipment-tracking tile; Command is run with CommandParameter when the tile
 /// is tapped.
 /// </summary>
-public class WidgetConsignment : ReactiveObject
+public partial class WidgetConsignment : ReactiveObject
 {
     public ICommand Command { get; set; }
 

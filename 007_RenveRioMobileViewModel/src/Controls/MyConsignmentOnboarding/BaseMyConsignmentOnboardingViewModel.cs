@@ -13,7 +13,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.MyConsignmentOnboarding;
 /// Base for consignment-list onboarding cards; subclasses supply the texts and the two button
 /// actions.
 /// </summary>
-public abstract class BaseMyConsignmentOnboardingViewModel : BaseViewModel
+public abstract partial class BaseMyConsignmentOnboardingViewModel : BaseViewModel
 {
     [Reactive]
     private string _title;

@@ -14,7 +14,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.MyConsignments;
 /// Popup whose only action opens the help page configured under the "MyConsignmentsYellowGreenUrl"
 /// key.
 /// </summary>
-public class YellowGreenInfoPopupViewModel : BaseViewModel
+public partial class YellowGreenInfoPopupViewModel : BaseViewModel
 {
     #region CommandObservationRegion
     [Reactive]

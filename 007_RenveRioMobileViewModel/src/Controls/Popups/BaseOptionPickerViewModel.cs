@@ -12,7 +12,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.Popups;
 /// Shared picker logic; subclasses decide how Select and Close dismiss the host, with or without a
 /// value.
 /// </summary>
-public abstract class BaseOptionPickerViewModel : BaseViewModel
+public abstract partial class BaseOptionPickerViewModel : BaseViewModel
 {
     [Reactive] private ReactiveCommand<object, Unit>? _itemTappedCommand;
     [Reactive] private ReactiveCommand<Unit, Unit>? _selectCommand;

@@ -7,7 +7,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.Popups;
 /// One selectable row in an option picker; the picker view model sets its selection and last-row
 /// flags.
 /// </summary>
-public class OptionItem : ReactiveObject
+public partial class OptionItem : ReactiveObject
 {
     [Reactive] private bool _isSelected;
     [Reactive] private bool _isLastItem;

@@ -7,7 +7,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.Popups;
 /// <summary>
 /// One theme choice with display text; a null Theme is allowed.
 /// </summary>
-public class ThemeOption : ReactiveObject
+public partial class ThemeOption : ReactiveObject
 {
     [Reactive] private string? _text;
     [Reactive] private AppTheme? _theme;

@@ -13,7 +13,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.Settings;
 /// Shows a refreshing QR login code only on a secured device, and holds the screen at full
 /// brightness with screenshots blocked while the code is shown.
 /// </summary>
-public class MobileAuthenticatorViewModel: BaseViewModel
+public partial class MobileAuthenticatorViewModel: BaseViewModel
 {
     private readonly IMobileAuthenticatorServiceModel _authenticatorService;
     private readonly ICodeGeneratorService _qrCodeService;

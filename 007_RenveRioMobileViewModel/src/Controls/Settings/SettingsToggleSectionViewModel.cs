@@ -7,7 +7,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.Settings;
 /// One settings row whose title, text, selected and enabled flags each raise change notifications
 /// for binding.
 /// </summary>
-public class SettingsToggleSectionViewModel: ReactiveObject
+public partial class SettingsToggleSectionViewModel: ReactiveObject
 {
     [Reactive] private string _title = default!;
     [Reactive] private string _text = default!; 

@@ -9,7 +9,7 @@ using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.Base;
 
-public class WebViewPageViewModel : BaseViewModel
+public partial class WebViewPageViewModel : BaseViewModel
 {
     [Reactive]
     private ReactiveCommand<Unit, Unit> _loadCommand;

@@ -21,7 +21,7 @@ using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix;
 
-public class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPageViewModel
+public partial class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPageViewModel
 {
     [Reactive] private ReactiveCommand<Unit, Unit> _scanCommand;
     [Reactive] private ReactiveCommand<Unit, Unit> _loadCommand;

@@ -22,7 +22,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
     /// <summary>
     /// A page that shows the nearest branch or terminal location and offers routing to it.
     /// </summary>
-    public class DalmeNixTerminalFullViewModel : BaseDalmeNixPageViewModel
+    public partial class DalmeNixTerminalFullViewModel : BaseDalmeNixPageViewModel
     {
         [Reactive] private ReactiveCommand<Unit, Unit> _loadCommand;
 

@@ -27,7 +27,7 @@ using SearchOption = RenveRio.Mobile.Business.Components.Enum.SearchOption;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 
-public class DamageCaseContactViewModel : BaseDamageCaseViewModel
+public partial class DamageCaseContactViewModel : BaseDamageCaseViewModel
 {
 
     [Reactive]

@@ -28,7 +28,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 /// This step edits the posting and delivery dates of the current damage report. Load must run
 /// before saving so the domestic flag and defaults are set.
 /// </summary>
-public class DamageCaseDateViewModel : BaseDamageCaseViewModel
+public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
 {
     [Reactive]
     private bool _isPostingDateUnkown;

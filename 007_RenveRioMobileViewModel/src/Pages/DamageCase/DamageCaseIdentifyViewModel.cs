@@ -16,7 +16,7 @@ using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase
 {
-    public class DamageCaseIdentifyViewModel : BaseDamageCaseViewModel
+    public partial class DamageCaseIdentifyViewModel : BaseDamageCaseViewModel
     {
         private const string OtherOption = "OtherOption";
         private IEnumerable<MailpieceCompact> _mailpieces;

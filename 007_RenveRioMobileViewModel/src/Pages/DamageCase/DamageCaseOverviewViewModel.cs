@@ -31,7 +31,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 /// Summary step of the claim wizard. It reads the current report, fills one card per section and
 /// enables sending only when every required section is complete and both confirmations are ticked.
 /// </summary>
-public class DamageCaseOverviewViewModel : BaseDamageCaseViewModel
+public partial class DamageCaseOverviewViewModel : BaseDamageCaseViewModel
 {
     [Reactive] private string _mailPieceId;
     [Reactive] private DateTimeOffset? _mailPiecePickupDate;

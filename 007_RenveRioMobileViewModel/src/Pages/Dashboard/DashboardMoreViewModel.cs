@@ -18,7 +18,7 @@ using RenveRio.Mobile.ViewModel.Services.Detectors;
 
 namespace RenveRio.Mobile.ViewModel.Pages.Dashboard;
 
-public class DashboardMoreViewModel : BaseDashboardViewModel
+public partial class DashboardMoreViewModel : BaseDashboardViewModel
 {
     [Reactive]
     private string _newsTitle, _houseServiceTitle, _settingsTitle, _locationAndPricesTitle, _servicesTitle,

@@ -25,7 +25,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Dashboard;
 /// Receiving dashboard: tracking-number search, the shipment list, and three tiles for pickup
 /// invitations, damage claims and online stamps.
 /// </summary>
-public class DashboardRecieveViewModel : BaseDashboardViewModel
+public partial class DashboardRecieveViewModel : BaseDashboardViewModel
 {
     [Reactive]
     private ReactiveCommand<bool, Unit> _openMyConsignments;

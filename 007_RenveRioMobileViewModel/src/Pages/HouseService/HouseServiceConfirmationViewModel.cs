@@ -12,7 +12,7 @@ using System.Reactive;
 using System.Reactive.Disposables;
 
 namespace RenveRio.Mobile.ViewModel.Pages.HouseService;
-public class HouseServiceConfirmationViewModel : BaseHouseServicePageViewModel
+public partial class HouseServiceConfirmationViewModel : BaseHouseServicePageViewModel
 {
     [Reactive] private string _infoDescription;
 

@@ -23,7 +23,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.HouseService
     /// Entry page for the doorstep services; shows one card per service the backend reports and
     /// starts a fresh order when a card is tapped.
     /// </summary>
-    public class HouseServiceEntryViewModel : BaseHouseServicePageViewModel
+    public partial class HouseServiceEntryViewModel : BaseHouseServicePageViewModel
     {
         #region Fields
         [Reactive] private ReactiveCommand<Unit, Unit> _loadCommand;

@@ -12,7 +12,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.HouseService
     /// <summary>
     /// Error page of the house-service flow, with a way back to the root and a support link.
     /// </summary>
-    public class HouseServiceErrorViewModel : BaseHouseServicePageViewModel
+    public partial class HouseServiceErrorViewModel : BaseHouseServicePageViewModel
     {
         #region Fields
         [Reactive] private ReactiveCommand<Unit, Unit>? _backCommand;

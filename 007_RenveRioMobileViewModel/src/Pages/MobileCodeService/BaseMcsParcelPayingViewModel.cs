@@ -19,7 +19,7 @@ using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 
-public abstract class BaseMcsParcelPayingViewModel : BaseMcsPageViewModel
+public abstract partial class BaseMcsParcelPayingViewModel : BaseMcsPageViewModel
 {
     [Reactive] private bool _isInputValid;
     [Reactive] private bool _isPayingBusy;

@@ -26,7 +26,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 /// price and whether payment is allowed. The pick is written to McsServiceModel.CurrentLetterOrder,
 /// the order that payment submits.
 /// </summary>
-public class McsLetterConfigurationViewModel : BaseMcsPageViewModel
+public partial class McsLetterConfigurationViewModel : BaseMcsPageViewModel
 {
     [Reactive] private bool _b5Selected;
     [Reactive] private string _b5Title;

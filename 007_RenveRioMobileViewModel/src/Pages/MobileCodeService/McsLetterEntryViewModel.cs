@@ -25,7 +25,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 /// Entry screen for the letter stamp. Load decides whether sign-in is needed and whether the Post
 /// flow is switched off; Next is enabled only while the flow is active.
 /// </summary>
-public class McsLetterEntryViewModel : BaseMcsPageViewModel {
+public partial class McsLetterEntryViewModel : BaseMcsPageViewModel {
     [Reactive]
     private ReactiveCommand<Unit, Unit>? _loadCommand;
 

@@ -25,7 +25,7 @@ using System.Threading.Tasks;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 
-public class McsLetterSendViewModel : BaseMcsPageViewModel
+public partial class McsLetterSendViewModel : BaseMcsPageViewModel
 {
     /// <summary>
     /// The logger

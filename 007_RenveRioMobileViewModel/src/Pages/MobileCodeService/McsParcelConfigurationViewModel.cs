@@ -20,7 +20,7 @@ using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 
-public class McsParcelConfigurationViewModel : BaseMcsParcelPayingViewModel
+public partial class McsParcelConfigurationViewModel : BaseMcsParcelPayingViewModel
 {
     public enum DeliveryOption
     {

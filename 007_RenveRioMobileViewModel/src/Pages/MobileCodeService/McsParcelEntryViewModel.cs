@@ -24,7 +24,7 @@ using System.Runtime.CompilerServices;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 
-public class McsParcelEntryViewModel : BaseMcsPageViewModel
+public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
 {
 
     #region Fields

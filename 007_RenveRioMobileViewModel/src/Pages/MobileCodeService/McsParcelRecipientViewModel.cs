@@ -24,7 +24,7 @@ using Polly.CircuitBreaker;
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 
 [SuppressMessage("Usage", "VSTHRD002:Synchronously waiting on tasks or awaiters may cause deadlocks", Justification = "<Pending>")]
-public class McsParcelRecipientViewModel : BaseMcsPageViewModel
+public partial class McsParcelRecipientViewModel : BaseMcsPageViewModel
 {
     [Reactive] private string _senderDescription;
     [Reactive] private bool _isSenderCompleted;

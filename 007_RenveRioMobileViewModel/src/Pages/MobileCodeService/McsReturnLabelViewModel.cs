@@ -27,7 +27,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService
     /// Private parcel user; everyone else sees a login or logout prompt instead of shipment
     /// details.
     /// </summary>
-    public class McsReturnLabelViewModel : BaseMcsPageViewModel
+    public partial class McsReturnLabelViewModel : BaseMcsPageViewModel
     {
         [Reactive] private ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> _loadCommand;
         [Reactive] private ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> _loginLogoutCommand;

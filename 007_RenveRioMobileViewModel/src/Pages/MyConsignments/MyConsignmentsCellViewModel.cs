@@ -5,7 +5,7 @@ using Post.Mobile.CommunityToolkit.Attributes;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments
 {
-    public class MyConsignmentsCellViewModel : BaseViewModel
+    public partial class MyConsignmentsCellViewModel : BaseViewModel
     {
         public readonly MailpieceCompact MailpieceSource;
 

@@ -43,7 +43,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments
     /// group, and adds, deletes and opens entries. Each command reports unhandled errors through
     /// HandleExceptionAsync.
     /// </summary>
-    public class MyConsignmentsListPageViewModel : BaseViewModel
+    public partial class MyConsignmentsListPageViewModel : BaseViewModel
     {
         private readonly IConsignmentDetector _consignmentDetector;
         private readonly IAvailabilityService _availabilityService;

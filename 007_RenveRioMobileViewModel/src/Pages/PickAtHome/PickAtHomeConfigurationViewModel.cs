@@ -19,7 +19,7 @@ using static RenveRio.Mobile.ViewModel.Pages.PickAtHome.PickAtHomeConfigurationV
 
 namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome;
 
-public class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
+public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
 {
     [Reactive] private ReactiveCommand<Unit, Unit> _loadCommand;
     [Reactive] private ReactiveCommand<Unit, Unit> _termsOfServiceCommand;

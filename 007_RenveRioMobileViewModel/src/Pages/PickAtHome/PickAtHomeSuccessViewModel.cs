@@ -23,7 +23,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
     /// Confirmation screen shown after a home pickup is booked; all data comes from the
     /// PickAtHomeSuccessMessage passed in, not from a fresh lookup.
     /// </summary>
-    public class PickAtHomeSuccessViewModel : BasePickAtHomeViewModel
+    public partial class PickAtHomeSuccessViewModel : BasePickAtHomeViewModel
     {
         [Reactive]
         private ReactiveCommand<Unit, Unit>? _addConsignmentToMyConsignmentsCommand;

@@ -35,7 +35,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Scanner
 	/// Drives the animated scanner page: it loads targets, fetches actions per target, confirms an
 	/// action with the user and then opens its link in an in-app web view or externally.
 	/// </summary>
-	public class AnimatedScannerViewModel : BaseViewModel
+	public partial class AnimatedScannerViewModel : BaseViewModel
 	{
 		#region Commands
 

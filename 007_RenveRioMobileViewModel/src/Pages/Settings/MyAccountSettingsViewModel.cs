@@ -22,7 +22,7 @@ using Post.Mobile.CommunityToolkit.Attributes;
 
 namespace RenveRio.Mobile.ViewModel.Pages.Settings
 {
-    public class MyAccountSettingsViewModel : BaseViewModel
+    public partial class MyAccountSettingsViewModel : BaseViewModel
     {
         #region UI bindable properities
 

@@ -8,7 +8,7 @@ using RenveRio.Mobile.ViewModel.Navigation.Messages;
 
 namespace RenveRio.Mobile.ViewModel.Pages.ZipCodeSearch
 {
-    public class ZipCodeSearchPageViewModel : BaseViewModel
+    public partial class ZipCodeSearchPageViewModel : BaseViewModel
     {
         /// <summary>
         /// The service used to display popups and toasts.

@@ -21,7 +21,7 @@ using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend;
 
-public abstract class BaseMcsParcelSendViewModel : BaseMcsPageViewModel
+public abstract partial class BaseMcsParcelSendViewModel : BaseMcsPageViewModel
 {
     protected decimal? PriceAmount { get; set; }
     

@@ -25,7 +25,7 @@ using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details
 {
-    public class MyConsignmentDetailsInformationViewModel : BaseViewModel
+    public partial class MyConsignmentDetailsInformationViewModel : BaseViewModel
     {
         #region Dependency Injection
 

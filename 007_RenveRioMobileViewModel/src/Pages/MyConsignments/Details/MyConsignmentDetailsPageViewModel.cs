@@ -29,7 +29,7 @@ using TrackingMailpieceStatus = RenveRio.Mobile.Business.Services.MailpieceServi
 
 namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 
-public class MyConsignmentDetailsPageViewModel : BaseViewModel, IMyConsignmentLiveTrackingParentViewModel
+public partial class MyConsignmentDetailsPageViewModel : BaseViewModel, IMyConsignmentLiveTrackingParentViewModel
 {
     // Main properties
 

@@ -15,7 +15,7 @@ namespace RenveRio.Mobile.Ui.Pages.MobileCodeService;
 /// View model for the mobile code service error page. All display text and actions come from one
 /// McsErrorPageMessage, read once in the constructor.
 /// </summary>
-public class McsErrorViewModel : BaseMcsPageViewModel
+public partial class McsErrorViewModel : BaseMcsPageViewModel
 {
   [Reactive] private string _title;
   [Reactive] private string _iconTitle;

@@ -30,7 +30,7 @@ namespace RenveRio.Mobile.Ui.Pages.MobileCodeService;
 /// This is the confirmation page shown after a mobile code payment. It picks texts by interaction
 /// type, opens the matching detail modal, and can follow the shipment as a consignment.
 /// </summary>
-public class McsSuccessViewModel : BaseMcsPageViewModel
+public partial class McsSuccessViewModel : BaseMcsPageViewModel
 {
     private readonly IAvailabilityService _availabilityService;
     private readonly IMailpieceTrackingServiceModel _mailpieceTrackingServiceModel;
