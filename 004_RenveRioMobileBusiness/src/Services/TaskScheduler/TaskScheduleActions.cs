@@ -11,4 +11,10 @@ public enum TaskScheduleActions
     None = 0,
     PushSetDefaultChannel = 1 << 0,
     LinkMailpieceClientContent = 1 << 1,
+
+    /// <summary>
+    /// What the app retries when it loads: a pending push channel set-up. A pending mailpiece link is
+    /// retried where mailpieces load.
+    /// </summary>
+    AppLoad = PushSetDefaultChannel,
 }

@@ -1,0 +1,26 @@
+namespace RenveRio.Mobile.Business.Models.AddressChecker;
+
+/// <summary>
+/// The outcome of checking an address against the address checker, and the states of the address
+/// forms that show it. Standby is the zero default: nothing checked yet.
+/// </summary>
+public enum AddressCheckerStatus
+{
+    Standby,
+    Checking,
+    Disabled,
+    Nil,
+    OK,
+    Success,
+    Found,
+    Exact,
+    Valid,
+    Complete,
+    AddressValid,
+    AddressSelected,
+    AddressSchouldBeValid,
+    NotFound,
+    NoMatches,
+    NoEntriesFound,
+    Unreachable
+}
