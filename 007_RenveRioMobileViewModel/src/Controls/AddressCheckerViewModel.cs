@@ -12,7 +12,6 @@ using System.Reactive.Subjects;
 using System.Text.RegularExpressions;
 using Microsoft.Extensions.DependencyInjection;
 using Post.Mobile.CommunityToolkit.Attributes;
-using RenveRio.Mobile.Business.Models.Screens;
 using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Controls;

@@ -7,7 +7,6 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Services;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Pages.Base;
-using RenveRio.Mobile.ViewModel.Tools;
 using Plugin.StoreReview.Abstractions;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using ReactiveUI;

@@ -4,7 +4,6 @@ using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using Post.Mobile.CommunityToolkit.Attributes;
-using RenveRio.Mobile.ViewModel.Tools;
 using ReactiveUI;
 using System.Reactive;
 

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Extensions;
-using RenveRio.Mobile.Business.Ressources;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using ReactiveUI;
 using Post.Mobile.CommunityToolkit.Attributes;

@@ -3,7 +3,6 @@ using Microsoft.Maui.Dispatching;
 using Nager.Country;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Services.MailpieceService.Push.Dto;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;

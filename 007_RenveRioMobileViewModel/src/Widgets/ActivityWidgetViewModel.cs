@@ -12,7 +12,6 @@ using RenveRio.Mobile.Business.Services.Mcs.Dto.Enum;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto;
 using RenveRio.Mobile.Business.Services.WebStamp.Dto;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
-using RenveRio.Mobile.ViewModel.Services.AppPerformance;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
 using System.Reactive;

@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using RenveRio.Mobile.Business.Models.Mailpiece;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 
 namespace RenveRio.Mobile.ViewModel.Widgets;

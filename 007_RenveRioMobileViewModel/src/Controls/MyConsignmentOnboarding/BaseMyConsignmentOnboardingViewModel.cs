@@ -1,9 +1,7 @@
 using ReactiveUI;
 using Microsoft.Extensions.DependencyInjection;
-using RenveRio.Core;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using Post.Mobile.CommunityToolkit.Attributes;
-using RenveRio.Core.Providers;
 using System.Reactive;
 using System.Reactive.Disposables;
 

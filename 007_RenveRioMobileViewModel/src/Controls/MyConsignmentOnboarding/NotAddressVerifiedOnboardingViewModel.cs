@@ -1,7 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-using RenveRio.Mobile.Api.Static.AuthAPI;
-using RenveRio.Core;
 using System.Web;
 using ReactiveUI;
 

@@ -1,11 +1,8 @@
 using System.Reactive;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Graphics;
-using RenveRio.Mobile.Utilities;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using Post.Mobile.CommunityToolkit.Attributes;
-using RenveRio.Core;
-using RenveRio.Mobile.ViewModel.Controls.Command;
 using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Controls.MyConsignments;

@@ -6,8 +6,6 @@ using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Diagnostic;
 using RenveRio.Mobile.ViewModel.Abstraction;
-using RenveRio.Mobile.ViewModel.Controls.Popups.Bases;
-using RenveRio.Mobile.ViewModel.Mocks;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using System.Text;
 using RenveRio.Mobile.Business.Services.PushNotifications;
@@ -16,9 +14,7 @@ using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Devices;
 using Post.Mobile.CommunityToolkit.Attributes;
-using Post.Mobile.CommunityToolkit.Controls.Popups.Bases;
 using RenveRio.Mobile.Business.Common;
-using RenveRio.Mobile.ViewModel.Services.FirebaseManagers;
 using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Controls.Popups;

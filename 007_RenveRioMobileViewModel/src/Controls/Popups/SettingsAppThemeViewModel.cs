@@ -3,7 +3,6 @@ using DynamicData;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.ApplicationModel;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Localization;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.ViewModel.Utilities;

@@ -4,9 +4,6 @@ using System.Reactive.Disposables;
 using Microsoft.Extensions.DependencyInjection;
 using Post.Mobile.CommunityToolkit.Attributes;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Configuration;
-using RenveRio.Mobile.Business.Models.Contracts.Base;
-using RenveRio.Mobile.Business.Models.Contracts.Cms;
 using RenveRio.Mobile.ViewModel.Services.Detectors;
 using ReactiveUI;
 

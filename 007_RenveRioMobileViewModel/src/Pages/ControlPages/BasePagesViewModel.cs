@@ -4,7 +4,6 @@ using Post.Mobile.CommunityToolkit.Attributes;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Migration;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Migration.Enum;
-using RenveRio.Mobile.Business.Services.Hub.Entities.Migration;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using ReactiveUI;

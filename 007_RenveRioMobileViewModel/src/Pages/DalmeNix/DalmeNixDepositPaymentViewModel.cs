@@ -20,7 +20,6 @@ using RenveRio.Mobile.Business.Services.DalmeNix.Model;
 using RenveRio.Mobile.Business.Services.DalmeNix.Model.Dto.Request;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Controls.Payment;
-using RenveRio.Mobile.ViewModel.FacilityFinder;
 using RenveRio.Mobile.ViewModel.Messages;
 using RenveRio.Mobile.ViewModel.Navigation;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;

@@ -18,8 +18,6 @@ using RenveRio.Mobile.Business.Services.DalmeNix.Dto.Request;
 using RenveRio.Mobile.Business.Services.DalmeNix.Dto.Response;
 using RenveRio.Mobile.Business.Services.DalmeNix.Model;
 using RenveRio.Mobile.Business.Services.DalmeNix.Model.Dto.Request;
-using RenveRio.Mobile.Business.Services.DalmeNix.Model.Exception;
-using RenveRio.Mobile.Business.Services.DalmeNix.Model.Extensions;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.Ui.Pages.DalmeNix.Base;
 using RenveRio.Mobile.ViewModel.Abstraction;
@@ -36,7 +34,6 @@ using Refit;
 using Splat;
 using Polly.CircuitBreaker;
 using System.Reactive.Disposables;
-using RenveRio.Mobile.ViewModel.Controls.Cards;
 using IDisposable = System.IDisposable;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix;

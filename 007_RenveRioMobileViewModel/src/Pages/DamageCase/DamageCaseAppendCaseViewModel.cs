@@ -10,7 +10,6 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Request;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
-using RenveRio.Mobile.Business.Translation;
 using Post.Mobile.CommunityToolkit.Attributes;
 using RenveRio.Mobile.ViewModel.Navigation;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;

@@ -1,6 +1,5 @@
 using System.Reactive;
 using System.Reactive.Disposables;
-using RenveRio.Mobile.ViewModel.Navigation.Api;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using CommunityToolkit.Mvvm.Input;
 using Post.Mobile.CommunityToolkit.Attributes;

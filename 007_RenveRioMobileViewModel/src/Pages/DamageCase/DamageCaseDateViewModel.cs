@@ -6,21 +6,16 @@ using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Request;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response.Compact;
-using RenveRio.Mobile.Business.Services.DamageCase.Model;
-using RenveRio.Mobile.ViewModel.Controls.DamageCase;
-using RenveRio.Mobile.ViewModel.Navigation.Dto;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using RenveRio.Mobile.ViewModel.Services;
 using Post.Mobile.CommunityToolkit.Attributes;
-using Post.Mobile.CommunityToolkit.Messages.Application;
 using ReactiveUI;
 using System.Reactive;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using Polly.CircuitBreaker;
-using RenveRio.Mobile.ViewModel.Navigation.Messages.DamageCase;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 

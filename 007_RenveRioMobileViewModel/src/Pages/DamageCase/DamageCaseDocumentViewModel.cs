@@ -11,8 +11,6 @@ using Microsoft.Extensions.Logging;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
-using RenveRio.Mobile.Constants.AppModuleConstants.NavigationPermission;
-using RenveRio.Mobile.Constants.Enum.Translations;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;

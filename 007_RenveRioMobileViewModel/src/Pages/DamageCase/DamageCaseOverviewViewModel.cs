@@ -15,14 +15,12 @@ using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response.Compact;
 using RenveRio.Mobile.ViewModel.Abstraction;
-using RenveRio.Mobile.ViewModel.Annotations;
 using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Extensions;
-using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response.Detail;
 using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;

@@ -4,7 +4,6 @@ using Microsoft.Extensions.DependencyInjection;
 using CommunityToolkit.Mvvm.Messaging;
 using DynamicData.Binding;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
-using RenveRio.Mobile.ViewModel.Base;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;

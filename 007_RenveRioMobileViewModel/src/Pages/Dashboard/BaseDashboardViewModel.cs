@@ -4,7 +4,6 @@ using Microsoft.Extensions.DependencyInjection;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Services.Authentication.Dto;
-using RenveRio.Mobile.Business.Services.Login.Dto;
 using RenveRio.Mobile.Business.Services.Scanner;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.ViewModel.Pages.Dashboard;

@@ -4,7 +4,6 @@ using Microsoft.Extensions.DependencyInjection;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Extensions;
-using RenveRio.Mobile.Business.Model;
 using RenveRio.Mobile.Business.Services.HouseService.Dto;
 using RenveRio.Mobile.Business.Services.HouseService.Dto.Enum;
 using RenveRio.Mobile.Business.Utilities;

@@ -15,7 +15,6 @@ using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models.Favorites;
 using RenveRio.Mobile.Business.Models.Location;
-using RenveRio.Mobile.Business.Services.HealthQuestionnaire;
 using RenveRio.Mobile.Business.Services.LocationSearch.Dto;
 using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Services.Hub.Dto.PickPost;

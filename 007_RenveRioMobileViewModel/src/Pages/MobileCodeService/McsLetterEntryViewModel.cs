@@ -11,12 +11,10 @@ using RenveRio.Mobile.Business.Models.MobileCodeService;
 using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum;
 using RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum;
-using RenveRio.Mobile.ViewModel.Constants;
 using RenveRio.Mobile.ViewModel.Controls.Popups;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.ViewModel.Services.Detectors;
-using RenveRio.Mobile.ViewModel.Pages.Empty;
 using Post.Mobile.CommunityToolkit.Attributes;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;

@@ -8,7 +8,6 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models.MobileCodeService;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum;
 using RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum;
-using RenveRio.Mobile.ViewModel.Constants;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 

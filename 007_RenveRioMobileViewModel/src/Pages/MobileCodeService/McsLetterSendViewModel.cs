@@ -1,10 +1,8 @@
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Exceptions;
-using RenveRio.Mobile.Business.Quicktion.Dto;
 using RenveRio.Mobile.Business.Services.Mcs.Dto;
 using RenveRio.Mobile.Business.Services.Mcs.Dto.Enum;
 using RenveRio.Mobile.Business.Services.WebStamp.Dto;
-using RenveRio.Mobile.Business.Services.WebStamp.Dto.Step;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;

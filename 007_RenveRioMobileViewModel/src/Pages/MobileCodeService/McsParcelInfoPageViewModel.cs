@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using RenveRio.Mobile.Business.Entities;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;

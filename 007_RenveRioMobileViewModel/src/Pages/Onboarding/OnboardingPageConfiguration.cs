@@ -1,5 +1,4 @@
 using RenveRio.Mobile.Business.Models.Onboarding;
-using RenveRio.Mobile.ViewModel.Base.Validator;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 
 namespace RenveRio.Mobile.ViewModel.Pages.Onboarding

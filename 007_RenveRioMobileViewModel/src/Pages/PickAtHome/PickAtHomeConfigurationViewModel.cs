@@ -5,7 +5,6 @@ using System.Reactive.Disposables;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-using Microsoft.Extensions.Telemetry;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2;
 using RenveRio.Mobile.ViewModel.Abstraction;

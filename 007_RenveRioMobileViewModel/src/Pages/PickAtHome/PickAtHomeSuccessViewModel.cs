@@ -11,7 +11,6 @@ using RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto;
 using RenveRio.Mobile.ViewModel.Controls.Payment;
 using RenveRio.Mobile.ViewModel.Navigation;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
-using RenveRio.Mobile.ViewModel.Pages.Home.Consignment.MyConsignmentDetail;
 using RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend;
 using ReactiveUI;
 using System.Reactive;

@@ -21,8 +21,6 @@ using RenveRio.Mobile.Business.Services.ScannerTargetDataService.Dto.Enum;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
-using RenveRio.Mobile.ViewModel.Pages.WebView;
-using RenveRio.Mobile.ViewModel.Pages.Scanner.Scanner;
 using ReactiveUI;
 using Microsoft.Maui.Devices;
 using Polly.CircuitBreaker;

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.Reactive;
 using Microsoft.Extensions.DependencyInjection;
 using Post.Mobile.CommunityToolkit.Attributes;
-using RenveRio.Mobile.Models;
 using RenveRio.Mobile.ViewModel.Controls.Settings;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.Business.Abstraction;

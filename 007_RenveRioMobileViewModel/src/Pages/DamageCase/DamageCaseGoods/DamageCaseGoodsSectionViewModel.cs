@@ -6,7 +6,6 @@ using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Request;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
 using RenveRio.Mobile.ViewModel.Controls.InputForms.Cells;
-using RenveRio.Mobile.ViewModel.Error;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.ViewModel.Validator;
@@ -20,7 +19,6 @@ using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
 using System.Threading.Tasks;
-using static RenveRio.Mobile.ViewModel.Error.ApiExceptionExtensions;
 using RenveRio.Mobile.Business.Extensions;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase.DamageCaseGoods

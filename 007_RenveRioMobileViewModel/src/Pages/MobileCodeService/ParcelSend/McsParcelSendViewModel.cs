@@ -5,7 +5,6 @@ using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Services.AVGK.Dto.Enum;
 using RenveRio.Mobile.Business.Services.Mcs.Dto;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
-using RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend.Base;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.ViewModel.Controls;
