@@ -2,6 +2,7 @@ using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Services.Authentication.Dto;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto;
+using PostUserProfile = RenveRio.Mobile.Business.Services.Authentication.PostUserProfile;
 
 namespace RenveRio.Mobile.Business.Abstraction;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using RenveRio.Mobile.Business.Services.PushNotifications;
 
 namespace Plugin.PushNotification
 {
