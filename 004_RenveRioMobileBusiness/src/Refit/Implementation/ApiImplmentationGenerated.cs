@@ -37,7 +37,7 @@ namespace Refit.Implementation
                 // The delegate returns an untyped object, so it is cast back to the task type the
                 // interface declares. ConfigureAwait(false) keeps the continuation off the MAUI UI
                 // thread.
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDto>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDto>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -59,7 +59,7 @@ namespace Refit.Implementation
                 // The same method name as the single-id call is used. Only this type array picks
                 // the overload that returns a list.
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetLocationDetailsAsync", ______typeParameters2 );
-                var result = await (Task<IEnumerable<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDto>>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<IEnumerable<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDto>>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -72,7 +72,7 @@ namespace Refit.Implementation
                 // An empty type list matches a method with no parameters. Array.Empty avoids
                 // allocating a new array on each call.
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetTagsAsync", global::System.Array.Empty<global::System.Type>() );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.TagDataDto>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.TagDataDto>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -94,7 +94,7 @@ namespace Refit.Implementation
                 // parameter, so passing a long or a string here would not match.
                 var arguments = new object[] { searchTerm, types, limit };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetSearchResultsAsync", ______typeParameters3 );
-                var result = await (Task<IEnumerable<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.SearchResultDto>>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<IEnumerable<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.SearchResultDto>>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -124,7 +124,7 @@ namespace Refit.Implementation
                 var arguments = new object[] { latitude, longitude, types };
                 // The method is looked up by name plus the (double, double, string[]) signature.
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetLocationsByTypesAsync", ______typeParameters4 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDataDto>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDataDto>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -162,7 +162,7 @@ namespace Refit.Implementation
                 // alone decides which query value it becomes.
                 var arguments = new object[] { types, extent, maxPois, clusterDist, aggLevel, openAt, lodLevel };
                 var func = requestBuilder.BuildRestResultFuncForMethod("FindLocationsAsync", ______typeParameters5 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDataDto>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDataDto>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -183,7 +183,7 @@ namespace Refit.Implementation
                 // public method of the same name.
                 var arguments = new object[] { id };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetLocationDetailsAsync", ______typeParameters6 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDto>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDto>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -201,7 +201,7 @@ namespace Refit.Implementation
                 // Calls made through the interface with an id array land here.
                 var arguments = new object[] { ids };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetLocationDetailsAsync", ______typeParameters7 );
-                var result = await (Task<IEnumerable<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDto>>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<IEnumerable<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.LocationDto>>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -212,7 +212,7 @@ namespace Refit.Implementation
                 // an empty type list.
                 var arguments = new object[] {  };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetTagsAsync", global::System.Array.Empty<global::System.Type>() );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.TagDataDto>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.TagDataDto>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -234,7 +234,7 @@ namespace Refit.Implementation
                 // bind to the right request parts.
                 var arguments = new object[] { searchTerm, types, limit };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetSearchResultsAsync", ______typeParameters8 );
-                var result = await (Task<IEnumerable<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.SearchResultDto>>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<IEnumerable<global::RenveRio.Mobile.Business.Services.LocationSearch.Dto.SearchResultDto>>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
         }
@@ -298,7 +298,7 @@ namespace Refit.Implementation
                 // builder and interface, so there is no clash.
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetTrackingListMailpieces", ______typeParameters );
                 // The result is cast to the payment-information task declared on the interface.
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.MailpieceOrder.dto.OrderPaymentInformation>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.MailpieceOrder.dto.OrderPaymentInformation>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -319,7 +319,7 @@ namespace Refit.Implementation
                 // IMailpieceOrderServiceApi. It sends the same request as the public method.
                 var arguments = new object[] { headers, mailpieceKey, order };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetTrackingListMailpieces", ______typeParameters0 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.MailpieceOrder.dto.OrderPaymentInformation>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.MailpieceOrder.dto.OrderPaymentInformation>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
         }
@@ -372,7 +372,7 @@ namespace Refit.Implementation
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetTrackingListMailpieces", ______typeParameters );
                 // IApiResponse wraps the status code and content, so a failing status is returned
                 // to the caller to inspect rather than thrown.
-                var result = await (Task<IApiResponse<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpiecesCompactResponse>>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<IApiResponse<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpiecesCompactResponse>>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -383,7 +383,7 @@ namespace Refit.Implementation
                 // swapping them would not be caught by the type check.
                 var arguments = new object[] { headers, limit, offset };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetCompactMailpieces", ______typeParameters0 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpiecesCompactResponse>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpiecesCompactResponse>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -394,7 +394,7 @@ namespace Refit.Implementation
                 // mailpieceId used by the ById methods.
                 var arguments = new object[] { headers, mailpieceKey };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetCompactMailpieceDetail", ______typeParameters1 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpieceCompactDetail>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpieceCompactDetail>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -407,7 +407,7 @@ namespace Refit.Implementation
                 var func = requestBuilder.BuildRestResultFuncForMethod("DownloadMailpieceDocument", ______typeParameters2 );
                 // The raw HttpContent is returned unread. The caller owns it, and should read it
                 // and dispose of it.
-                var result = await (Task<HttpContent>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<HttpContent>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -418,7 +418,7 @@ namespace Refit.Implementation
                 // caller must consume.
                 var arguments = new object[] { headers, mailpieceKey, documentId };
                 var func = requestBuilder.BuildRestResultFuncForMethod("DownloadMailpiecePDFDocument", ______typeParameters3 );
-                var result = await (Task<HttpContent>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<HttpContent>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -429,7 +429,7 @@ namespace Refit.Implementation
                 // different namespace than the request type.
                 var arguments = new object[] { headers, list };
                 var func = requestBuilder.BuildRestResultFuncForMethod("AddMailpieceTrackingFollowerByList", ______typeParameters4 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.Mailpiece.MailpieceTracking.Dto.MailpieceKeyList>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.Mailpiece.MailpieceTracking.Dto.MailpieceKeyList>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -440,7 +440,7 @@ namespace Refit.Implementation
                 // type list.
                 var arguments = new object[] {  };
                 var func = requestBuilder.BuildRestResultFuncForMethod("CreateClientContext", global::System.Array.Empty<global::System.Type>() );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.ClientContext>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.ClientContext>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -452,7 +452,7 @@ namespace Refit.Implementation
                 var arguments = new object[] { headers, mailpieceKey, description };
                 var func = requestBuilder.BuildRestResultFuncForMethod("UpdateMailpieceDescription", ______typeParameters5 );
                 // A non-generic Task is awaited because the interface method returns no value.
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -462,7 +462,7 @@ namespace Refit.Implementation
                 // methods are not interchangeable.
                 var arguments = new object[] { headers, mailpieceId };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetMailpieceDescriptionByMailpieceId", ______typeParameters6 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.MailpieceDescriptionPayload>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.MailpieceDescriptionPayload>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -473,7 +473,7 @@ namespace Refit.Implementation
                 // key-based one.
                 var arguments = new object[] { headers, mailpieceId, description };
                 var func = requestBuilder.BuildRestResultFuncForMethod("UpdateMailpieceDescriptionByMailpieceId", ______typeParameters7 );
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -482,7 +482,7 @@ namespace Refit.Implementation
                 // This links a client context by id. Nothing is returned.
                 var arguments = new object[] { headers, id };
                 var func = requestBuilder.BuildRestResultFuncForMethod("LinkClientContext", ______typeParameters8 );
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -492,7 +492,7 @@ namespace Refit.Implementation
                 // instead.
                 var arguments = new object[] { headers, mailpieceKey };
                 var func = requestBuilder.BuildRestResultFuncForMethod("DeleteMailpieceTrackingFollower", ______typeParameters9 );
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -501,7 +501,7 @@ namespace Refit.Implementation
                 // Removes the follower by mailpiece id.
                 var arguments = new object[] { headers, mailpieceId };
                 var func = requestBuilder.BuildRestResultFuncForMethod("DeleteMailpieceTrackingFollowerByMailpieceId", ______typeParameters10 );
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -510,7 +510,7 @@ namespace Refit.Implementation
                 // Deletes the description by mailpiece key.
                 var arguments = new object[] { headers, mailpieceKey };
                 var func = requestBuilder.BuildRestResultFuncForMethod("DeleteMailpieceDescription", ______typeParameters11 );
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -520,7 +520,7 @@ namespace Refit.Implementation
                 // including "My".
                 var arguments = new object[] { headers, mailpieceId };
                 var func = requestBuilder.BuildRestResultFuncForMethod("DeleteMailpieceDescriptionMyMailpieceId", ______typeParameters12 );
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -529,7 +529,7 @@ namespace Refit.Implementation
                 // Deletes a client context by id. Nothing is returned.
                 var arguments = new object[] { headers, id };
                 var func = requestBuilder.BuildRestResultFuncForMethod("DeleteClientContext", ______typeParameters13 );
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -539,7 +539,7 @@ namespace Refit.Implementation
                 // AddMailpieceTrackingFollowerByList is used.
                 var arguments = new object[] { headers, mailpieceKey };
                 var func = requestBuilder.BuildRestResultFuncForMethod("AddMailpieceTrackingFollower", ______typeParameters14 );
-                await (Task)func(Client, arguments).ConfigureAwait(false);
+                await ((Task)func(Client, arguments)).ConfigureAwait(false);
             }
 
             /// <inheritdoc />
@@ -549,7 +549,7 @@ namespace Refit.Implementation
                 // the same as the public method.
                 var arguments = new object[] { headers, limit, offset, mailpieceId, cancellationToken };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetTrackingListMailpieces", ______typeParameters15 );
-                var result = await (Task<IApiResponse<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpiecesCompactResponse>>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<IApiResponse<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpiecesCompactResponse>>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -559,7 +559,7 @@ namespace Refit.Implementation
                 // This is the explicit paging call: headers, limit, offset.
                 var arguments = new object[] { headers, limit, offset };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetCompactMailpieces", ______typeParameters16 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpiecesCompactResponse>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpiecesCompactResponse>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -569,7 +569,7 @@ namespace Refit.Implementation
                 // This is the explicit detail lookup by mailpiece key.
                 var arguments = new object[] { headers, mailpieceKey };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetCompactMailpieceDetail", ______typeParameters17 );
-                var result = await (Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpieceCompactDetail>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<global::RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto.MailpieceCompactDetail>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -580,7 +580,7 @@ namespace Refit.Implementation
                 // must release.
                 var arguments = new object[] { headers, mailpieceKey, documentId };
                 var func = requestBuilder.BuildRestResultFuncForMethod("DownloadMailpieceDocument", ______typeParameters18 );
-                var result = await (Task<HttpContent>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<HttpContent>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
 
@@ -591,7 +591,7 @@ namespace Refit.Implementation
                 // left to the caller.
                 var arguments = new object[] { headers, mailpieceKey, documentId };
                 var func = requestBuilder.BuildRestResultFuncForMethod("DownloadMailpiecePDFDocument", ______typeParameters19 );
-                var result = await (Task<HttpContent>)func(Client, arguments).ConfigureAwait(false);
+                var result = await ((Task<HttpContent>)func(Client, arguments)).ConfigureAwait(false);
                 return result;
             }
         }
