@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using RenveRio.Mobile.Business.Common;
+using Platform = RenveRio.Mobile.Business.Common.Platform;
 
 namespace RenveRio.Mobile.Business.Abstraction;
 

@@ -13,6 +13,7 @@ using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Services.ApiService;
 using RenveRio.Mobile.Business.Services.Authentication.Dto;
+using Result = FluentResults.Result;
 
 namespace RenveRio.Mobile.Business.Services.Authentication;
 

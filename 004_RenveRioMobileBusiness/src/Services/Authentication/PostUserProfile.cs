@@ -1,4 +1,5 @@
 using System.Text.Json.Serialization;
+using RenveRio.Mobile.Business.Common;
 
 namespace RenveRio.Mobile.Business.Services.Authentication;
 
@@ -75,6 +76,17 @@ public class PostUserProfile
 	public string UserInitials => (this.GivenName?[..1] ?? "") is var a && !string.IsNullOrEmpty(this.FamilyName)
 		? a + (this.FamilyName?[..(a.Length == 1 ? 1 : 2)] ?? "?")
 		: this.GivenName?[..2] ?? "?";
+
+	/// <summary>
+	/// When the profile was fetched. It is stored with the profile, so a profile read back from
+	/// storage keeps the time of its fetch.
+	/// </summary>
+	public DateTimeOffset CreatedAt { get; init; } = DateTimeProvider.UtcNow;
+
+	/// <summary>
+	/// A cached profile is refreshed once it is older than the given number of days.
+	/// </summary>
+	public bool IsProfileCacheExpired(int expirationInDays) => CreatedAt.AddDays(expirationInDays) <= DateTimeProvider.UtcNow;
 
 	public string CompactAdress => $"{this.Fullname}\n{this.Address?.StreetName} {this.Address?.HouseNumber}\n{this.Address?.PostalCode} {this.Address?.Locality}";
 }

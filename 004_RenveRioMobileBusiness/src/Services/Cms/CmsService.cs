@@ -9,6 +9,7 @@ using RenveRio.Mobile.Business.Services.Cms.Dto;
 using System.Web;
 using System.Net.Http;
 using RenveRio.Mobile.Business.Services.RemoteConfig;
+using Platform = RenveRio.Mobile.Business.Common.Platform;
 
 namespace RenveRio.Mobile.Business.Services.Cms;
 

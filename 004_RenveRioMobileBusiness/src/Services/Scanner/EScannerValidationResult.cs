@@ -9,5 +9,15 @@ public enum EScannerValidationResult
     Ignore,
     Terminate,
     Hint,
-    Error
+    Error,
+
+    /// <summary>
+    /// A code matched the expected pattern: the scan is done (same as Pass).
+    /// </summary>
+    MATCH = Pass,
+
+    /// <summary>
+    /// No code matched: the scanner goes on (same as Ignore).
+    /// </summary>
+    NO_MATCH = Ignore
 }

@@ -1,0 +1,13 @@
+namespace RenveRio.Mobile.Business.Common;
+
+/// <summary>
+/// Values shared across the app.
+/// </summary>
+public static class Constants
+{
+    /// <summary>
+    /// How long a regular expression may run on user or scanner input before it gives up with a
+    /// RegexMatchTimeoutException.
+    /// </summary>
+    public static readonly TimeSpan RegexTimeoutInSeconds = TimeSpan.FromSeconds(1);
+}
