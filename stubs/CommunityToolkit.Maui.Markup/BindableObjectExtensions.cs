@@ -244,14 +244,14 @@ public static class BindableObjectExtensions
 
 	/// <summary>Stores the object in <paramref name="variable"/>, typed as the object itself.</summary>
 	[OverloadResolutionPriority(1)]
-	public static TBindable Assign<TBindable>(this TBindable bindable, out TBindable variable) where TBindable : BindableObject
+	public static TBindable Assign<TBindable>(this TBindable bindable, out TBindable variable)
 	{
 		variable = bindable;
 		return bindable;
 	}
 
 	/// <summary>Stores the object in <paramref name="variable"/>, typed as one of its base types.</summary>
-	public static TBindable Assign<TBindable, TVariable>(this TBindable bindable, out TVariable variable) where TBindable : BindableObject, TVariable
+	public static TBindable Assign<TBindable, TVariable>(this TBindable bindable, out TVariable variable) where TBindable : TVariable
 	{
 		variable = bindable;
 		return bindable;

@@ -23,15 +23,15 @@ public static class GestureExtensions
 		return element;
 	}
 
-	/// <summary>Runs <paramref name="onSwiped"/> when the element is swiped in <paramref name="direction"/>.</summary>
-	public static TGestureElement SwipeGesture<TGestureElement>(this TGestureElement element, Action onSwiped, SwipeDirection direction, uint? threshold = null) where TGestureElement : BindableObject, IGestureRecognizers
+	/// <summary>Calls <paramref name="onSwiped"/> with the recognizer and the swipe when the element is swiped in <paramref name="direction"/>.</summary>
+	public static TGestureElement SwipeGesture<TGestureElement>(this TGestureElement element, Action<SwipeGestureRecognizer, SwipedEventArgs> onSwiped, SwipeDirection direction, uint? threshold = null) where TGestureElement : BindableObject, IGestureRecognizers
 	{
 		var recognizer = new SwipeGestureRecognizer { Direction = direction };
 		if (threshold is uint distance)
 		{
 			recognizer.Threshold = distance;
 		}
-		recognizer.Swiped += (_, _) => onSwiped();
+		recognizer.Swiped += (sender, args) => onSwiped((SwipeGestureRecognizer)sender!, args);
 		element.GestureRecognizers.Add(recognizer);
 		return element;
 	}

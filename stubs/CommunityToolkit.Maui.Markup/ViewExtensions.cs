@@ -33,6 +33,20 @@ public static class ViewExtensions
 		return view;
 	}
 
+	/// <summary>Sets the horizontal layout options.</summary>
+	public static TView HorizontalOptions<TView>(this TView view, LayoutOptions options) where TView : View
+	{
+		view.HorizontalOptions = options;
+		return view;
+	}
+
+	/// <summary>Sets the content of a content view.</summary>
+	public static TContentView Content<TContentView>(this TContentView contentView, View content) where TContentView : ContentView
+	{
+		contentView.Content = content;
+		return contentView;
+	}
+
 	/// <summary>Centres the view both ways.</summary>
 	public static TView Center<TView>(this TView view) where TView : View
 	{
@@ -121,8 +135,20 @@ public static class ViewExtensions
 	/// <summary>Centres the text both horizontally and vertically.</summary>
 	public static TText TextCenter<TText>(this TText element) where TText : BindableObject, ITextAlignment
 	{
-		element.SetValue(FindProperty(element, "HorizontalTextAlignmentProperty"), TextAlignment.Center);
-		element.SetValue(FindProperty(element, "VerticalTextAlignmentProperty"), TextAlignment.Center);
+		return element.HorizontalTextAlignment(TextAlignment.Center).VerticalTextAlignment(TextAlignment.Center);
+	}
+
+	/// <summary>Sets the horizontal alignment of the text.</summary>
+	public static TText HorizontalTextAlignment<TText>(this TText element, TextAlignment alignment) where TText : BindableObject, ITextAlignment
+	{
+		element.SetValue(FindProperty(element, "HorizontalTextAlignmentProperty"), alignment);
+		return element;
+	}
+
+	/// <summary>Sets the vertical alignment of the text.</summary>
+	public static TText VerticalTextAlignment<TText>(this TText element, TextAlignment alignment) where TText : BindableObject, ITextAlignment
+	{
+		element.SetValue(FindProperty(element, "VerticalTextAlignmentProperty"), alignment);
 		return element;
 	}
 
