@@ -1,6 +1,5 @@
 // Stand-in for the CommunityToolkit.Maui.Markup package (not served here): builds the typed
 // bindings behind Bind(getter: ...), watching every member the getter reads.
-using System.Globalization;
 using System.Linq.Expressions;
 using Microsoft.Maui.Controls.Internals;
 
@@ -49,7 +48,8 @@ static class TypedBindings
 			setter,
 			handlers)
 		{
-			Mode = mode,
+			// Without a setter nothing can be written back, so a default mode reads only.
+			Mode = setter is null && mode == BindingMode.Default ? BindingMode.OneWay : mode,
 			Converter = converter,
 			ConverterParameter = converterParameter,
 			StringFormat = stringFormat,
