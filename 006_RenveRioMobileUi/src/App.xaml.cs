@@ -853,11 +853,19 @@ namespace RenveRio.Mobile.Ui
 		{
 			try
 			{
+#if __ANDROID__
 				FirebaseTrackingService.ReportCrash(e, new Dictionary<string, object>
 				{
 					{ "method", caller },
 					{ "Coldstart", _coldStart.ToString() },
 				});
+#else
+				_tracker?.TrackException(e, new Dictionary<string, object>
+				{
+					{ "method", caller },
+					{ "Coldstart", _coldStart.ToString() },
+				});
+#endif
 			}
 			catch 
             {

@@ -1,6 +1,5 @@
 using CommunityToolkit.Maui;
 using Microsoft.Extensions.Logging;
-using Post.Mobile.CommunityToolkit.Handlers;
 using RenveRio.Mobile.Business;
 using RenveRio.Mobile.Ui.Config;
 using RenveRio.Mobile.Ui.Effects;
@@ -19,9 +18,11 @@ public static class MauiProgram
             .ConfigureMauiHandlers(handlers => handlers.AddHandlers())
             .ConfigureEffects(effects =>
             {
+#if __ANDROID__
                 effects.Add<AccessibilityRoutingEffect, AccessibilityPlatformEffect>();
 
                 effects.Add<ClearEntryRoutingEffect, ClearEntryPlatformEffect>();
+#endif
             })
             .ConfigureFonts(fonts =>
             {

@@ -5,9 +5,11 @@ using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Controls.Maps;
 using RenveRio.Mobile.Ui.Controls.Scanner;
+#if __ANDROID__
 using RenveRio.Mobile.Ui.Handlers;
 using RenveRio.Mobile.Ui.Handlers.Input;
 using RenveRio.Mobile.Ui.Handlers.Renderer;
+#endif
 
 namespace RenveRio.Mobile.Ui.Config;
 
@@ -19,6 +21,7 @@ public static class HandlerExtensions
         // and only sets the static factory.
         return handlers
             .AddInputKitHandlers()
+#if __ANDROID__
             .AddHandler(typeof(CustomMap), typeof(CustomMapHandler))
             .AddHandler(typeof(BaseEntry), typeof(BaseEntryHandler))
             .AddHandler(typeof(BaseEditor), typeof(BaseEditorHandler))
@@ -29,9 +32,12 @@ public static class HandlerExtensions
             .AddHandler(typeof(AnimatedScannerView), typeof(AnimatedScannerViewHandler))
             .AddHandler(typeof(BannerAdView), typeof(BannerAdViewHandler))
             .AddHandler(typeof(CustomWebView), typeof(CustomWebViewHandler))
-            .AddPlatformHandlers();
+            .AddPlatformHandlers()
+#endif
+            ;
     }
 
+#if __ANDROID__
     private static IMauiHandlersCollection AddPlatformHandlers(this IMauiHandlersCollection handler)
     {
         // Replaces the factory for every IWebView handler, not only CustomWebView, so all web
@@ -58,4 +64,5 @@ public static class HandlerExtensions
 
         return handler;
     }
+#endif
 }

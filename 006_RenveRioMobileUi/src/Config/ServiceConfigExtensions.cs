@@ -77,6 +77,9 @@ using ReactiveUI;
 using Refit;
 using Splat;
 using Splat.Microsoft.Extensions.DependencyInjection;
+#if !__ANDROID__
+using RenveRio.Mobile.Device;
+#endif
 
 namespace RenveRio.Mobile.Ui.Config
 {
@@ -172,6 +175,8 @@ namespace RenveRio.Mobile.Ui.Config
             .AddSingleton<ILauncher>(Launcher.Default)
             .AddSingleton<IVibration>(Vibration.Default)
             .AddSingleton<IPreferences>(Preferences.Default)
+            .AddSingleton<IConnectivity>(Connectivity.Current)
+            .AddSingleton<IBattery>(Battery.Default)
             .AddSingleton<IPermissionService, PermissionService>()
 
             .AddSingleton<IScannerService, ScannerService>()
@@ -181,9 +186,21 @@ namespace RenveRio.Mobile.Ui.Config
             .AddSingleton<Services.AppThemeService.IAppThemeService, Services.AppThemeService.AppThemeService>()
             .AddSingleton<ICmsService, CmsService>()
             .AddSingleton<IBluetoothService, BluetoothService>()
+#if __ANDROID__
             .AddSingleton<ICookieStoreService, Services.CookieStoreService.CookieStoreService>()
             .AddSingleton<ICodeGeneratorService, Services.CodeGenerator.CodeGeneratorService>()
             .AddSingleton<IContactPickerService, ContactPickerService>()
+            .AddSingleton<IImageService, ImageService>()
+            .AddSingleton<IConsentManagementService, Services.ConsentManagement.ConsentManagementService>()
+            .AddSingleton<IBrowserInfoService, BrowserInfoService>()
+#else
+            .AddSingleton<ICookieStoreService, DeviceCookieStoreService>()
+            .AddSingleton<ICodeGeneratorService, DeviceCodeGeneratorService>()
+            .AddSingleton<IContactPickerService, DeviceContactPickerService>()
+            .AddSingleton<IImageService, DeviceImageService>()
+            .AddSingleton<IConsentManagementService, DeviceConsentManagementService>()
+            .AddSingleton<IBrowserInfoService, DeviceBrowserInfoService>()
+#endif
             .AddSingleton<IAppStateService, AppStateService>()
             .AddSingleton<IAppStateTransitionService, AppStateTransitionService>()
             .AddSingleton<IAppResetService, AppResetService>()
@@ -192,7 +209,6 @@ namespace RenveRio.Mobile.Ui.Config
             .AddSingleton<ITickerService, TickerService>()
             .AddSingleton<ILocationSearchService, LocationSearchService>()
             .AddSingleton<IConsignmentService, ConsignmentService>()
-            .AddSingleton<IImageService, ImageService>()
             .AddSingleton<INavigationService, Navigation.NavigationService>()
             .AddSingleton<IBottomSheetService, BottomSheetService>()
             .AddSingleton<IPopupService, PopupService>()
@@ -208,6 +224,7 @@ namespace RenveRio.Mobile.Ui.Config
             services.AddSingleton<ISettingsService, SettingsService>();
             services.AddSingleton<IFileShareService, FileShareService>();
             services.AddSingleton<IDialogService, DialogService>();
+            services.AddSingleton<ILogService, LogService>();
 
             services.AddSingleton<IPlatformFeatures, Services.PlatformFeatures>();
             return services;
@@ -224,7 +241,11 @@ namespace RenveRio.Mobile.Ui.Config
         {
             services.AddSingleton<IVideoWebStampDetector, VideoWebStampDetector>();
             services.AddSingleton<IAppCustomUrlDetector, AppCustomUrlDetector>();
+#if __ANDROID__
             services.AddSingleton<IVCardDetector, Services.Detectors.VCardDetector>();
+#else
+            services.AddSingleton<IVCardDetector, DeviceVCardDetector>();
+#endif
             services.AddSingleton<IUrlDetector, UrlDetector>();
             services.AddSingleton<ISpecialCodeDetector, SpecialCodeDetector>();
             services.AddSingleton<IScannedUrlDetector, ScannedUrlDetector>();
@@ -348,7 +369,11 @@ namespace RenveRio.Mobile.Ui.Config
         {
             // Platform.AppContext is read when the factory runs, which is on first resolution. On
             // Android it must be available by then.
+#if __ANDROID__
             services.AddSingleton<IBluetoothPermissionService>((serviceProvider) => new BluetoothPermissionService(serviceProvider, Platform.AppContext));
+#else
+            services.AddSingleton<IBluetoothPermissionService, DeviceBluetoothPermissionService>();
+#endif
             return services;
         }
 
@@ -356,7 +381,11 @@ namespace RenveRio.Mobile.Ui.Config
         {
             // As with the Bluetooth service, the context is captured on first resolution and kept
             // for the lifetime of the singleton.
+#if __ANDROID__
             services.AddSingleton<IDeviceOrientationService>(_ => new Services.DeviceOrientationService.DeviceOrientationService(Platform.AppContext));
+#else
+            services.AddSingleton<IDeviceOrientationService, RenveRio.Mobile.Device.DeviceOrientationService>();
+#endif
             return services;
         }
 

@@ -23,7 +23,9 @@ public static class WebViewExtensions
 
     private static void LoadRequest(IWebViewHandler handler, String url, IDictionary<string, string> headers)
     {
+#if __ANDROID__
         handler.PlatformView.LoadUrl(url, headers);
+#endif
     }
 
     private static void OnAdditionalHttpHeadersChanged(

@@ -133,10 +133,16 @@ public class CurrentAppContext : ICurrentAppContext
     {
         try
         {
+#if __ANDROID__
             var currentCulture = Java.Util.Locale.Default;
             // Java locales use underscores, for example "de_CH", which becomes "de-CH" for
             // CultureInfo. Names that .NET rejects fall back to "en".
             var sCulture = currentCulture?.ToString()?.Replace("_", "-");
+#else
+            // Elsewhere the device culture is the process UI culture; the invariant culture
+            // counts as none.
+            var sCulture = string.IsNullOrEmpty(CultureInfo.CurrentUICulture.Name) ? null : CultureInfo.CurrentUICulture.Name;
+#endif
             var culture = sCulture != null ? new CultureInfo(sCulture) : FallbackCulture;
 
             return culture;

@@ -3,8 +3,10 @@ using System.Net.Http;
 using System.Security.Cryptography.X509Certificates;
 using System.Text.Json;
 using System.Text.Json.Serialization;
+#if __ANDROID__
 using Java.Net;
 using Java.Util.Concurrent;
+#endif
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.ApplicationModel;
@@ -21,14 +23,18 @@ using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.Ui.Networking;
 using Refit;
+#if __ANDROID__
 using Square.OkHttp3;
 using CacheControl = Square.OkHttp3.CacheControl;
+#endif
 
 namespace RenveRio.Mobile.Ui.Config.NetworkExtensions;
 
 public static class NetworkConfigExtensions
 {
+#if __ANDROID__
     private static OkHttpClient.Builder? _clientBuilder;
+#endif
 
     private const string CircuitBreakerPipeline = "CircuitBreakerPipeline";
     private const string RetryPipeline = "RetryPipeline";
@@ -37,6 +43,7 @@ public static class NetworkConfigExtensions
 
     #region Resilience
 
+#if __ANDROID__
     public static IHttpClientBuilder ConfigurePrimaryMessageHandler(this IHttpClientBuilder builder)
     {
         return builder.ConfigurePrimaryHttpMessageHandler(serviceProvider =>
@@ -91,6 +98,24 @@ public static class NetworkConfigExtensions
 
         clientBuilder.CertificatePinner(builder.Build());
     }
+#else
+    private static readonly CookieContainer SharedCookies = new();
+
+    /// <summary>
+    ///     Off Android the framework's own handler carries the calls: one cookie store for all
+    ///     clients, gzip bodies unpacked, and the root pinning of <see cref="CertificatePinningClientHandler" />.
+    /// </summary>
+    public static IHttpClientBuilder ConfigurePrimaryMessageHandler(this IHttpClientBuilder builder)
+    {
+        return builder.ConfigurePrimaryHttpMessageHandler(serviceProvider =>
+        {
+            var handler = serviceProvider.GetRequiredService<CertificatePinningClientHandler>();
+            handler.CookieContainer = SharedCookies;
+            handler.AutomaticDecompression = DecompressionMethods.GZip;
+            return handler;
+        });
+    }
+#endif
 
     #endregion
 
@@ -245,11 +270,25 @@ public static class NetworkConfigExtensions
 
     private static void ConfigureHttpClient(HttpClient client, Uri uri)
     {
-        client.BaseAddress = uri;
+        client.BaseAddress = ToBackend(uri);
         client.Timeout = TimeSpan.FromSeconds(60);
         client.DefaultRequestHeaders.UserAgent.Clear();
         client.DefaultRequestHeaders.UserAgent.TryParseAdd(
         $"Renverio/{AppInfo.VersionString} ({DeviceInfo.Manufacturer}/{DeviceInfo.Model}; {DeviceInfo.Platform}/{DeviceInfo.VersionString})");
+    }
+
+    /// <summary>
+    ///     When the environment variable RENVERIO_BACKEND_URL is set (e.g. http://127.0.0.1:5080), scheme, host and
+    ///     port of <paramref name="uri" /> are taken from it and the path is kept; unset, the uri stands as it is.
+    /// </summary>
+    public static Uri ToBackend(Uri uri)
+    {
+        var backend = Environment.GetEnvironmentVariable("RENVERIO_BACKEND_URL");
+        if (string.IsNullOrWhiteSpace(backend))
+            return uri;
+
+        var target = new Uri(backend);
+        return new UriBuilder(uri) { Scheme = target.Scheme, Host = target.Host, Port = target.Port }.Uri;
     }
 
     private static IHttpContentSerializer GetContentSerializer()
