@@ -5,6 +5,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Hosting;
 using RenveRio.Mobile.Business.Diagnostics;
 using RenveRio.Mobile.Business.Services;
+using RenveRio.Mobile.Ui.Services;
 using Serilog;
 using Serilog.Core;
 using Serilog.Events;
@@ -18,9 +19,12 @@ public static class LoggingExtensions
         LogEventLevel logEventLevel)
     {
         var loggerConfiguration = new LoggerConfiguration()
+#if __ANDROID__
                                   .WriteTo.AndroidLog(
                                       logEventLevel,
-                                      "[{Level}] {Message:l{NewLine:l}{Exception:l}");
+                                      "[{Level}] {Message:l{NewLine:l}{Exception:l}")
+#endif
+                                  ;
 
         return loggerConfiguration;
     }

@@ -1,0 +1,14 @@
+using Microsoft.Extensions.DependencyInjection;
+using RenveRio.Mobile.ViewModel.Pages.LocationSearch;
+
+namespace RenveRio.Mobile.Ui.Config;
+
+public static class LocationSearchConfigExtensions
+{
+    /// <summary>
+    /// Transient, so each location detail gets a fresh view model.
+    /// </summary>
+    public static IServiceCollection AddLocationSearchViewModels(this IServiceCollection services) => services
+        .AddTransient<LocationDetailViewModel>()
+        .AddTransient<LocationDetailPageViewModel>();
+}
