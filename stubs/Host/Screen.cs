@@ -1,0 +1,347 @@
+// Host/device stand-in: the screen and the finger. Prints the current page as numbered text lines and
+// carries out the user's commands on it: tap N, type N text, back, scan CODE, open URL, quit.
+using System.Collections;
+using System.Reflection;
+using System.Text;
+using System.Windows.Input;
+using Microsoft.Maui.Controls.Internals;
+
+namespace RenveRio.Host;
+
+/// <summary>
+/// Shows the app's current page (or its open dialog) as text and works it from typed commands.
+/// </summary>
+public sealed class Screen
+{
+    private readonly AppHost _host;
+    private readonly List<(Action? Tap, Action<string>? Type)> _targets = new();
+    private (string Text, TaskCompletionSource<string?> Answer, string?[] Options)? _dialog;
+    private string? _shown;
+
+    public Screen(AppHost host)
+    {
+        _host = host;
+        AppHost.ShowDialog = OpenDialog;
+    }
+
+    /// <summary>
+    /// The page the user sees: the top modal page, else the window's page, down through shells and stacks.
+    /// </summary>
+    public Page? CurrentPage
+    {
+        get
+        {
+            var modals = _host.Window.Navigation.ModalStack;
+            var page = modals.Count > 0 ? modals[^1] : _host.Window.Page;
+            while (true)
+            {
+                var inner = page switch
+                {
+                    Shell shell => shell.CurrentPage,
+                    NavigationPage navigation => navigation.CurrentPage,
+                    TabbedPage tabs => tabs.CurrentPage,
+                    FlyoutPage flyout => flyout.Detail,
+                    _ => null,
+                };
+                if (inner == null || inner == page)
+                {
+                    return page;
+                }
+                page = inner;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Prints the screen when it differs from what was printed last.
+    /// </summary>
+    public void Refresh(TextWriter output)
+    {
+        var text = Render();
+        if (text != _shown)
+        {
+            _shown = text;
+            output.Write(text);
+            output.Flush();
+        }
+    }
+
+    /// <summary>
+    /// The screen as text; numbers the lines that can be tapped or typed into.
+    /// </summary>
+    public string Render()
+    {
+        _targets.Clear();
+        var text = new StringBuilder();
+        if (_dialog is { } dialog)
+        {
+            text.AppendLine("=== " + dialog.Text);
+            foreach (var option in dialog.Options)
+            {
+                Add(text, option ?? "(text)", () => dialog.Answer.TrySetResult(option), option == null ? typed => dialog.Answer.TrySetResult(typed) : null);
+            }
+            return text.ToString();
+        }
+        var page = CurrentPage;
+        text.AppendLine("=== " + (page?.Title is { Length: > 0 } title ? title : page?.GetType().Name ?? "(no page)"));
+        if (_host.Window.Page is Shell { CurrentItem.Items.Count: > 1 } shell)
+        {
+            foreach (var section in shell.CurrentItem.Items)
+            {
+                Add(text, $"[tab{(section == shell.CurrentItem.CurrentItem ? "*" : "")}] {section.Title}", () => shell.CurrentItem.CurrentItem = section);
+            }
+        }
+        foreach (var item in page?.ToolbarItems ?? [])
+        {
+            Add(text, $"[toolbar] {item.Text}", () => ((IMenuItemController)item).Activate());
+        }
+        if (page != null)
+        {
+            Walk(text, page);
+        }
+        return text.ToString();
+    }
+
+    /// <summary>
+    /// Carries out one command; false for quit.
+    /// </summary>
+    public bool Execute(string line)
+    {
+        var parts = line.Trim().Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
+        switch (parts.FirstOrDefault()?.ToLowerInvariant())
+        {
+            case null:
+                return true;
+            case "quit":
+                return false;
+            case "tap" when parts.Length == 2 && Target(parts[1]) is { Tap: { } tap }:
+                tap();
+                break;
+            case "type" when parts.Length >= 2 && Target(parts[1]) is { Type: { } type }:
+                type(parts.Length == 3 ? parts[2] : string.Empty);
+                break;
+            case "back" when _dialog is { } dialog:
+                dialog.Answer.TrySetResult(null);
+                break;
+            case "back":
+                if (!_host.Back())
+                {
+                    Console.WriteLine("[system] nothing to go back to: Android would close the app");
+                }
+                break;
+            case "scan" when parts.Length >= 2:
+                Scan(line.Trim()[5..].Trim());
+                break;
+            case "open" when parts.Length == 2:
+                _host.OpenUrl(parts[1]);
+                break;
+            default:
+                Console.WriteLine("? tap N | type N text | back | scan CODE | open URL | quit");
+                break;
+        }
+        return true;
+    }
+
+    private (Action? Tap, Action<string>? Type)? Target(string number) =>
+        int.TryParse(number, out var n) && n >= 1 && n <= _targets.Count ? _targets[n - 1] : null;
+
+    private void Add(StringBuilder text, string line, Action? tap, Action<string>? type = null)
+    {
+        _targets.Add((tap, type));
+        text.AppendLine($"{_targets.Count,3}. {line}");
+    }
+
+    private void Walk(StringBuilder text, Element element)
+    {
+        if (element is VisualElement { IsVisible: false })
+        {
+            return;
+        }
+        var tap = Tapper(element);
+        switch (element)
+        {
+            case Label label when (label.FormattedText?.ToString() ?? label.Text) is { Length: > 0 } words:
+                Line(text, words, tap);
+                return;
+            case Button button:
+                Add(text, $"[button{(button.IsEnabled ? "" : ", disabled")}] {button.Text}", button.IsEnabled ? button.SendClicked : null);
+                return;
+            case ImageButton image:
+                Add(text, $"[image button] {SemanticProperties.GetDescription(image) ?? AutomationProperties.GetName(image)}", image.IsEnabled ? image.SendClicked : null);
+                return;
+            case SearchBar search:
+                Add(text, $"[search] {search.Placeholder}: {search.Text}", tap, typed =>
+                {
+                    search.Text = typed;
+                    ((ISearchBarController)search).OnSearchButtonPressed();
+                });
+                return;
+            case Entry entry:
+                Add(text, $"[entry] {entry.Placeholder}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}", tap, typed =>
+                {
+                    entry.Text = typed;
+                    entry.SendCompleted();
+                });
+                return;
+            case Editor editor:
+                Add(text, $"[editor] {editor.Placeholder}: {editor.Text}", tap, typed =>
+                {
+                    editor.Text = typed;
+                    editor.SendCompleted();
+                });
+                return;
+            case Switch toggle:
+                Add(text, $"[switch {(toggle.IsToggled ? "on" : "off")}]", () => toggle.IsToggled = !toggle.IsToggled);
+                return;
+            case CheckBox check:
+                Add(text, $"[{(check.IsChecked ? "x" : " ")}]", () => check.IsChecked = !check.IsChecked);
+                return;
+            case RadioButton radio:
+                Add(text, $"({(radio.IsChecked ? "o" : " ")}) {radio.Content}", () => radio.IsChecked = true);
+                return;
+            case Picker picker:
+                Add(text, $"[picker] {picker.Title}: {picker.SelectedItem} ({string.Join(", ", picker.Items)})", tap,
+                    typed => picker.SelectedIndex = picker.Items.IndexOf(typed));
+                return;
+            case ActivityIndicator { IsRunning: true }:
+                text.AppendLine("     [busy]");
+                return;
+            case ItemsView items:
+                Items(text, items, items.ItemsSource, items.ItemTemplate, item =>
+                {
+                    if (items is SelectableItemsView selectable)
+                    {
+                        selectable.SelectedItem = item;
+                    }
+                });
+                return;
+            case ListView list:
+                Items(text, list, list.ItemsSource, list.ItemTemplate, item => list.SelectedItem = item);
+                return;
+        }
+        if (element.GetType().GetProperty("OnDetectedCommand") != null)
+        {
+            text.AppendLine("     [camera] (scan CODE)");
+        }
+        else if (tap != null)
+        {
+            Add(text, "[tap] " + string.Join(" ", Texts(element)), tap);
+        }
+        foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>())
+        {
+            Walk(text, child);
+        }
+    }
+
+    private void Line(StringBuilder text, string words, Action? tap)
+    {
+        if (tap != null)
+        {
+            Add(text, words, tap);
+        }
+        else
+        {
+            text.AppendLine("     " + words.ReplaceLineEndings(" "));
+        }
+    }
+
+    /// <summary>
+    /// A list shows one numbered line per item, made from the item's template; a tap runs the template's
+    /// tap gesture, else selects the item.
+    /// </summary>
+    private void Items(StringBuilder text, Element list, IEnumerable? source, DataTemplate? template, Action<object> select)
+    {
+        foreach (var item in source ?? Array.Empty<object>())
+        {
+            var chosen = template is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : template;
+            var content = chosen?.CreateContent() switch
+            {
+                ViewCell cell => cell.View,
+                TextCell cell => new Label { Text = cell.Text },
+                View view => view,
+                _ => null,
+            };
+            if (content == null)
+            {
+                Add(text, $"[item] {item}", () => select(item));
+                continue;
+            }
+            content.BindingContext = item;
+            var tap = Descendants(content).Select(Tapper).FirstOrDefault(t => t != null);
+            Add(text, "[item] " + string.Join(" | ", Texts(content)), tap ?? (() => select(item)));
+        }
+    }
+
+    private static IEnumerable<Element> Descendants(Element element) =>
+        element is VisualElement { IsVisible: false }
+            ? []
+            : ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>().SelectMany(Descendants).Prepend(element);
+
+    private static IEnumerable<string> Texts(Element element) => Descendants(element)
+        .Select(e => e switch
+        {
+            Label label => label.FormattedText?.ToString() ?? label.Text,
+            Button button => button.Text,
+            Entry entry => entry.Text,
+            _ => null,
+        })
+        .Where(words => !string.IsNullOrWhiteSpace(words))
+        .Select(words => words!.ReplaceLineEndings(" "));
+
+    /// <summary>
+    /// A tap on a view with a tap gesture recognizer, as MAUI's gesture handling sends it.
+    /// </summary>
+    private static Action? Tapper(Element element)
+    {
+        if (element is not View view || view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is not { } gesture)
+        {
+            return null;
+        }
+        return () => typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)!
+            .Invoke(gesture, [view, null]);
+    }
+
+    /// <summary>
+    /// The camera sees a code: the scanner view on the screen reports it as detected.
+    /// </summary>
+    private void Scan(string code)
+    {
+        var camera = CurrentPage == null ? null : Descendants(CurrentPage).FirstOrDefault(e => e.GetType().GetProperty("OnDetectedCommand") != null);
+        if (camera?.GetType().GetProperty("OnDetectedCommand")!.GetValue(camera) is not ICommand detected)
+        {
+            Console.WriteLine("[camera] no scanner is open");
+            return;
+        }
+        var argument = detected.GetType().GetInterfaces().Concat([detected.GetType()])
+            .SelectMany(t => t.IsGenericType ? t.GetGenericArguments() : []).First(t => t.GetProperty("BarcodeResults") != null);
+        var results = argument.GetProperty("BarcodeResults")!.PropertyType;
+        var resultType = results.IsArray ? results.GetElementType()! : results.GetGenericArguments()[0];
+        var result = Activator.CreateInstance(resultType)!;
+        resultType.GetProperty("DisplayValue")?.SetValue(result, code);
+        resultType.GetProperty("RawValue")?.SetValue(result, code);
+        resultType.GetProperty("RawData")?.SetValue(result, Encoding.UTF8.GetBytes(code));
+        var list = Array.CreateInstance(resultType, 1);
+        list.SetValue(result, 0);
+        var value = Activator.CreateInstance(argument)!;
+        argument.GetProperty("BarcodeResults")!.SetValue(value, results.IsArray ? list : Activator.CreateInstance(results, list));
+        if (detected.CanExecute(value))
+        {
+            detected.Execute(value);
+        }
+    }
+
+    private Task<string?> OpenDialog(Page page, object request)
+    {
+        var (text, options) = request switch
+        {
+            AlertArguments alert => ($"{alert.Title}\n    {alert.Message}", new[] { alert.Accept, alert.Cancel }),
+            ActionSheetArguments sheet => (sheet.Title, sheet.Buttons.Append(sheet.Destruction).Append(sheet.Cancel).ToArray()),
+            PromptArguments prompt => ($"{prompt.Title}\n    {prompt.Message}", new[] { null, prompt.Cancel }),
+            _ => (request.ToString()!, Array.Empty<string?>()),
+        };
+        var answer = new TaskCompletionSource<string?>();
+        _dialog = (text, answer, options.Where(o => o is not null || request is PromptArguments).ToArray());
+        answer.Task.ContinueWith(_ => _dialog = null, TaskScheduler.FromCurrentSynchronizationContext());
+        return answer.Task;
+    }
+}
