@@ -50,6 +50,9 @@ public sealed class AppHost
         }
         var window = (Window)((IApplication)application).CreateWindow(new ActivationState(context));
         window.Handler = new WindowStandIn(context);
+        // Pages on the window are on the device's screen: platform-enabled, so that their alerts show.
+        window.DescendantAdded += (_, e) => OnScreen(e.Element);
+        OnScreen(window);
         SubscribeDialogs(window);
         window.PropertyChanged += (_, e) =>
         {
@@ -100,6 +103,18 @@ public sealed class AppHost
     {
         ((IWindow)Window).Activated();
         Application.GetType().GetMethod("OnActivated", Type.EmptyTypes)?.Invoke(Application, null);
+    }
+
+    private static void OnScreen(Element element)
+    {
+        if (element is Page page)
+        {
+            page.IsPlatformEnabled = true;
+        }
+        foreach (var child in ((IElementController)element).LogicalChildren)
+        {
+            OnScreen(child);
+        }
     }
 
     /// <summary>
