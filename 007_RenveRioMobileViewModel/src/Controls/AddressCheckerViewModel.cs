@@ -24,7 +24,6 @@ public partial class AddressCheckerViewModel : BaseViewModel
     [Reactive] private AddressCheckerStatus _status;
     [Reactive] private AddressSearch _currentSearch;
 
-    [ExcludeFromCodeCoverage]
     public enum AddressSearchField
     {
         None = 0,

@@ -20,6 +20,7 @@ using Activation = RenveRio.Mobile.Business.Services.Mcs.Dto.Activation;
 using Parcel = RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto.Parcel;
 using Product = RenveRio.Mobile.Business.Services.WebStamp.Dto.Product;
 using IdentifierType = RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum.IdentifierType;
+using Order = RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto.Order;
 
 #nullable disable
 

@@ -22,7 +22,7 @@ public class NotAddressVerifiedOnboardingViewModel : BaseMyConsignmentOnboarding
         var lang = CurrentAppContext.TwoLetterISOLanguageName;
         // The target URL is encoded so its own query characters stay inside the targetURL
         // parameter.
-        var encodedUrl = HttpUtility.UrlEncode(cbc.GetUrl(nameof(CbcConstants.Auth_MyConsignmentsAddressTemplate)));
+        var encodedUrl = HttpUtility.UrlEncode(cbc.GetUrl("Auth_MyConsignmentsAddressTemplate"));
         // The login page returns to the address template after sign-in; lang uses the app's
         // two-letter language code.
         var url = $"https://account.parcelcarrier.example/idp/?login&targetURL={encodedUrl}&lang={lang}&service=&renverio=true&inMobileApp=true&inIframe=false";
@@ -32,7 +32,7 @@ public class NotAddressVerifiedOnboardingViewModel : BaseMyConsignmentOnboarding
 
     protected override async Task SecondaryButtonClicked()
     {
-        var url = cbc.GetUrl(nameof(CbcConstants.MyConsignmentsListOnboardingMoreInformationTargetUrl));
+        var url = cbc.GetUrl("MyConsignmentsListOnboardingMoreInformationTargetUrl");
         // An unconfigured URL makes the button do nothing instead of opening an empty address.
         if (!String.IsNullOrEmpty(url))
         {

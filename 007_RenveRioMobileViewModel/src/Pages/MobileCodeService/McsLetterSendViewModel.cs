@@ -20,6 +20,7 @@ using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
 using System.Threading.Tasks;
+using Product = RenveRio.Mobile.Business.Services.WebStamp.Dto.Product;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 

@@ -21,6 +21,7 @@ using Refit;
 using System.Collections;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
+using Order = RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto.Order;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 

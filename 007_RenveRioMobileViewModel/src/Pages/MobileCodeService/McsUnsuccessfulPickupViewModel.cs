@@ -254,7 +254,7 @@ public partial class
         // The URL template gets the collection date, the order id and the first parcel's mail
         // piece id as format arguments 0, 1 and 2; a missing mail piece id becomes an empty
         // string.
-        string whatsappUrl = String.Format(CbcService.GetUrl("PickAtHomeUnsuccessfulPickupContactSupportWhatsappUrl",
+        string whatsappUrl = String.Format(cbc.GetUrl("PickAtHomeUnsuccessfulPickupContactSupportWhatsappUrl",
             "OpenWhatsapp"),
             $"{_currentOrder?.Collection?.Date:dddd, dd. MMMM yyyy}",
             _currentOrder?.OrderId,

@@ -187,7 +187,7 @@ public partial class OnboardingPageViewModel : BaseIndicatorViewModel
         }
     }
 
-    protected override IReadOnlyCollection<OnboardingPageConfiguration> CreateDefaultPages()
+    protected override IReadOnlyCollection<IBaseIndicatorPageConfiguration> CreateDefaultPages()
     {
         return new List<OnboardingPageConfiguration>
         {

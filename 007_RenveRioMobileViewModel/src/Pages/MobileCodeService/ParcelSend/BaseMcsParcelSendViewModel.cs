@@ -18,6 +18,7 @@ using RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 using Polly.CircuitBreaker;
 using Microsoft.Maui.Controls;
 using ReactiveUI;
+using Product = RenveRio.Mobile.Business.Services.AVGK.Dto.Product;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend;
 

@@ -8,6 +8,7 @@ using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.ViewModel.Controls;
+using Product = RenveRio.Mobile.Business.Services.AVGK.Dto.Product;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend
 {

@@ -14,6 +14,8 @@ using RenveRio.Mobile.Business.Services.PickAtHome.V2;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Controls;
+using Order = RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto.Order;
+using Product = RenveRio.Mobile.Business.Services.AVGK.Dto.Product;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend;
 

@@ -2,6 +2,7 @@ using RenveRio.Mobile.Business.Services.LiveTracking.Dto;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using ReactiveUI;
 using System.Reactive;
+using MailpieceStatus = RenveRio.Mobile.Business.Services.LiveTracking.Dto.MailpieceStatus;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 
