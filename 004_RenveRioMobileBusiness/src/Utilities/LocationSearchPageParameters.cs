@@ -1,4 +1,5 @@
 using RenveRio.Mobile.Business.Models.Location;
+using Location = RenveRio.Mobile.Business.Models.Location.Location;
 
 namespace RenveRio.Mobile.Business.Utilities
 {
