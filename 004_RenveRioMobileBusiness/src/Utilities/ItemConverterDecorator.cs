@@ -35,56 +35,59 @@ namespace RenveRio.Mobile.Business.Utilities
                 .Select(t => t.GetGenericArguments()[0])
                 .FirstOrDefault();
         }
+    }
 
-        private sealed class ItemListConverter<TCollection, TItem> : JsonConverter<TCollection>
+    /// <summary>
+    /// Reads and writes a list through a converter of its items.
+    /// </summary>
+    internal sealed class ItemListConverter<TCollection, TItem> : JsonConverter<TCollection>
+    {
+        private readonly JsonConverter _itemConverter;
+
+        public ItemListConverter(JsonConverter itemConverter)
         {
-            private readonly JsonConverter _itemConverter;
+            _itemConverter = itemConverter;
+        }
 
-            public ItemListConverter(TItemConverter itemConverter)
+        public override bool HandleNull => false;
+
+        public override TCollection? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+        {
+            if (reader.TokenType != JsonTokenType.StartArray)
             {
-                _itemConverter = itemConverter;
+                throw new JsonException($"Expected an array for {typeToConvert}.");
             }
 
-            public override bool HandleNull => false;
-
-            public override TCollection? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+            var items = new List<TItem>();
+            while (reader.Read() && reader.TokenType != JsonTokenType.EndArray)
             {
-                if (reader.TokenType != JsonTokenType.StartArray)
-                {
-                    throw new JsonException($"Expected an array for {typeToConvert}.");
-                }
-
-                var items = new List<TItem>();
-                while (reader.Read() && reader.TokenType != JsonTokenType.EndArray)
-                {
-                    items.Add(_itemConverter is JsonConverter<TItem> itemConverter
-                        ? itemConverter.Read(ref reader, typeof(TItem), options)!
-                        : JsonSerializer.Deserialize<TItem>(ref reader, options)!);
-                }
-
-                // Lists and the list interfaces take the list itself; arrays get a copy.
-                return typeToConvert.IsArray
-                    ? (TCollection)(object)items.ToArray()
-                    : (TCollection)(object)items;
+                items.Add(_itemConverter is JsonConverter<TItem> itemConverter
+                    ? itemConverter.Read(ref reader, typeof(TItem), options)!
+                    : JsonSerializer.Deserialize<TItem>(ref reader, options)!);
             }
 
-            public override void Write(Utf8JsonWriter writer, TCollection value, JsonSerializerOptions options)
-            {
-                writer.WriteStartArray();
-                foreach (var item in (IEnumerable<TItem>)value!)
-                {
-                    if (_itemConverter is JsonConverter<TItem> itemConverter)
-                    {
-                        itemConverter.Write(writer, item, options);
-                    }
-                    else
-                    {
-                        JsonSerializer.Serialize(writer, item, options);
-                    }
-                }
+            // Lists and the list interfaces take the list itself; arrays get a copy.
+            return typeToConvert.IsArray
+                ? (TCollection)(object)items.ToArray()
+                : (TCollection)(object)items;
+        }
 
-                writer.WriteEndArray();
+        public override void Write(Utf8JsonWriter writer, TCollection value, JsonSerializerOptions options)
+        {
+            writer.WriteStartArray();
+            foreach (var item in (IEnumerable<TItem>)value!)
+            {
+                if (_itemConverter is JsonConverter<TItem> itemConverter)
+                {
+                    itemConverter.Write(writer, item, options);
+                }
+                else
+                {
+                    JsonSerializer.Serialize(writer, item, options);
+                }
             }
+
+            writer.WriteEndArray();
         }
     }
 }
