@@ -61,9 +61,7 @@ public class TaskSchedulerService : ITaskSchedulerService
             return Task.CompletedTask;
         }
 
-        // On a null field the |= result stays null, so no action is marked as running until the
-        // field holds a value.
-        _currentRunningActions |= actions;
+        _currentRunningActions = (_currentRunningActions ?? TaskScheduleActions.None) | actions;
 
         return
             _taskExecutors
