@@ -13,7 +13,7 @@ namespace XCalendar.Maui.Styles;
 /// </summary>
 public static class DefaultStyles
 {
-    private static readonly Color Accent = Color.FromArgb("#E00000FF");
+    private static readonly Color Accent = Colors.RoyalBlue;
 
     public static Style CreateDefaultDayViewCurrentMonthStyle() =>
         DayStyle(Colors.Black, Colors.Transparent);
