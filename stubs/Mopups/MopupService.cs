@@ -31,11 +31,6 @@ public sealed class MopupService
         }
 
         _popupStack.Add(page);
-        if (animate)
-        {
-            page.PreparingAnimation();
-        }
-
         await Navigation().PushModalAsync(page, false);
         if (animate)
         {
@@ -81,15 +76,12 @@ public sealed class MopupService
         {
             await navigation.PopModalAsync(false);
         }
-        else
+        else if (navigation.NavigationStack.Contains(page))
         {
             navigation.RemovePage(page);
         }
 
-        if (animate)
-        {
-            page.DisposingAnimation();
-        }
+        page.DisposingAnimation();
     }
 
     private static INavigation Navigation() =>

@@ -28,6 +28,8 @@ public class PopupPage : ContentPage
         nameof(Animation), typeof(IPopupAnimation), typeof(PopupPage), null,
         defaultValueCreator: _ => new MoveAnimation());
 
+    private bool _prepared;
+
     public PopupPage()
     {
         BackgroundColor = Microsoft.Maui.Graphics.Color.FromArgb("#80000000");
@@ -92,17 +94,31 @@ public class PopupPage : ContentPage
     /// <summary>Whether a background tap closes the popup.</summary>
     protected virtual bool OnBackgroundClicked() => CloseWhenBackgroundIsClicked;
 
-    internal void PreparingAnimation() => Animation?.Preparing(Content, this);
+    /// <summary>
+    /// Animations run on the animation ticker of the window's platform; a page not shown on a
+    /// platform window (no handler) appears and disappears at once.
+    /// </summary>
+    private bool CanAnimate => (Handler ?? Window?.Handler)?.MauiContext is not null;
 
-    internal void DisposingAnimation() => Animation?.Disposing(Content, this);
+    internal void DisposingAnimation()
+    {
+        if (_prepared)
+        {
+            _prepared = false;
+            Animation?.Disposing(Content, this);
+        }
+    }
 
+    /// <summary>Prepares the animation (once the page is shown) and runs it in.</summary>
     internal async Task AppearingAnimation()
     {
-        if (Animation is null)
+        if (Animation is null || !CanAnimate)
         {
             return;
         }
 
+        Animation.Preparing(Content, this);
+        _prepared = true;
         IsAnimating = true;
         try
         {
@@ -116,7 +132,7 @@ public class PopupPage : ContentPage
 
     internal async Task DisappearingAnimation()
     {
-        if (Animation is null)
+        if (Animation is null || !_prepared || !CanAnimate)
         {
             return;
         }
