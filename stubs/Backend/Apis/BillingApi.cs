@@ -1,0 +1,86 @@
+// Stand-in for the app's servers: the billing (payment) pages that the payment URLs of the other
+// APIs point to. A payment page only shows the bill as unpaid; nothing here takes a payment. A test
+// marks a bill paid with its own call (POST /billing/orders/{orderId}/paid), and the API that
+// opened the bill then reports the order as paid.
+using System.Text.Json.Nodes;
+
+namespace Backend.Apis;
+
+public static class BillingApi
+{
+    public static void Map(RouteGroupBuilder group, Store store)
+    {
+        group.MapGet("/pay/{orderId}", (string orderId) =>
+        {
+            lock (store.Gate)
+            {
+                var bill = Find(store, orderId);
+                return bill is null
+                    ? Http.NotFound($"No bill {orderId}.")
+                    : Results.Content($"<html><body><h1>{bill["description"]}</h1><p>Amount: CHF {bill["amount"]:0.00}</p><p>Status: {bill["status"]}</p></body></html>", "text/html");
+            }
+        });
+
+        group.MapGet("/orders/{orderId}", (string orderId) =>
+        {
+            lock (store.Gate)
+            {
+                var bill = Find(store, orderId);
+                return bill is null ? Http.NotFound($"No bill {orderId}.") : Http.Json(bill.DeepClone());
+            }
+        });
+
+        group.MapPost("/orders/{orderId}/paid", (string orderId) =>
+        {
+            lock (store.Gate)
+            {
+                var bill = Find(store, orderId);
+                if (bill is null)
+                {
+                    return Http.NotFound($"No bill {orderId}.");
+                }
+
+                bill["status"] = "PAID";
+                bill["paidAt"] = Http.Now();
+                return Http.Json(bill.DeepClone());
+            }
+        });
+    }
+
+    /// <summary>
+    /// Opens an unpaid bill and returns it; its paymentUrl points to this server's payment page.
+    /// </summary>
+    public static JsonObject Open(Store store, HttpRequest request, string kind, string description, double amount, JsonObject? reference = null)
+    {
+        var orderId = store.NextNumber().ToString();
+        var bill = new JsonObject
+        {
+            ["orderId"] = orderId,
+            ["kind"] = kind,
+            ["description"] = description,
+            ["amount"] = amount,
+            ["currency"] = "CHF",
+            ["status"] = "UNPAID",
+            ["createdAt"] = Http.Now(),
+            ["paymentUrl"] = $"{request.Scheme}://{request.Host}/billing/pay/{orderId}",
+            ["reference"] = reference,
+        };
+        lock (store.Gate)
+        {
+            store.Array("billing", "bills").Add(bill);
+        }
+
+        return bill;
+    }
+
+    public static bool IsPaid(Store store, string? orderId)
+    {
+        lock (store.Gate)
+        {
+            return orderId is not null && (string?)Find(store, orderId)?["status"] == "PAID";
+        }
+    }
+
+    private static JsonObject? Find(Store store, string orderId) =>
+        store.Array("billing", "bills").OfType<JsonObject>().FirstOrDefault(b => (string?)b["orderId"] == orderId);
+}

@@ -1,0 +1,216 @@
+// Stand-in for the app's servers: the Hub API (IHubServiceApi, base path /hub/v1): alerts,
+// translations, migrations, diagnostic cases and the PickPost customer profile, from Data/hub.json
+// and Data/translations.json.
+using System.Text.Json.Nodes;
+
+namespace Backend.Apis;
+
+public static class HubApi
+{
+    private static readonly string[] Languages = ["de", "fr", "it", "en"];
+
+    public static void Map(RouteGroupBuilder group, Store store)
+    {
+        group.MapGet("/core/alerts", (HttpRequest request) => Http.Json(Alerts(store, request)));
+
+        group.MapGet("/core/translations", (HttpRequest request) =>
+        {
+            var (_, items) = Translations(store, Seed.Language(request, Languages));
+            return Http.Json(new JsonObject { ["translations"] = items });
+        });
+
+        group.MapGet("/core/app-config", (HttpContext context) =>
+        {
+            var request = context.Request;
+            var (tag, items) = Translations(store, Seed.Language(request, Languages));
+            Guid.TryParse(request.Query["translationTag"], out var knownTag);
+            var excluded = Http.Many(request, "excludeVersions").Select(v => int.TryParse(v, out var n) ? n : -1).ToHashSet();
+            var user = store.UserOf(context);
+            JsonArray steps;
+            lock (store.Gate)
+            {
+                steps = new JsonArray(store.Array("hub", "migrationSteps")
+                    .Where(s => !excluded.Contains((int)s!["migrationVersion"]!) && AppliesTo(s!, request))
+                    .Select(Seed.Public).ToArray());
+            }
+
+            var config = new JsonObject
+            {
+                ["migrationResponse"] = new JsonObject { ["migrationSteps"] = steps },
+                ["alertResponse"] = Alerts(store, request),
+                // The translations are left out when the app already has this tag.
+                ["translationResponse"] = new JsonObject { ["translationTag"] = tag.ToString(), ["translations"] = knownTag == tag ? null : items },
+            };
+            if (user is not null)
+            {
+                lock (store.Gate)
+                {
+                    config["pickPostCustomerProfile"] = user["pickPostCustomerProfile"]?.DeepClone();
+                }
+            }
+
+            return Http.Json(config);
+        });
+
+        group.MapPost("/core/diagnostics", async (HttpRequest request) =>
+        {
+            var report = await Http.BodyAsync(request);
+            if (report is null || !Http.Has(Http.Str(report, "appInstallationId")))
+            {
+                return Http.Invalid("appInstallationId", "The app installation id is required.");
+            }
+
+            var caseId = Guid.NewGuid();
+            report["caseId"] = caseId.ToString();
+            report["receivedAt"] = Http.Now();
+            report["diagnosticAttachments"] ??= new JsonArray();
+            lock (store.Gate)
+            {
+                store.Array("hub", "diagnosticCases").Add(report);
+            }
+
+            return Http.Json(new JsonObject { ["caseId"] = caseId.ToString() });
+        });
+
+        group.MapPost("/core/diagnostics/attachment/{caseId:guid}", async (Guid caseId, HttpRequest request) =>
+        {
+            var attachment = await Http.BodyAsync(request);
+            if (attachment is null || !Http.Has(Http.Str(attachment, "dataAsBase64")))
+            {
+                return Http.Invalid("dataAsBase64", "The attachment data is required.");
+            }
+
+            lock (store.Gate)
+            {
+                var found = store.Array("hub", "diagnosticCases").FirstOrDefault(c => (string?)c!["caseId"] == caseId.ToString());
+                if (found is null)
+                {
+                    return Http.NotFound($"No diagnostic case {caseId}.");
+                }
+
+                ((JsonArray)found["diagnosticAttachments"]!).Add(attachment);
+            }
+
+            return Results.Ok();
+        });
+
+        group.MapGet("/core/pick-post-customer/profile", (HttpContext context) =>
+        {
+            var user = store.UserOf(context);
+            if (user is null)
+            {
+                return Http.Unauthorized();
+            }
+
+            lock (store.Gate)
+            {
+                return user["pickPostCustomerProfile"] is { } profile
+                    ? Http.Json(profile.DeepClone())
+                    : PickPostError("12", "Customer not found.", StatusCodes.Status404NotFound);
+            }
+        });
+
+        group.MapPut("/core/pick-post-customer/profile", async (HttpContext context, CancellationToken cancellationToken) =>
+        {
+            var user = store.UserOf(context);
+            if (user is null)
+            {
+                return Http.Unauthorized();
+            }
+
+            var profile = await Http.BodyAsync(context.Request);
+            var number = Http.Str(profile, "customerNumber");
+            if (profile is null || !Http.Has(number) || !number!.All(char.IsDigit))
+            {
+                return PickPostError("19", "The customer number is not valid.", StatusCodes.Status400BadRequest);
+            }
+
+            lock (store.Gate)
+            {
+                var current = user["pickPostCustomerProfile"] as JsonObject;
+                if (current is null)
+                {
+                    return PickPostError("12", "Customer not found.", StatusCodes.Status404NotFound);
+                }
+
+                if ((string?)current["customerNumber"] != number)
+                {
+                    return PickPostError("19", "The customer number does not belong to this account.", StatusCodes.Status400BadRequest);
+                }
+
+                Http.Merge(current, profile);
+                return Http.Json(current.DeepClone());
+            }
+        });
+    }
+
+    /// <summary>
+    /// The alerts whose period includes now and whose platform and app version match the query.
+    /// </summary>
+    private static JsonObject Alerts(Store store, HttpRequest request)
+    {
+        var now = DateTimeOffset.UtcNow;
+        lock (store.Gate)
+        {
+            var alerts = store.Array("hub", "alerts").Where(a =>
+            {
+                var start = DateTimeOffset.Parse((string?)a!["infoStartDate"] ?? (string)a["interruptionStartDate"]!);
+                var end = a["endDate"] is { } e ? DateTimeOffset.Parse((string)e!) : DateTimeOffset.MaxValue;
+                return start <= now && now <= end && AppliesTo(a, request);
+            });
+            return new JsonObject { ["alerts"] = new JsonArray(alerts.Select(Seed.Public).ToArray()) };
+        }
+    }
+
+    /// <summary>
+    /// A seed entry may name "_platforms" and a "_minAppVersion"/"_maxAppVersion" ("major.minor.patch").
+    /// </summary>
+    private static bool AppliesTo(JsonNode entry, HttpRequest request)
+    {
+        string? platform = request.Query["platformType"];
+        if (entry["_platforms"] is JsonArray platforms && Http.Has(platform) && !platforms.Any(p => string.Equals((string?)p, platform, StringComparison.OrdinalIgnoreCase)))
+        {
+            return false;
+        }
+
+        var version = new Version(Http.Int(request, "appMajorVersion", 0), Http.Int(request, "appMinorVersion", 0), Http.Int(request, "appPatchVersion", 0));
+        if ((string?)entry["_minAppVersion"] is { } min && version < Version.Parse(min))
+        {
+            return false;
+        }
+
+        return (string?)entry["_maxAppVersion"] is not { } max || version <= Version.Parse(max);
+    }
+
+    /// <summary>
+    /// The key/value list of one language and its tag, which changes whenever the texts change.
+    /// Keys missing in that language fall back to German.
+    /// </summary>
+    private static (Guid Tag, JsonArray Items) Translations(Store store, string language)
+    {
+        lock (store.Gate)
+        {
+            var all = store.Object("translations");
+            var texts = new Dictionary<string, string>();
+            foreach (var (key, value) in (JsonObject)all["de"]!)
+            {
+                texts[key] = (string)value!;
+            }
+
+            if (language != "de" && all[language] is JsonObject own)
+            {
+                foreach (var (key, value) in own)
+                {
+                    texts[key] = (string)value!;
+                }
+            }
+
+            var items = new JsonArray(texts.OrderBy(t => t.Key, StringComparer.Ordinal)
+                .Select(t => (JsonNode)new JsonObject { ["key"] = t.Key, ["value"] = t.Value }).ToArray());
+            return (Seed.TagOf(language + items.ToJsonString()), items);
+        }
+    }
+
+    private static IResult PickPostError(string code, string description, int status) =>
+        Http.Json(new JsonObject { ["code"] = code, ["description"] = description }, status);
+}

@@ -1,0 +1,52 @@
+// Stand-in for the app's servers: one ASP.NET Core minimal API on 127.0.0.1 that serves every Refit
+// API of the app under the path of its base URI, plus the OpenID Connect sign-in, on in-memory state
+// seeded from the files in Data/.
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using Backend;
+using Backend.Apis;
+
+var builder = WebApplication.CreateBuilder(args);
+
+// Without --urls (or ASPNETCORE_URLS) the server listens on the loopback address only.
+if (string.IsNullOrEmpty(builder.Configuration["urls"]))
+{
+    builder.WebHost.UseUrls("http://127.0.0.1:5080");
+}
+
+builder.Services.ConfigureHttpJsonOptions(options =>
+{
+    options.SerializerOptions.PropertyNamingPolicy = JsonNamingPolicy.CamelCase;
+    options.SerializerOptions.DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull;
+    options.SerializerOptions.Converters.Add(new JsonStringEnumConverter());
+});
+
+var store = Store.Load(Path.Combine(AppContext.BaseDirectory, "Data"));
+builder.Services.AddSingleton(store);
+builder.Services.AddSingleton<Oidc>();
+
+var app = builder.Build();
+
+// Every API keeps the path of its base URI, so one host and port serves them all.
+app.Services.GetRequiredService<Oidc>().Map(app);
+//AddressCheckerApi.Map(app.MapGroup("/IN_SYNSYN_EXT"), store);
+LiveTrackingApi.Map(app.MapGroup("/logistics/tracking/live/v1"), store);
+//AvgkApi.Map(app.MapGroup("/logistics/parcel/label/generation/v1"), store);
+//BranchCounterApi.Map(app.MapGroup("/branch/queuing/v1"), store);
+//DamageCaseApi.Map(app.MapGroup("/damagecase/v1"), store);
+//LocationSearchApi.Map(app.MapGroup("/location"), store);
+MailpieceOrderApi.Map(app.MapGroup("/logistics/mailpiece/order/v1"), store);
+MailpieceTrackingApi.Map(app.MapGroup("/logistics/mailpiece/tracking/v1"), store);
+//McsApi.Map(app.MapGroup("/logistics/mailpiece/label/reference/v1"), store);
+//DalmeNixApi.Map(app.MapGroup("/logistics/delivery/parcel/customer/mp24hub"), store);
+//NotificaApi.Map(app.MapGroup("/push/v1"), store);
+//PickAtHomeV2Api.Map(app.MapGroup("/delivery/collection/order"), store);
+//WebStampApi.Map(app.MapGroup("/logistics/letter/label/v1"), store);
+//HouseServiceApi.Map(app.MapGroup("/logistics/delivery/customer/domicile/services/v1"), store);
+HubApi.Map(app.MapGroup("/hub/v1"), store);
+//ScannerTargetDataApi.Map(app.MapGroup("/scanner/v1"), store);
+BillingApi.Map(app.MapGroup("/billing"), store);
+// The CMS base URI has the root path; its catch-all route ranks below every literal route above.
+//CmsApi.Map(app.MapGroup(""), store);
+
+app.Run();
