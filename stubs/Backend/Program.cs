@@ -47,6 +47,6 @@ HubApi.Map(app.MapGroup("/hub/v1"), store);
 //ScannerTargetDataApi.Map(app.MapGroup("/scanner/v1"), store);
 BillingApi.Map(app.MapGroup("/billing"), store);
 // The CMS base URI has the root path; its catch-all route ranks below every literal route above.
-//CmsApi.Map(app.MapGroup(""), store);
+CmsApi.Map(app.MapGroup(""), store);
 
 app.Run();
