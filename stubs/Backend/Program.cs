@@ -33,7 +33,7 @@ app.Services.GetRequiredService<Oidc>().Map(app);
 LiveTrackingApi.Map(app.MapGroup("/logistics/tracking/live/v1"), store);
 //AvgkApi.Map(app.MapGroup("/logistics/parcel/label/generation/v1"), store);
 //BranchCounterApi.Map(app.MapGroup("/branch/queuing/v1"), store);
-//DamageCaseApi.Map(app.MapGroup("/damagecase/v1"), store);
+DamageCaseApi.Map(app.MapGroup("/damagecase/v1"), store);
 LocationSearchApi.Map(app.MapGroup("/location"), store);
 MailpieceOrderApi.Map(app.MapGroup("/logistics/mailpiece/order/v1"), store);
 MailpieceTrackingApi.Map(app.MapGroup("/logistics/mailpiece/tracking/v1"), store);
