@@ -52,9 +52,10 @@ public static class Documents
 
     /// <summary>
     /// A grey-scale PNG, width by height, with one bar pattern per character of the code (each
-    /// character's bits as narrow black or white bars), framed by quiet zones.
+    /// character's bits as narrow black or white bars), framed by quiet zones; dark swaps black and
+    /// white.
     /// </summary>
-    public static byte[] Png(string code, int width = 400, int height = 160)
+    public static byte[] Png(string code, int width = 400, int height = 160, bool dark = false)
     {
         var bars = new List<bool>();
         foreach (var b in Encoding.ASCII.GetBytes(code))
@@ -75,7 +76,7 @@ public static class Documents
             {
                 var inner = x - 20;
                 var black = inner >= 0 && inner < width - 40 && bars.Count > 0 && bars[inner * bars.Count / (width - 40)];
-                raw[y * (width + 1) + 1 + x] = black ? (byte)0 : (byte)255;
+                raw[y * (width + 1) + 1 + x] = black != dark ? (byte)0 : (byte)255;
             }
         }
 

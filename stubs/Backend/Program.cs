@@ -32,7 +32,7 @@ app.Services.GetRequiredService<Oidc>().Map(app);
 //AddressCheckerApi.Map(app.MapGroup("/IN_SYNSYN_EXT"), store);
 LiveTrackingApi.Map(app.MapGroup("/logistics/tracking/live/v1"), store);
 //AvgkApi.Map(app.MapGroup("/logistics/parcel/label/generation/v1"), store);
-//BranchCounterApi.Map(app.MapGroup("/branch/queuing/v1"), store);
+BranchCounterApi.Map(app.MapGroup("/branch/queuing/v1"), store);
 DamageCaseApi.Map(app.MapGroup("/damagecase/v1"), store);
 LocationSearchApi.Map(app.MapGroup("/location"), store);
 MailpieceOrderApi.Map(app.MapGroup("/logistics/mailpiece/order/v1"), store);
@@ -42,9 +42,9 @@ MailpieceTrackingApi.Map(app.MapGroup("/logistics/mailpiece/tracking/v1"), store
 NotificaApi.Map(app.MapGroup("/push/v1"), store);
 //PickAtHomeV2Api.Map(app.MapGroup("/delivery/collection/order"), store);
 //WebStampApi.Map(app.MapGroup("/logistics/letter/label/v1"), store);
-//HouseServiceApi.Map(app.MapGroup("/logistics/delivery/customer/domicile/services/v1"), store);
+HouseServiceApi.Map(app.MapGroup("/logistics/delivery/customer/domicile/services/v1"), store);
 HubApi.Map(app.MapGroup("/hub/v1"), store);
-//ScannerTargetDataApi.Map(app.MapGroup("/scanner/v1"), store);
+ScannerTargetDataApi.Map(app.MapGroup("/scanner/v1"), store);
 BillingApi.Map(app.MapGroup("/billing"), store);
 // The CMS base URI has the root path; its catch-all route ranks below every literal route above.
 CmsApi.Map(app.MapGroup(""), store);
