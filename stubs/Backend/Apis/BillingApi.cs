@@ -17,7 +17,7 @@ public static class BillingApi
                 var bill = Find(store, orderId);
                 return bill is null
                     ? Http.NotFound($"No bill {orderId}.")
-                    : Results.Content($"<html><body><h1>{bill["description"]}</h1><p>Amount: CHF {bill["amount"]:0.00}</p><p>Status: {bill["status"]}</p></body></html>", "text/html");
+                    : Results.Content($"<html><body><h1>{bill["description"]}</h1><p>Amount: CHF {((double)bill["amount"]!).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)}</p><p>Status: {bill["status"]}</p></body></html>", "text/html");
             }
         });
 
