@@ -5,6 +5,8 @@ using System.Reflection;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Internals;
+using ReactiveUI;
+using ReactiveUI.Primitives.Concurrency;
 using RenveRio.Mobile.ViewModel.Services.Availability.Messages;
 
 namespace RenveRio.Host;
@@ -37,6 +39,10 @@ public sealed class AppHost
     /// </summary>
     public static AppHost Start(Func<MauiApp> createMauiApp)
     {
+        // ReactiveUI's main-thread scheduler is the UI thread, as its platform registration makes it on a phone.
+        RxSchedulers.MainThreadScheduler = new SynchronizationContextSequencer(
+            SynchronizationContext.Current ?? throw new InvalidOperationException("The app starts on the UI thread."));
+
         // MainApplication.OnCreate: the MAUI app and its Application.
         var mauiApp = createMauiApp();
         var application = (Application)mauiApp.Services.GetRequiredService<IApplication>();

@@ -52,6 +52,8 @@ public sealed class DeviceEssentials
     public static DeviceEssentials Install(DeviceSettings settings, Assembly app)
     {
         var device = new DeviceEssentials(settings, app);
+        // The app's other device stand-ins find the same folder.
+        Environment.SetEnvironmentVariable("RENVERIO_DEVICE_DIR", settings.Folder);
         var vibration = new DeviceVibration();
         // Preferences and AppInfo first: VersionTracking's own implementation reads both when first touched.
         Set(typeof(Microsoft.Maui.Storage.Preferences), device.Preferences);
