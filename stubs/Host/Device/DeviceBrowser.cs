@@ -58,7 +58,7 @@ public sealed class DeviceLauncher : ILauncher
     public Task<bool> OpenAsync(OpenFileRequest request)
     {
         ArgumentNullException.ThrowIfNull(request?.File);
-        DeviceOutput.Write("open-file", $"{request.Title} {request.File.FullPath} ({request.File.ContentType})".Trim());
+        DeviceOutput.Write("open-file", $"{request.Title} {request.File.FullPath}".Trim());
         return Task.FromResult(true);
     }
 

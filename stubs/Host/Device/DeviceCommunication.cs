@@ -37,7 +37,7 @@ public sealed class DeviceShare : IShare
         }
         foreach (var file in request.Files)
         {
-            DeviceOutput.Write("share", $"{request.Title} {file.FullPath} ({file.ContentType})".Trim());
+            DeviceOutput.Write("share", $"{request.Title} {file.FullPath}".Trim());
         }
         return Task.CompletedTask;
     }

@@ -77,6 +77,8 @@ public sealed class DeviceEssentials
         Set(typeof(SemanticScreenReader), new DeviceScreenReader());
         Set(typeof(Geolocation), new DeviceGeolocation(settings));
         Set(typeof(Microsoft.Maui.Authentication.WebAuthenticator), device.WebAuthenticator);
+        Set(typeof(Microsoft.Maui.Media.MediaPicker), new DeviceMediaPicker(settings.Folder));
+        Set(typeof(Microsoft.Maui.Storage.FilePicker), new DeviceFilePicker(settings.Folder));
         // MAUI's own version tracking, now over the device's preferences and app info.
         Microsoft.Maui.ApplicationModel.VersionTracking.Track();
         SetAppWebAuthenticator(app, device.WebAuthenticator);
@@ -84,14 +86,20 @@ public sealed class DeviceEssentials
     }
 
     /// <summary>
-    /// Calls the Essentials class's internal SetDefault or SetCurrent with the stand-in.
+    /// Calls the Essentials class's internal SetDefault or SetCurrent with the stand-in, or, where it has
+    /// neither, sets the field behind its Default.
     /// </summary>
     private static void Set(Type essentials, object implementation)
     {
-        var setter = essentials.GetMethod("SetDefault", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-                     ?? essentials.GetMethod("SetCurrent", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-                     ?? throw new MissingMethodException(essentials.FullName, "SetDefault");
-        setter.Invoke(null, [implementation]);
+        const BindingFlags statics = BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+        if ((essentials.GetMethod("SetDefault", statics) ?? essentials.GetMethod("SetCurrent", statics)) is { } setter)
+        {
+            setter.Invoke(null, [implementation]);
+            return;
+        }
+        var field = essentials.GetField("defaultImplementation", statics) ?? essentials.GetField("currentImplementation", statics)
+                    ?? throw new MissingMethodException(essentials.FullName, "SetDefault");
+        field.SetValue(null, implementation);
     }
 
     /// <summary>
