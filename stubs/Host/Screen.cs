@@ -84,11 +84,12 @@ public sealed class Screen
         }
         var page = CurrentPage;
         text.AppendLine("=== " + (page?.Title is { Length: > 0 } title ? title : page?.GetType().Name ?? "(no page)"));
-        if (_host.Window.Page is Shell { CurrentItem.Items.Count: > 1 } shell)
+        if (_host.Window.Page is Shell { CurrentItem.Items.Count: > 1 } shell && page != null && Shell.GetTabBarIsVisible(page))
         {
             foreach (var section in shell.CurrentItem.Items)
             {
-                Add(text, $"[tab{(section == shell.CurrentItem.CurrentItem ? "*" : "")}] {section.Title}", () => shell.CurrentItem.CurrentItem = section);
+                var name = string.IsNullOrEmpty(section.Title) ? section.Route : section.Title;
+                Add(text, $"[tab{(section == shell.CurrentItem.CurrentItem ? "*" : "")}] {name}", () => shell.CurrentItem.CurrentItem = section);
             }
         }
         foreach (var item in page?.ToolbarItems ?? [])
@@ -151,7 +152,7 @@ public sealed class Screen
         text.AppendLine($"{_targets.Count,3}. {line}");
     }
 
-    private void Walk(StringBuilder text, Element element)
+    private void Walk(StringBuilder text, Element element, bool inTap = false)
     {
         if (element is VisualElement { IsVisible: false })
         {
@@ -161,7 +162,11 @@ public sealed class Screen
         switch (element)
         {
             case Label label when (label.FormattedText?.ToString() ?? label.Text) is { Length: > 0 } words:
-                Line(text, words, tap);
+                // A label inside a tappable view is already part of that view's numbered line.
+                if (tap != null || !inTap)
+                {
+                    Line(text, words, tap);
+                }
                 return;
             case Button button:
                 Add(text, $"[button{(button.IsEnabled ? "" : ", disabled")}] {button.Text}", button.IsEnabled ? button.SendClicked : null);
@@ -229,7 +234,7 @@ public sealed class Screen
         }
         foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>())
         {
-            Walk(text, child);
+            Walk(text, child, inTap || tap != null);
         }
     }
 
