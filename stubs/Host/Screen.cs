@@ -232,7 +232,13 @@ public sealed class Screen
         {
             Add(text, "[tap] " + string.Join(" ", Texts(element)), tap);
         }
-        foreach (var child in ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>())
+        var children = ((IVisualTreeElement)element).GetVisualChildren().OfType<Element>();
+        if (element is Grid)
+        {
+            // A grid shows its children by row, then by column.
+            children = children.OrderBy(Grid.GetRow).ThenBy(Grid.GetColumn);
+        }
+        foreach (var child in children)
         {
             Walk(text, child, inTap || tap != null);
         }
