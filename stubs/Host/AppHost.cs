@@ -5,8 +5,6 @@ using System.Reflection;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Internals;
-using ReactiveUI;
-using ReactiveUI.Primitives.Concurrency;
 using RenveRio.Mobile.ViewModel.Services.Availability.Messages;
 
 namespace RenveRio.Host;
@@ -40,8 +38,7 @@ public sealed class AppHost
     public static AppHost Start(Func<MauiApp> createMauiApp)
     {
         // ReactiveUI's main-thread scheduler is the UI thread, as its platform registration makes it on a phone.
-        RxSchedulers.MainThreadScheduler = new SynchronizationContextSequencer(
-            SynchronizationContext.Current ?? throw new InvalidOperationException("The app starts on the UI thread."));
+        SetReactiveMainThread(SynchronizationContext.Current ?? throw new InvalidOperationException("The app starts on the UI thread."));
 
         // MainApplication.OnCreate: the MAUI app and its Application.
         var mauiApp = createMauiApp();
@@ -109,6 +106,21 @@ public sealed class AppHost
     {
         ((IWindow)Window).Activated();
         Application.GetType().GetMethod("OnActivated", Type.EmptyTypes)?.Invoke(Application, null);
+    }
+
+    /// <summary>
+    /// Sets ReactiveUI's main-thread scheduler to one over the UI thread: RxApp's (an Rx scheduler) where
+    /// the ReactiveUI version has it, else RxSchedulers' (a sequencer).
+    /// </summary>
+    private static void SetReactiveMainThread(SynchronizationContext uiThread)
+    {
+        var reactiveUi = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetName().Name == "ReactiveUI")
+                         ?? Assembly.Load("ReactiveUI");
+        var (holder, scheduler) = reactiveUi.GetType("ReactiveUI.RxApp")?.GetProperty("MainThreadScheduler") is { CanWrite: true } rxApp
+            ? (rxApp, Type.GetType("System.Reactive.Concurrency.SynchronizationContextScheduler, System.Reactive"))
+            : (reactiveUi.GetType("ReactiveUI.RxSchedulers")!.GetProperty("MainThreadScheduler")!,
+                Type.GetType("ReactiveUI.Primitives.Concurrency.SynchronizationContextSequencer, ReactiveUI.Primitives"));
+        holder.SetValue(null, Activator.CreateInstance(scheduler!, uiThread));
     }
 
     private static void OnScreen(Element element)
