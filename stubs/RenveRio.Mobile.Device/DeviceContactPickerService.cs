@@ -19,11 +19,11 @@ public class DeviceContactPickerService : IContactPickerService
     /// </summary>
     public async Task<ContactPickResult?> PickContactAsync()
     {
-        var status = await _permissionService.CheckAndRequestPermissionAsync<Permissions.ContactsRead>();
+        var status = await _permissionService.CheckAndRequestPermissionAsync<Permissions.ContactsRead>(true);
 
         // The request is retried once before giving up.
         if (status != PermissionStatus.Granted)
-            status = await _permissionService.CheckAndRequestPermissionAsync<Permissions.ContactsRead>();
+            status = await _permissionService.CheckAndRequestPermissionAsync<Permissions.ContactsRead>(true);
 
         if (status != PermissionStatus.Granted)
             return null;

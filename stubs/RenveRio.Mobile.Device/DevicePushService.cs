@@ -2,7 +2,6 @@
 // notification permission and hands out the device's token (kept in DeviceFolder, so it survives
 // a restart); Deliver and Open play the part of the push provider and of the user's tap.
 using Microsoft.Extensions.DependencyInjection;
-using Plugin.PushNotification;
 using RenveRio.Mobile.Business.Services.PushNotifications;
 using RenveRio.Mobile.ViewModel.Abstraction;
 
@@ -24,8 +23,30 @@ public class DevicePushService : IDevicePushService, IPushNotification
     public event EventHandler<PushNotificationTokenEventArgs>? OnTokenRefresh;
     public event EventHandler<PushNotificationResponseEventArgs>? OnNotificationOpened;
     public event EventHandler<PushNotificationResponseEventArgs>? OnNotificationAction;
-    public event EventHandler<PushNotificationDataEventArgs>? OnNotificationReceived;
     public event EventHandler<PushNotificationErrorEventArgs>? OnNotificationError;
+
+    // The push plugin's own events: raised together with the ones above.
+    private PushNotificationTokenEventHandler? _pluginTokenRefresh;
+    private PushNotificationDataEventHandler? _pluginNotificationReceived;
+    private PushNotificationErrorEventHandler? _pluginNotificationError;
+
+    event PushNotificationTokenEventHandler IPushNotification.OnTokenRefresh
+    {
+        add => _pluginTokenRefresh += value;
+        remove => _pluginTokenRefresh -= value;
+    }
+
+    event PushNotificationDataEventHandler IPushNotification.OnNotificationReceived
+    {
+        add => _pluginNotificationReceived += value;
+        remove => _pluginNotificationReceived -= value;
+    }
+
+    event PushNotificationErrorEventHandler IPushNotification.OnNotificationError
+    {
+        add => _pluginNotificationError += value;
+        remove => _pluginNotificationError -= value;
+    }
 
     public async Task<bool> IsPushEnabled() =>
         Token is not null
@@ -36,7 +57,9 @@ public class DevicePushService : IDevicePushService, IPushNotification
         var status = await _serviceProvider.GetRequiredService<IPermissionService>().CheckAndRequestPermissionAsync<Permissions.PostNotifications>(true);
         if (status != PermissionStatus.Granted)
         {
-            OnNotificationError?.Invoke(this, new PushNotificationErrorEventArgs(PushNotificationErrorType.PermissionDenied, "Notifications are not allowed."));
+            var error = new PushNotificationErrorEventArgs(PushNotificationErrorType.PermissionDenied, "Notifications are not allowed.");
+            OnNotificationError?.Invoke(this, error);
+            _pluginNotificationError?.Invoke(this, error);
             return;
         }
 
@@ -46,7 +69,9 @@ public class DevicePushService : IDevicePushService, IPushNotification
             File.WriteAllText(TokenFile, Token);
         }
 
-        OnTokenRefresh?.Invoke(this, new PushNotificationTokenEventArgs(Token));
+        var tokenArgs = new PushNotificationTokenEventArgs(Token);
+        OnTokenRefresh?.Invoke(this, tokenArgs);
+        _pluginTokenRefresh?.Invoke(this, tokenArgs);
     }
 
     public void UnregisterForPushNotifications()
@@ -59,7 +84,7 @@ public class DevicePushService : IDevicePushService, IPushNotification
     /// A notification arrives while the app runs.
     /// </summary>
     public void Deliver(IDictionary<string, object> data) =>
-        OnNotificationReceived?.Invoke(this, new PushNotificationDataEventArgs(data));
+        _pluginNotificationReceived?.Invoke(this, new PushNotificationDataEventArgs(data));
 
     /// <summary>
     /// The user taps a notification.
