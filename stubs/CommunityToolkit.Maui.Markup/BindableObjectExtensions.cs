@@ -61,31 +61,8 @@ public static class BindableObjectExtensions
 		TDest? targetNullValue = default,
 		TDest? fallbackValue = default) where TBindable : BindableObject
 	{
-		var converter = new FuncConverter<TSource, TDest, object>(convert, convertBack);
+		var converter = new FuncConverter<TSource, TDest>(convert, convertBack);
 		bindable.SetBinding(targetProperty, new Binding(path, mode, converter, null, stringFormat, source)
-		{
-			TargetNullValue = targetNullValue,
-			FallbackValue = fallbackValue
-		});
-		return bindable;
-	}
-
-	/// <summary>Binds <paramref name="targetProperty"/> to <paramref name="path"/>, converting the value with inline functions that also get the parameter.</summary>
-	public static TBindable Bind<TBindable, TSource, TParam, TDest>(
-		this TBindable bindable,
-		BindableProperty targetProperty,
-		string path = bindingContextPath,
-		BindingMode mode = BindingMode.Default,
-		Func<TSource?, TParam?, TDest>? convert = null,
-		Func<TDest?, TParam?, TSource>? convertBack = null,
-		TParam? converterParameter = default,
-		string? stringFormat = null,
-		object? source = null,
-		TDest? targetNullValue = default,
-		TDest? fallbackValue = default) where TBindable : BindableObject
-	{
-		var converter = new FuncConverter<TSource, TDest, TParam>(convert, convertBack);
-		bindable.SetBinding(targetProperty, new Binding(path, mode, converter, converterParameter, stringFormat, source)
 		{
 			TargetNullValue = targetNullValue,
 			FallbackValue = fallbackValue
@@ -164,7 +141,7 @@ public static class BindableObjectExtensions
 		TDest? targetNullValue = default,
 		TDest? fallbackValue = default) where TBindable : BindableObject
 	{
-		var converter = new FuncConverter<TSource, TDest, object>(convert, convertBack);
+		var converter = new FuncConverter<TSource, TDest>(convert, convertBack);
 		bindable.SetBinding(targetProperty, TypedBindings.Create(getter, setter, mode, converter, null, stringFormat, source, targetNullValue, fallbackValue));
 		return bindable;
 	}

@@ -72,24 +72,6 @@ public static class DefaultBindableProperties
 		[typeof(TextCell)] = (TextCell.CommandProperty, TextCell.CommandParameterProperty),
 	};
 
-	/// <summary>Registers the default property of a control type, for controls the map does not know.</summary>
-	public static void Register(params BindableProperty[] properties)
-	{
-		foreach (var property in properties)
-		{
-			defaultProperties[property.DeclaringType] = property;
-		}
-	}
-
-	/// <summary>Registers the command and command parameter properties of a control type.</summary>
-	public static void RegisterForCommand(params (BindableProperty CommandProperty, BindableProperty? ParameterProperty)[] properties)
-	{
-		foreach (var (command, parameter) in properties)
-		{
-			commandProperties[command.DeclaringType] = (command, parameter);
-		}
-	}
-
 	/// <summary>The default property of <typeparamref name="TBindable"/> or of its nearest known base type.</summary>
 	public static BindableProperty GetDefaultProperty<TBindable>() where TBindable : BindableObject
 		=> Find(defaultProperties, typeof(TBindable))

@@ -5,12 +5,10 @@ using System.Globalization;
 namespace CommunityToolkit.Maui.Markup;
 
 /// <summary>Converts a binding value with a function, and back with another.</summary>
-public class FuncConverter<TSource, TDest, TParam> : IValueConverter
+public class FuncConverter<TSource, TDest> : IValueConverter
 {
 	readonly Func<TSource?, TDest>? convert;
 	readonly Func<TDest?, TSource>? convertBack;
-	readonly Func<TSource?, TParam?, TDest>? convertWithParam;
-	readonly Func<TDest?, TParam?, TSource>? convertBackWithParam;
 
 	public FuncConverter(Func<TSource?, TDest>? convert = null, Func<TDest?, TSource>? convertBack = null)
 	{
@@ -18,47 +16,13 @@ public class FuncConverter<TSource, TDest, TParam> : IValueConverter
 		this.convertBack = convertBack;
 	}
 
-	public FuncConverter(Func<TSource?, TParam?, TDest>? convertWithParam = null, Func<TDest?, TParam?, TSource>? convertBackWithParam = null)
-	{
-		this.convertWithParam = convertWithParam;
-		this.convertBackWithParam = convertBackWithParam;
-	}
-
 	public object? Convert(object? value, Type targetType, object? parameter, CultureInfo culture)
-	{
-		if (convert is not null)
-		{
-			return convert(Cast<TSource>(value));
-		}
-		if (convertWithParam is not null)
-		{
-			return convertWithParam(Cast<TSource>(value), Cast<TParam>(parameter));
-		}
-		return value;
-	}
+		=> convert is null ? value : convert(Cast<TSource>(value));
 
 	public object? ConvertBack(object? value, Type targetType, object? parameter, CultureInfo culture)
-	{
-		if (convertBack is not null)
-		{
-			return convertBack(Cast<TDest>(value));
-		}
-		if (convertBackWithParam is not null)
-		{
-			return convertBackWithParam(Cast<TDest>(value), Cast<TParam>(parameter));
-		}
-		return value;
-	}
+		=> convertBack is null ? value : convertBack(Cast<TDest>(value));
 
 	internal static T? Cast<T>(object? value) => value is T typed ? typed : default;
-}
-
-/// <summary>Converts a binding value with a function.</summary>
-public class FuncConverter<TSource, TDest> : FuncConverter<TSource, TDest, object>
-{
-	public FuncConverter(Func<TSource?, TDest>? convert = null, Func<TDest?, TSource>? convertBack = null) : base(convert, convertBack)
-	{
-	}
 }
 
 /// <summary>Combines the values of two bindings with a function.</summary>
@@ -79,7 +43,7 @@ public class FuncMultiConverter<TSource1, TSource2, TDest> : IMultiValueConverte
 		{
 			return null;
 		}
-		return convert((FuncConverter<TSource1, TDest, object>.Cast<TSource1>(values[0]), FuncConverter<TSource2, TDest, object>.Cast<TSource2>(values[1])));
+		return convert((FuncConverter<TSource1, TDest>.Cast<TSource1>(values[0]), FuncConverter<TSource2, TDest>.Cast<TSource2>(values[1])));
 	}
 
 	public object?[]? ConvertBack(object? value, Type[] targetTypes, object? parameter, CultureInfo culture)

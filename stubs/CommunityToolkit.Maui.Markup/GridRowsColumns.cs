@@ -37,10 +37,6 @@ public static class GridRowsColumns
 		public static ColumnDefinitionCollection Define(params GridLength[] widths)
 			=> new(widths.Select(width => new ColumnDefinition(width)).ToArray());
 
-		/// <summary>Four columns given as one tuple of widths.</summary>
-		public static ColumnDefinitionCollection Define((GridLength, GridLength, GridLength, GridLength) widths)
-			=> Define(widths.Item1, widths.Item2, widths.Item3, widths.Item4);
-
 		/// <summary>One column per enum member, at the index given by the member's value.</summary>
 		public static ColumnDefinitionCollection Define(params (Enum column, GridLength width)[] columns)
 			=> Define(Order(columns, "column"));

@@ -11,11 +11,4 @@ public static class ItemsViewExtensions
 		itemsView.ItemTemplate = template;
 		return itemsView;
 	}
-
-	/// <summary>Sets the selector that picks each item's template.</summary>
-	public static TItemsView ItemTemplateSelector<TItemsView>(this TItemsView itemsView, DataTemplateSelector selector) where TItemsView : ItemsView
-	{
-		itemsView.ItemTemplate = selector;
-		return itemsView;
-	}
 }

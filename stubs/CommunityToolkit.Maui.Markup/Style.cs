@@ -13,23 +13,16 @@ public class Style<T> where T : BindableObject
 	public Style(params (BindableProperty Property, object Value)[] setters)
 	{
 		MauiStyle = new Style(typeof(T));
-		Add(setters);
+		foreach (var (property, value) in setters)
+		{
+			MauiStyle.Setters.Add(new Setter { Property = property, Value = value });
+		}
 	}
 
 	/// <summary>The MAUI style being built.</summary>
 	public Style MauiStyle { get; }
 
 	public static implicit operator Style(Style<T> style) => style.MauiStyle;
-
-	/// <summary>Adds property values.</summary>
-	public Style<T> Add(params (BindableProperty Property, object Value)[] setters)
-	{
-		foreach (var (property, value) in setters)
-		{
-			MauiStyle.Setters.Add(new Setter { Property = property, Value = value });
-		}
-		return this;
-	}
 
 	/// <summary>Inherits the setters of <paramref name="style"/>.</summary>
 	public Style<T> BasedOn(Style style)

@@ -11,8 +11,8 @@ namespace CommunityToolkit.Maui.Views;
 
 /// <summary>
 /// Collects the strokes drawn on it (start, drag and end interactions of the GraphicsView) as
-/// <see cref="Lines"/>, draws them, and reports each finished stroke through
-/// <see cref="DrawingLineCompleted"/> and <see cref="DrawingLineCompletedCommand"/>.
+/// <see cref="Lines"/>, draws them, and passes each finished stroke to
+/// <see cref="DrawingLineCompletedCommand"/>.
 /// </summary>
 public class DrawingView : GraphicsView
 {
@@ -51,9 +51,6 @@ public class DrawingView : GraphicsView
 		EndInteraction += OnEndInteraction;
 		Lines.CollectionChanged += OnLinesCollectionChanged;
 	}
-
-	/// <summary>Raised when a stroke is finished.</summary>
-	public event EventHandler<DrawingLineCompletedEventArgs>? DrawingLineCompleted;
 
 	/// <summary>The drawn lines.</summary>
 	public ObservableCollection<IDrawingLine> Lines
@@ -108,10 +105,6 @@ public class DrawingView : GraphicsView
 	/// <summary>Renders <paramref name="lines"/> as a PNG on the colour of <paramref name="background"/>.</summary>
 	public static Task<Stream> GetImageStream(IEnumerable<IDrawingLine> lines, Size imageSize, Brush? background)
 		=> GetImageStream(lines, imageSize, BrushColor(background));
-
-	/// <summary>Renders this view's <see cref="Lines"/> as a PNG on its background colour.</summary>
-	public Task<Stream> GetImageStream(double imageSizeWidth, double imageSizeHeight)
-		=> GetImageStream(Lines, new Size(imageSizeWidth, imageSizeHeight), BackgroundColor ?? BrushColor(Background));
 
 	static Color? BrushColor(Brush? brush) => brush switch
 	{
@@ -221,7 +214,6 @@ public class DrawingView : GraphicsView
 		var line = currentLine;
 		currentLine = null;
 
-		DrawingLineCompleted?.Invoke(this, new DrawingLineCompletedEventArgs(line));
 		if (DrawingLineCompletedCommand?.CanExecute(line) == true)
 		{
 			DrawingLineCompletedCommand.Execute(line);
@@ -269,11 +261,4 @@ public class DrawingView : GraphicsView
 			}
 		}
 	}
-}
-
-/// <summary>Carries the line a stroke on a <see cref="DrawingView"/> produced.</summary>
-public class DrawingLineCompletedEventArgs(IDrawingLine lastDrawingLine) : EventArgs
-{
-	/// <summary>The finished line.</summary>
-	public IDrawingLine LastDrawingLine { get; } = lastDrawingLine;
 }

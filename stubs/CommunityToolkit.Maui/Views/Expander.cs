@@ -46,9 +46,6 @@ public class Expander : ContentView
 		base.Content = layout;
 	}
 
-	/// <summary>Raised after <see cref="IsExpanded"/> changes.</summary>
-	public event EventHandler<ExpandedChangedEventArgs>? ExpandedChanged;
-
 	/// <summary>The always visible part; tapping it toggles the expander.</summary>
 	public IView? Header
 	{
@@ -77,17 +74,5 @@ public class Expander : ContentView
 		=> ((Expander)bindable).contentHost.Content = newValue as View;
 
 	static void OnIsExpandedChanged(BindableObject bindable, object? oldValue, object? newValue)
-	{
-		var expander = (Expander)bindable;
-		var isExpanded = (bool)newValue!;
-		expander.contentHost.IsVisible = isExpanded;
-		expander.ExpandedChanged?.Invoke(expander, new ExpandedChangedEventArgs(isExpanded));
-	}
-}
-
-/// <summary>Tells whether an <see cref="Expander"/> is now expanded.</summary>
-public class ExpandedChangedEventArgs(bool isExpanded) : EventArgs
-{
-	/// <summary>Whether the expander is now expanded.</summary>
-	public bool IsExpanded { get; } = isExpanded;
+		=> ((Expander)bindable).contentHost.IsVisible = (bool)newValue!;
 }
