@@ -5,6 +5,7 @@ using RenveRio.Mobile.Business.Models.Favorites;
 using RenveRio.Mobile.Business.Models.Location;
 using RenveRio.Mobile.ViewModel.Utilities;
 using DynamicData.Binding;
+using Location = RenveRio.Mobile.Business.Models.Location.Location;
 
 namespace RenveRio.Mobile.ViewModel.Widgets;
 

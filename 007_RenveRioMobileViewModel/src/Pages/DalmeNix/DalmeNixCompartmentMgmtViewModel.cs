@@ -19,7 +19,6 @@ using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using Post.Mobile.CommunityToolkit.Attributes;
 using Microsoft.Maui.Dispatching;
-using RenveRio.Mobile.Business.Resources;
 using CommunityToolkit.Mvvm.Messaging;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix

@@ -11,7 +11,6 @@ using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models;
-using RenveRio.Mobile.Business.Resources;
 using RenveRio.Mobile.Business.Services;
 using RenveRio.Mobile.Business.Services.DalmeNix;
 using RenveRio.Mobile.Business.Services.DalmeNix.Dto.Enum;

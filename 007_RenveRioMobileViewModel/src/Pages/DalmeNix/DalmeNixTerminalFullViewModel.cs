@@ -16,6 +16,7 @@ using System.Reactive;
 using RenveRio.Mobile.Business.Services.LocationSearch.Dto;
 using RenveRio.Mobile.Business.Utilities;
 using System.Linq;
+using Location = RenveRio.Mobile.Business.Models.Location.Location;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
 {

@@ -19,7 +19,6 @@ using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using RenveRio.Mobile.ViewModel.Validator;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
-using SearchOption = RenveRio.Mobile.Business.Components.Enum.SearchOption;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 

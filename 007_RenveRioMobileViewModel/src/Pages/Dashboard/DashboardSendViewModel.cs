@@ -10,7 +10,6 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models;
 using RenveRio.Mobile.Business.Models.MobileCodeService;
 using RenveRio.Mobile.Business.Models.DalmeNix;
-using RenveRio.Mobile.Business.Resources;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum;
 using RenveRio.Mobile.Business.Services.Scanner;
 using RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum;

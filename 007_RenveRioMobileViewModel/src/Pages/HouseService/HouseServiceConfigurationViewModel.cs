@@ -9,7 +9,6 @@ using System.Reactive.Disposables;
 using ReactiveUI;
 
 using System.Windows.Input;
-using Application = RenveRio.Mobile.Business.Models.Application;
 using ICommand = System.Windows.Input.ICommand;
 
 

@@ -6,6 +6,7 @@ using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.ViewModel.Utilities;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
+using Location = RenveRio.Mobile.Business.Models.Location.Location;
 
 namespace RenveRio.Mobile.ViewModel.Pages.LocationSearch;
 

@@ -22,6 +22,7 @@ using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using ReactiveUI;
+using Location = RenveRio.Mobile.Business.Models.Location.Location;
 
 namespace RenveRio.Mobile.ViewModel.Pages.LocationSearch;
 

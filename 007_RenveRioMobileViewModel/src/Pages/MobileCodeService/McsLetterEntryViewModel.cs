@@ -5,7 +5,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Constants;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models.MobileCodeService;
 using RenveRio.Mobile.Business.Services.Authentication;

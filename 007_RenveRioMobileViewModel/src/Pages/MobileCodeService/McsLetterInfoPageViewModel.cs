@@ -2,7 +2,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Constants;
 using RenveRio.Mobile.Business.Exceptions;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models.MobileCodeService;

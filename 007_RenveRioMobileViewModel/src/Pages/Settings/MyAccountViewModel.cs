@@ -2,7 +2,6 @@ using System.Reactive;
 using System.Reactive.Disposables;
 using Microsoft.Extensions.DependencyInjection;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Constants;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Services.Authentication.Dto;
