@@ -29,35 +29,35 @@ public static class ScannerEngine
             {
                 switch (scanningTarget)
                 {
-                    case ScanningTargets.TrackAndTrace:
+                    case ScanningTargets.MyConsignments:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IConsignmentDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanTrackAndTrace));
                         break;
-                    case ScanningTargets.CollectFromPDS:
+                    case ScanningTargets.PickAtHome:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IPickAtHomeDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanCollectFromPDS));
                         break;
                     case ScanningTargets.DamageCase:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IDamageCaseDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanDamageCases));
                         break;
-                    case ScanningTargets.DalmeNix:
+                    case ScanningTargets.DalmeNixSend:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IDalmeNixSendDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanDalmeNix));
                         break;
                     case ScanningTargets.AppLink:
                         //never deactivate (because of scanned else where)
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IAppLinkDetector>(), true);
                         break;
-                    case ScanningTargets.Url:
+                    case ScanningTargets.URL:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IScannedUrlDetector>(), true);
                         break;
                     case ScanningTargets.VCard:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IVCardDetector>(), true);
                         break;
-                    case ScanningTargets.VideoWebStamp:
+                    case ScanningTargets.WebStampVideo:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IVideoWebStampDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanVideoIdentificationStamp));
                         break;
                     case ScanningTargets.ElWep:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IElWepDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanPAndP));
                         break;
-                    case ScanningTargets.LocationInfo:
+                    case ScanningTargets.SpecialCode:
                         //never deactivate (because of scanned else where)
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<ILocationInfoDetector>(), true);
                         break;

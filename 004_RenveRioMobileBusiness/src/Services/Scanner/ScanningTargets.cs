@@ -19,5 +19,6 @@ public enum ScanningTargets
     DamageCase = 1 << 7,
     DalmeNixSend = 1 << 8,
     URL = 1 << 9,
-    Mcs = 1 << 10
+    Mcs = 1 << 10,
+    All = MyConsignments | PickAtHome | ElWep | AppLink | VCard | WebStampVideo | SpecialCode | DamageCase | DalmeNixSend | URL | Mcs
 }

@@ -1,0 +1,48 @@
+using Microsoft.Extensions.DependencyInjection;
+using RenveRio.Mobile.Business.Abstraction;
+using RenveRio.Mobile.Business.Models;
+using RenveRio.Mobile.Business.Services.Scanner;
+using RenveRio.Mobile.ViewModel.Services;
+using RenveRio.Mobile.ViewModel.Services.Detectors;
+
+namespace RenveRio.Mobile.Tests.ViewModel;
+
+public class ScannerEngineTests
+{
+    private const string Code = "996012345678901234";
+
+    private static T Detector<T>(bool acceptsCode) where T : class =>
+        Fake.Of<T>((m, _) => m.Name == nameof(ICodeDetector.IsValidCode) ? (true, acceptsCode) : (false, null));
+
+    private static IServiceProvider Services(params EFeatureIdentifier[] enabledFeatures) =>
+        new ServiceCollection()
+            .AddSingleton(Fake.Of<IRemoteConfig>((m, a) =>
+                m.Name == nameof(IRemoteConfig.IsFeatureEnabled) ? (true, enabledFeatures.Contains((EFeatureIdentifier)a![0]!)) : (false, null)))
+            .AddSingleton(Detector<IConsignmentDetector>(acceptsCode: true))
+            .AddSingleton(Detector<IPickAtHomeDetector>(acceptsCode: true))
+            .AddSingleton(Detector<IAppLinkDetector>(acceptsCode: true))
+            .AddSingleton(Detector<IScannedUrlDetector>(acceptsCode: false))
+            .BuildServiceProvider();
+
+    [Fact]
+    public void OnlyTheRequestedTargetsWhoseDetectorAcceptsTheCodeAreOffered()
+    {
+        var services = Services(EFeatureIdentifier.ScanTrackAndTrace, EFeatureIdentifier.ScanCollectFromPDS);
+
+        var detectors = ScannerEngine.DetectorsForCode(services, ScanningTargets.MyConsignments | ScanningTargets.URL, Code);
+
+        Assert.Equal([services.GetRequiredService<IConsignmentDetector>()], detectors);
+    }
+
+    [Fact]
+    public void ARemotelySwitchedOffFeatureHidesItsDetectorButAppLinksStayOn()
+    {
+        var services = Services(EFeatureIdentifier.ScanCollectFromPDS);
+
+        var detectors = ScannerEngine.DetectorsForCode(services, ScanningTargets.MyConsignments | ScanningTargets.PickAtHome | ScanningTargets.AppLink, Code);
+
+        Assert.Equal(
+            new ICodeDetector[] { services.GetRequiredService<IPickAtHomeDetector>(), services.GetRequiredService<IAppLinkDetector>() },
+            detectors);
+    }
+}
