@@ -67,7 +67,7 @@ public class FeedbackHelper : IFeedbackHelper
     {
         if (remoteConfig.IsFeatureEnabled(EFeatureIdentifier.CaseManagement) && settings.IsLocalLogEnabled)
         {
-            await bottomSheetService.DisplayBottomUp(new BottomSheetMessage(BottomSheetConstants.FeedbackRequestor, translationService.Translate("ContactButtonFeedback"),
+            await bottomSheetService.DisplayBottomUp(new BottomSheetMessage(BottomSheetConstants.AppFeedbackRequestor, translationService.Translate("ContactButtonFeedback"),
                 DetentDefinition.ANCHOR, new AppFeedbackLogRequestorViewModel(serviceProvider, null, isLocalLogSyncWithHubEnabled), true, false, true, true));
             bottomSheetService.OnBottomSheetPopped += OnFeedbackRequestorClosed;
         }

@@ -17,5 +17,20 @@ public enum LogoutReason
     /// <summary>
     /// The session was ended from the backend side.
     /// </summary>
-    Backend
+    Backend,
+
+    // The session ended and the user chose to sign in again
+    SessionExpired,
+
+    // The token refresh was refused (invalid_grant)
+    InvalidGrant,
+
+    // The tokens were revoked
+    Revoked,
+
+    // The user went to the login instead of staying signed in
+    LoginRedirect,
+
+    // The user chose to use the app without signing in
+    LimitedUse
 }

@@ -121,8 +121,7 @@ public partial class SettingsAppThemeViewModel : BaseViewModel
     /// </summary>
     private async Task Close()
     {
-        // Forced close, unlike ApplyTheme's plain close.
-        await _bottomSheetService.CloseBottomSheet(forceToCloseWhenPossible: true);
+        await _bottomSheetService.CloseBottomSheet();
 
         if (PlatformFeatures.UserAppTheme != _settingsService.AppTheme)
         {

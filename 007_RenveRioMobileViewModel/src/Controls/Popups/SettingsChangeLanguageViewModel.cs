@@ -114,7 +114,7 @@ public partial class SettingsChangeLanguageViewModel : BaseViewModel
 
     private async Task Close()
     {
-        // The cancelled flag marks this close as a dismissal rather than a confirmation.
-        await _bottomSheetService.CloseBottomSheet(cancelled: true);
+        // Closing without a parameter marks this close as a dismissal rather than a confirmation.
+        await _bottomSheetService.CloseBottomSheet();
     }
 }

@@ -22,7 +22,7 @@ public partial class WebViewPageViewModel : BaseViewModel
     {
         if (AuthType.Token.Equals(_parameters.AuthType))
         {
-            var token = await _tokenCache.GetAccessToken(TokenAuthType.Default);
+            var token = await _tokenCache.GetAccessToken(TokenAuthType.AuthorizationCode);
 
             // With no cached token the header value becomes a single space, since null parts
             // concatenate as empty strings.

@@ -35,7 +35,7 @@ public abstract class BaseMcsPageViewModel : BaseAdressCheckerViewModel
     {
         // Pops the current page before sending the message, so the next step opens from the
         // previous page and not on top of this one.
-        await NavigateBack(null, animated: true);
+        await NavigateBack(null, isAnimated: true);
         MessengerService.Send(navigationMessage);
     }
 
@@ -44,7 +44,7 @@ public abstract class BaseMcsPageViewModel : BaseAdressCheckerViewModel
         // State is cleared before leaving the flow, so a later purchase does not start from stale
         // data.
         await ResetServiceModel();
-        await NavigateToRoot(animated: true, reset: true, dashboardTab: EDashboardTab.DashboardOverview);
+        await NavigateToRoot(closeModal: true, isAnimated: true, showDashboard: EDashboardTab.DashboardOverview);
     }
 
     protected void NavigateToGeneralError(Action? primaryAction = null, Exception? exception = null, bool paymentSuccess = false, string? label = null, string? view = null, [CallerMemberName] string caller = "")

@@ -57,10 +57,10 @@ public class McsErrorHandler : IMcsErrorHandler
         // reset is not seen here.
         _ = _mcsServiceModel.ResetModel();
 
-        primaryAction ??= () => _navigationService.NavigateToRoot(new NavigationToRootMessage(animated: true, reset: true, dashboardTab: EDashboardTab.DashboardOverview));
+        primaryAction ??= () => _navigationService.NavigateToRoot(new NavigationToRootMessage(closeModal: true, isAnimated: true, showDashboard: EDashboardTab.DashboardOverview));
         primaryCommandText ??= _translationService.Translate("McsCancelBackToStart");
         // Info title and description are passed only for INFO pages. RETRY and SUPPORT pages
         // always get null for both.
-        _navigationService.OpenModal(new NavigationModalMessage("mcs", new McsPageMessage("error", new McsErrorPageMessage(pageType, glyphType, pageTitle, actionTitle, primaryAction, primaryCommandText, actionDescription: actionDescription, infoTitle: pageType.Equals(McsErrorPageType.INFO) ? infoTitle : null, infoDescription: pageType.Equals(McsErrorPageType.INFO) ? infoDescription : null, trackingContext: _trackingContext)), animated: true));
+        _navigationService.OpenModal(new NavigationModalMessage("mcs", new McsPageMessage("error", new McsErrorPageMessage(pageType, glyphType, pageTitle, actionTitle, primaryAction, primaryCommandText, description: actionDescription, infoTitle: pageType.Equals(McsErrorPageType.INFO) ? infoTitle : null, infoDescription: pageType.Equals(McsErrorPageType.INFO) ? infoDescription : null, trackingContext: _trackingContext)), isAnimated: true));
     }
 }

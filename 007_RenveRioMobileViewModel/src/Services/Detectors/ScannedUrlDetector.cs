@@ -61,7 +61,7 @@ public class ScannedUrlDetector : IScannedUrlDetector
             {
                 // Known domains open in the external browser, and unknown ones in the in-app
                 // browser.
-                await _platformFeatures.OpenURL(_urlChecker.TransformUrlSchema(uri).AbsoluteUri, openInAppBrowser: !isKnownDomain);
+                await _platformFeatures.OpenURL(_urlChecker.TransformUrlSchema(uri).AbsoluteUri, external: isKnownDomain);
             }
         }
     }

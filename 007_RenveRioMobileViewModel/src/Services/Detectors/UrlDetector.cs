@@ -92,7 +92,7 @@ public class UrlDetector : IUrlDetector
                 var feedbackUrl = CreateFeedbackUrl(code);
                 if (isKnownUrl || await ConfirmOpenUrl(feedbackUrl))
                 {
-                    await _platformFeatures.OpenURL(feedbackUrl, openInAppBrowser: !isKnownUrl);
+                    await _platformFeatures.OpenURL(feedbackUrl, external: isKnownUrl);
                 }
             }
             else
@@ -101,7 +101,7 @@ public class UrlDetector : IUrlDetector
                 // on a known domain or after the user confirms.
                 if (isKnownUrl || await ConfirmOpenUrl(code))
                 {
-                    await _platformFeatures.OpenURL(_urlChecker.TransformUrlSchema(code).AbsoluteUri, openInAppBrowser: !isKnownUrl);
+                    await _platformFeatures.OpenURL(_urlChecker.TransformUrlSchema(code).AbsoluteUri, external: isKnownUrl);
                 }
             }
         }

@@ -89,7 +89,7 @@ public partial class McsErrorViewModel : BaseMcsPageViewModel
   private async Task OpenSupport()
   {
     // The URL is read on every click, so each press picks up the value configured at that moment.
-    var url = Config.GetUrl("SupportUrl", "OpenSupport");
+    var url = cbc.GetUrl("SupportUrl", "OpenSupport");
     // Tracking happens before the URL is opened, so the click is recorded even if opening fails.
     // Without a tracking context the event falls back to "mcs-error".
     Tracker.TrackSecondaryButtonClick("open-support", TranslationService.Translate("McsErrorSupportContact"), _trackingContext ?? "mcs-error", new Dictionary<string, object> { { "url", url } });
