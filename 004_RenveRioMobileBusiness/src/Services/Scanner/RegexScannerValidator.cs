@@ -14,7 +14,7 @@ public class RegexScannerValidator
         foreach (var p in patterns) {
             // Each pattern gets a match timeout, so a slow pattern throws a
             // RegexMatchTimeoutException instead of hanging the scan.
-            this.regexes.Add (new Regex (p, RegexOptions.None, Constants.RegexTimeoutInSeconds));
+            this.regexes.Add (new Regex (p, RegexOptions.None, Common.Constants.RegexTimeoutInSeconds));
         }
     }
 
