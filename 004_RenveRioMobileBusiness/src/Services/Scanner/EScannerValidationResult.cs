@@ -12,12 +12,24 @@ public enum EScannerValidationResult
     Error,
 
     /// <summary>
-    /// A code matched the expected pattern: the scan is done (same as Pass).
+    /// The names the scanner page and the validators use for the same results: a good code (Ok),
+    /// codes kept for a later step (None), a code that settles the scan at once (GoodEnough), codes
+    /// that do not fit (Bad, INVALID) and a hint to show (WARNING).
+    /// </summary>
+    Ok = Pass,
+    None = Ignore,
+    GoodEnough = Terminate,
+    WARNING = Hint,
+    Bad = Error,
+    INVALID = Error,
+
+    /// <summary>
+    /// A code matched the expected pattern (same as Ok).
     /// </summary>
     MATCH = Pass,
 
     /// <summary>
-    /// No code matched: the scanner goes on (same as Ignore).
+    /// No code matched the expected pattern (same as Bad): the codes are dropped and the scanner goes on.
     /// </summary>
-    NO_MATCH = Ignore
+    NO_MATCH = Error
 }

@@ -6,5 +6,15 @@ namespace RenveRio.Mobile.Business.Services.Authentication.Dto;
 public enum TokenAuthType
 {
     AuthorizationCode,
-    ClientCredentials
+    ClientCredentials,
+
+    /// <summary>
+    /// A user's access token: the level of AuthorizationCode.
+    /// </summary>
+    AccessToken = AuthorizationCode,
+
+    /// <summary>
+    /// Whatever level the app is signed in with; the token cache answers with its current token.
+    /// </summary>
+    Default
 }
