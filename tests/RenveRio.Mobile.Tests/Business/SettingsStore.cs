@@ -4,8 +4,8 @@ using RenveRio.Mobile.Business.Abstraction;
 namespace RenveRio.Mobile.Tests.Business;
 
 /// <summary>
-/// An ISettingsService that keeps its properties in memory; its other members are not used by the
-/// tests that take it and throw.
+/// An ISettingsService that keeps its values in memory: properties, and the asynchronous GetX/SetX
+/// pairs under the name X.
 /// </summary>
 public class SettingsStore : DispatchProxy
 {
@@ -24,11 +24,25 @@ public class SettingsStore : DispatchProxy
 
         if (name.StartsWith("get_"))
         {
-            return _values.TryGetValue(name[4..], out var value) || !targetMethod.ReturnType.IsValueType
-                ? value
-                : Activator.CreateInstance(targetMethod.ReturnType);
+            return Read(name[4..], targetMethod.ReturnType);
+        }
+
+        if (name.StartsWith("Set") && targetMethod.ReturnType == typeof(Task))
+        {
+            _values[name[3..]] = args![0];
+            return Task.CompletedTask;
+        }
+
+        if (name.StartsWith("Get") && targetMethod.ReturnType.IsGenericType && targetMethod.ReturnType.GetGenericTypeDefinition() == typeof(Task<>))
+        {
+            var valueType = targetMethod.ReturnType.GetGenericArguments()[0];
+            var fromResult = typeof(Task).GetMethod(nameof(Task.FromResult))!.MakeGenericMethod(valueType);
+            return fromResult.Invoke(null, [Read(name[3..], valueType)]);
         }
 
         throw new NotSupportedException(name);
     }
+
+    private object? Read(string key, Type type)
+        => _values.TryGetValue(key, out var value) || !type.IsValueType ? value : Activator.CreateInstance(type);
 }
