@@ -29,7 +29,7 @@ var app = builder.Build();
 
 // Every API keeps the path of its base URI, so one host and port serves them all.
 app.Services.GetRequiredService<Oidc>().Map(app);
-//AddressCheckerApi.Map(app.MapGroup("/IN_SYNSYN_EXT"), store);
+AddressCheckerApi.Map(app.MapGroup("/IN_SYNSYN_EXT"), store);
 LiveTrackingApi.Map(app.MapGroup("/logistics/tracking/live/v1"), store);
 AvgkApi.Map(app.MapGroup("/logistics/parcel/label/generation/v1"), store);
 BranchCounterApi.Map(app.MapGroup("/branch/queuing/v1"), store);
@@ -40,7 +40,7 @@ MailpieceTrackingApi.Map(app.MapGroup("/logistics/mailpiece/tracking/v1"), store
 McsApi.Map(app.MapGroup("/logistics/mailpiece/label/reference/v1"), store);
 //DalmeNixApi.Map(app.MapGroup("/logistics/delivery/parcel/customer/mp24hub"), store);
 NotificaApi.Map(app.MapGroup("/push/v1"), store);
-//PickAtHomeV2Api.Map(app.MapGroup("/delivery/collection/order"), store);
+PickAtHomeV2Api.Map(app.MapGroup("/delivery/collection/order"), store);
 WebStampApi.Map(app.MapGroup("/logistics/letter/label/v1"), store);
 HouseServiceApi.Map(app.MapGroup("/logistics/delivery/customer/domicile/services/v1"), store);
 HubApi.Map(app.MapGroup("/hub/v1"), store);

@@ -41,7 +41,7 @@ public static class Seed
 
     /// <summary>
     /// Replaces, in place, every string of the form "@day:N" or "@day:N:H" with today plus N days
-    /// and H hours.
+    /// and H hours (ISO 8601), and "@date:N" with that date alone (yyyy-MM-dd).
     /// </summary>
     public static void Dated(JsonNode? node)
     {
@@ -80,13 +80,18 @@ public static class Seed
 
     private static JsonValue? Replacement(JsonNode? node)
     {
-        if (node is not JsonValue value || !value.TryGetValue<string>(out var text) || !text.StartsWith("@day:"))
+        if (node is not JsonValue value || !value.TryGetValue<string>(out var text) || !(text.StartsWith("@day:") || text.StartsWith("@date:")))
         {
             return null;
         }
 
-        var parts = text[5..].Split(':');
         var culture = System.Globalization.CultureInfo.InvariantCulture;
+        if (text.StartsWith("@date:"))
+        {
+            return JsonValue.Create(DateTime.UtcNow.Date.AddDays(double.Parse(text[6..], culture)).ToString("yyyy-MM-dd", culture));
+        }
+
+        var parts = text[5..].Split(':');
         return JsonValue.Create(Day(double.Parse(parts[0], culture), parts.Length > 1 ? double.Parse(parts[1], culture) : 0));
     }
 
