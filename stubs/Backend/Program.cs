@@ -38,7 +38,7 @@ LocationSearchApi.Map(app.MapGroup("/location"), store);
 MailpieceOrderApi.Map(app.MapGroup("/logistics/mailpiece/order/v1"), store);
 MailpieceTrackingApi.Map(app.MapGroup("/logistics/mailpiece/tracking/v1"), store);
 McsApi.Map(app.MapGroup("/logistics/mailpiece/label/reference/v1"), store);
-//DalmeNixApi.Map(app.MapGroup("/logistics/delivery/parcel/customer/mp24hub"), store);
+DalmeNixApi.Map(app.MapGroup("/logistics/delivery/parcel/customer/mp24hub"), store);
 NotificaApi.Map(app.MapGroup("/push/v1"), store);
 PickAtHomeV2Api.Map(app.MapGroup("/delivery/collection/order"), store);
 WebStampApi.Map(app.MapGroup("/logistics/letter/label/v1"), store);
