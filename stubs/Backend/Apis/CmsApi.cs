@@ -45,9 +45,18 @@ public static class CmsApi
         });
 
         // Data behind the dashboard (message images): the path must be one the content names.
-        group.MapGet("/{**pathAndQuery}", (string pathAndQuery, HttpRequest request) =>
+        // The app may also send the relative path and query as the query value "pathAndQuery".
+        group.MapGet("/{**pathAndQuery}", (string? pathAndQuery, HttpRequest request) =>
         {
-            var path = "/" + pathAndQuery.TrimStart('/');
+            var query = request.Query;
+            if (!Http.Has(pathAndQuery) && Http.Has(request.Query["pathAndQuery"]))
+            {
+                var relative = new Uri(new Uri("http://cms/"), request.Query["pathAndQuery"].ToString());
+                pathAndQuery = relative.AbsolutePath;
+                query = Microsoft.AspNetCore.WebUtilities.QueryHelpers.ParseQuery(relative.Query) is var parsed ? new QueryCollection(parsed) : query;
+            }
+
+            var path = "/" + (pathAndQuery ?? string.Empty).TrimStart('/');
             lock (store.Gate)
             {
                 var named = Languages.SelectMany(l => ((JsonArray)store.Object("cms")[l]!["messages"]!).Select(m => (string?)m!["imageUrl"]))
@@ -59,7 +68,7 @@ public static class CmsApi
                 }
             }
 
-            var width = Math.Clamp(Http.Int(request, "width", 600), 50, 1500);
+            var width = Math.Clamp(int.TryParse(query["width"], out var w) ? w : 600, 50, 1500);
             return Results.File(Documents.Png(Path.GetFileNameWithoutExtension(path), width, width / 2), "image/png");
         });
     }
