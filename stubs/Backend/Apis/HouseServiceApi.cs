@@ -17,8 +17,9 @@ public static class HouseServiceApi
     {
         group.MapGet("/current-user/services", (HttpContext context) => WithContract(store, context, (_, contract) => Http.Json(contract.DeepClone())));
 
+        // filter=next asks for the next execution day only.
         group.MapGet("/current-user/execution-days", (HttpContext context) => WithContract(store, context, (_, _) =>
-            Http.Json(new JsonObject { ["executionDays"] = new JsonArray(ExecutionDays().Select(d => (JsonNode)new JsonObject
+            Http.Json(new JsonObject { ["executionDays"] = new JsonArray(ExecutionDays().Take(string.Equals(context.Request.Query["filter"], "next", StringComparison.OrdinalIgnoreCase) ? 1 : int.MaxValue).Select(d => (JsonNode)new JsonObject
             {
                 ["executionDay"] = d.Day.ToString("yyyy-MM-dd'T'00:00:00"),
                 ["executionDayValidBefore"] = d.ValidBefore.ToString("yyyy-MM-dd'T'HH:mm:ss"),

@@ -158,7 +158,18 @@ public static class HubApi
                 var end = a["endDate"] is { } e ? DateTimeOffset.Parse((string)e!) : DateTimeOffset.MaxValue;
                 return start <= now && now <= end && AppliesTo(a, request);
             });
-            return new JsonObject { ["alerts"] = new JsonArray(alerts.Select(Seed.Public).ToArray()) };
+            var language = Seed.Language(request, Languages);
+            return new JsonObject { ["alerts"] = new JsonArray(alerts.Select(a =>
+            {
+                // Texts in the app's language where the alert has them, else the German ones.
+                var alert = (JsonObject)Seed.Public(a)!;
+                if (a!["_texts"]?[language] is JsonObject texts)
+                {
+                    Http.Merge(alert, texts);
+                }
+
+                return (JsonNode)alert;
+            }).ToArray()) };
         }
     }
 
