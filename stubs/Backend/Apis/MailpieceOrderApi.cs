@@ -35,6 +35,7 @@ public static class MailpieceOrderApi
                     ["source"] = order?["source"]?.DeepClone(),
                 });
                 bill["status"] = "UNPAID";
+                bill["_billId"] = (string)billing["orderId"]!;
                 return Http.Json(new JsonObject { ["orderId"] = (string)billing["orderId"]!, ["url"] = (string)billing["paymentUrl"]! });
             }
         });

@@ -114,6 +114,7 @@ public static class MailpieceTrackingApi
                     return Http.NotFound($"No mailpiece {mailpieceKey}.");
                 }
 
+                SettleBills(store, mailpiece);
                 var owner = Owner(store, context, user);
                 var detail = (JsonObject)Seed.Public(mailpiece)!;
                 detail["personalDescription"] = Description(store, owner, mailpieceKey);
@@ -247,6 +248,25 @@ public static class MailpieceTrackingApi
         lock (store.Gate)
         {
             return Mailpieces(store).FirstOrDefault(m => (string?)m!["mailpieceKey"] == key) as JsonObject;
+        }
+    }
+
+    /// <summary>
+    /// A bill of the mailpiece that a test has paid at the billing stand-in is shown paid, and the
+    /// customs service is no longer offered.
+    /// </summary>
+    private static void SettleBills(Store store, JsonObject mailpiece)
+    {
+        foreach (var bill in ((JsonArray?)mailpiece["billingItems"] ?? []).OfType<JsonObject>().Where(b => (string?)b["status"] == "UNPAID"))
+        {
+            if (BillingApi.IsPaid(store, (string?)bill["_billId"]))
+            {
+                bill["status"] = "PAID";
+                if (mailpiece["availableServices"] is JsonArray services && services.FirstOrDefault(s => (string?)s!["type"] == "CUSTOMS_FEE") is { } customs)
+                {
+                    services.Remove(customs);
+                }
+            }
         }
     }
 
