@@ -7,7 +7,6 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Services;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Pages.Base;
-using RenveRio.Mobile.ViewModel.Tools;
 using Plugin.StoreReview.Abstractions;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using ReactiveUI;
@@ -18,7 +17,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// Final feedback popup: its action sends users whose rating reaches the remote happy threshold to
 /// the store review page and all others to feedback.
 /// </summary>
-public class FeedbackFinalViewModel : BaseViewModel
+public partial class FeedbackFinalViewModel : BaseViewModel
 {
     private readonly IDeviceInfo _deviceInfo;
     private readonly IServiceProvider _serviceProvider;

@@ -4,7 +4,6 @@ using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using Post.Mobile.CommunityToolkit.Attributes;
-using RenveRio.Mobile.ViewModel.Tools;
 using ReactiveUI;
 using System.Reactive;
 
@@ -14,7 +13,7 @@ namespace RenveRio.Mobile.ViewModel.Controls;
 /// Rating popup: stores the tapped star count and, on Next, records it and replaces itself with the
 /// final feedback popup.
 /// </summary>
-public class FeedbackRatingViewModel : BaseViewModel
+public partial class FeedbackRatingViewModel : BaseViewModel
 {
 
     private readonly IPopupService _popupService;

@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using RenveRio.Mobile.Business.Models.Mailpiece;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 
 namespace RenveRio.Mobile.ViewModel.Widgets;
@@ -8,7 +7,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets;
 /// Bindable model for a shipment-tracking tile; Command is run with CommandParameter when the tile
 /// is tapped.
 /// </summary>
-public class WidgetConsignment : ReactiveObject
+public partial class WidgetConsignment : ReactiveObject
 {
     public ICommand Command { get; set; }
 

@@ -1,9 +1,7 @@
 using ReactiveUI;
 using Microsoft.Extensions.DependencyInjection;
-using RenveRio.Core;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using Post.Mobile.CommunityToolkit.Attributes;
-using RenveRio.Core.Providers;
 using System.Reactive;
 using System.Reactive.Disposables;
 
@@ -13,7 +11,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.MyConsignmentOnboarding;
 /// Base for consignment-list onboarding cards; subclasses supply the texts and the two button
 /// actions.
 /// </summary>
-public abstract class BaseMyConsignmentOnboardingViewModel : BaseViewModel
+public abstract partial class BaseMyConsignmentOnboardingViewModel : BaseViewModel
 {
     [Reactive]
     private string _title;

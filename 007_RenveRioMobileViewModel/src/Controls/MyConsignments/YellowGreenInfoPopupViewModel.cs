@@ -1,11 +1,8 @@
 using System.Reactive;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Graphics;
-using RenveRio.Mobile.Utilities;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using Post.Mobile.CommunityToolkit.Attributes;
-using RenveRio.Core;
-using RenveRio.Mobile.ViewModel.Controls.Command;
 using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Controls.MyConsignments;
@@ -14,7 +11,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.MyConsignments;
 /// Popup whose only action opens the help page configured under the "MyConsignmentsYellowGreenUrl"
 /// key.
 /// </summary>
-public class YellowGreenInfoPopupViewModel : BaseViewModel
+public partial class YellowGreenInfoPopupViewModel : BaseViewModel
 {
     #region CommandObservationRegion
     [Reactive]

@@ -8,18 +8,14 @@ using Microsoft.Extensions.Logging;
 using Nager.Country;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Components.Enum;
 using RenveRio.Mobile.Business.Exceptions;
 using RenveRio.Mobile.Business.Extensions;
-using RenveRio.Mobile.Business.GlobalExceptionHandling;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Request;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
-using RenveRio.Mobile.Business.Services.DamageCase.Model;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Controls.InputForms.Cells;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
-using RenveRio.Mobile.ViewModel.Shell;
 using RenveRio.Mobile.ViewModel.Validator;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
@@ -27,7 +23,7 @@ using SearchOption = RenveRio.Mobile.Business.Components.Enum.SearchOption;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 
-public class DamageCaseContactViewModel : BaseDamageCaseViewModel
+public partial class DamageCaseContactViewModel : BaseDamageCaseViewModel
 {
 
     [Reactive]

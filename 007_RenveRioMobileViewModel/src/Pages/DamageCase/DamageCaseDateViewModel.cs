@@ -6,21 +6,16 @@ using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Request;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response.Compact;
-using RenveRio.Mobile.Business.Services.DamageCase.Model;
-using RenveRio.Mobile.ViewModel.Controls.DamageCase;
-using RenveRio.Mobile.ViewModel.Navigation.Dto;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using RenveRio.Mobile.ViewModel.Services;
 using Post.Mobile.CommunityToolkit.Attributes;
-using Post.Mobile.CommunityToolkit.Messages.Application;
 using ReactiveUI;
 using System.Reactive;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using Polly.CircuitBreaker;
-using RenveRio.Mobile.ViewModel.Navigation.Messages.DamageCase;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 
@@ -28,7 +23,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 /// This step edits the posting and delivery dates of the current damage report. Load must run
 /// before saving so the domestic flag and defaults are set.
 /// </summary>
-public class DamageCaseDateViewModel : BaseDamageCaseViewModel
+public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
 {
     [Reactive]
     private bool _isPostingDateUnkown;

@@ -15,14 +15,12 @@ using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response.Compact;
 using RenveRio.Mobile.ViewModel.Abstraction;
-using RenveRio.Mobile.ViewModel.Annotations;
 using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Extensions;
-using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response.Detail;
 using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
@@ -31,7 +29,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 /// Summary step of the claim wizard. It reads the current report, fills one card per section and
 /// enables sending only when every required section is complete and both confirmations are ticked.
 /// </summary>
-public class DamageCaseOverviewViewModel : BaseDamageCaseViewModel
+public partial class DamageCaseOverviewViewModel : BaseDamageCaseViewModel
 {
     [Reactive] private string _mailPieceId;
     [Reactive] private DateTimeOffset? _mailPiecePickupDate;

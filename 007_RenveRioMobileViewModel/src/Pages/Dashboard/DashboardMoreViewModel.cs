@@ -10,7 +10,6 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models;
 using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Utilities;
-using RenveRio.Mobile.ViewModel.Keys;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Pages.Settings;
@@ -18,7 +17,7 @@ using RenveRio.Mobile.ViewModel.Services.Detectors;
 
 namespace RenveRio.Mobile.ViewModel.Pages.Dashboard;
 
-public class DashboardMoreViewModel : BaseDashboardViewModel
+public partial class DashboardMoreViewModel : BaseDashboardViewModel
 {
     [Reactive]
     private string _newsTitle, _houseServiceTitle, _settingsTitle, _locationAndPricesTitle, _servicesTitle,

@@ -5,10 +5,8 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
-using RenveRio.Mobile.Business.Helpers;
 using RenveRio.Mobile.Business.Models;
 using RenveRio.Mobile.Business.Models.Location;
-using RenveRio.Mobile.Business.Tracking;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Controls.InputForms;
@@ -25,7 +23,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Dashboard;
 /// Receiving dashboard: tracking-number search, the shipment list, and three tiles for pickup
 /// invitations, damage claims and online stamps.
 /// </summary>
-public class DashboardRecieveViewModel : BaseDashboardViewModel
+public partial class DashboardRecieveViewModel : BaseDashboardViewModel
 {
     [Reactive]
     private ReactiveCommand<bool, Unit> _openMyConsignments;

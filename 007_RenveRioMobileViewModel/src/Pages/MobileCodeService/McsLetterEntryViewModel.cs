@@ -11,12 +11,10 @@ using RenveRio.Mobile.Business.Models.MobileCodeService;
 using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum;
 using RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum;
-using RenveRio.Mobile.ViewModel.Constants;
 using RenveRio.Mobile.ViewModel.Controls.Popups;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.ViewModel.Services.Detectors;
-using RenveRio.Mobile.ViewModel.Pages.Empty;
 using Post.Mobile.CommunityToolkit.Attributes;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
@@ -25,7 +23,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 /// Entry screen for the letter stamp. Load decides whether sign-in is needed and whether the Post
 /// flow is switched off; Next is enabled only while the flow is active.
 /// </summary>
-public class McsLetterEntryViewModel : BaseMcsPageViewModel {
+public partial class McsLetterEntryViewModel : BaseMcsPageViewModel {
     [Reactive]
     private ReactiveCommand<Unit, Unit>? _loadCommand;
 

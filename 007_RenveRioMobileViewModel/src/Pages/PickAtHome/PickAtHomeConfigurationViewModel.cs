@@ -5,7 +5,6 @@ using System.Reactive.Disposables;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-using Microsoft.Extensions.Telemetry;
 using Polly.CircuitBreaker;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2;
 using RenveRio.Mobile.ViewModel.Abstraction;
@@ -19,7 +18,7 @@ using static RenveRio.Mobile.ViewModel.Pages.PickAtHome.PickAtHomeConfigurationV
 
 namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome;
 
-public class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
+public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
 {
     [Reactive] private ReactiveCommand<Unit, Unit> _loadCommand;
     [Reactive] private ReactiveCommand<Unit, Unit> _termsOfServiceCommand;

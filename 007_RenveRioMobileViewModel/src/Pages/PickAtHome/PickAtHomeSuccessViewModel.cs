@@ -11,7 +11,6 @@ using RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto;
 using RenveRio.Mobile.ViewModel.Controls.Payment;
 using RenveRio.Mobile.ViewModel.Navigation;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
-using RenveRio.Mobile.ViewModel.Pages.Home.Consignment.MyConsignmentDetail;
 using RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend;
 using ReactiveUI;
 using System.Reactive;
@@ -23,7 +22,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
     /// Confirmation screen shown after a home pickup is booked; all data comes from the
     /// PickAtHomeSuccessMessage passed in, not from a fresh lookup.
     /// </summary>
-    public class PickAtHomeSuccessViewModel : BasePickAtHomeViewModel
+    public partial class PickAtHomeSuccessViewModel : BasePickAtHomeViewModel
     {
         [Reactive]
         private ReactiveCommand<Unit, Unit>? _addConsignmentToMyConsignmentsCommand;

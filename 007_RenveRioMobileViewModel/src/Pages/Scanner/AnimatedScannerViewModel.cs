@@ -21,8 +21,6 @@ using RenveRio.Mobile.Business.Services.ScannerTargetDataService.Dto.Enum;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
-using RenveRio.Mobile.ViewModel.Pages.WebView;
-using RenveRio.Mobile.ViewModel.Pages.Scanner.Scanner;
 using ReactiveUI;
 using Microsoft.Maui.Devices;
 using Polly.CircuitBreaker;
@@ -35,7 +33,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Scanner
 	/// Drives the animated scanner page: it loads targets, fetches actions per target, confirms an
 	/// action with the user and then opens its link in an in-app web view or externally.
 	/// </summary>
-	public class AnimatedScannerViewModel : BaseViewModel
+	public partial class AnimatedScannerViewModel : BaseViewModel
 	{
 		#region Commands
 

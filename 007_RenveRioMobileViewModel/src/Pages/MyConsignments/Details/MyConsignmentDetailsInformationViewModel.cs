@@ -10,11 +10,9 @@ using RenveRio.Mobile.Business.Models.Location;
 using RenveRio.Mobile.Business.Services.LocationSearch.Dto;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Business.Utilities;
-using RenveRio.Mobile.Business.Utilities.AppInformation;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using Post.Mobile.CommunityToolkit.Attributes;
 using RenveRio.Mobile.ViewModel.Controls.Popups;
-using RenveRio.Mobile.ViewModel.Navigation.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
@@ -25,7 +23,7 @@ using ReactiveUI;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details
 {
-    public class MyConsignmentDetailsInformationViewModel : BaseViewModel
+    public partial class MyConsignmentDetailsInformationViewModel : BaseViewModel
     {
         #region Dependency Injection
 

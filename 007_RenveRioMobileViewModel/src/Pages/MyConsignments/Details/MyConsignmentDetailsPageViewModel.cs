@@ -13,9 +13,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using RenveRio.Mobile.Business.Common;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-using RenveRio.Mobile.Business.Languages;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
-using RenveRio.Mobile.ViewModel.ViewModels.MyConsignmentDetails.Base;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Services.LiveTracking.Dto;
@@ -29,7 +27,7 @@ using TrackingMailpieceStatus = RenveRio.Mobile.Business.Services.MailpieceServi
 
 namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 
-public class MyConsignmentDetailsPageViewModel : BaseViewModel, IMyConsignmentLiveTrackingParentViewModel
+public partial class MyConsignmentDetailsPageViewModel : BaseViewModel, IMyConsignmentLiveTrackingParentViewModel
 {
     // Main properties
 

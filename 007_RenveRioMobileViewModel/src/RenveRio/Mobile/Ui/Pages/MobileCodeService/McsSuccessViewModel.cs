@@ -9,14 +9,10 @@ using RenveRio.Mobile.Business.Models.MobileCodeService;
 using RenveRio.Mobile.Business.Services.AVGK.Dto.Enum;
 using RenveRio.Mobile.Business.Services.Mcs.Dto.Enum;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto;
-using RenveRio.Mobile.Ui.Pages.MobileCodeService.Components.Controls;
-using RenveRio.Mobile.ViewModel.Navigation.Modal;
 using RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 using RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend;
 using Refit;
 using RenveRio.Mobile.ViewModel.Controls.Payment;
-using RenveRio.Mobile.ViewModel.Common;
-using RenveRio.Mobile.ViewModel.Dialog.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
@@ -30,7 +26,7 @@ namespace RenveRio.Mobile.Ui.Pages.MobileCodeService;
 /// This is the confirmation page shown after a mobile code payment. It picks texts by interaction
 /// type, opens the matching detail modal, and can follow the shipment as a consignment.
 /// </summary>
-public class McsSuccessViewModel : BaseMcsPageViewModel
+public partial class McsSuccessViewModel : BaseMcsPageViewModel
 {
     private readonly IAvailabilityService _availabilityService;
     private readonly IMailpieceTrackingServiceModel _mailpieceTrackingServiceModel;
