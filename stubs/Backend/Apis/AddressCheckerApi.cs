@@ -13,7 +13,7 @@ public static class AddressCheckerApi
     public static void Map(RouteGroupBuilder group, Store store)
     {
         // Body: { "Request": { "Zipcode", "TownName", "StreetName", "HouseNumber", "HouseNumberAddition" } }
-        group.MapPost("/autocomplete", async (HttpContext context, CancellationToken cancellationToken) =>
+        group.MapPost("/addresses/autocomplete", async (HttpContext context, CancellationToken cancellationToken) =>
         {
             var body = await Http.BodyAsync(context.Request);
             var query = body?["Request"] as JsonObject;
@@ -58,7 +58,7 @@ public static class AddressCheckerApi
             }
         });
 
-        group.MapGet("/buildingverification", (HttpRequest request) =>
+        group.MapGet("/buildings/verification", (HttpRequest request) =>
         {
             string zip = request.Query["zipcode"].ToString();
             string town = request.Query["townname"].ToString();
@@ -72,24 +72,25 @@ public static class AddressCheckerApi
 
             lock (store.Gate)
             {
-                var town4 = Streets(store).Where(s => (!Http.Has(zip) || (string?)s["zip"] == zip) && (!Http.Has(town) || string.Equals((string?)s["town"], town, StringComparison.OrdinalIgnoreCase))).ToList();
-                var streetMatch = town4.FirstOrDefault(s => string.Equals((string?)s["street"], street, StringComparison.OrdinalIgnoreCase));
+                var inTown = Streets(store).Where(s => (!Http.Has(zip) || (string?)s["zip"] == zip) && (!Http.Has(town) || string.Equals((string?)s["town"], town, StringComparison.OrdinalIgnoreCase))).ToList();
+                var streetMatch = inTown.FirstOrDefault(s => string.Equals((string?)s["street"], street, StringComparison.OrdinalIgnoreCase));
                 var houseMatch = streetMatch is null ? null : ((JsonArray)streetMatch["houses"]!).FirstOrDefault(h =>
                     string.Equals((string?)h!["no"], house, StringComparison.OrdinalIgnoreCase) && string.Equals((string?)h["addition"] ?? string.Empty, addition, StringComparison.OrdinalIgnoreCase));
+                // No data when the street is unknown in that town; a house key of 0 when the street
+                // exists but the house number doesn't (or none was given).
                 return Http.Json(new JsonObject
                 {
                     ["QueryBuildingVerificationResult"] = new JsonObject
                     {
-                        ["TownFound"] = town4.Count > 0,
-                        ["StreetFound"] = streetMatch is not null,
-                        ["HouseFound"] = houseMatch is not null,
-                        ["Accepted"] = houseMatch is not null || (streetMatch is not null && !Http.Has(house)),
-                        ["HouseKey"] = (string?)houseMatch?["houseKey"],
-                        ["Zipcode"] = (string?)(streetMatch ?? town4.FirstOrDefault())?["zip"],
-                        ["TownName"] = (string?)(streetMatch ?? town4.FirstOrDefault())?["town"],
-                        ["StreetName"] = (string?)streetMatch?["street"],
-                        ["HouseNumber"] = (string?)houseMatch?["no"],
-                        ["HouseNumberAddition"] = (string?)houseMatch?["addition"],
+                        ["BuildingVerificationData"] = streetMatch is null ? null : new JsonObject
+                        {
+                            ["Zipcode"] = (string?)streetMatch["zip"],
+                            ["TownName"] = (string?)streetMatch["town"],
+                            ["Streetname"] = (string?)streetMatch["street"],
+                            ["HouseNumber"] = (string?)houseMatch?["no"],
+                            ["HouseNumberAddition"] = (string?)houseMatch?["addition"],
+                            ["HouseKey"] = houseMatch is null ? 0 : int.Parse((string)houseMatch["houseKey"]!),
+                        },
                     },
                 });
             }

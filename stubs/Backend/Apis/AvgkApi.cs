@@ -14,7 +14,7 @@ public static class AvgkApi
         group.MapGet("/users", (HttpContext context) =>
         {
             var user = store.UserOf(context);
-            return user is null ? Http.Unauthorized() : Http.Json(new JsonObject { ["userType"] = (string?)user["userType"] ?? "B2C" });
+            return user is null ? Http.Unauthorized() : Http.Json(new JsonObject { ["userType"] = (string?)user["parcelUserType"] ?? "NoUser" });
         });
 
         group.MapGet("/products", () =>
@@ -140,7 +140,7 @@ public static class AvgkApi
                             {
                                 ["categoryNumber"] = (int?)product["identifier"]!["categoryNumber"],
                                 ["taxgroupNumber"] = (int?)product["identifier"]!["taxgroupNumber"],
-                                ["type"] = (string?)product["identifier"]!["type"] == "B" ? "ECONOMY" : "PRIORITY",
+                                ["type"] = (string?)product["identifier"]!["type"],
                             },
                             ["additionalServices"] = new JsonArray(),
                         },
@@ -183,8 +183,8 @@ public static class AvgkApi
             }
         });
 
-        group.MapGet("/orders/{orderId}/pdf", (string orderId, HttpContext context) => Pdf(store, context, orderId, context.Request.Query["fileName"]));
-        group.MapGet("/orders/{orderId}/pdf/{fileName}", (string orderId, string fileName, HttpContext context) => Pdf(store, context, orderId, fileName));
+        group.MapGet("/orders/{orderId}/label", (string orderId, HttpContext context) => Pdf(store, context, orderId, null));
+        group.MapGet("/orders/{orderId}/label/{fileName}", (string orderId, string fileName, HttpContext context) => Pdf(store, context, orderId, fileName));
     }
 
     private static IResult Pdf(Store store, HttpContext context, string orderId, string? fileName)
