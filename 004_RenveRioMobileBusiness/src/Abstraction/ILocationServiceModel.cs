@@ -1,6 +1,7 @@
 using RenveRio.Mobile.Business.Models.Location;
 using RenveRio.Mobile.Business.Services.LocationSearch.Dto;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
+using Location = RenveRio.Mobile.Business.Models.Location.Location;
 
 namespace RenveRio.Mobile.Business.Abstraction;
 
