@@ -127,6 +127,11 @@ public interface ISettingsService
     /// </summary>
     Task<string> GetMailpieceClientContextId();
 
+    /// <summary>
+    /// Stores the client context the tracking service created for this installation.
+    /// </summary>
+    Task SetMailpieceClientContextId(string clientContextId);
+
     Task<bool> GetOnboardingHasBeenFinished();
 
     Task SetOnboardingHasBeenFinished(bool finished);
