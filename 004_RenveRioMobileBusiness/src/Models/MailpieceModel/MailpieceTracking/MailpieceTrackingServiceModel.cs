@@ -1,5 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using MonkeyCache;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Models.Base;
 using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking;
@@ -21,11 +22,15 @@ public class MailpieceTrackingServiceModel : BaseMailpieceServiceModel<IMailpiec
     private readonly ICache<MailpiecesCompactResponse> _trackingListCache;
     private readonly SemaphoreSlim _clientContextLock = new(1, 1);
 
-    public MailpieceTrackingServiceModel(IServiceProvider serviceProvider) : base(serviceProvider)
+    public MailpieceTrackingServiceModel(IServiceProvider serviceProvider) : this(serviceProvider, null)
+    {
+    }
+
+    public MailpieceTrackingServiceModel(IServiceProvider serviceProvider, IBarrel? barrel) : base(serviceProvider)
     {
         _remoteConfig = serviceProvider.GetRequiredService<IRemoteConfig>();
         _logger = serviceProvider.GetRequiredService<ILogger<MailpieceTrackingServiceModel>>();
-        _trackingListCache = new AppCache<MailpiecesCompactResponse>(CacheType.MyConsignmentsList, _remoteConfig.GetAppConfig().IsCacheLockEnabled);
+        _trackingListCache = new AppCache<MailpiecesCompactResponse>(CacheType.MyConsignmentsList, _remoteConfig.GetAppConfig().IsCacheLockEnabled, barrel);
     }
 
     public async Task<bool> IsMailpieceClientContextRegisteredAsync()
