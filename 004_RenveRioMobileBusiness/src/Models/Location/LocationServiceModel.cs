@@ -39,7 +39,7 @@ public class LocationServiceModel : BaseServiceModel, ILocationServiceModel
     }
 
     public IReadOnlyDictionary<string, PoiCategory> PoiCategories =>
-        ParseFilterKeys(_remoteConfig.GetAppConfig().LocationFilterKeys);
+        ParseFilterKeys(_remoteConfig.GetAppConfig().LocationFilterKeys).ToDictionary(entry => entry.Key, entry => entry.Value.Category);
 
     public IReadOnlyCollection<PoiCategory> PoiCategoriesWithKeys(IEnumerable<string> keys)
     {
@@ -50,10 +50,11 @@ public class LocationServiceModel : BaseServiceModel, ILocationServiceModel
             .ToList();
     }
 
-    public IReadOnlyCollection<string> FilterKeysForCategory(FilterGroupType filterGroupType) => PoiCategories.Values
-        .Where(category => category.Group == filterGroupType)
-        .Select(category => category.Key)
-        .ToList();
+    public IReadOnlyCollection<string> FilterKeysForCategory(FilterGroupType filterGroupType) =>
+        ParseFilterKeys(_remoteConfig.GetAppConfig().LocationFilterKeys)
+            .Where(entry => entry.Value.Group == filterGroupType)
+            .Select(entry => entry.Key)
+            .ToList();
 
     public string FilterNameForType(string typeName)
     {
@@ -97,7 +98,7 @@ public class LocationServiceModel : BaseServiceModel, ILocationServiceModel
     /// Finds the pickup office of a mailpiece by its six-digit office number among the locations of
     /// the matching filter.
     /// </summary>
-    public async Task<LocationDto> GetLocationDetailsByPlz6AndTypeAsync(string plz6, MailpieceAddressType addressType)
+    public async Task<Location> GetLocationDetailsByPlz6AndTypeAsync(string plz6, MailpieceAddressType addressType)
     {
         if (string.IsNullOrWhiteSpace(plz6))
         {
@@ -109,11 +110,12 @@ public class LocationServiceModel : BaseServiceModel, ILocationServiceModel
         var results = await Execute(() => _locationSearchService.GetSearchResultsAsync(plz6.Trim(), 1, types));
         var id = results?.FirstOrDefault()?.Id;
 
-        return id is null ? null : await GetLocationDetailDataFromService(id);
+        var location = id is null ? null : await GetLocationDetailDataFromService(id);
+        return location is null ? null : new Location(location);
     }
 
     public async Task<LocationData> GetMapLocationsAsync(double latitudeFrom, double longitudeFrom, double latitudeTo, double longitudeTo,
-        IReadOnlyCollection<PoiCategory> poiCategories, DateTime? openAt = null)
+        IReadOnlyCollection<PoiCategory> poiCategories, DateTime openAt)
     {
         var parameters = new MapLocationsParameters
         {
@@ -123,7 +125,7 @@ public class LocationServiceModel : BaseServiceModel, ILocationServiceModel
             ClusterDist = ClusterDistance,
             AggLevel = AggregationLevel,
             LodLevel = LevelOfDetail,
-            OpenAt = openAt?.ToString("yyyy-MM-ddTHH:mm:ss"),
+            OpenAt = openAt.ToString("yyyy-MM-ddTHH:mm:ss"),
         };
 
         var data = await Execute(() => _locationSearchService.GetMapLocationsAsync(parameters));
@@ -176,9 +178,9 @@ public class LocationServiceModel : BaseServiceModel, ILocationServiceModel
     /// <summary>
     /// Reads the configured filters; an entry whose group is unknown is left out.
     /// </summary>
-    private Dictionary<string, PoiCategory> ParseFilterKeys(IReadOnlyDictionary<string, string> filterKeys)
+    private Dictionary<string, (PoiCategory Category, FilterGroupType Group)> ParseFilterKeys(IReadOnlyDictionary<string, string> filterKeys)
     {
-        var categories = new Dictionary<string, PoiCategory>();
+        var categories = new Dictionary<string, (PoiCategory, FilterGroupType)>();
         foreach (var (key, value) in filterKeys ?? new Dictionary<string, string>())
         {
             var group = FilterGroupType.Category;
@@ -195,12 +197,12 @@ public class LocationServiceModel : BaseServiceModel, ILocationServiceModel
                 types = types[(separator + 1)..];
             }
 
-            categories[key] = new PoiCategory
+            categories[key] = (new PoiCategory
             {
                 Key = key,
-                Group = group,
+                TitleKey = key,
                 Types = types.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries),
-            };
+            }, group);
         }
 
         return categories;

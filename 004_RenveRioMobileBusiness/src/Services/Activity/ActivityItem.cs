@@ -14,5 +14,5 @@ public class ActivityItem
 
     public Order Order { get; set; }
 
-    public DomicileServiceOrder DomicileOrder { get; set; }
+    public DomicileServiceOrderSummary DomicileOrder { get; set; }
 }
