@@ -10,4 +10,9 @@ public static class Constants
     /// RegexMatchTimeoutException.
     /// </summary>
     public static readonly TimeSpan RegexTimeoutInSeconds = TimeSpan.FromSeconds(1);
+
+    /// <summary>
+    /// The billing environment of the terminal payments; this build is the production app.
+    /// </summary>
+    public const EBaseEnvironment DalmeNix_BillingEnvironment = EBaseEnvironment.PROD;
 }

@@ -14,6 +14,7 @@ using RenveRio.Mobile.Business.Services.Authentication.Dto;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto;
 using RenveRio.Mobile.Business.Services.PickAtHomeV2.Mapper;
+using PostUserProfile = RenveRio.Mobile.Business.Services.Authentication.PostUserProfile;
 
 namespace RenveRio.Mobile.Business.Models.PickAtHomeV2
 {
@@ -355,7 +356,7 @@ namespace RenveRio.Mobile.Business.Models.PickAtHomeV2
                 // An order with no OrderKey is sent with Guid.Empty as its key. The body is
                 // rebuilt from the order through ToOrderContent, so only mapped fields reach the
                 // API.
-                await _pickAtHomeServiceApiV2.UpdateOrder(order.OrderKey ?? Guid.Empty, order.ToOrderContent());
+                await _pickAtHomeServiceApiV2.UpdateOrder(order.OrderKey ?? Guid.Empty, order.ToOrderContent(includeParcelAddresses: true));
             }
             catch (Polly.CircuitBreaker.IsolatedCircuitException)
             {
@@ -599,7 +600,7 @@ namespace RenveRio.Mobile.Business.Models.PickAtHomeV2
             {
                 // Only the fields that ToParcelContent maps from the parcel are sent in the
                 // update.
-                await _pickAtHomeServiceApiV2.UpdateParcel(orderKey, parcelKey, parcel.ToParcelContent());
+                await _pickAtHomeServiceApiV2.UpdateParcel(orderKey, parcelKey, parcel.ToParcelContent(includeParcelAddresses: true));
             }
             catch (Polly.CircuitBreaker.IsolatedCircuitException)
             {

@@ -427,7 +427,7 @@ public class PushModel : IPushModel, IAppReset
     private PushDevicePayload GetDeviceConfiguration(string token)
     {
         //  take platform form os info as it not be deterministic with Application.Current
-        var platform = _deviceInfo.Platform == DevicePlatform.iOS ? PushPlatform.Apns : PushPlatform.Fcm;
+        var platform = _deviceInfo.Platform == DevicePlatform.iOS ? PushPlatform.APNS : PushPlatform.GCM;
 
         return new()
         {

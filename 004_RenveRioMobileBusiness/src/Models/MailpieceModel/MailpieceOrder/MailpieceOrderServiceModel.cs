@@ -6,6 +6,7 @@ using RenveRio.Mobile.Business.Exceptions;
 using RenveRio.Mobile.Business.Services.MailpieceOrder;
 using RenveRio.Mobile.Business.Services.MailpieceOrder.dto;
 using Refit;
+using Application = RenveRio.Mobile.Business.Services.MailpieceOrder.dto.Application;
 
 namespace RenveRio.Mobile.Business.Models.MailpieceModel.MailpieceOrder;
 
