@@ -1,5 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using MonkeyCache;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Models.Base;
@@ -22,12 +23,16 @@ public class HouseServiceModel : BaseServiceModel, IHouseServiceModel
 
     public DomicileServiceOrder CurrentOrder { get; set; }
 
-    public HouseServiceModel(IServiceProvider serviceProvider) : base(serviceProvider)
+    public HouseServiceModel(IServiceProvider serviceProvider) : this(serviceProvider, null)
+    {
+    }
+
+    public HouseServiceModel(IServiceProvider serviceProvider, IBarrel? barrel) : base(serviceProvider)
     {
         _houseServiceApi = serviceProvider.GetRequiredService<IHouseServiceApi>();
         _remoteConfig = serviceProvider.GetRequiredService<IRemoteConfig>();
         _logger = serviceProvider.GetRequiredService<ILogger<HouseServiceModel>>();
-        _serviceListCache = new AppCache<ServiceList>(CacheType.HouseServiceList, _remoteConfig.GetAppConfig().IsCacheLockEnabled);
+        _serviceListCache = new AppCache<ServiceList>(CacheType.HouseServiceList, _remoteConfig.GetAppConfig().IsCacheLockEnabled, barrel);
     }
 
     /// <summary>

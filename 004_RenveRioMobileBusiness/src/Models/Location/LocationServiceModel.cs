@@ -1,5 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using MonkeyCache;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Models.Base;
 using RenveRio.Mobile.Business.Services.Location;
@@ -30,12 +31,16 @@ public class LocationServiceModel : BaseServiceModel, ILocationServiceModel
     private readonly ILogger<LocationServiceModel> _logger;
     private readonly ICache<TagDataDto> _tagCache;
 
-    public LocationServiceModel(IServiceProvider serviceProvider) : base(serviceProvider)
+    public LocationServiceModel(IServiceProvider serviceProvider) : this(serviceProvider, null)
+    {
+    }
+
+    public LocationServiceModel(IServiceProvider serviceProvider, IBarrel? barrel) : base(serviceProvider)
     {
         _locationSearchService = serviceProvider.GetRequiredService<ILocationSearchService>();
         _remoteConfig = serviceProvider.GetRequiredService<IRemoteConfig>();
         _logger = serviceProvider.GetRequiredService<ILogger<LocationServiceModel>>();
-        _tagCache = new AppCache<TagDataDto>(CacheType.Temporary, _remoteConfig.GetAppConfig().IsCacheLockEnabled);
+        _tagCache = new AppCache<TagDataDto>(CacheType.Temporary, _remoteConfig.GetAppConfig().IsCacheLockEnabled, barrel);
     }
 
     public IReadOnlyDictionary<string, PoiCategory> PoiCategories =>

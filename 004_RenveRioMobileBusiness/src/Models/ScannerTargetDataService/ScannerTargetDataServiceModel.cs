@@ -1,4 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
+using MonkeyCache;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Models.Base;
 using RenveRio.Mobile.Business.Services.ScannerTargetDataService;
@@ -19,14 +20,18 @@ namespace RenveRio.Mobile.Business.Models.ScannerTargetDataService
         private readonly ICache<TargetList> _targetListCache;
         private readonly ICache<ActionList> _actionListCache;
 
-        public ScannerTargetDataServiceModel(IServiceProvider serviceProvider) : base(serviceProvider)
+        public ScannerTargetDataServiceModel(IServiceProvider serviceProvider) : this(serviceProvider, null)
+        {
+        }
+
+        public ScannerTargetDataServiceModel(IServiceProvider serviceProvider, IBarrel? barrel) : base(serviceProvider)
         {
             _scannerTargetDataServiceApi = serviceProvider.GetRequiredService<IScannerTargetDataServiceApi>();
             _remoteConfig = serviceProvider.GetRequiredService<IRemoteConfig>();
             _deviceInfo = serviceProvider.GetRequiredService<IDeviceInfo>();
             var isCacheLockEnabled = _remoteConfig.GetAppConfig().IsCacheLockEnabled;
-            _targetListCache = new AppCache<TargetList>(CacheType.ScannerTargetList, isCacheLockEnabled);
-            _actionListCache = new AppCache<ActionList>(CacheType.ScannerActionList, isCacheLockEnabled);
+            _targetListCache = new AppCache<TargetList>(CacheType.ScannerTargetList, isCacheLockEnabled, barrel);
+            _actionListCache = new AppCache<ActionList>(CacheType.ScannerActionList, isCacheLockEnabled, barrel);
         }
 
         private AppPlatformType PlatformType => _deviceInfo.Platform == DevicePlatform.iOS ? AppPlatformType.IOS : AppPlatformType.ANDROID;
