@@ -3,7 +3,7 @@ using RenveRio.Mobile.Business.Models.Location;
 namespace RenveRio.Mobile.Business.Models.Favorites;
 
 /// <summary>
-/// The user's favourite locations, kept on the device in the user's order.
+/// The user's favourite locations, kept on the device in the order they were given.
 /// </summary>
 public interface IFavoriteModel
 {
@@ -15,15 +15,15 @@ public interface IFavoriteModel
     bool DoesLocationFavoriteExists(string locationId);
 
     /// <summary>
-    /// Adds a favourite at the given position (0 is first); false when the list is full.
+    /// False when the location is a favourite already or the list is full.
     /// </summary>
     bool AddLocationFavorite(string locationId, int order);
 
     void DeleteLocationFromFavorites(Location.Location location);
 
     /// <summary>
-    /// The favourites in their order, with their location details; favourites whose details cannot
-    /// be had are left out.
+    /// The favourites with their locations; favourites whose location is no longer found are left
+    /// out.
     /// </summary>
     Task<List<LocationFavorit>> GetLocationFavorites();
 }
