@@ -2,6 +2,7 @@ using CommunityToolkit.Maui.Markup;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Models.AddressChecker;
 using RenveRio.Mobile.Ui.Controls.InputForms.Cells;
+using EntryCell = RenveRio.Mobile.Ui.Controls.InputForms.Cells.EntryCell;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Controls.InputForms.Cells;

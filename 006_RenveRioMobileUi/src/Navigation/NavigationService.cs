@@ -5,6 +5,7 @@ using DynamicData.Kernel;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
+using Page = Microsoft.Maui.Controls.Page;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Extensions;

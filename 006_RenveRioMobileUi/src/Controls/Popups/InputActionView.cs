@@ -2,6 +2,7 @@ using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms.Cells;
+using EntryCell = RenveRio.Mobile.Ui.Controls.InputForms.Cells.EntryCell;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Controls.InputForms.Cells;

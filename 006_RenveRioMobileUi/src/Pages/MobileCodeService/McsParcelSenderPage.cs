@@ -15,6 +15,7 @@ using RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms.Cells;
+using EntryCell = RenveRio.Mobile.Ui.Controls.InputForms.Cells.EntryCell;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using McsParcelSenderViewModel = RenveRio.Mobile.ViewModel.Pages.MobileCodeService.McsParcelSenderViewModel;

@@ -1,0 +1,12 @@
+namespace RenveRio.Mobile.Ui.Controls.Icons;
+
+/// <summary>
+/// Glyphs for <see cref="PostIcon" />.
+/// </summary>
+public static class Icons
+{
+    public const string ExclamationCircle = "\u2757";
+    public const string MagnifyingGlass = "\U0001F50D";
+    public const string StarFilled = "\u2605";
+    public const string StarEmpty = "\u2606";
+}
