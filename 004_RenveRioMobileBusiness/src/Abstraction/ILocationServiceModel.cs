@@ -8,8 +8,6 @@ namespace RenveRio.Mobile.Business.Abstraction;
 /// <summary>
 /// The location finder's model: the filter categories and the locations of the location search,
 /// for the map, the dashboard and the details of one location.
-/// Locations for the location search, the dashboard and the flows that point to a location, with
-/// the filters (categories) of the location search.
 /// </summary>
 public interface ILocationServiceModel
 {
@@ -69,19 +67,4 @@ public interface ILocationServiceModel
     Task ResetData();
 
     Task ResetCache();
-    /// The filter categories by key, e.g. "KeyBranch".
-
-
-
-    /// The key of the filter that shows locations of this type; null when no filter does.
-
-
-
-    Task<LocationDto> GetLocationDetailsByPlz6AndTypeAsync(string plz6, MailpieceAddressType addressType);
-
-        IReadOnlyCollection<PoiCategory> poiCategories, DateTime? openAt = null);
-
-
-
-
 }

@@ -11,11 +11,6 @@ public interface ILocationObject
 
     /// <summary>
     /// Kilometres from the user's position.
-/// Something placed on the location map: a single location or an aggregate of several.
-    string Name { get; }
-
-
-    /// Distance in km from the user's home location; 0 while either position is unknown.
     /// </summary>
     double Distance { get; }
 }

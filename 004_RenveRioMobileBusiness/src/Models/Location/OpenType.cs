@@ -47,12 +47,4 @@ public enum OpenType
     /// A serviced point that is attended now.
     /// </summary>
     ServicedNow
-/// Opening state of a location, as computed by <see cref="Location.UpdateOpeningHours"/> or set by
-/// the screens that show it.
-    Opened,
-    OpenUp,
-    /// <summary>Open, but closing within the hour.</summary>
-    ServicedNow,
-    /// <summary>Open around the clock.</summary>
-    TwentyFourSeven
 }

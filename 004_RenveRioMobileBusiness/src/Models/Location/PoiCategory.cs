@@ -30,16 +30,4 @@ public class PoiCategory
     {
         return Key?.GetHashCode() ?? 0;
     }
-/// A filter of the location search, e.g. "KeyBranch": its key and the location types it stands
-/// for. Categories are equal by key.
-
-    public FilterGroupType Group { get; set; }
-
-    /// The location type names the category asks the location service for.
-
-    public override bool Equals(object obj) => obj is PoiCategory other && other.Key == Key;
-
-    public override int GetHashCode() => Key?.GetHashCode() ?? 0;
-
-    public override string ToString() => Key;
 }
