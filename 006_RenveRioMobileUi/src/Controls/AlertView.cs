@@ -3,7 +3,6 @@ using Microsoft.Maui.Controls;
 using CommunityToolkit.Maui.Markup;
 using CommunityToolkit.Maui.Views;
 using RenveRio.Mobile.Ui.Extensions;
-using RenveRio.Mobile.Ui.Resources.Localization.Constants;
 using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum;

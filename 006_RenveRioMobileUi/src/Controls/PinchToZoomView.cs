@@ -1,4 +1,3 @@
-using RenveRio.Mobile.Ui.Common.Extensions;
 
 namespace RenveRio.Mobile.Ui.Controls;
 

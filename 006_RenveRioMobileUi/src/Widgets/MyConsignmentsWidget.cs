@@ -8,7 +8,6 @@ namespace RenveRio.Mobile.Ui.Widgets
     using RenveRio.Mobile.ViewModel.Widgets;
     using ReactiveUI;
     using static CommunityToolkit.Maui.Markup.GridRowsColumns;
-    using Localization = RenveRio.Mobile.Ui.Resources.Strings.Localization;
     using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
     /// <summary>
@@ -184,10 +183,10 @@ namespace RenveRio.Mobile.Ui.Widgets
                 && ViewModel is not null
                 && _titleLabel is not null)
             {
-                _titleLabel.Text = _translationService.Translate(nameof(Localization.MyConsignmentsWidgetTitle));
+                _titleLabel.Text = _translationService.Translate("MyConsignmentsWidgetTitle");
                 // The navbar text lives on the view model rather than on a label here, so the
                 // Navbar control picks it up through binding.
-                ViewModel.NavbarText = _translationService.Translate(nameof(Localization.MyConsignmentsWidgetNavbarText));
+                ViewModel.NavbarText = _translationService.Translate("MyConsignmentsWidgetNavbarText");
             }
 
             base.ReloadLanguage();
@@ -265,7 +264,7 @@ namespace RenveRio.Mobile.Ui.Widgets
                                 new Label
                                 {
                                     Style = StyleSheets.LabelAppStyleSheet.LabelMediumLabelStyle,
-                                    Text = _translationService.Translate(nameof(Localization.MyConsignmentsWidgetNoteLabel)),
+                                    Text = _translationService.Translate("MyConsignmentsWidgetNoteLabel"),
                                     Margin = new Thickness(0, 0, 0, 6),
                                     LineBreakMode = LineBreakMode.TailTruncation,
                                 },

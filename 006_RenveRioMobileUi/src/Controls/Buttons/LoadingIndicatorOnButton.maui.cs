@@ -1,7 +1,6 @@
 using System.Windows.Input;
 using Maui.BindableProperty.Generator.Core;
 using RenveRio.Mobile.Ui.Effects;
-using WaitSpinner = RenveRio.Mobile.Ui.Controls.Indicators.WaitSpinner;
 
 namespace RenveRio.Mobile.Ui.Controls.Buttons;
 

@@ -9,7 +9,6 @@ using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Layouts;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Ui.Controls.Icons;
-using RenveRio.Mobile.Ui.Controls.Simulation;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Controls.InputForms;

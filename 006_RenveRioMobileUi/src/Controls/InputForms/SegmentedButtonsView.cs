@@ -11,7 +11,6 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.ViewModel.Controls.InputForms;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using System.Windows.Input;
-using RenveRio.Mobile.Ui.Views.Base;
 
 namespace RenveRio.Mobile.Ui.Controls.InputForms;
 public partial class SegmentedButtonsView : ContentView

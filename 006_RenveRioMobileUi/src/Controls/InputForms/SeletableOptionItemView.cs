@@ -3,7 +3,6 @@ using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Ui.Converters;
 using RenveRio.Mobile.Ui.Effects;
 using RenveRio.Mobile.Ui.Extensions;
-using RenveRio.Mobile.Ui.Resources.Languages;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Controls.InputForms;

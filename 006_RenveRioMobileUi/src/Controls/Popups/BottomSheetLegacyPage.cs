@@ -1,4 +1,3 @@
-using RenveRio.Mobile.Ui.Controls.Layout;
 using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.ViewModel.Controls.Popups;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;

@@ -8,7 +8,6 @@ using Microsoft.Maui.Controls.Shapes;
 using Mopups.Pages;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Ui.Controls.Icons;
-using RenveRio.Mobile.Ui.Controls.Layout;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;

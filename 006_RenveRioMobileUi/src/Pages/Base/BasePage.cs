@@ -13,7 +13,6 @@ using Microsoft.Maui.Accessibility;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using System.Reactive.Disposables;
-using RenveRio.Mobile.Ui.Resources.Images;
 using SkiaSharp;
 using RenveRio.Mobile.Business.Enum.Settings;
 

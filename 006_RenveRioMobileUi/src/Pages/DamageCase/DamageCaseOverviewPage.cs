@@ -9,7 +9,6 @@ using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Pages.DamageCase.Base;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
-using RenveRio.Mobile.Ui.Service;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase;
 using ReactiveUI;
 

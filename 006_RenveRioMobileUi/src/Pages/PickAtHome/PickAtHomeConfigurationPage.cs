@@ -4,7 +4,6 @@ using CommunityToolkit.Maui.Markup;
 using InputKit.Shared.Controls;
 using RenveRio.Mobile.Services.Abstraction.Services;
 using RenveRio.Mobile.Ui.Controls;
-using RenveRio.Mobile.Ui.Controls.Base;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Controls.Payment;

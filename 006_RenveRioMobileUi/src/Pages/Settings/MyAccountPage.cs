@@ -12,7 +12,6 @@ using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Pages.Base;
-using RenveRio.Mobile.Ui.Resources.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Pages.Settings;

@@ -16,7 +16,6 @@ using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Converters;
 using RenveRio.Mobile.Ui.Extensions;
-using RenveRio.Mobile.Ui.Helpers;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
