@@ -1,5 +1,7 @@
-using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
+using System.Text.Json;
+using Microsoft.Extensions.Logging;
+using MonkeyCache;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Models.Base;
 using RenveRio.Mobile.Business.Models.Location;
@@ -9,94 +11,140 @@ using RenveRio.Mobile.Business.Services.LocationSearch.Dto;
 namespace RenveRio.Mobile.Business.Models.Favorites;
 
 /// <summary>
-/// Keeps the ids of the favourite locations in the preferences, in the user's order, and their
-/// details in the favourites cache, which the app config lets expire (FavoriteCacheTimeMinutes).
+/// Favourite locations. The ids and their order are kept in the preferences, so clearing the
+/// caches keeps them; the location details are fetched from the location service and cached for
+/// the time the remote config sets.
 /// </summary>
 public class FavoriteModel : IFavoriteModel
 {
     /// <summary>
-    /// Most favourites the user can keep.
+    /// At most this many locations can be favourites.
     /// </summary>
     public const int MaxFavorites = 10;
 
-    private const string FavoritesKey = "LocationFavorites";
+    private const string FavoritesKey = "FAVORITE_LOCATION_IDS";
 
+    private readonly ILocationSearchService _locationSearchService;
+    private readonly IRemoteConfig _remoteConfig;
+    private readonly ILogger<FavoriteModel> _logger;
     private readonly IPreferences _preferences;
-    private readonly IServiceProvider _serviceProvider;
-    private readonly ICache<LocationDto> _cache;
+    private readonly ICache<List<LocationDto>> _detailsCache;
+    private readonly object _lock = new();
 
     public event EventHandler DatasetChanged;
 
-    public FavoriteModel(IServiceProvider serviceProvider)
+    public FavoriteModel(IServiceProvider serviceProvider) : this(serviceProvider, null)
     {
-        _serviceProvider = serviceProvider;
-        _preferences = serviceProvider.GetService<IPreferences>() ?? Preferences.Default;
-        _cache = new AppCache<LocationDto>(CacheType.FavoriteLocations);
     }
 
-    public bool DoesLocationFavoriteExists(string locationId) => LoadIds().Contains(locationId);
+    public FavoriteModel(IServiceProvider serviceProvider, IBarrel? barrel)
+    {
+        _locationSearchService = serviceProvider.GetRequiredService<ILocationSearchService>();
+        _remoteConfig = serviceProvider.GetRequiredService<IRemoteConfig>();
+        _logger = serviceProvider.GetRequiredService<ILogger<FavoriteModel>>();
+        _preferences = serviceProvider.GetRequiredService<IPreferences>();
+        _detailsCache = new AppCache<List<LocationDto>>(CacheType.FavoriteLocations, _remoteConfig.GetAppConfig().IsCacheLockEnabled, barrel);
+    }
+
+    public bool DoesLocationFavoriteExists(string locationId) =>
+        !string.IsNullOrEmpty(locationId) && LoadEntries().Any(entry => entry.Id == locationId);
 
     public bool AddLocationFavorite(string locationId, int order)
     {
-        var ids = LoadIds();
-        if (ids.Contains(locationId))
-        {
-            return true;
-        }
-
-        if (ids.Count >= MaxFavorites)
+        if (string.IsNullOrEmpty(locationId))
         {
             return false;
         }
 
-        ids.Insert(Math.Clamp(order, 0, ids.Count), locationId);
-        SaveIds(ids);
+        lock (_lock)
+        {
+            var entries = LoadEntries();
+            if (entries.Count >= MaxFavorites || entries.Any(entry => entry.Id == locationId))
+            {
+                return false;
+            }
+
+            entries.Add(new FavoriteEntry { Id = locationId, Order = order });
+            SaveEntries(entries);
+        }
+
+        DatasetChanged?.Invoke(this, EventArgs.Empty);
         return true;
     }
 
     public void DeleteLocationFromFavorites(Location.Location location)
     {
-        var ids = LoadIds();
-        if (location?.Id is not null && ids.Remove(location.Id))
+        if (location?.Id is null)
         {
-            _cache.Remove(location.Id);
-            SaveIds(ids);
+            return;
         }
-    }
 
-    public async Task<List<LocationFavorit>> GetLocationFavorites()
-    {
-        var ids = LoadIds();
-        var expiration = _serviceProvider.GetRequiredService<IRemoteConfig>().GetAppConfig().FavoriteCacheTimeMinutes;
-        var locationSearchService = _serviceProvider.GetRequiredService<ILocationSearchService>();
-        var favorites = new List<LocationFavorit>();
-
-        for (var order = 0; order < ids.Count; order++)
+        lock (_lock)
         {
-            var id = ids[order];
-            var details = await _cache.GetOrFetchObjectAsync(() => locationSearchService.GetLocationDetailAsync(id), id, expiration);
-            if (details is null)
+            var entries = LoadEntries();
+            if (entries.RemoveAll(entry => entry.Id == location.Id) == 0)
             {
-                // Not cached, so the next call asks again.
-                _cache.Remove(id);
-                continue;
+                return;
             }
 
-            favorites.Add(new LocationFavorit(order, new Location.Location(details)));
+            SaveEntries(entries);
         }
 
-        return favorites;
-    }
-
-    private List<string> LoadIds()
-    {
-        var json = _preferences.Get(FavoritesKey, string.Empty);
-        return string.IsNullOrEmpty(json) ? new List<string>() : JsonSerializer.Deserialize<List<string>>(json) ?? new List<string>();
-    }
-
-    private void SaveIds(List<string> ids)
-    {
-        _preferences.Set(FavoritesKey, JsonSerializer.Serialize(ids));
         DatasetChanged?.Invoke(this, EventArgs.Empty);
+    }
+
+    /// <summary>
+    /// In the stored order, then in the order they were added.
+    /// </summary>
+    public async Task<List<LocationFavorit>> GetLocationFavorites()
+    {
+        var entries = LoadEntries();
+        if (entries.Count == 0)
+        {
+            return [];
+        }
+
+        var ids = entries.Select(entry => entry.Id).ToArray();
+        var details = await _detailsCache.GetOrFetchObjectAsync(
+            async () => (await _locationSearchService.GetLocationDetailAsync(ids)).ToList(),
+            string.Join(",", ids),
+            _remoteConfig.GetAppConfig().FavoriteCacheTimeMinutes);
+
+        return entries
+            .Select((entry, index) => (entry, index, location: details?.FirstOrDefault(d => d.Id == entry.Id)))
+            .Where(item => item.location is not null)
+            .OrderBy(item => item.entry.Order)
+            .ThenBy(item => item.index)
+            .Select(item => new LocationFavorit(item.entry.Order, new Location.Location(item.location)))
+            .ToList();
+    }
+
+    private List<FavoriteEntry> LoadEntries()
+    {
+        try
+        {
+            var json = _preferences.Get<string>(FavoritesKey, null);
+            return string.IsNullOrEmpty(json) ? [] : JsonSerializer.Deserialize<List<FavoriteEntry>>(json) ?? [];
+        }
+        catch (Exception e)
+        {
+            _logger.LogWarning(e, "Favourites could not be read");
+            return [];
+        }
+    }
+
+    private void SaveEntries(List<FavoriteEntry> entries)
+    {
+        _preferences.Set(FavoritesKey, JsonSerializer.Serialize(entries));
+    }
+
+    /// <summary>
+    /// A stored favourite.
+    /// </summary>
+    public class FavoriteEntry
+    {
+        public string Id { get; set; }
+
+        public int Order { get; set; }
     }
 }
