@@ -18,7 +18,7 @@ namespace RenveRio.Mobile.Business.Utilities
         public override JsonConverter CreateConverter(Type typeToConvert, JsonSerializerOptions options)
         {
             var itemType = GetItemType(typeToConvert)!;
-            var converterType = typeof(ItemListConverter<,>).MakeGenericType(typeof(TItemConverter), typeToConvert, itemType);
+            var converterType = typeof(ItemListConverter<,>).MakeGenericType(typeToConvert, itemType);
             return (JsonConverter)Activator.CreateInstance(converterType, new TItemConverter())!;
         }
 
