@@ -10,5 +10,8 @@ public enum Source
     BACKOFFICE,
     CARRIER,
     SYSTEM,
-    MOBILE_APP
+    MOBILE_APP,
+
+    // Names the app's screens use as well
+    APP = 6
 }

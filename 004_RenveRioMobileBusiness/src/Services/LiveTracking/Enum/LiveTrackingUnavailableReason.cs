@@ -10,6 +10,13 @@ namespace RenveRio.Mobile.Business.Services.LiveTracking.Enum
         ADDITIONAL_SERVICE_FILTERED,
         AMPKEY_WHITELIST_FILTERED,
         TOUR_NOT_ACTIVE,
-        UNKNOWN_DELAY
-    }
+        UNKNOWN_DELAY,
+
+    // Names the app's screens use as well
+    NoLiveTrackingRequestPossible = 6,
+    NoMatch = 7,
+    NotEnoughServices = 8,
+    ProductFilteredEarlyDeliveryCard = 9,
+    SenderReceiverNotReleased = 10
+}
 }

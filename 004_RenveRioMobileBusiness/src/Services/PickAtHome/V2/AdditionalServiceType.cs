@@ -14,4 +14,7 @@ public enum AdditionalServiceType
     LQ,
     AMB,
     COLD,
+
+    // Names the app's screens use as well
+    Signature = 9
 }

@@ -9,5 +9,9 @@ public enum OrderStateType
     APPROVED,
     PARTIALLY_COMPLETED,
     COMPLETED,
-    CANCELED
+    CANCELED,
+
+    // Names the app's screens use as well
+    Created = 5,
+    TransportContainerCreated = 6
 }

@@ -7,5 +7,8 @@ public enum ParcelSizeType
 {
     SMALL,
     MEDIUM,
-    LARGE
+    LARGE,
+
+    // Names the app's screens use as well
+    SIZE_2 = 3
 }

@@ -9,5 +9,13 @@ public enum ParcelType
     ZERO_ONE,
     MISSING,
     BUSINESS,
-    INITIAL_DELIVERY
+    INITIAL_DELIVERY,
+
+    // Names the app's screens use as well
+    CHARGEABLE = 5,
+    ChargeableItem = 6,
+    Goods = 7,
+    Letter = 8,
+    REGISTERED = 9,
+    Regular = 10
 }

@@ -14,5 +14,16 @@ public enum PlaceType
     HANDOVER_TRANSPORT,
     PARCEL_BOX_PLUS,
     DELIVERY_POINT_CUSTOMER,
-    PICK_AT_HOME_COLLECT_FROM_UPPER_FLOOR
+    PICK_AT_HOME_COLLECT_FROM_UPPER_FLOOR,
+
+    // Names the app's screens use as well
+    ATDOMICILE = 10,
+    AccessibleByReceptionPersonWithinBuildingDeliveryHouseOrLocation = 11,
+    INAPTORHOUSE = 12,
+    Mailbox = 13,
+    PersonallyAtHomeOrBuildingReceptionDeliveryHouseOrLocation = 14,
+    ProclaimedOfficeStorageLocation = 15,
+    Reception = 16,
+    UNDEFINED = 17,
+    Workplace = 18
 }

@@ -12,4 +12,8 @@ public enum PricingOptionType
     LABEL_GENERATION,
     CUSTOM_PACKAGING,
     COLLECT,
+
+    // Names the app's screens use as well
+    IN_APARTMENT_FEE = 7,
+    MAILPIECE_COLLECTION = 8
 }

@@ -14,5 +14,15 @@ public enum ProductCodeType
     SEM,
     PRICEC,
     ECOCEC,
-    SEMSP
+    SEMSP,
+
+    // Names the app's screens use as well
+    COURIERERROG = 10,
+    COURIERRETURN = 11,
+    COURIERTOP = 12,
+    Letter = 13,
+    Maxiletter = 14,
+    PACK = 15,
+    PACKAGE = 16,
+    Postletter = 17
 }

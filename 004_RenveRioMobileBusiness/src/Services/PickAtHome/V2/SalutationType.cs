@@ -7,5 +7,8 @@ public enum SalutationType
 {
     EMPTY,
     MR,
-    MRS
+    MRS,
+
+    // Names the app's screens use as well
+    UNDEFINED = 3
 }

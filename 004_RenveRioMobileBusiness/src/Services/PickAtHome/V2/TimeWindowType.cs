@@ -11,4 +11,8 @@ public enum TimeWindowType
     FROM_11AM_TO_14PM,
     FROM_13PM_TO_16PM,
     FROM_15PM_TO_18PM,
+
+    // Names the app's screens use as well
+    Custom = 6,
+    FORENOON = 7
 }

@@ -8,5 +8,9 @@ public enum ProductType
     Unknown,
     Paket,
     Brief,
-    International
+    International,
+
+    // Names the app's screens use as well
+    letters = 4,
+    parcels = 5
 }

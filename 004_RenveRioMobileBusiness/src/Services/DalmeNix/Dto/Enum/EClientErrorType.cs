@@ -27,4 +27,12 @@ public enum EClientErrorType
     BILLINGONLINE_REQUEST_FAILED,
     BILLINGONLINE_RESPONSE_ERROR,
     KLP_PROFILE_NOT_FOUND,
+
+    // Names the app's screens use as well
+    CompartmentNotClosedTimeout = 21,
+    CompartmentNotClosedUserCanceled = 22,
+    CompartmentOpenFailed = 23,
+    MISSING_ADDRESS_VERIFICATION = 24,
+    NO_MAILPIECE_CONNECTED = 25,
+    ScannedCodeLicenceNotAllowed = 26
 }

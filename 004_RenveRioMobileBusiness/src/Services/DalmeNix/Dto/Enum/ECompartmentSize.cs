@@ -9,5 +9,11 @@ public enum ECompartmentSize
     S,
     M,
     L,
-    XL
+    XL,
+
+    // Names the app's screens use as well
+    EXTRA_LARGE = 5,
+    LARGE = 6,
+    MEDIUM = 7,
+    SMALL = 8
 }

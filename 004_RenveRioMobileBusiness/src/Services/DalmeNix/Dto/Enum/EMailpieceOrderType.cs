@@ -6,5 +6,9 @@ namespace RenveRio.Mobile.Business.Services.DalmeNix.Dto.Enum;
 public enum EMailpieceOrderType
 {
     DEPOSIT,
-    WITHDRAWAL
+    WITHDRAWAL,
+
+    // Names the app's screens use as well
+    Collect = 2,
+    Deposit = DEPOSIT
 }

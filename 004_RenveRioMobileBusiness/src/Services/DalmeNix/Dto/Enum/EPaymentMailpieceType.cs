@@ -6,5 +6,9 @@ namespace RenveRio.Mobile.Business.Services.DalmeNix.Dto.Enum;
 public enum EPaymentMailpieceType
 {
     DEPOSIT,
-    WITHDRAWAL
+    WITHDRAWAL,
+
+    // Names the app's screens use as well
+    COLLECTIVE_AVIZ = 2,
+    VALUABLE = 3
 }

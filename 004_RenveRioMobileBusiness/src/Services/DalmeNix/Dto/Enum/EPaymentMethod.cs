@@ -14,5 +14,8 @@ public enum EPaymentMethod
     VOUCHERGIFT,
     VOUCHEREMPLOYEE,
     EWALLET,
-    TWINT
+    TWINT,
+
+    // Names the app's screens use as well
+    WALLET = 10
 }

@@ -8,5 +8,14 @@ public enum EPaymentType
     NONE,
     ALIAS,
     WALLET,
-    WALLET_OR_ALIAS
+    WALLET_OR_ALIAS,
+
+    // Names the app's screens use as well
+    AUTHORIZED_CREDITCARD = 4,
+    CARD = 5,
+    CREDITCARD = 6,
+    Creditcard = 7,
+    OneClickCreditcard = 8,
+    OneClickWallet = 9,
+    PREPAID = 10
 }

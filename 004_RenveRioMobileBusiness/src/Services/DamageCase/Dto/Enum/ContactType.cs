@@ -6,5 +6,11 @@ namespace RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 public enum ContactType
 {
     REPORTER,
-    PARTNER
+    PARTNER,
+
+    // Names the app's screens use as well
+    OPERATOR = 2,
+    PARSENDER = 3,
+    ReceiverCaseSolution = 4,
+    Sender = 5
 }

@@ -11,5 +11,14 @@ public enum FileType
     ETIQUETTE_IMAGE = 3,
     PARCEL_IMAGE = 4,
     OTHER_DAMAGE_IMAGE = 5,
-    OTHER_DOCUMENT = 6
+    OTHER_DOCUMENT = 6,
+
+    // Names the app's screens use as well
+    AdditionalProof = 7,
+    Document = 8,
+    Other = 9,
+    Pdf = 10,
+    ProofDelivery = 11,
+    ProofDispatch = 12,
+    Provided = 13
 }

@@ -7,5 +7,14 @@ public enum GoodsType
 {
     DAMAGED,
     MISSING,
-    UNDAMAGED
+    UNDAMAGED,
+
+    // Names the app's screens use as well
+    ACBike = 3,
+    DamagedGoods = 4,
+    Motorbike = 5,
+    UndamagedGoods = 6,
+    Damaged = DAMAGED,
+    Missing = MISSING,
+    Undamaged = UNDAMAGED
 }

@@ -6,5 +6,9 @@ namespace RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 public enum ReportStatusType
 {
     OPEN,
-    INCOMPLETE
+    INCOMPLETE,
+
+    // Names the app's screens use as well
+    Incomplete = INCOMPLETE,
+    Open = OPEN
 }

@@ -10,4 +10,13 @@ public enum SalutationType
     MALE,
     FEMALE,
     COMPANY,
+
+    // Names the app's screens use as well
+    Diverse = 5,
+    EMPTY = 6,
+    Mr = 7,
+    Ms = 8,
+    Undefined = 9,
+    Company = COMPANY,
+    Unknown = UNKNOWN
 }

@@ -8,5 +8,14 @@ public enum SolutionType
     UNKNOWN,
     REPLACEMENT,
     COMPENSATION,
-    PARTIAL_COMPENSATION
+    PARTIAL_COMPENSATION,
+
+    // Names the app's screens use as well
+    Amount = 4,
+    ArticleReplacement = 5,
+    Decline = 6,
+    Goodwill = 7,
+    None = 8,
+    PartialArticleReplacement = 9,
+    Compensation = COMPENSATION
 }

@@ -6,5 +6,10 @@ namespace RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 public enum SpecialCaseResponseType
 {
     DATE_PICKER,
-    INFO
+    INFO,
+
+    // Names the app's screens use as well
+    Email = 2,
+    HasSpecialFlow = 3,
+    Info = INFO
 }

@@ -6,5 +6,9 @@ namespace RenveRio.Mobile.Business.Services.HouseService.Dto.Enum;
 public enum DomicileServiceLocation
 {
     MAILBOX,
-    HOUSE_DOOR
+    HOUSE_DOOR,
+
+    // Names the app's screens use as well
+    HouseDoor = 2,
+    Mailbox = MAILBOX
 }

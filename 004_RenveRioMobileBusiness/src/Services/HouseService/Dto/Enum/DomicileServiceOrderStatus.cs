@@ -6,5 +6,9 @@ namespace RenveRio.Mobile.Business.Services.HouseService.Dto.Enum;
 public enum DomicileServiceOrderStatus
 {
     OPEN,
-    CLOSED
+    CLOSED,
+
+    // Names the app's screens use as well
+    CREATED = 2,
+    Valid = 3
 }

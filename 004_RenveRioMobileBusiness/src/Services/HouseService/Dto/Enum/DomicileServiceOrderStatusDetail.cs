@@ -12,5 +12,11 @@ public enum DomicileServiceOrderStatusDetail
     CANCELED,
     PROCESSING,
     ABORTED,
-    ABANDONED
+    ABANDONED,
+
+    // Names the app's screens use as well
+    PickingUp = 8,
+    PickupAt = 9,
+    PickupIn = 10,
+    Unknown = 11
 }

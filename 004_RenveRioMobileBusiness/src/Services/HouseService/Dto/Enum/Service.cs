@@ -8,5 +8,10 @@ public enum Service
     STAMP,
     PICKUP,
     PAYMENT,
-    OUTPAYMENT
+    OUTPAYMENT,
+
+    // Names the app's screens use as well
+    BPostStamp = 4,
+    HomeBoxy = 5,
+    WetCleaning = 6
 }

@@ -12,6 +12,15 @@ namespace RenveRio.Mobile.Business.Services.LiveTracking.Dto.Enum
         STOP_COMPLETED,
         DELIVERED,
         NOT_DELIVERED,
-        NOTIFIED_FOR_PICKUP
-    }
+        NOTIFIED_FOR_PICKUP,
+
+    // Names the app's screens use as well
+    ERROR = 8,
+    NOT_AVAILABLE = 9,
+    NO_LOCATION = 10,
+    OUT_FOR_DELIVERY = 11,
+    PICKED_UP = 12,
+    PRE_TRANSIT = 13,
+    Delivered = DELIVERED
+}
 }

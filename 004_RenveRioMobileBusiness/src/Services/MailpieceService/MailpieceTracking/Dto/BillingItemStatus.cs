@@ -10,6 +10,11 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         PAID,
         UNPAID,
         CANCELLED,
-        UNKNOWN = 0
-    }
+        UNKNOWN = 0,
+
+    // Names the app's screens use as well
+    NotCompleted = 4,
+    ToBePayed = 5,
+    Paid = PAID
+}
 }

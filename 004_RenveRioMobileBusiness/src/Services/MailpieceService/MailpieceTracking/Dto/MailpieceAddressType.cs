@@ -9,6 +9,11 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         POST_OFFICE,
         PICK_POST,
         DALMENIX_24,
-        OTHER
-    }
+        OTHER,
+
+    // Names the app's screens use as well
+    Avis = 5,
+    DalmeNix24 = 6,
+    Unknown = 7
+}
 }

@@ -11,5 +11,10 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         WAITING_FOR_PICKUP,
         DELIVERED,
         RETURNED,
-    }
+
+    // Names the app's screens use as well
+    NewPosted = 6,
+    PreReserved = 7,
+    Delivered = DELIVERED
+}
 }

@@ -8,5 +8,9 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         UNKNOWN,
         NOT_POSSIBLE,
         POSSIBLE,
-    }
+
+    // Names the app's screens use as well
+    NotPossible = 3,
+    Possible = POSSIBLE
+}
 }

@@ -13,6 +13,9 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         STORAGE_TIME_EXTENSION,
         AUTHORIZATION,
         CUSTOMS_FEE,
-        UNKNOWN = 0
-    }
+        UNKNOWN = 0,
+
+    // Names the app's screens use as well
+    OnAddress = 8
+}
 }

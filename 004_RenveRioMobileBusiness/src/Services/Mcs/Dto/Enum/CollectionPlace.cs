@@ -13,6 +13,10 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         STORAGE_BOX_DEPOSITED,
         HANDOVER_TRANSPORT,
         PARCEL_BOX_PLUS,
-        DELIVERY_POINT_CUSTOMER
-    }
+        DELIVERY_POINT_CUSTOMER,
+
+    // Names the app's screens use as well
+    DomicileAtHome = 9,
+    ProclaimedOfficeStorageLocation = 10
+}
 }

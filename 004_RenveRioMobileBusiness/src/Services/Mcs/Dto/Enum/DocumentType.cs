@@ -6,6 +6,9 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
     public enum DocumentType
     {
         LABEL,
-        HANDOVER
-    }
+        HANDOVER,
+
+    // Names the app's screens use as well
+    Waybill = 2
+}
 }

@@ -8,6 +8,9 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         PNG,
         PDF,
         GIF,
-        BMP
-    }
+        BMP,
+
+    // Names the app's screens use as well
+    Pdf = PDF
+}
 }

@@ -5,6 +5,9 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
     /// </summary>
     public enum Filter
     {
-        COLLECTION_ORDER
-    }
+        COLLECTION_ORDER,
+
+    // Names the app's screens use as well
+    None = 1
+}
 }

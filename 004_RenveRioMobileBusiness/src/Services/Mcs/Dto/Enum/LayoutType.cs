@@ -7,6 +7,9 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
     {
         DEFAULT,
         CONTINUOUS,
-        USAGE
-    }
+        USAGE,
+
+    // Names the app's screens use as well
+    LargeLabel = 3
+}
 }

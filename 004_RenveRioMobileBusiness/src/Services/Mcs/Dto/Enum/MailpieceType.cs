@@ -6,6 +6,9 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
     public enum MailpieceType
     {
         LETTER,
-        PARCEL
-    }
+        PARCEL,
+
+    // Names the app's screens use as well
+    Letter = LETTER
+}
 }

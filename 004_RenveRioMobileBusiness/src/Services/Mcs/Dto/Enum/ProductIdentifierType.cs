@@ -7,6 +7,11 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
     {
         ECONOMY,
         PRIORITY,
-        SIGNATURE
-    }
+        SIGNATURE,
+
+    // Names the app's screens use as well
+    CompensationClass = 3,
+    Priority = PRIORITY,
+    Signature = SIGNATURE
+}
 }

@@ -13,4 +13,9 @@ public enum ActionType
     ANIMATION_3D,
     ANIMATION_3D_ONCE,
     PROMPT,
+
+    // Names the app's screens use as well
+    Phone = 8,
+    Website = 9,
+    Webview = 10
 }

@@ -8,4 +8,8 @@ public enum EMaximumDinSize
 {
     B4,
     B5,
+
+    // Names the app's screens use as well
+    DIN_ISO_B4 = 2,
+    DIN_ISO_B5 = 3
 }

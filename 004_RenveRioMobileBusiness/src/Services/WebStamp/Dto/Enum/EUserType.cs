@@ -6,5 +6,10 @@ namespace RenveRio.Mobile.Business.Services.WebStamp.Dto.Enum;
 public enum EUserType
 {
     B2C,
-    B2B
+    B2B,
+
+    // Names the app's screens use as well
+    Commercial = 2,
+    Undefined = 3,
+    NoRate = 4
 }

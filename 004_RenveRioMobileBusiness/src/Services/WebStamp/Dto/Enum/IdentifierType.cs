@@ -7,5 +7,10 @@ public enum IdentifierType
 {
     UNKNOWN,
     A,
-    B
+    B,
+
+    // Names the app's screens use as well
+    Franking = 3,
+    MailpieceId = 4,
+    Stamp = 5
 }

@@ -7,4 +7,7 @@ public enum PaymentGatewayType
 {
     BILLING_ONLINE,
     KUREPO,
+
+    // Names the app's screens use as well
+    CompanySpecific = 2
 }

@@ -9,5 +9,13 @@ public enum PaymentType
     ALIAS,
     DEBIT,
     PREPAID,
-    TWINT
+    TWINT,
+
+    // Names the app's screens use as well
+    CreditCard = 4,
+    MobileCodeStamps = 5,
+    Einmaleinkauf = 6,
+    Gutschein = 7,
+    Wallet = 8,
+    Twint = TWINT
 }

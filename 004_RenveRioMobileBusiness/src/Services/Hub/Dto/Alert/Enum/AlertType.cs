@@ -7,6 +7,9 @@ namespace RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum
     {
         MAINTENANCE,
         INCIDENT,
-        INFORMATION
-    }
+        INFORMATION,
+
+    // Names the app's screens use as well
+    URGENT_INFORMATION = 3
+}
 }

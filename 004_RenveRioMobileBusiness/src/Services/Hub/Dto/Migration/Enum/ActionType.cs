@@ -7,6 +7,12 @@ namespace RenveRio.Mobile.Business.Services.Hub.Dto.Migration.Enum
     {
         UNKNOWN = 0,
         LOGIN = 1,
-        ADVERTISINGNEWS = 2
-    }
+        ADVERTISINGNEWS = 2,
+
+    // Names the app's screens use as well
+    AdvertisingNewsPage = 3,
+    RefreshApp = 4,
+    RelogInMain = 5,
+    Login = LOGIN
+}
 }
