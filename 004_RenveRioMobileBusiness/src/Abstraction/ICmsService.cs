@@ -13,4 +13,9 @@ public interface ICmsService
     Task<byte[]> GetDataFromUrlAsync(string url);
 
     string GetCmsWebViewUrl(string cmsPagePath);
+
+    /// <summary>
+    /// The address the remote config holds for the key; caller names the asking code in the log.
+    /// </summary>
+    string GetUrl(string key, [System.Runtime.CompilerServices.CallerMemberName] string caller = "-");
 }

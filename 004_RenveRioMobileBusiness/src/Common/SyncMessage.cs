@@ -33,5 +33,15 @@ namespace RenveRio.Mobile.Business.Common
             SyncData = syncData;
             SyncMessageOperation = syncMessageOperation;
         }
+
+        /// <summary>
+        /// A message about one of the known kinds of data; SyncData is its name.
+        /// </summary>
+        public SyncMessage(
+            SyncMessageDataType syncType,
+            SyncMessageOperation? syncMessageOperation = null)
+            : this(syncType.ToString(), syncMessageOperation)
+        {
+        }
     }
 }

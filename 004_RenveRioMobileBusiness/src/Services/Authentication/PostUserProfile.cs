@@ -44,6 +44,8 @@ public class PostUserAddress
 		: null;
 
 	public string AccessibleName => $"{this.StreetAddress} {this.PostalCode} {this.Locality}";
+
+	public string PostalCodeLocality => $"{this.PostalCode} {this.Locality}";
 }
 
 public class PostUserProfile

@@ -60,6 +60,8 @@ public class CmsService : ICmsService
         return result;
     }
 
+    public string GetUrl(string key, string caller = "-") => _remoteConfig.GetUrl(key, caller);
+
     public string GetCmsWebViewUrl(string cmsPagePath)
     {
         try

@@ -13,5 +13,7 @@ public enum Service
     // Names the app's screens use as well
     BPostStamp = 4,
     HomeBoxy = 5,
-    WetCleaning = 6
+    WetCleaning = 6,
+    ADDITIONAL_STATIONERY = 7,
+    ChangeReturnedPackageAddress = 8
 }
