@@ -19,18 +19,31 @@ public enum LogoutReason
     /// </summary>
     Backend,
 
-    // The session ended and the user chose to sign in again
+    // The names the screens use for an end user logout
+    User = UserAction,
+    UserLogout = UserAction,
+    UserRequested = UserAction,
+
+    /// <summary>
+    /// The refresh token was refused (invalid_grant), revoked, or the session ran out.
+    /// </summary>
+    InvalidGrant,
+    Revoked,
     SessionExpired,
 
-    // The token refresh was refused (invalid_grant)
-    InvalidGrant,
+    /// <summary>
+    /// The user's profile no longer exists.
+    /// </summary>
+    ProfileDeleted,
 
-    // The tokens were revoked
-    Revoked,
+    /// <summary>
+    /// An app update moved to new client ids, which needs a new sign-in.
+    /// </summary>
+    ClientMigration,
 
-    // The user went to the login instead of staying signed in
+    /// <summary>
+    /// Signed out to sign in again, or to go on with limited use.
+    /// </summary>
     LoginRedirect,
-
-    // The user chose to use the app without signing in
     LimitedUse
 }
