@@ -54,14 +54,17 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                         Star,
                         Auto),
 
+                    Children = {
                     new VerticalStackLayout
                     {
                         Padding = new Thickness(16),
 
+                        Children = {
                         new Grid
                         {
                             ColumnDefinitions = Columns.Define(Star, Star),
 
+                            Children = {
                             new Label { Style = StyleSheets.LabelAppStyleSheet.BodyMediumLabelDisabledStyle }
                                 .Column(0)
                                 .Bind(Label.TextProperty, nameof(ViewModel.OrderId),
@@ -71,6 +74,7 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                                 .Column(1)
                                 .Bind(Label.TextProperty, nameof(ViewModel.ValidFrom),
                                     stringFormat: TranslationService.Translate("McsLetterSendOrderedAt")),
+                            },
                         },
 
                         new Label { Style = StyleSheets.LabelAppStyleSheet.TitleLargeLabelStyle }
@@ -91,14 +95,17 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                         {
                             ColumnDefinitions = Columns.Define(Star, Auto),
 
+                            Children = {
                             new Label { Style = StyleSheets.LabelAppStyleSheet.LabelLargeLabelStyle, Text = TranslationService.Translate("McsParcelSendPrice") }
                                 .Column(0),
 
                             new Label { Style = StyleSheets.LabelAppStyleSheet.LabelLargeLabelStyle, Text = TranslationService.Translate("McsParcelSendPrice") }
                                 .Column(1)
                                 .Bind(Label.TextProperty, nameof(ViewModel.Price)),
+                            },
                         },
                         new Label { Text = TranslationService.Translate("McsParcelSendPriceDescription"), Style = StyleSheets.LabelAppStyleSheet.BodyMediumLabelDisabledStyle },
+                        },
                     }
                     .Row(0)
                     .AppThemeColorBinding(BackgroundColorProperty,
@@ -114,6 +121,7 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
 
                         RowDefinitions = Rows.Define(Auto, Star),
 
+                        Children = {
                         new Border
                         {
                             BackgroundColor = AppColors.SignalInformation,
@@ -152,6 +160,7 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                         }
                         .Row(1)
                         .Bind(Button.CommandProperty, nameof(ViewModel.ReorderCommand)),
+                        },
                     }
                     .Row(1)
                     .Bind(IsVisibleProperty, nameof(ViewModel.IsValid), converter: new InvertedBoolConverter())
@@ -163,17 +172,20 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                     {
                         VerticalOptions = LayoutOptions.Fill,
 
+                        Children = {
                         new Separator(),
 
                         new VerticalStackLayout
                         {
                             Padding = new Thickness(16),
 
+                            Children = {
                             new Grid
                             {
                                 RowDefinitions = Rows.Define(Star, Auto),
                                 ColumnDefinitions = Columns.Define(Star),
 
+                                Children = {
                                 new Image
                                 {
                                     Source = "mcsstampborder",
@@ -187,6 +199,7 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                                 new VerticalStackLayout
                                 {
                                     HorizontalOptions = LayoutOptions.Center,
+                                    Children = {
                                     new Label
                                     {
                                         Style = StyleSheets.LabelAppStyleSheet.LabelLargeLabelStyle,
@@ -213,12 +226,15 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                                     }
                                     .Bind(Label.TextProperty, nameof(ViewModel.FrankingCodeLine3))
                                     .Bind(Label.CharacterSpacingProperty, nameof(ViewModel.FrankingCharacterSpacing))
+                                    },
                                 }
                                 .Row(0)
                                 .Column(0)
                                 .Center()
                                 .Assign(out var frankingCodeLabel),
+                                },
                             }
+                            },
                         },
 
                         new VerticalStackLayout
@@ -227,6 +243,7 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                             HorizontalOptions = LayoutOptions.Fill,
                             VerticalOptions = LayoutOptions.Fill,
 
+                            Children = {
                             new Grid
                             {
                                 HorizontalOptions = LayoutOptions.Fill,
@@ -235,6 +252,7 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                                 RowDefinitions = Rows.Define(Auto, Star, Auto),
                                 ColumnDefinitions = Columns.Define(Auto, Star),
 
+                                Children = {
                                 new Image
                                 {
                                     WidthRequest = 64,
@@ -255,9 +273,12 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                             .Row(2)
                             .Column(1),
 
+                                },
                             }
+                            },
                         },
 
+                        },
                     }
                     .Row(1)
                     .Bind(IsVisibleProperty, nameof(ViewModel.IsValid))
@@ -275,6 +296,7 @@ public class McsLetterSendPage : BaseMcsPage<McsLetterSendViewModel>
                     .Bind(Button.CommandProperty, nameof(ViewModel.CloseCommand))
                     .Bind(IsVisibleProperty, nameof(ViewModel.ShowClose)),
 
+                    },
                 }
                 .Bind(IsVisibleProperty, nameof(ViewModel.IsLoadingBusy), converter: new InvertedBoolConverter())
             }

@@ -29,6 +29,7 @@ using RenveRio.Mobile.ViewModel.Pages.MyConsignments;
 using ReactiveUI;
 using ReactiveUI.Maui;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
+using ServiceType = RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum.ServiceType;
 
 namespace RenveRio.Mobile.Ui.Pages.MyConsignments;
 
@@ -262,7 +263,7 @@ public class MyConsignmentsListPage : BasePage<MyConsignmentsListPageViewModel>
                                     VerticalOptions = LayoutOptions.Fill,
                                     Children =
                                     {
-                                        new AlertView(ServiceProvider, ServiceType.Consignment){Margin = new Thickness(16)},
+                                        new AlertView(ServiceProvider, ServiceType.MYCONSIGNMENTS){Margin = new Thickness(16)},
                                         _searchView,
                                         _noConsignmentsGrid,
                                         _errorContent
