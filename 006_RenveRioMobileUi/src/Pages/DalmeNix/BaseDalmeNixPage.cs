@@ -1,6 +1,4 @@
 using Microsoft.Maui.Controls.Handlers.Items;
-using RenveRio.Mobile.Models.DalmeNix;
-using RenveRio.Mobile.Models.Shared;
 using System;
 using System.Reactive;
 using System.Reactive.Linq;
@@ -8,20 +6,12 @@ using CommunityToolkit.Maui.Markup;
 using CommunityToolkit.Maui.Markup.Internals;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Layouts;
-using RenveRio.Mobile.Models.DalmeNix.MyConsignments;
-using RenveRio.Mobile.Models.DalmeNix.Support;
-using RenveRio.Mobile.Ui.Behaviors;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
-using RenveRio.Mobile.Ui.Controls.Inputs;
 using RenveRio.Mobile.Ui.Converters;
 using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.Ui.Pages.DalmeNix.Base;
 using RenveRio.Mobile.Ui.Resources.Styles;
-using RenveRio.Mobile.Ui.Utils.i18n;
-using RenveRio.Mobile.ViewModel.Pages.DalmeNix.LostAndFound;
-using RenveRio.Mobile.ViewModel.Pages.DalmeNix.Start;
-using RenveRio.Mobile.ViewModel.Pages.DalmeNix.Support;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 namespace RenveRio.Mobile.Ui.Pages.DalmeNix;

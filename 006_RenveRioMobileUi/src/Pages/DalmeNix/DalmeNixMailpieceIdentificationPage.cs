@@ -6,7 +6,6 @@ using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
-using RenveRio.Mobile.ViewModel.Base;
 using RenveRio.Mobile.ViewModel.Pages.DalmeNix;
 using ReactiveUI;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;

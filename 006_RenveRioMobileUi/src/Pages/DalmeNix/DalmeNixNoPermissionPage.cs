@@ -3,7 +3,6 @@ using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
-using RenveRio.Mobile.ViewModel.Base;
 using RenveRio.Mobile.ViewModel.Pages.DalmeNix;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;

@@ -7,7 +7,6 @@ using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Layouts;
 using RenveRio.Mobile.Business;
 using RenveRio.Mobile.ViewModel.Pages.DalmeNix;
-using RenveRio.Mobile.Ui.Abstraction;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Resources.Styles;

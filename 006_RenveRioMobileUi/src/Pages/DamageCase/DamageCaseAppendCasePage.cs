@@ -12,7 +12,6 @@ using Microsoft.Maui.Graphics.Converters;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using RenveRio.Mobile.ViewModel.Validator;
-using RenveRio.Mobile.ViewModel.Models;
 
 using ReactiveUI.Maui;
 

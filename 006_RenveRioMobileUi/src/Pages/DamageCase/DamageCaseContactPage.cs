@@ -5,7 +5,6 @@ using CommunityToolkit.Maui.Converters;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
-using RenveRio.Mobile.Ui.Controls.Helpers;
 using RenveRio.Mobile.Ui.Controls.InputForms.Cells;
 using RenveRio.Mobile.Ui.Pages.DamageCase.Base;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;

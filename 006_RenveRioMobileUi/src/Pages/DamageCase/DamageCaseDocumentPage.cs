@@ -5,7 +5,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
-using RenveRio.Mobile.Ui.Controls.Collumns;
 using RenveRio.Mobile.Ui.Pages.DamageCase.Base;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase;

@@ -2,14 +2,12 @@ using System.Reactive.Linq;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using Microsoft.Extensions.DependencyInjection;
-using RenveRio.Mobile.Business.Interface;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Pages.DamageCase.Base;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
-using RenveRio.Mobile.Ui.Service;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase;
 using ReactiveUI;
 

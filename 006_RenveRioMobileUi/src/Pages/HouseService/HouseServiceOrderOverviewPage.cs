@@ -7,7 +7,6 @@ using RenveRio.Mobile.Ui.Resources.Styles;
 using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
-using RenveRio.Mobile.Ui.Controls.CollectionViews;
 using Microsoft.Maui.Controls;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 

@@ -4,7 +4,6 @@ using InputKit.Shared.Controls;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;
-using RenveRio.Mobile.Abstraction.Pages.MobileCodeService;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Icons;

@@ -7,7 +7,6 @@ using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles;
-using RenveRio.Mobile.Ui.Utils.i18n;
 using RenveRio.Mobile.ViewModel.Pages.PickAtHome;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 

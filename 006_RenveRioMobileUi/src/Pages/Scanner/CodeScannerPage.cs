@@ -18,7 +18,6 @@ using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Layouts;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
-using RenveRio.Mobile.Ui.Service;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 namespace RenveRio.Mobile.Ui.Pages.Scanner;

@@ -2,7 +2,6 @@ using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Controls.Settings;
 using RenveRio.Mobile.Ui.Converters;
-using RenveRio.Mobile.Ui.Helper.Abstraction;
 using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Pages.Settings;

@@ -15,7 +15,6 @@ using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
-using RenveRio.Mobile.ViewModel.Utils;
 
 namespace RenveRio.Mobile.Ui.Pages.DamageCase.Base;
 

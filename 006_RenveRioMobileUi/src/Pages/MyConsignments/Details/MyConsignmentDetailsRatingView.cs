@@ -1,7 +1,6 @@
 using CommunityToolkit.Maui.Converters;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Ui.Controls.Buttons;
-using RenveRio.Mobile.Ui.Controls.Frames;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using CommunityToolkit.Maui.Markup;

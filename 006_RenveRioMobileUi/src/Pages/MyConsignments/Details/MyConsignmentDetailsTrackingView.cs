@@ -3,8 +3,6 @@ using CommunityToolkit.Maui.Markup;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.ViewModel.Abstraction.MyConsignments;
-using RenveRio.Mobile.ViewModel.MyConsignments.Details;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles;
