@@ -7,6 +7,7 @@ using RenveRio.Mobile.Ui.Controls.Layouts;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using RenveRio.Mobile.Ui.Util.Base;
 using RenveRio.Mobile.ViewModel.Pages.MyConsignments;
 using AsyncAwaitBestPractices;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
