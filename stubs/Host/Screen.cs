@@ -131,7 +131,8 @@ public sealed class Screen
                 }
                 break;
             case "scan" when parts.Length >= 2:
-                Scan(line.Trim()[5..].Trim());
+                // A code of several lines is typed with \n between them.
+                Scan(line.Trim()[5..].Trim().Replace("\\n", "\n"));
                 break;
             case "open" when parts.Length == 2:
                 _host.OpenUrl(parts[1]);
