@@ -57,6 +57,11 @@ public class Location : LocationDto, ILocationObject
     public TimeSpan OpenCloseTimeAccessible { get; private set; }
 
     /// <summary>
+    /// How long until the next closing or opening, as the widgets read it.
+    /// </summary>
+    public TimeSpan OpenedUp => OpenCloseTimeAccessible;
+
+    /// <summary>
     /// OpenCloseTimeAccessible as short text, e.g. "1 d 2 h 5 min"; empty when zero.
     /// </summary>
     public string OpenedUpToShow { get; private set; } = string.Empty;
@@ -155,6 +160,19 @@ public class Location : LocationDto, ILocationObject
 
         OpenedUpToShow = FormatDuration(OpenCloseTimeAccessible);
     }
+
+    /// <summary>
+    /// A link that opens this location in the app, e.g. sellevex://location/12345 (the custom URL
+    /// detector opens it in the location finder).
+    /// </summary>
+    public Uri CreateLink() => new($"sellevex://location/{Uri.EscapeDataString(Id ?? string.Empty)}");
+
+    /// <summary>
+    /// Locations are equal by id, so a favourite and a search result of the same place match.
+    /// </summary>
+    public override bool Equals(object obj) => obj is Location other && other.Id == Id;
+
+    public override int GetHashCode() => Id?.GetHashCode() ?? 0;
 
     private static bool CoversWholeDay(CalculatedOpeningHoursDto day)
     {
