@@ -10,17 +10,32 @@ public static class Program
     {
         var settings = DeviceSettings.FromEnvironment();
         var app = System.Reflection.Assembly.Load("RenveRio.Mobile.Ui");
-        var createMauiApp = app.GetType("RenveRio.Mobile.Ui.MauiProgram")?.GetMethod("CreateMauiApp")
-                            ?? throw new MissingMethodException("RenveRio.Mobile.Ui.MauiProgram", "CreateMauiApp");
+        var createMauiApp = app.GetType("RenveRio.Mobile.Ui.MauiProgram")?.GetMethod("CreateMauiApp");
+        if (createMauiApp == null)
+        {
+            Console.Error.WriteLine("[device] the app has no MauiProgram.CreateMauiApp: it is not built whole yet");
+            return 1;
+        }
         DeviceEssentials.Install(settings, app);
         Console.WriteLine($"[device] state in {settings.Folder}");
 
         var loop = new MainLoop { Unhandled = e => Console.Error.WriteLine($"[app] unhandled: {e}") };
-        Screen? screen = null;
+        var exitCode = 0;
         loop.Run(() =>
         {
-            var host = AppHost.Start(() => (MauiApp)createMauiApp.Invoke(null, null)!);
-            screen = new Screen(host);
+            AppHost host;
+            try
+            {
+                host = AppHost.Start(() => (MauiApp)createMauiApp.Invoke(null, null)!);
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine($"[app] did not start: {e}");
+                exitCode = 1;
+                loop.Stop();
+                return;
+            }
+            var screen = new Screen(host);
             loop.Idle = () => screen.Refresh(Console.Out);
             var input = new Thread(() =>
             {
@@ -53,6 +68,6 @@ public static class Program
             }) { IsBackground = true, Name = "finger" };
             input.Start();
         });
-        return 0;
+        return exitCode;
     }
 }
