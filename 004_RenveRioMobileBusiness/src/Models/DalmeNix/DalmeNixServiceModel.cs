@@ -106,7 +106,7 @@ public abstract class BaseDalmeNixServiceModel : Base.BaseServiceModel, IDalmeNi
         // applies to models created afterwards.
         _keepSessionAlivePoll = TimeSpan.FromSeconds(_remoteConfig.GetAppConfig().DalmeNixSessionKeepAlivePollSeconds);
 
-        switch (Constants.DalmeNix_BillingEnvironment)
+        switch (Common.Constants.DalmeNix_BillingEnvironment)
         {
             // DEV has no billing environment of its own and uses INT.
             case EBaseEnvironment.DEV:
@@ -125,7 +125,7 @@ public abstract class BaseDalmeNixServiceModel : Base.BaseServiceModel, IDalmeNi
             // billing environment.
             default:
                 _environment = default;
-                throw new InvalidOperationException($"{nameof(Constants.DalmeNix_BillingEnvironment)}");
+                throw new InvalidOperationException($"{nameof(Common.Constants.DalmeNix_BillingEnvironment)}");
         }
 
         // Starts the model from the same empty session state that a reset leaves behind.
