@@ -2,7 +2,6 @@ using System.Reactive.Linq;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using Microsoft.Extensions.DependencyInjection;
-using RenveRio.Mobile.Business.Interface;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms;

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using InputKit.Shared.Controls;
-using RenveRio.Mobile.Services.Abstraction.Services;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms;
