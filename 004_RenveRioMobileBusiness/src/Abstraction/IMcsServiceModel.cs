@@ -92,6 +92,6 @@ namespace RenveRio.Mobile.Business.Abstraction
         Task UpdateSettings(Order order);
 
         Task<Order> GetDefaultOrder();
-        Task<PickAtHome> GetDefaultPickAtHome(SenderAddress senderAddress);
+        Task<PickAtHome> GetDefaultPickAtHome(SenderAddress senderAddress = null);
     }
 }
