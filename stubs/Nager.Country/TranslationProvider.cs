@@ -24,12 +24,13 @@ public class TranslationProvider
         var uiCulture = CultureInfo.CurrentUICulture;
         try
         {
-            // The locale data names a locale "language (country)" in the UI language; the locale
-            // "und-XX" (no language) gives the country alone after the name of "und".
+            // The locale data names a locale "language (country)" in the UI language; for the
+            // locale "und-XX" (no language) the country follows the text that "und-CH" has before
+            // its country.
             CultureInfo.CurrentUICulture = CultureInfo.GetCultureInfo(languageCode);
-            var languageName = new CultureInfo("und").DisplayName;
+            var reference = new CultureInfo("und-CH").DisplayName;
+            var prefix = reference[..(reference.LastIndexOf(" (", StringComparison.Ordinal) + 2)];
             var localeName = new CultureInfo("und-" + code).DisplayName;
-            var prefix = languageName + " (";
 
             return localeName.StartsWith(prefix, StringComparison.Ordinal) && localeName.EndsWith(')')
                 ? localeName[prefix.Length..^1]
