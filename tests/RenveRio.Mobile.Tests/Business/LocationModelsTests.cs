@@ -45,13 +45,13 @@ public class LocationModelsTests
         var changes = 0;
         model.DatasetChanged += (_, _) => changes++;
 
-        var added = Enumerable.Range(0, FavoriteModel.MaxFavorites + 1).Select(i => model.AddLocationFavorite(i == 0 ? "gone" : $"L{i}", i)).ToList();
+        var added = Enumerable.Range(0, FavoriteModel.MaxFavorites + 1).Select(i => model.AddLocationFavorite(i == 0 ? "gone" : $"L{i}", 0)).ToList();
         model.DeleteLocationFromFavorites(new Location { Id = "L1" });
         var favorites = await model.GetLocationFavorites();
 
         Assert.False(added[^1]);
         Assert.False(model.DoesLocationFavoriteExists("L1"));
-        Assert.Equal(Enumerable.Range(2, FavoriteModel.MaxFavorites - 2).Select(i => $"L{i}"), favorites.Select(f => f.Loc.Id));
+        Assert.Equal(Enumerable.Range(2, FavoriteModel.MaxFavorites - 2).Reverse().Select(i => $"L{i}"), favorites.Select(f => f.Loc.Id));
         Assert.Equal(FavoriteModel.MaxFavorites + 1, changes);
     }
 }

@@ -1,5 +1,5 @@
-using Microsoft.Extensions.DependencyInjection;
 using System.Text.Json;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using MonkeyCache;
 using RenveRio.Mobile.Business.Abstraction;
@@ -11,18 +11,18 @@ using RenveRio.Mobile.Business.Services.LocationSearch.Dto;
 namespace RenveRio.Mobile.Business.Models.Favorites;
 
 /// <summary>
-/// Favourite locations. The ids and their order are kept in the preferences, so clearing the
-/// caches keeps them; the location details are fetched from the location service and cached for
-/// the time the remote config sets.
+/// Keeps the ids of the favourite locations in the preferences, in the user's order, so clearing
+/// the caches keeps them; their details come from the location service in one request and stay in
+/// the favourites cache for the time the app config sets (FavoriteCacheTimeMinutes).
 /// </summary>
 public class FavoriteModel : IFavoriteModel
 {
     /// <summary>
-    /// At most this many locations can be favourites.
+    /// Most favourites the user can keep.
     /// </summary>
     public const int MaxFavorites = 10;
 
-    private const string FavoritesKey = "FAVORITE_LOCATION_IDS";
+    private const string FavoritesKey = "LocationFavorites";
 
     private readonly ILocationSearchService _locationSearchService;
     private readonly IRemoteConfig _remoteConfig;
@@ -42,13 +42,16 @@ public class FavoriteModel : IFavoriteModel
         _locationSearchService = serviceProvider.GetRequiredService<ILocationSearchService>();
         _remoteConfig = serviceProvider.GetRequiredService<IRemoteConfig>();
         _logger = serviceProvider.GetRequiredService<ILogger<FavoriteModel>>();
-        _preferences = serviceProvider.GetRequiredService<IPreferences>();
+        _preferences = serviceProvider.GetService<IPreferences>() ?? Preferences.Default;
         _detailsCache = new AppCache<List<LocationDto>>(CacheType.FavoriteLocations, _remoteConfig.GetAppConfig().IsCacheLockEnabled, barrel);
     }
 
     public bool DoesLocationFavoriteExists(string locationId) =>
-        !string.IsNullOrEmpty(locationId) && LoadEntries().Any(entry => entry.Id == locationId);
+        !string.IsNullOrEmpty(locationId) && LoadIds().Contains(locationId);
 
+    /// <summary>
+    /// A location that is a favourite already stays where it is.
+    /// </summary>
     public bool AddLocationFavorite(string locationId, int order)
     {
         if (string.IsNullOrEmpty(locationId))
@@ -58,14 +61,19 @@ public class FavoriteModel : IFavoriteModel
 
         lock (_lock)
         {
-            var entries = LoadEntries();
-            if (entries.Count >= MaxFavorites || entries.Any(entry => entry.Id == locationId))
+            var ids = LoadIds();
+            if (ids.Contains(locationId))
+            {
+                return true;
+            }
+
+            if (ids.Count >= MaxFavorites)
             {
                 return false;
             }
 
-            entries.Add(new FavoriteEntry { Id = locationId, Order = order });
-            SaveEntries(entries);
+            ids.Insert(Math.Clamp(order, 0, ids.Count), locationId);
+            SaveIds(ids);
         }
 
         DatasetChanged?.Invoke(this, EventArgs.Empty);
@@ -81,70 +89,51 @@ public class FavoriteModel : IFavoriteModel
 
         lock (_lock)
         {
-            var entries = LoadEntries();
-            if (entries.RemoveAll(entry => entry.Id == location.Id) == 0)
+            var ids = LoadIds();
+            if (!ids.Remove(location.Id))
             {
                 return;
             }
 
-            SaveEntries(entries);
+            SaveIds(ids);
         }
 
         DatasetChanged?.Invoke(this, EventArgs.Empty);
     }
 
-    /// <summary>
-    /// In the stored order, then in the order they were added.
-    /// </summary>
     public async Task<List<LocationFavorit>> GetLocationFavorites()
     {
-        var entries = LoadEntries();
-        if (entries.Count == 0)
+        var ids = LoadIds();
+        if (ids.Count == 0)
         {
             return [];
         }
 
-        var ids = entries.Select(entry => entry.Id).ToArray();
         var details = await _detailsCache.GetOrFetchObjectAsync(
-            async () => (await _locationSearchService.GetLocationDetailAsync(ids)).ToList(),
+            async () => (await _locationSearchService.GetLocationDetailAsync(ids.ToArray())).ToList(),
             string.Join(",", ids),
             _remoteConfig.GetAppConfig().FavoriteCacheTimeMinutes);
 
-        return entries
-            .Select((entry, index) => (entry, index, location: details?.FirstOrDefault(d => d.Id == entry.Id)))
-            .Where(item => item.location is not null)
-            .OrderBy(item => item.entry.Order)
-            .ThenBy(item => item.index)
-            .Select(item => new LocationFavorit(item.entry.Order, new Location.Location(item.location)))
+        return ids
+            .Select(id => details?.FirstOrDefault(location => location.Id == id))
+            .Where(location => location is not null)
+            .Select((location, order) => new LocationFavorit(order, new Location.Location(location)))
             .ToList();
     }
 
-    private List<FavoriteEntry> LoadEntries()
+    private List<string> LoadIds()
     {
         try
         {
-            var json = _preferences.Get<string>(FavoritesKey, null);
-            return string.IsNullOrEmpty(json) ? [] : JsonSerializer.Deserialize<List<FavoriteEntry>>(json) ?? [];
+            var json = _preferences.Get(FavoritesKey, string.Empty);
+            return string.IsNullOrEmpty(json) ? [] : JsonSerializer.Deserialize<List<string>>(json) ?? [];
         }
-        catch (Exception e)
+        catch (JsonException e)
         {
             _logger.LogWarning(e, "Favourites could not be read");
             return [];
         }
     }
 
-    private void SaveEntries(List<FavoriteEntry> entries)
-    {
-        _preferences.Set(FavoritesKey, JsonSerializer.Serialize(entries));
-    }
-
-    /// <summary>
-    /// A stored favourite.
-    /// </summary>
-    public class FavoriteEntry
-    {
-        public string Id { get; set; }
-
-        public int Order { get; set; }
-    }
+    private void SaveIds(List<string> ids) => _preferences.Set(FavoritesKey, JsonSerializer.Serialize(ids));
 }
