@@ -127,7 +127,7 @@ public class ConsignmentScannerSearchViewModel : BaseViewModel
                 else
                 {
                     await Task.Delay(100);
-                    await _popupService.DisplayToast(new ToastMessage(TranslationService.Translate("InvalidConsignmentNumber"), type: ToastType.Error));
+                    await _popupService.DisplayToast(new ToastMessage(TranslationService.Translate("InvalidConsignmentNumber"), toastType: ToastType.Error));
                 }
             }
         }

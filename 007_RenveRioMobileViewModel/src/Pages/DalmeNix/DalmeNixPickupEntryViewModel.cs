@@ -35,6 +35,7 @@ using Splat;
 using Polly.CircuitBreaker;
 using System.Reactive.Disposables;
 using IDisposable = System.IDisposable;
+using EPaymentMethod = RenveRio.Mobile.ViewModel.Controls.Payment.EPaymentMethod;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix;
 
@@ -579,7 +580,7 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
                 string paymentMethod = selectedPaymentMethod?.ToString().ToLowerInvariant();
                 Tracker.TrackErrorMessage("system_error", paymentMethod ?? "n/a", string.Empty, "mp24-payment-needed", new Dictionary<string, object> { { "error_message", TranslationService.Translate("PaymentErrorMessage") } });
                 
-                ToastMessage toastMessage = new ToastMessage(message: TranslationService.Translate("PaymentRetryMessage"),
+                ToastMessage toastMessage = new ToastMessage(title: TranslationService.Translate("PaymentRetryMessage"),
                     once: false,
                     duration: 5,
                     actionText: TranslationService.Translate("PaymentRetryAction"),
@@ -608,7 +609,7 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
             
             // The error page is only reached if the user taps the toast action. Until then the
             // screen stays as it is.
-            ToastMessage toastMessage = new ToastMessage(message: TranslationService.Translate("PaymentErrorMessage"),
+            ToastMessage toastMessage = new ToastMessage(title: TranslationService.Translate("PaymentErrorMessage"),
                 once: false,
                 duration: 5,
                 actionText: TranslationService.Translate("PaymentErrorAction"),
@@ -662,7 +663,7 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
                 string paymentMethod = selectedPaymentMethod?.ToString().ToLowerInvariant();
                 Tracker.TrackErrorMessage("system_error", paymentMethod ?? "n/a", string.Empty, "mp24-payment-needed",new Dictionary<string, object> { { "error_message", TranslationService.Translate("PaymentRetryMessage") } });
                 
-                ToastMessage toastMessage = new ToastMessage(message: TranslationService.Translate("PaymentRetryMessage"),
+                ToastMessage toastMessage = new ToastMessage(title: TranslationService.Translate("PaymentRetryMessage"),
                     once: false,
                     duration: 5,
                     actionText: TranslationService.Translate("PaymentRetryAction"),
@@ -917,7 +918,7 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
         {
             Tracker.TrackErrorMessage("system_error", "payment-method", string.Empty, "mp24-payment-needed", new Dictionary<string, object> { { "error_message", TranslationService.Translate("PaymentRetryMessage") } });
             
-            ToastMessage toastMessage = new ToastMessage(message: TranslationService.Translate("PaymentRetryMessage"),
+            ToastMessage toastMessage = new ToastMessage(title: TranslationService.Translate("PaymentRetryMessage"),
                 once: false,
                 duration: 5,
                 actionText: TranslationService.Translate("PaymentRetryAction"),

@@ -192,13 +192,13 @@ public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
             catch (Exception)
             {
                 await PopupService.DisplayToast(new ToastMessage(
-                    Text: TranslationService.Translate("DamageCaseErrorDateUpdateMessage"),           
-                    IsClosable: true,
-                    Duration: 5,
-                    Icon: null,
-                    CustomStyle: null,
-                    Type: ToastType.Error,
-                    ZIndex: 0));
+                    title: TranslationService.Translate("DamageCaseErrorDateUpdateMessage"),           
+                    closeOnBackground: true,
+                    closeTimeSpanSeconds: 5,
+                    commandTitle: null,
+                    command: null,
+                    toastType: ToastType.Error,
+                    bottomPadding: 0));
             }
         }
     }

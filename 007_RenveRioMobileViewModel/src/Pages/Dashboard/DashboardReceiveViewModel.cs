@@ -139,7 +139,7 @@ public partial class DashboardReceiveViewModel : BaseDashboardViewModel
             {
                 await _popupService.DisplayToast(
                     new ToastMessage(TranslationService.Translate("InvalidConsignmentNumberTitle"), true, 5,
-                        type: ToastType.Error));
+                        toastType: ToastType.Error));
                 // Whitespace-only or null input is reset to empty so the field clears, while any
                 // other invalid text stays for the user to correct.
                 SearchText = string.IsNullOrWhiteSpace(SearchText) ? string.Empty : SearchText;

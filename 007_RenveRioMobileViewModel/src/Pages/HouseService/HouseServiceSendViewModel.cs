@@ -281,7 +281,7 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
 
                     await Load();
 
-                    await PopupService.DisplayToast(new ToastMessage(message: TranslationService.Translate(
+                    await PopupService.DisplayToast(new ToastMessage(title: TranslationService.Translate(
                             key: "HouseServiceSendCancelOrderSuccess"),
                                                                      durationInSeconds: 10,
                                                                      toastType: ToastType.Info));
@@ -298,7 +298,7 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
                 {
                     // Any other failure, including one during the reload, shows the cancel error
                     // toast even if the delete itself succeeded.
-                    await PopupService.DisplayToast(new ToastMessage(message: TranslationService.Translate(
+                    await PopupService.DisplayToast(new ToastMessage(title: TranslationService.Translate(
                             key: "HouseServiceSendCancelOrderError"),
                                                                      durationInSeconds: 5,
                                                                      toastType: ToastType.Error));

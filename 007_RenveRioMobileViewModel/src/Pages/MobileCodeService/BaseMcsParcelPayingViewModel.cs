@@ -16,6 +16,7 @@ using RenveRio.Mobile.ViewModel.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
+using EPaymentMethod = RenveRio.Mobile.ViewModel.Controls.Payment.EPaymentMethod;
 
 namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 

@@ -217,7 +217,7 @@ public partial class
                 await NavigateToRoot();
 
                 // The toast is shown after returning to root so it appears on the home screen.
-                await PopupService.DisplayToast(new ToastMessage(TranslationService.Translate("PickAtHomeUnsuccessfulPickupSuccessTitle"), type: ToastType.Info));
+                await PopupService.DisplayToast(new ToastMessage(TranslationService.Translate("PickAtHomeUnsuccessfulPickupSuccessTitle"), toastType: ToastType.Info));
             }
             catch (IsolatedCircuitException)
             {

@@ -249,7 +249,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Settings
         private void DisplayGenericErrorToast()
         {
             _popupService.DisplayToast(new ToastMessage(
-                message: TranslationService.Translate("MyAccountSettingsGenericErrorText"),
+                title: TranslationService.Translate("MyAccountSettingsGenericErrorText"),
                 duration: 5,
                 type: ToastType.Error
             ));

@@ -53,7 +53,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.ZipCodeSearch
                     var toastType = status == Business.Models.AddressChecker.AddressCheckerStatus.Found ? ToastType.Success : ToastType.Warning;
                     var toastMessageText = status == Business.Models.AddressChecker.AddressCheckerStatus.Found ? "PlzSearchAddressFound" : "PlzSearchAddressNotFound";
 
-                    var toastMessage = new ToastMessage(BottomPadding: 100, CloseOnBackgroundTap: true, Message: TranslationService.Translate(toastMessageText), ToastType: toastType);
+                    var toastMessage = new ToastMessage(bottomPadding: 100, CloseOnBackgroundTap: true, Message: TranslationService.Translate(toastMessageText), ToastType: toastType);
                     _popupService.DisplayToast(toastMessage);
                     
                     // Subscribed per toast and removed in OnToastPopped, so each shown toast adds
