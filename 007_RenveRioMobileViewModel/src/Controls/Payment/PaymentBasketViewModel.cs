@@ -49,7 +49,7 @@ public partial class PaymentBasketViewModel : ReactiveObject
         BasketItems.CollectionChanged += BasektItems_CollectionChanged;
         // Shows a zero total before any item is added, because the handler only runs once the
         // collection changes.
-        ItemsTotal = CurrencyStringUtility.GetCurrencyString(0);
+        ItemsTotal = CurrencyStringUtility.GetCurrencyString(0d);
     }
 
     public decimal GetTotal()

@@ -296,6 +296,6 @@ public class DamageCaseAppendCaseViewModel : BaseDamageCaseDocumentUploadViewMod
     private async Task Cancel()
     {
         // keepHistory is true, so the earlier pages stay in the history when going back.
-        await NavigateBack(keepHistory: true);
+        await NavigateBack();
     }
 }

@@ -19,6 +19,7 @@ using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using RenveRio.Mobile.ViewModel.Validator;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
+using RenveRio.Mobile.ViewModel.Navigation.Messages;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 

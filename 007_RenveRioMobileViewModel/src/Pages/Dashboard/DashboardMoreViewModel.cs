@@ -10,6 +10,7 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models;
 using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Utilities;
+using RenveRio.Mobile.ViewModel.Navigation;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Pages.Settings;

@@ -65,7 +65,7 @@ public partial class McsLetterSendViewModel : BaseMcsPageViewModel
         LoadCommand = ReactiveCommand.CreateFromTask(Load).DisposeWith(SubscriptionDisposables);
         // IsBusy follows the whole load command, while IsLoadingBusy is set by hand inside Load
         // and is not cleared if Load throws.
-        LoadCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy, false).DisposeWith(SubscriptionDisposables);
+        LoadCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy, initialValue: false).DisposeWith(SubscriptionDisposables);
         LoadCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex, null)).DisposeWith(SubscriptionDisposables);
 
         CloseCommand = ReactiveCommand.CreateFromTask(Close).DisposeWith(SubscriptionDisposables);

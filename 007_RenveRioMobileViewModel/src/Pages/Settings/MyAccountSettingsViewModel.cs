@@ -250,8 +250,8 @@ namespace RenveRio.Mobile.ViewModel.Pages.Settings
         {
             _popupService.DisplayToast(new ToastMessage(
                 title: TranslationService.Translate("MyAccountSettingsGenericErrorText"),
-                duration: 5,
-                type: ToastType.Error
+                closeTimeSpanSeconds: 5,
+                toastType: ToastType.Error
             ));
         }
 

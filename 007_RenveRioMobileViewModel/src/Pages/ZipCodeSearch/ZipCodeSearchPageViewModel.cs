@@ -50,10 +50,10 @@ namespace RenveRio.Mobile.ViewModel.Pages.ZipCodeSearch
                     }
                     
                     // If the address is found, set it to the found state, otherwise set it to the not found state
-                    var toastType = status == Business.Models.AddressChecker.AddressCheckerStatus.Found ? ToastType.Success : ToastType.Warning;
+                    var toastType = status == Business.Models.AddressChecker.AddressCheckerStatus.Found ? ToastType.Info : ToastType.Warning;
                     var toastMessageText = status == Business.Models.AddressChecker.AddressCheckerStatus.Found ? "PlzSearchAddressFound" : "PlzSearchAddressNotFound";
 
-                    var toastMessage = new ToastMessage(bottomPadding: 100, CloseOnBackgroundTap: true, Message: TranslationService.Translate(toastMessageText), ToastType: toastType);
+                    var toastMessage = new ToastMessage(bottomPadding: 100, closeOnBackground: true, title: TranslationService.Translate(toastMessageText), toastType: toastType);
                     _popupService.DisplayToast(toastMessage);
                     
                     // Subscribed per toast and removed in OnToastPopped, so each shown toast adds

@@ -11,6 +11,7 @@ using RenveRio.Mobile.ViewModel.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase;
+using Location = RenveRio.Mobile.Business.Models.Location.Location;
 
 namespace RenveRio.Mobile.ViewModel.Services.Detectors;
 
@@ -192,7 +193,7 @@ public class CustomUrlDetector : ICustomUrlDetector
 
         var cameraPermissionGranted =
             await _availabilityService.HasAllCameraPermissionsAsync(
-                requestPermissions: true); // camera permission must be granted
+                shouldShowRequest: true); // camera permission must be granted
 
         if (cameraPermissionGranted)
         {
