@@ -123,7 +123,8 @@ public interface ISettingsService
     Task SetPushDeviceId(Guid pushDeviceId);
 
     /// <summary>
-    /// The id that links mailpieces bought on this device to its user; made on first use.
+    /// The client context that links the mailpieces of this installation to its user; null until
+    /// one is stored.
     /// </summary>
     Task<string> GetMailpieceClientContextId();
 
