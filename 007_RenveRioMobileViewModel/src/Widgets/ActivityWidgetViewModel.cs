@@ -46,12 +46,12 @@ public partial class ActivityWidgetViewModel : BaseWidgetViewModel
 
     public ActivityWidgetViewModel(IServiceProvider serviceProvider) : base(serviceProvider)
     {
-        _logger = _serviceProvider.GetRequiredService<ILogger<ActivityWidgetViewModel>>();
-        _availabilityService = _serviceProvider.GetRequiredService<IAvailabilityService>();
-        _messengerService = _serviceProvider.GetRequiredService<IMessenger>();
-        _remoteConfig = _serviceProvider.GetRequiredService<IRemoteConfig>();
-        _mcsServiceModel = _serviceProvider.GetRequiredService<IMcsServiceModel>();
-        _activityServiceModel = _serviceProvider.GetRequiredService<IActivityServiceModel>();
+        _logger = serviceProvider.GetRequiredService<ILogger<ActivityWidgetViewModel>>();
+        _availabilityService = serviceProvider.GetRequiredService<IAvailabilityService>();
+        _messengerService = serviceProvider.GetRequiredService<IMessenger>();
+        _remoteConfig = serviceProvider.GetRequiredService<IRemoteConfig>();
+        _mcsServiceModel = serviceProvider.GetRequiredService<IMcsServiceModel>();
+        _activityServiceModel = serviceProvider.GetRequiredService<IActivityServiceModel>();
         
         NavigateToDetailCommand = ReactiveCommand.CreateFromTask<object>(async detail =>await NavigateToDetail(detail));
         NavigateToDetailCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex));

@@ -113,7 +113,7 @@ public partial class McsLetterConfigurationViewModel : BaseMcsPageViewModel
         catch (Exception ex) when (ex is not IsolatedCircuitException)
         {
             _logger.LogError(ex, "Error in GetLetterUserType");
-            NavigateToGeneralError(null, ex, errorKey: "mcs-letter-no-user-type", errorComponent: "mcs-letter-configuration-error", errorMethod: nameof(Load));
+            NavigateToGeneralError(null, ex, label: "mcs-letter-no-user-type", view: "mcs-letter-configuration-error", caller: nameof(Load));
         }
         
         // Get Products
@@ -125,7 +125,7 @@ public partial class McsLetterConfigurationViewModel : BaseMcsPageViewModel
         catch (Exception ex) when (ex is not IsolatedCircuitException)
         {
             _logger.LogError(ex, "Error in GetAvailableLetterProducts");
-            NavigateToGeneralError(null, ex, errorKey: "mcs-letter-no-available-products", errorComponent: "mcs-letter-configuration-error", errorMethod: nameof(Load));
+            NavigateToGeneralError(null, ex, label: "mcs-letter-no-available-products", view: "mcs-letter-configuration-error", caller: nameof(Load));
         }
         
         // Get available payment methods
@@ -154,7 +154,7 @@ public partial class McsLetterConfigurationViewModel : BaseMcsPageViewModel
         catch (Exception ex) when (ex is not IsolatedCircuitException)
         {
             _logger.LogError(ex, "Error in GetAvailablePaymentMethods");
-            NavigateToGeneralError(null, ex, errorKey: "mcs-letter-no-available-payment-methods", errorComponent: "mcs-letter-payment-error", errorMethod: nameof(Load));
+            NavigateToGeneralError(null, ex, label: "mcs-letter-no-available-payment-methods", view: "mcs-letter-payment-error", caller: nameof(Load));
         }
         
         // The subscriptions below only fire on later changes, and the default selections were set
@@ -387,8 +387,8 @@ public partial class McsLetterConfigurationViewModel : BaseMcsPageViewModel
                 Command = new Command(_ =>
                 {
                     NavigateToGeneralError(null, ex,
-                        errorKey: "mcs-letter-payment-error", errorComponent: "mcs-letter-configuration-error",
-                        errorMethod: nameof(PaymentInitiate));
+                        label: "mcs-letter-payment-error", view: "mcs-letter-configuration-error",
+                        caller: nameof(PaymentInitiate));
                 })
             };
 
@@ -424,7 +424,7 @@ public partial class McsLetterConfigurationViewModel : BaseMcsPageViewModel
         catch (Exception ex)
         {
             _logger.LogError(ex, "Error in Payment");
-            NavigateToGeneralError(null, ex, errorKey: "mcs-letter-payment-oneclick-failed", errorComponent: "mcs-letter-payment-error", errorMethod: nameof(OneClickPayment));
+            NavigateToGeneralError(null, ex, label: "mcs-letter-payment-oneclick-failed", view: "mcs-letter-payment-error", caller: nameof(OneClickPayment));
         }
     }
 

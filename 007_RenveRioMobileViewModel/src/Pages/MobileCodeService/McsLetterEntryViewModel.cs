@@ -139,7 +139,7 @@ public partial class McsLetterEntryViewModel : BaseMcsPageViewModel {
             } catch(IsolatedCircuitException) {
             } catch(Exception ex) {
                 _logger.LogError(ex, "Error in UpdateSessionState");
-                NavigateToGeneralError(exception: ex, errorCode: "mcs-letter-no-user-type", trackingCode: "mcs-letter-entry-error", trackingName: nameof(UpdateSessionState));
+                NavigateToGeneralError(exception: ex, label: "mcs-letter-no-user-type", view: "mcs-letter-entry-error", caller: nameof(UpdateSessionState));
             }
         }
     }

@@ -120,7 +120,7 @@ public partial class McsLetterSendViewModel : BaseMcsPageViewModel
             catch (Exception ex)
             {
                 _logger.LogError(ex, "Error in GetAvailableLetterProducts");
-                NavigateToGeneralError(exception: ex, createLog: true, title: "mcs-letter-no-available-products", category: "mcs-letter-send-error", methodName: nameof(Load));
+                NavigateToGeneralError(exception: ex, label: "mcs-letter-no-available-products", view: "mcs-letter-send-error", caller: nameof(Load));
             }
 
             // A failed or isolated product call leaves the list null, so title and size keys are
@@ -142,7 +142,7 @@ public partial class McsLetterSendViewModel : BaseMcsPageViewModel
         else
         {
             _logger.LogError("No mailpiece found");
-            NavigateToGeneralError(exception: null, createLog: true, title: "mcs-letter-no-mailpiece", category: "mcs-letter-send-error", methodName: nameof(Load));
+            NavigateToGeneralError(exception: null, label: "mcs-letter-no-mailpiece", view: "mcs-letter-send-error", caller: nameof(Load));
         }
 
         IsLoadingBusy = false;
@@ -166,7 +166,7 @@ public partial class McsLetterSendViewModel : BaseMcsPageViewModel
         catch (Exception ex)
         {
             _logger.LogError(ex, "Error in GetMailPieces");
-            NavigateToGeneralError(exception: ex, createLog: true, title: "mcs-letter-get-mailpieces-failed", category: "mcs-letter-send-error", methodName: nameof(GetMailPiece));
+            NavigateToGeneralError(exception: ex, label: "mcs-letter-get-mailpieces-failed", view: "mcs-letter-send-error", caller: nameof(GetMailPiece));
         }
 
         // Zero or several matches both give null, which Load reports as no mailpiece found.
@@ -203,7 +203,7 @@ public partial class McsLetterSendViewModel : BaseMcsPageViewModel
         if (FrankingCode.Replace(" ", "").Equals(FrankingCodeLine1 + FrankingCodeLine2 + FrankingCodeLine3) is false)
         {
             _logger.LogError($"Error in SplitFrankingCode, Invalid FrankingCode {FrankingCode} / {FrankingCodeLine1}{FrankingCodeLine2}{FrankingCodeLine3}");
-            NavigateToGeneralError(exception: null, createLog: true, title: "mcs-letter-invalid-franking-code", category: "mcs-letter-send-error", methodName: nameof(SplitFrankingCode));
+            NavigateToGeneralError(exception: null, label: "mcs-letter-invalid-franking-code", view: "mcs-letter-send-error", caller: nameof(SplitFrankingCode));
         }
 
         // Wider letter spacing on iOS for the franking code lines; every other platform gets 4.

@@ -296,12 +296,10 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
         catch (Exception ex)
         {
             NavigateToGeneralError(
-                generalErrorText: null, 
                 exception: ex, 
-                useGeneralErrorPageType: false, 
-                parameterizedErrorKey: "mcs-parcel-no-pah-orders", 
-                betaVariableKey: "mcs-parcel-configuration-error", 
-                methodName: nameof(CheckMailpieceIdForPickAtHome));
+                label: "mcs-parcel-no-pah-orders", 
+                view: "mcs-parcel-configuration-error", 
+                caller: nameof(CheckMailpieceIdForPickAtHome));
             
             networkReachable = false;
         }
@@ -390,12 +388,10 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
             {
                 _logger.LogError(ex, $"Error in {nameof(CheckMailpieceIdForPickAtHome)}");
                 NavigateToGeneralError(
-                    generalErrorText: null, 
                     exception: ex, 
-                    useGeneralErrorPageType: false, 
-                    parameterizedErrorKey: "mcs-parcel-pah-set-order-failed", 
-                    betaVariableKey: "mcs-parcel-entry-error", 
-                    methodName: nameof(SetCurrentPickAtHomeOrder));
+                    label: "mcs-parcel-pah-set-order-failed", 
+                    view: "mcs-parcel-entry-error", 
+                    caller: nameof(SetCurrentPickAtHomeOrder));
             }
             finally
             {
@@ -439,12 +435,10 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
             {
                 _logger.LogError(ex, $"Error in {nameof(UpdateSessionState)}");
                 NavigateToGeneralError(
-                    generalErrorText: null,
                     exception: ex,
-                    useGeneralErrorPageType: false,
-                    parameterizedErrorKey: "mcs-parcel-no-user-type",
-                    betaVariableKey: "mcs-parcel-entry-error",
-                    methodName: nameof(UpdateSessionState));
+                    label: "mcs-parcel-no-user-type",
+                    view: "mcs-parcel-entry-error",
+                    caller: nameof(UpdateSessionState));
             }
         }
     }
@@ -515,12 +509,10 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
                 {
                     _logger.LogError(ex, $"Error in {nameof(CheckHouseService)}");
                     NavigateToGeneralError(
-                        generalErrorText: null,
                         exception: ex,
-                        useGeneralErrorPageType: false,
-                        parameterizedErrorKey: "mcs-parcel-check-house-service-failed",
-                        betaVariableKey: "mcs-parcel-entry-error",
-                        methodName: nameof(CheckHouseServiceLabelNeeded));
+                        label: "mcs-parcel-check-house-service-failed",
+                        view: "mcs-parcel-entry-error",
+                        caller: nameof(CheckHouseServiceLabelNeeded));
                 }
                 finally
                 {

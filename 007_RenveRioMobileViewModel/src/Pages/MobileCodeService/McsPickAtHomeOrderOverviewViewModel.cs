@@ -165,7 +165,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService
                 _logger.LogError(ex, "Error in GetAvailableParcelPaymentMethods");
                 // Any other failure is logged and replaces the screen with the general error page
                 // tied to the Load action.
-                NavigateToGeneralError(exception: ex, pageTitleId: "mcs-pah-no-available-payment-methods", errorMessageId: "mcs-pah-order-error", errorAction: "Load");
+                NavigateToGeneralError(exception: ex, label: "mcs-pah-no-available-payment-methods", view: "mcs-pah-order-error", caller: "Load");
             }
         }
 

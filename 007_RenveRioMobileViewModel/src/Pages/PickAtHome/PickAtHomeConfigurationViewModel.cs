@@ -111,7 +111,7 @@ public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
         }
         catch (Exception ex)
         { 
-            NavigateToGeneralError(errorCode: "pah-no-parcel-instructions", exception: ex, categoryName: nameof(Load));
+            NavigateToGeneralError(label: "pah-no-parcel-instructions", exception: ex, caller: nameof(Load));
         }
     }
 
@@ -213,7 +213,7 @@ public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
             }
             catch (Exception ex)
             {
-                NavigateToGeneralError(errorCode: "pah-update-order-failed", exception: ex, categoryName: nameof(SaveData));
+                NavigateToGeneralError(label: "pah-update-order-failed", exception: ex, caller: nameof(SaveData));
             }
         }
     }

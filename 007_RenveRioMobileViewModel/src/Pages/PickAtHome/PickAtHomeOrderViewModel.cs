@@ -240,7 +240,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
             // A signed-out user goes to the error page and nothing else is loaded.
             if (!await _appStateService.IsUserSignedIn())
             {
-                NavigateToGeneralError(errorKey: "pah-not-logged-in", trackerName: nameof(Load));
+                NavigateToGeneralError(label: "pah-not-logged-in", caller: nameof(Load));
             }
             else
             {
@@ -494,7 +494,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
             }
             catch (Exception ex)
             {
-                NavigateToGeneralError(null, ex, errorKey: "pah-update-order-failed", trackerName: nameof(UpdateDataOnServiceModel));
+                NavigateToGeneralError(null, ex, label: "pah-update-order-failed", caller: nameof(UpdateDataOnServiceModel));
             }
             finally
             {
@@ -526,7 +526,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 }
                 catch (Exception ex)
                 {
-                    NavigateToGeneralError(null, ex, errorKey: "pah-load-order-failed", trackerName: nameof(LoadOrderAndCollection));
+                    NavigateToGeneralError(null, ex, label: "pah-load-order-failed", caller: nameof(LoadOrderAndCollection));
                 }
             }
 
@@ -596,7 +596,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
             }
             catch (Exception ex)
             {
-                NavigateToGeneralError(null, ex, errorKey: "pah-load-price-failed", trackerName: nameof(LoadPrice));
+                NavigateToGeneralError(null, ex, label: "pah-load-price-failed", caller: nameof(LoadPrice));
             }
         }
 
@@ -839,7 +839,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 }
                 catch (Exception ex)
                 {
-                    NavigateToGeneralError(null, ex, errorKey: "pah-update-sender-address-failed", trackerName: nameof(EditSender));
+                    NavigateToGeneralError(null, ex, label: "pah-update-sender-address-failed", caller: nameof(EditSender));
                 }
                 finally
                 {
@@ -1244,7 +1244,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                             }
                             else if (EBillingOnlineState.DECLINED.Equals(msg.State))
                             {
-                                NavigateToGeneralError(errorKey: "pah-payment-declined", trackerName: nameof(Pay));
+                                NavigateToGeneralError(label: "pah-payment-declined", caller: nameof(Pay));
                             }
                         }
                     });
@@ -1266,7 +1266,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
             }
             catch (Exception ex)
             {
-                NavigateToGeneralError(null, ex, errorKey: "pay-payment-failed", trackerName: nameof(Pay));
+                NavigateToGeneralError(null, ex, label: "pay-payment-failed", caller: nameof(Pay));
             }
             finally
             {
