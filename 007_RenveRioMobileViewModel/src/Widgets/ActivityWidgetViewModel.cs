@@ -238,7 +238,7 @@ public partial class ActivityWidgetViewModel : BaseWidgetViewModel
                 mailpieceData.Activation?.ActiveFrom?.GetHumanizedWeekdayAndDate();
             activity.Glyph = product?.Identifier?.Type == IdentifierType.Stamp ? "ĭ" : "Į";
         }
-        else if(mailpieceData.Product?.MailpieceType is MailpieceType.Parcel)
+        else if(mailpieceData.Product?.MailpieceType is MailpieceType.PARCEL)
         {
             activity.Header = TranslationService.Translate(
                                                             nameof(

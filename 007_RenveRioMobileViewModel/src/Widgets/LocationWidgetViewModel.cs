@@ -304,7 +304,7 @@ public partial class LocationWidgetViewModel : BaseLocationWidgetViewModel
     {
         return _dashboardType switch
         {
-            EDashboardType.Both => true,
+            EDashboardType.Overview => true,
             EDashboardType.Send => location.TypeName != "004PSTMAT",
             EDashboardType.Receive => location.TypeName == "001PST",
             _ => false

@@ -221,6 +221,6 @@ public partial class McsLetterSendViewModel : BaseMcsPageViewModel
     /// </summary>
     private async Task Reorder()
     {
-        await NavigateTo("mcs", new McsPageMessage("stamp-entry"), hideHeader: true, hideFooter: false);
+        await NavigateTo("mcs", new McsPageMessage("stamp-entry"));
     }
 }

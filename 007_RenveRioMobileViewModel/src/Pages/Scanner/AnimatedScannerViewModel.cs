@@ -236,8 +236,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Scanner
 						{
 							Title = action.Title ?? string.Empty,
 							Url = action.Url
-						}
-                        , addNavStack: true);
+						});
 					});
 				}
 			}

@@ -177,7 +177,7 @@ public class MyAccountViewModel : BaseViewModel
     /// </summary>
     private async Task NavigateToMyAccountSettings()
     {
-        await NavigateToRoot(selectedDashboardTab: EDashboardTab.DashboardMenu);
+        await NavigateToRoot(showDashboard: EDashboardTab.DashboardMenu);
         await NavigateTo(new NavigationMessage("settings-account-page"));
     }
 

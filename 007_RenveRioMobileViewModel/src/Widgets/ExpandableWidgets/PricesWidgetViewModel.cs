@@ -133,7 +133,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets.ExpandableWidgets
             // the tile.
             var consignmentType = IsLettersSelected
                 ? EConsignmentType.Letter
-                : EConsignmentType.Package;
+                : EConsignmentType.Parcel;
             await NavigateTo("prize-prize-calculator", consignmentType);
         }
 
