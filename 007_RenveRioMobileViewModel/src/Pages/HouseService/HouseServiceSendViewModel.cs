@@ -288,7 +288,7 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
 
                     // This asks the rest of the app to resync activities, so lists elsewhere
                     // reflect the cancellation.
-                    _messenger.Send(new SyncMessage(syncType: SyncType.Activity, syncMessageOperation: SyncMessageOperation.Send));
+                    _messenger.Send(new SyncMessage(syncType: SyncMessageDataType.Activity, syncMessageOperation: SyncMessageOperation.Send));
                 }
                 catch (IsolatedCircuitException)
                 {

@@ -194,7 +194,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService
         protected async override void OnPaymentResult(OrderResponse response)
         {
             // The basket from the incoming message is forwarded so the confirmation can show it.
-            var message = new McsMessage(handoverCode: response.HandoverCode, parcelId: response.OrderId, basket: _message.PaymentBasketViewModel);
+            var message = new McsMessage(handoverCode: response.HandoverCode, orderId: response.OrderId, paymentBasketViewModel: _message.PaymentBasketViewModel);
 
             await OpenModal("mcs", new McsPageMessage("parcel-confirmation", message));
         }

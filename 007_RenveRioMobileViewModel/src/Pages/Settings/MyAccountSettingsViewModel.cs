@@ -179,7 +179,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Settings
             var activateDalmeNix24PickPost =
                 TranslationService.Translate("MyAccountSettingsActivateDalmeNix24PickPost");
             var section = new SettingsToggleSectionViewModel(null, activateDalmeNix24PickPost,
-                PickPostCustomerProfile?.Active == true);
+                PickPostCustomerProfile?.Active == true, true);
             // Load can run more than once, so the section list is cleared first to keep exactly
             // one toggle section.
             DalmeNix24PickPostSections!.Clear();
