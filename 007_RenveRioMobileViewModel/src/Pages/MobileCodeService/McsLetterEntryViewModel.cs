@@ -165,7 +165,7 @@ public partial class McsLetterEntryViewModel : BaseMcsPageViewModel {
 
 
     private async Task MoreInformations() {
-        var url = RemoteConfig.GetUrl("McsLetterInfoUrl", "MoreInformations");
+        var url = cbc.GetUrl("McsLetterInfoUrl", "MoreInformations");
         await _urlDetector.UseCode(url);
     }
 

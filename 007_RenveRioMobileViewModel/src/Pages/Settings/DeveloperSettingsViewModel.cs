@@ -38,7 +38,7 @@ public partial class DeveloperSettingsViewModel : BaseViewModel
         var fetchTranslationsSection = new SettingsToggleSectionViewModel(
             "Fetch translations",
             "Allow fetching the newest translations from the renverio hub. If enabled, all local strings will be getting replaced if there are any keys found from the hub.",
-            _settingsService.IsDeveloperHubFetchEnabled);
+            _settingsService.IsDeveloperHubFetchEnabled, true);
         TranslationSections.Add(fetchTranslationsSection);
         // Each toggle change writes the setting and re-runs translation initialisation with a
         // forced reload.
@@ -57,14 +57,14 @@ public partial class DeveloperSettingsViewModel : BaseViewModel
         var mockServicesSection = new SettingsToggleSectionViewModel(
             "Mock services",
             "Use the mock implementation on supported services (e.g. MP24).",
-            _settingsService.IsDeveloperMockModeEnabled);
+            _settingsService.IsDeveloperMockModeEnabled, true);
         mockServicesSection.ObservableForProperty(p=>p.IsSelected)
             .Subscribe(async isEnabled => await ConfigureMockMode(isEnabled.Value));
         
         var mockLiveTrackingSection = new SettingsToggleSectionViewModel(
             "Mock livetracking",
             "Use the mock implementation on LiveTracking.",
-            _settingsService.IsDeveloperLiveTrackingMockModeEnabled);
+            _settingsService.IsDeveloperLiveTrackingMockModeEnabled, true);
         mockLiveTrackingSection.ObservableForProperty(p => p.IsSelected)
             .Subscribe(async isEnabled => await ConfigureLiveTrackingMockMode(isEnabled.Value));
 

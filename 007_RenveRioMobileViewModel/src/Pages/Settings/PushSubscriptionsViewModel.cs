@@ -173,7 +173,7 @@ public partial class PushSubscriptionsViewModel : BaseViewModel
         }
         catch (Exception e)
         {
-            e.TrackException();
+            ExtendedTracker.TrackException(e);
         }
 
         try
