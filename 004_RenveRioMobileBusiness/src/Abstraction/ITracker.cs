@@ -10,7 +10,7 @@ public interface ITracker
 
     void TrackView(string title, Dictionary<string, object>? additionalData = null);
 
-    void TrackEvent(string eventName, string type, string label, string text, string view, Dictionary<string, object>? additionalInfo = null);
+    void TrackEvent(string eventName, string type, string label, string text, string? view = null, Dictionary<string, object>? additionalInfo = null);
 
     void TrackProcess(string processName, string eventName, string processStep, string label, string? text = null, Dictionary<string, object>? additionalData = null);
 

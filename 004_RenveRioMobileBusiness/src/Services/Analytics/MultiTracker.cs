@@ -20,7 +20,7 @@ public class MultiTracker : ITracker
     public void TrackView(string title, Dictionary<string, object>? additionalData = null)
         => ForEach(t => t.TrackView(title, additionalData));
 
-    public void TrackEvent(string eventName, string type, string label, string text, string view, Dictionary<string, object>? additionalInfo = null)
+    public void TrackEvent(string eventName, string type, string label, string text, string? view = null, Dictionary<string, object>? additionalInfo = null)
         => ForEach(t => t.TrackEvent(eventName, type, label, text, view, additionalInfo));
 
     public void TrackProcess(string processName, string eventName, string processStep, string label, string? text = null, Dictionary<string, object>? additionalData = null)
