@@ -12,11 +12,11 @@ namespace RenveRio.Mobile.Business.Services.LiveTracking.Enum
         TOUR_NOT_ACTIVE,
         UNKNOWN_DELAY,
 
-    // Names the app's screens use as well
-    NoLiveTrackingRequestPossible = 6,
-    NoMatch = 7,
-    NotEnoughServices = 8,
-    ProductFilteredEarlyDeliveryCard = 9,
-    SenderReceiverNotReleased = 10
-}
+        // Names the app's screens use as well
+        NoLiveTrackingRequestPossible = 6,
+        NoMatch = 7,
+        NotEnoughServices = 8,
+        ProductFilteredEarlyDeliveryCard = 9,
+        SenderReceiverNotReleased = 10
+    }
 }

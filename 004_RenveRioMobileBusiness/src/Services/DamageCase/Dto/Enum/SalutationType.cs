@@ -18,5 +18,6 @@ public enum SalutationType
     Ms = 8,
     Undefined = 9,
     Company = COMPANY,
+    Firm = COMPANY,
     Unknown = UNKNOWN
 }

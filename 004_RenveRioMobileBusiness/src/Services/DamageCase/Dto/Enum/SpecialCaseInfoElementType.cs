@@ -9,5 +9,12 @@ public enum SpecialCaseInfoElementType
     SUBTITLE,
     TITLE,
     LINK,
-    BLANK
+    BLANK,
+
+    // Names the app's screens use as well
+    Text = TEXT,
+    Subtitle = SUBTITLE,
+    Title = TITLE,
+    Link = LINK,
+    Empty = BLANK
 }

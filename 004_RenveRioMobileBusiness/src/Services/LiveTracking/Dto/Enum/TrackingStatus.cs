@@ -14,13 +14,15 @@ namespace RenveRio.Mobile.Business.Services.LiveTracking.Dto.Enum
         NOT_DELIVERED,
         NOTIFIED_FOR_PICKUP,
 
-    // Names the app's screens use as well
-    ERROR = 8,
-    NOT_AVAILABLE = 9,
-    NO_LOCATION = 10,
-    OUT_FOR_DELIVERY = 11,
-    PICKED_UP = 12,
-    PRE_TRANSIT = 13,
-    Delivered = DELIVERED
-}
+        // Names the app's screens use as well
+        ERROR = 8,
+        NOT_AVAILABLE = 9,
+        NO_LOCATION = 10,
+        OUT_FOR_DELIVERY = 11,
+        PICKED_UP = 12,
+        PRE_TRANSIT = 13,
+        READY = 14,
+        WAITING_FOR_LOCATION = 15,
+        Delivered = DELIVERED
+    }
 }

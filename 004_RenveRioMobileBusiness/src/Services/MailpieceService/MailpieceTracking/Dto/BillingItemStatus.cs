@@ -12,9 +12,9 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         CANCELLED,
         UNKNOWN = 0,
 
-    // Names the app's screens use as well
-    NotCompleted = 4,
-    ToBePayed = 5,
-    Paid = PAID
-}
+        // Names the app's screens use as well
+        NotCompleted = 4,
+        ToBePayed = 5,
+        Paid = PAID
+    }
 }

@@ -11,9 +11,9 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         DALMENIX_24,
         OTHER,
 
-    // Names the app's screens use as well
-    Avis = 5,
-    DalmeNix24 = 6,
-    Unknown = 7
-}
+        // Names the app's screens use as well
+        Avis = 5,
+        DalmeNix24 = 6,
+        Unknown = 7
+    }
 }

@@ -8,13 +8,13 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         PARCEL,
         LETTER,
 
-    // Names the app's screens use as well
-    EAN128 = 2,
-    LP = 3,
-    LS = 4,
-    Mail = 5,
-    TUTConsignment = 6,
-    Value = 7,
-    Parcel = PARCEL
-}
+        // Names the app's screens use as well
+        EAN128 = 2,
+        LP = 3,
+        LS = 4,
+        Mail = 5,
+        TUTConsignment = 6,
+        Value = 7,
+        Parcel = PARCEL
+    }
 }

@@ -12,9 +12,9 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         DELIVERED,
         RETURNED,
 
-    // Names the app's screens use as well
-    NewPosted = 6,
-    PreReserved = 7,
-    Delivered = DELIVERED
-}
+        // Names the app's screens use as well
+        NewPosted = 6,
+        PreReserved = 7,
+        Delivered = DELIVERED
+    }
 }

@@ -20,16 +20,16 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         [Obsolete]
         POSTBOX_DELIVERY_POSSIBLE,
 
-    // Names the app's screens use as well
-    AdjustDelivery = 8,
-    BUSINESS = 9,
-    BulkConsignment = 10,
-    CONSUMER = 11,
-    CREATED = 12,
-    Delivered = 13,
-    FromLS = 14,
-    HasEvidence = 15,
-    NotFound = 16,
-    OwnConsignment = 17
-}
+        // Names the app's screens use as well
+        AdjustDelivery = 8,
+        BUSINESS = 9,
+        BulkConsignment = 10,
+        CONSUMER = 11,
+        CREATED = 12,
+        Delivered = 13,
+        FromLS = 14,
+        HasEvidence = 15,
+        NotFound = 16,
+        OwnConsignment = 17
+    }
 }

@@ -9,8 +9,8 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         NOT_POSSIBLE,
         POSSIBLE,
 
-    // Names the app's screens use as well
-    NotPossible = 3,
-    Possible = POSSIBLE
-}
+        // Names the app's screens use as well
+        NotPossible = 3,
+        Possible = POSSIBLE
+    }
 }

@@ -15,7 +15,7 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         CUSTOMS_FEE,
         UNKNOWN = 0,
 
-    // Names the app's screens use as well
-    OnAddress = 8
-}
+        // Names the app's screens use as well
+        OnAddress = 8
+    }
 }

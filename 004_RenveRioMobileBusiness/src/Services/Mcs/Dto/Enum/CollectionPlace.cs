@@ -15,8 +15,8 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         PARCEL_BOX_PLUS,
         DELIVERY_POINT_CUSTOMER,
 
-    // Names the app's screens use as well
-    DomicileAtHome = 9,
-    ProclaimedOfficeStorageLocation = 10
-}
+        // Names the app's screens use as well
+        DomicileAtHome = 9,
+        ProclaimedOfficeStorageLocation = 10
+    }
 }

@@ -8,7 +8,7 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         LABEL,
         HANDOVER,
 
-    // Names the app's screens use as well
-    Waybill = 2
-}
+        // Names the app's screens use as well
+        Waybill = 2
+    }
 }

@@ -10,7 +10,7 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         GIF,
         BMP,
 
-    // Names the app's screens use as well
-    Pdf = PDF
-}
+        // Names the app's screens use as well
+        Pdf = PDF
+    }
 }

@@ -7,7 +7,7 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
     {
         COLLECTION_ORDER,
 
-    // Names the app's screens use as well
-    None = 1
-}
+        // Names the app's screens use as well
+        None = 1
+    }
 }

@@ -9,7 +9,7 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         CONTINUOUS,
         USAGE,
 
-    // Names the app's screens use as well
-    LargeLabel = 3
-}
+        // Names the app's screens use as well
+        LargeLabel = 3
+    }
 }

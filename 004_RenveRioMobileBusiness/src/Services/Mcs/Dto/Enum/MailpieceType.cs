@@ -8,7 +8,7 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         LETTER,
         PARCEL,
 
-    // Names the app's screens use as well
-    Letter = LETTER
-}
+        // Names the app's screens use as well
+        Letter = LETTER
+    }
 }

@@ -9,9 +9,9 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         PRIORITY,
         SIGNATURE,
 
-    // Names the app's screens use as well
-    CompensationClass = 3,
-    Priority = PRIORITY,
-    Signature = SIGNATURE
-}
+        // Names the app's screens use as well
+        CompensationClass = 3,
+        Priority = PRIORITY,
+        Signature = SIGNATURE
+    }
 }

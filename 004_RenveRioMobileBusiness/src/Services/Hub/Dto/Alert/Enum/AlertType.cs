@@ -9,7 +9,7 @@ namespace RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum
         INCIDENT,
         INFORMATION,
 
-    // Names the app's screens use as well
-    URGENT_INFORMATION = 3
-}
+        // Names the app's screens use as well
+        URGENT_INFORMATION = 3
+    }
 }

@@ -18,12 +18,12 @@ namespace RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum
         PLZ_CHECKER,
         LOCATIONSEARCH,
 
-    // Names the app's screens use as well
-    Franking = 12,
-    ParcelDelivery = 13,
-    PartialAppDeactivation = 14,
-    Post = 15,
-    Schadenfaelle = 16,
-    PickAtHome = PICKATHOME
-}
+        // Names the app's screens use as well
+        Franking = 12,
+        ParcelDelivery = 13,
+        PartialAppDeactivation = 14,
+        Post = 15,
+        Schadenfaelle = 16,
+        PickAtHome = PICKATHOME
+    }
 }

@@ -9,10 +9,10 @@ namespace RenveRio.Mobile.Business.Services.Hub.Dto.Migration.Enum
         LOGIN = 1,
         ADVERTISINGNEWS = 2,
 
-    // Names the app's screens use as well
-    AdvertisingNewsPage = 3,
-    RefreshApp = 4,
-    RelogInMain = 5,
-    Login = LOGIN
-}
+        // Names the app's screens use as well
+        AdvertisingNewsPage = 3,
+        RefreshApp = 4,
+        RelogInMain = 5,
+        Login = LOGIN
+    }
 }
