@@ -1,4 +1,3 @@
-using System.Reflection;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Services;
@@ -10,14 +9,13 @@ public class AppUsageTests
 {
     private static readonly DateTimeOffset Start = new(2026, 3, 2, 9, 0, 0, TimeSpan.Zero);
 
-    private readonly ISettingsService _settings = SettingsStore.Create();
+    private readonly ISettingsService _settings = Stub<ISettingsService>.Create().ReturnsAsync("GetOnboardingHasBeenFinished", true).Object;
     private readonly AppUsageService _usage;
 
     public AppUsageTests()
     {
         var config = new AppConfig { MinimumAppVisits = 2, AppUsageIntervalDays = 7 };
-        _usage = new AppUsageService(RemoteConfig.With(config), _settings);
-        _settings.SetOnboardingHasBeenFinished(true);
+        _usage = new AppUsageService(Stub<IRemoteConfig>.Create().Returns("GetAppConfig", config).Object, _settings);
         _settings.AppUserVisit = new StoredAppUserVisit(0, Start.AddDays(-7));
     }
 
@@ -50,23 +48,5 @@ public class AppUsageTests
     {
         using var clock = new DateTimeContext(day);
         return await _usage.TriggerUserVisit();
-    }
-
-    /// <summary>
-    /// An IRemoteConfig that answers GetAppConfig with a fixed config.
-    /// </summary>
-    public class RemoteConfig : DispatchProxy
-    {
-        private AppConfig _config = new();
-
-        public static IRemoteConfig With(AppConfig config)
-        {
-            var remoteConfig = Create<IRemoteConfig, RemoteConfig>();
-            ((RemoteConfig)(object)remoteConfig)._config = config;
-            return remoteConfig;
-        }
-
-        protected override object? Invoke(MethodInfo? targetMethod, object?[]? args)
-            => targetMethod!.Name == nameof(IRemoteConfig.GetAppConfig) ? _config : throw new NotSupportedException(targetMethod.Name);
     }
 }

@@ -1,3 +1,4 @@
+using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Services.TaskScheduler;
 using RenveRio.Mobile.Business.Services.TaskScheduler.TaskExecutor.Abstraction;
 
@@ -8,7 +9,7 @@ public class TaskSchedulerTests
     [Fact]
     public async Task APendingActionStaysScheduledUntilItsExecutorSucceeds()
     {
-        var settings = SettingsStore.Create();
+        var settings = Stub<ISettingsService>.Create().Object;
         var link = new LinkExecutor { Succeeds = false };
         var scheduler = new TaskSchedulerService(settings, link, new PushExecutor());
 
@@ -29,7 +30,7 @@ public class TaskSchedulerTests
     [Fact]
     public async Task AnActionIsNotStartedAgainWhileItRuns()
     {
-        var settings = SettingsStore.Create();
+        var settings = Stub<ISettingsService>.Create().Object;
         var link = new LinkExecutor { Gate = new TaskCompletionSource() };
         var scheduler = new TaskSchedulerService(settings, link, new PushExecutor());
 
