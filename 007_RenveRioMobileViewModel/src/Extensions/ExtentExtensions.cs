@@ -21,6 +21,15 @@ public static class ExtentExtensions
             extent.LongitudeDegrees);
     }
 
+    /// <summary>
+    /// The bounding box around the location that reaches the given distance to the north, south,
+    /// east and west, e.g. the search area of a radius around the user.
+    /// </summary>
+    public static MapSpan CalculateBoundingCoordinates(this Location center, Distance radius)
+    {
+        return MapSpan.FromCenterAndRadius(center, radius);
+    }
+
     public static Extent ToExtent(this MapSpan mapSpan)
     {
         return new Extent(new GpsDto

@@ -111,7 +111,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
             LoadCommand = ReactiveCommand.CreateFromTask(_ => Load())
                 .DisposeWith(SubscriptionDisposables);
 
-            LoadCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy, false)
+            LoadCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy, initialValue: false)
                 .DisposeWith(SubscriptionDisposables);
 
             LoadCommand.ThrownExceptions.Subscribe(async ex => { await HandleExceptionAsync(ex); })

@@ -106,7 +106,7 @@ public partial class DalmeNixCompartmentSizeViewModel : BaseDalmeNixPageViewMode
         }
         catch (Exception e) {
             _logger.LogError(e, "Error in GetTariff");
-            await NavigateToGeneralError(e, sender: "OpenCompartment");
+            await NavigateToGeneralError(e, caller: "OpenCompartment");
         }
         
     }
@@ -128,7 +128,7 @@ public partial class DalmeNixCompartmentSizeViewModel : BaseDalmeNixPageViewMode
         }
         catch (Exception e) {
             _logger.LogError(e, "Error in Load");
-            await NavigateToGeneralError(e, sender: "Load");
+            await NavigateToGeneralError(e, caller: "Load");
         }
 
         // A null list, a null inner list or an empty list all take the terminal-full branch.

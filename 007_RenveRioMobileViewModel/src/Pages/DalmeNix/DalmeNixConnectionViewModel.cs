@@ -312,7 +312,7 @@ public partial class DalmeNixConnectionViewModel : BaseDalmeNixPageViewModel
                         OpenNearbyLocationsCommand.Execute().Subscribe();
                     },
                     TranslationService.Translate("DalmeNixConnectionSecondErrorNearbyLocations"),
-                    contentName: "mp24-connection-error")),
+                    trackingContext: "mp24-connection-error")),
                 false
             );
         }

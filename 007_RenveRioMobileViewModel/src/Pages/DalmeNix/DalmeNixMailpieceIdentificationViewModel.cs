@@ -266,8 +266,8 @@ public partial class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPage
 
         // The permission state is read before asking. This lets the delay below apply only when
         // the user has just answered the permission prompt.
-        var hasNotAllCameraPermissions = !await AvailabilityService.HasAllCameraPermissionsAsync(askUserForPermission: false);
-        var permissionGranted = await AvailabilityService.HasAllCameraPermissionsAsync(askUserForPermission: true);
+        var hasNotAllCameraPermissions = !await AvailabilityService.HasAllCameraPermissionsAsync(shouldShowRequest: false);
+        var permissionGranted = await AvailabilityService.HasAllCameraPermissionsAsync(shouldShowRequest: true);
         if (permissionGranted)
         {
             if (hasNotAllCameraPermissions)

@@ -51,7 +51,7 @@ public partial class DalmeNixSignatureViewModel : BaseDalmeNixPageViewModel
     public async Task SignError(Exception exc)
     {
         _logger.LogError(exc, "Error in Sign");
-        await NavigateToGeneralError(exc, from: "SignError");
+        await NavigateToGeneralError(exc, caller: "SignError");
     }
 
     #endregion

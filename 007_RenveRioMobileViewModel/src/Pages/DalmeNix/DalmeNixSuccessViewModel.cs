@@ -120,7 +120,7 @@ public partial class DalmeNixSuccessViewModel: BaseDalmeNixPageViewModel
         Tracker.TrackPrimaryButtonClick("go-to-home", TranslationService.Translate("DalmeNixSuccessBackToStart"), "mp24-feedback");
         // The model is reset and awaited before the root navigation starts.
         await ResetServiceModel();
-        await NavigateToRoot(clearCors: true, clearSelectedTab: true, selectedTab: EDashboardTab.DashboardOverview);
+        await NavigateToRoot(closeModal: true, showDashboard: EDashboardTab.DashboardOverview);
     }
 
     #endregion

@@ -67,7 +67,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
             LoadCommand = ReactiveCommand.CreateFromTask(Load).DisposeWith(SubscriptionDisposables);
             // IsBusy follows LoadCommand's execution, so it is false again once the radius loop
             // ends.
-            LoadCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy, false).DisposeWith(SubscriptionDisposables);
+            LoadCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy, initialValue: false).DisposeWith(SubscriptionDisposables);
             LoadCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
 
             CloseCommand = ReactiveCommand.CreateFromTask(Close).DisposeWith(SubscriptionDisposables);

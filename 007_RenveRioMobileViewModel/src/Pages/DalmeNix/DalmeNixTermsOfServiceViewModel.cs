@@ -63,7 +63,7 @@ public partial class DalmeNixTermsOfServiceViewModel : BaseDalmeNixPageViewModel
         ShowNextTerminalsCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
 
         // Read once at construction, so later changes to the registration do not update it.
-        IsDeposit = DalmeNixRegistration.InteractionType == EDalmeNixInteractiontype.Deposit; // Ablagen
+        IsDeposit = bdp.InteractionType == EDalmeNixInteractiontype.Deposit; // Ablagen
         NavigationButtonGlyph = null;
 
         SetupTermsOfService();

@@ -206,7 +206,7 @@ public partial class DamageCaseCompensationViewModel
         {
             IsSavingBusy = false;
             // A failed save only shows a toast, and SaveAndNextPage then navigates on regardless.
-            await PopupService.DisplayToast(new ToastMessage(TranslationService.Translate("DamageCaseErrorEvaluationUpdateMessage"), true, 5, ToastType: ToastType.Error));
+            await PopupService.DisplayToast(new ToastMessage(TranslationService.Translate("DamageCaseErrorEvaluationUpdateMessage"), true, 5, toastType: ToastType.Error));
         }
         finally
         {

@@ -152,12 +152,10 @@ public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
         var showUnknownPostingDate = !IsConsignmentDomestic && IsPostingDateEmpty;
             
         await PopupService.DisplayPopup(new PopupMessage(
-            PopupName: "DamageCaseDateExplanationPopup",
-            Title: TranslationService.Translate("DamageCaseDateExplanationTitle"),
-            CanCancel: true,
-            ShowDontShowAgain: false,
-            DontShowAgainMethod: null,
-            ContentViewModel: new DateExplanationMessage(IsConsignmentDomestic, showUnknownPostingDate, showUnknownDeliveryDate)));
+            "DamageCaseDateExplanationPopup",
+            TranslationService.Translate("DamageCaseDateExplanationTitle"),
+            showCloseButton: true,
+            parameter: new DateExplanationMessage(IsConsignmentDomestic, showUnknownPostingDate, showUnknownDeliveryDate)));
     }
 
     private async Task SaveAndNextPage()
@@ -192,13 +190,10 @@ public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
             catch (Exception)
             {
                 await PopupService.DisplayToast(new ToastMessage(
-                    Text: TranslationService.Translate("DamageCaseErrorDateUpdateMessage"),           
-                    IsClosable: true,
-                    Duration: 5,
-                    Icon: null,
-                    CustomStyle: null,
-                    Type: ToastType.Error,
-                    ZIndex: 0));
+                    TranslationService.Translate("DamageCaseErrorDateUpdateMessage"),
+                    true,
+                    5,
+                    toastType: ToastType.Error));
             }
         }
     }

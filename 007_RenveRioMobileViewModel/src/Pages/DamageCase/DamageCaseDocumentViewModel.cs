@@ -11,6 +11,7 @@ using Microsoft.Extensions.Logging;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
+using RenveRio.Mobile.ViewModel.Navigation;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
@@ -343,16 +344,16 @@ public class DamageCaseDocumentViewModel : BaseDamageCaseDocumentUploadViewModel
     {
         // Every type other than parcel gets the letter example.
         await PopupService.DisplayPopup(new PopupMessage(MailpieceType == MailpieceType.Parcel
-                ? nameof(PopupNavigationConstants.DamageCaseDocumentParcelImageExamplePopup)
-                : nameof(PopupNavigationConstants.DamageCaseDocumentLetterImageExamplePopup),
+                ? nameof(PopupConstants.DamageCaseDocumentParcelImageExamplePopup)
+                : nameof(PopupConstants.DamageCaseDocumentLetterImageExamplePopup),
             TranslationService.Translate("DamageCaseDocumentExampleImagePopupTitle")));
     }
 
     private async Task OpenExpFileFormatPage()
     {
-        await PopupService.DisplayPopup(new PopupMessage(nameof(PopupNavigationConstants.DamageCaseDocumentFileFormatPopup),
+        await PopupService.DisplayPopup(new PopupMessage(nameof(PopupConstants.DamageCaseDocumentFileFormatPopup),
             TranslationService.Translate("DamageCaseGoodsPageExplanationMissingTitle"),
-            showCancelButton: true));
+            showCloseButton: true));
     }
     
     private async Task SaveAndNextPage()

@@ -287,7 +287,7 @@ public partial class DamageCaseEntryViewModel : BaseDamageCaseViewModel
             });
         }
 
-        InfoUrl = _cmsService.GetCmsWebViewUrl(UrlProvider.GetUrl("SchadenfallInfoPath", nameof(Load)));
+        InfoUrl = _cmsService.GetCmsWebViewUrl(cbc.GetUrl("SchadenfallInfoPath", nameof(Load)));
 
         IsFlowDeactivated = await HubService.IsFlowDeactivated(ServiceType);
 
@@ -418,7 +418,7 @@ public partial class DamageCaseEntryViewModel : BaseDamageCaseViewModel
 
     private async Task MoreInfos()
     {
-        await PlatformFeatures.OpenURL(UrlProvider.GetUrl("DamageCaseEntryMoreInfoUrl", nameof(MoreInfos)));
+        await PlatformFeatures.OpenURL(cbc.GetUrl("DamageCaseEntryMoreInfoUrl", nameof(MoreInfos)));
     }
 
     private async Task RemoveDamageCase(string flowId)
@@ -487,8 +487,8 @@ public partial class DamageCaseEntryViewModel : BaseDamageCaseViewModel
     private async Task PerformLogin()
     {
         // After login the user is sent back to this entry page.
-        var returnNavigationMessage = new NavigationMessage("damage-case", new DamageCasePageMessage("entry"), returnToPage: true);
-        await OpenModal("no-way-page", NoWayPageType.Login, fullscreen: true, returnNavigationMessage: returnNavigationMessage);
+        var returnNavigationMessage = new NavigationMessage("damage-case", new DamageCasePageMessage("entry"));
+        await OpenModal("no-way-page", NoWayPageType.Login, fullscreen: true, pendingNavigation: returnNavigationMessage);
     }
     #endregion Private Methods
 }

@@ -116,7 +116,7 @@ public partial class DamageCaseOverviewViewModel : BaseDamageCaseViewModel
             .DisposeWith(SubscriptionDisposables);
         LoadCommand = ReactiveCommand.CreateFromTask<bool>(Load).DisposeWith(SubscriptionDisposables);
         // IsBusy follows only LoadCommand. Submitting has its own flag, IsSubmitBusy.
-        LoadCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy, false)
+        LoadCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy, initialValue: false)
             .DisposeWith(SubscriptionDisposables);
         LoadCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex))
             .DisposeWith(SubscriptionDisposables);

@@ -65,7 +65,7 @@ public partial class HouseServiceConfirmationViewModel : BaseHouseServicePageVie
             _service = _currentOrder.Summary?.Service;
 
             // Comparing with true also covers a null Summary.
-            if(_currentOrder.Summary?.Service.Equals(Service.ChangeReturnedPackageAddress) == true)
+            if(_currentOrder.Summary?.Service.Equals(Business.Services.HouseService.Dto.Enum.Service.PICKUP) == true)
             {
                 InfoDescription += TranslationService.Translate("HouseServiceConfirmationTrackingInfo");
             }       

@@ -34,8 +34,8 @@ namespace RenveRio.Mobile.ViewModel.Pages.HouseService
             // start from a clean order.
             await _houseServiceModel.ResetServiceModel();
             await _navigationService.OpenModal(new NavigationModalMessage(
-                root: "houseservice",
-                data: new HouseServicePageMessage("error")));
+                "houseservice",
+                new HouseServicePageMessage("error")));
         }
         #endregion
     }

@@ -35,7 +35,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.HouseService
 
         private async Task NavigateToHouseServiceEntry()
         {
-            await NavigateTo("houseservice", new HouseServicePageMessage(action: "entry"));
+            await NavigateTo("houseservice", new HouseServicePageMessage("entry"));
         }
 
         public override async Task OpenInfo()

@@ -162,7 +162,7 @@ public partial class HouseServiceOrderOverviewViewModel : BaseHouseServicePageVi
 
             // Stamp prices are needed only for additional stationery, and both A and B prices must
             // be positive before any price text is built.
-            if (_service.Equals(Service.ADDITIONAL_STATIONERY))
+            if (_service.Equals(Business.Services.HouseService.Dto.Enum.Service.STAMP))
             {
                 _priceList = _services.Prices;
 
@@ -267,7 +267,7 @@ public partial class HouseServiceOrderOverviewViewModel : BaseHouseServicePageVi
         Location = TranslationService.Translate(
             $"HouseServiceLocation{_houseServiceModel.CurrentOrder?.ServiceLocation}Title");
 
-        if (_service.Equals(Service.ADDITIONAL_STATIONERY))
+        if (_service.Equals(Business.Services.HouseService.Dto.Enum.Service.STAMP))
         {
             var aPostCount = _houseServiceModel.CurrentOrder?.Stamp?.APostCount;
             AStampsText = $"{aPostCount} {TranslationService.Translate("HouseServiceASTAMPTitle")}";

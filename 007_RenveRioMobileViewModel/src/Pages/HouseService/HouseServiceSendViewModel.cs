@@ -162,10 +162,10 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
         var time = _currentOrder.Summary?.ExecutionDay?.ExecutionDay?.GetHumanizedDate();
 
         subTexts.Add(new SubText(title: executionText,
-                                 subText: time));
+                                 subtitle: time));
 
         subTexts.Add(new SubText(title: TranslationService.Translate(key: "HouseServiceSendHandoverLocationTitle"),
-                                 subText: TranslationService.Translate(key: $"HouseServiceSendHandoverLocation{_currentOrder.ServiceLocation}")));
+                                 subtitle: TranslationService.Translate(key: $"HouseServiceSendHandoverLocation{_currentOrder.ServiceLocation}")));
 
         // Stamp rows appear only for HomeBoxy orders that have stamp data.
         if (Service.HomeBoxy.Equals(_currentOrder.Summary?.Service) && _currentOrder.Stamp is not null)
@@ -175,19 +175,19 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
             if (_currentOrder.Stamp?.APostCount > 0 || _currentOrder.Stamp?.BPostCount > 0)
             {
                 subTexts.Add(new SubText(title: TranslationService.Translate(key: "HouseServiceSendServiceTitle"),
-                                         subText: string.Empty));
+                                         subtitle: string.Empty));
 
                 if (_currentOrder.Stamp?.APostCount > 0)
                 {
                     subTexts.Add(new SubText(title: string.Empty,
-                                             subText: string.Format(TranslationService.Translate(key: "HouseServiceSendServiceAStampOrderTitle"),
+                                             subtitle: string.Format(TranslationService.Translate(key: "HouseServiceSendServiceAStampOrderTitle"),
                                                                     _currentOrder.Stamp.APostCount)));
                 }
 
                 if (_currentOrder.Stamp?.BPostCount > 0)
                 {
                     subTexts.Add(new SubText(title: string.Empty,
-                                             subText: string.Format(TranslationService.Translate(key: "HouseServiceSendServiceBStampOrderTitle"),
+                                             subtitle: string.Format(TranslationService.Translate(key: "HouseServiceSendServiceBStampOrderTitle"),
                                                                     _currentOrder.Stamp.BPostCount)));
                 }
             }
@@ -281,14 +281,14 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
 
                     await Load();
 
-                    await PopupService.DisplayToast(new ToastMessage(message: TranslationService.Translate(
+                    await PopupService.DisplayToast(new ToastMessage(title: TranslationService.Translate(
                             key: "HouseServiceSendCancelOrderSuccess"),
-                                                                     durationInSeconds: 10,
+                                                                     closeTimeSpanSeconds: 10,
                                                                      toastType: ToastType.Info));
 
                     // This asks the rest of the app to resync activities, so lists elsewhere
                     // reflect the cancellation.
-                    _messenger.Send(new SyncMessage(syncType: SyncType.Activity, syncMessageOperation: SyncMessageOperation.Send));
+                    _messenger.Send(new SyncMessage(SyncMessage.Activity, SyncMessageOperation.Send));
                 }
                 catch (IsolatedCircuitException)
                 {
@@ -298,9 +298,9 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
                 {
                     // Any other failure, including one during the reload, shows the cancel error
                     // toast even if the delete itself succeeded.
-                    await PopupService.DisplayToast(new ToastMessage(message: TranslationService.Translate(
+                    await PopupService.DisplayToast(new ToastMessage(title: TranslationService.Translate(
                             key: "HouseServiceSendCancelOrderError"),
-                                                                     durationInSeconds: 5,
+                                                                     closeTimeSpanSeconds: 5,
                                                                      toastType: ToastType.Error));
                 }
                 finally

@@ -523,7 +523,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments
         
         private async Task ShowInvalidConsignmentAlert()
         {
-            await PopupService.DisplayToast(new ToastMessage(TranslationService.Translate("InvalidConsignmentNumberTitle"), autoHide: true, type: ToastType.Error, icon: 64));
+            await PopupService.DisplayToast(new ToastMessage(TranslationService.Translate("InvalidConsignmentNumberTitle"), toastType: ToastType.Error));
         }
 
         private async Task OpenScanner()

@@ -260,7 +260,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase.DamageCaseGoods
                     }
                     catch (Exception)
                     {
-                        await PopupService.DisplayToast(new ToastMessage(TranslationService.Translate("DamageCaseErrorCreateEvaluationMessage"), true, type: ToastType.Error));
+                        await PopupService.DisplayToast(new ToastMessage(TranslationService.Translate("DamageCaseErrorCreateEvaluationMessage"), true, toastType: ToastType.Error));
                     }
                 }
             }

@@ -117,7 +117,7 @@ public partial class MyConsignmentDetailsCustomsSmartViewModel : BaseViewModel
         // Comparing HasValue with true also covers a null item or a null Amount, both of which
         // leave the price empty.
         TotalPrice = billingItem?.Amount?.Amount.HasValue == true
-            ? (billingItem?.Amount?.Amount?.ToDouble()).GetCurrencyString(billingItem?.Amount?.Currency)
+            ? CurrencyStringUtility.GetCurrencyString((double?)billingItem?.Amount?.Amount, billingItem?.Amount?.Currency)
             : string.Empty;
         PaymentMethods = billingItem?.PaymentMethods ?? string.Empty;
         Documents = billingItem?.Documents ?? Enumerable.Empty<Document>();

@@ -308,7 +308,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details
                     {
                         Tracker.TrackSecondaryButtonClick("delete-consignment", TranslationService.Translate("MyConsignmentDeleteTitle"), "mys-shipment-details");
                         ItemsChanged = true;
-                        await NavigateBack(animated: true);
+                        await NavigateBack(isAnimated: true);
                     }
                 }
                 catch (IsolatedCircuitException) { }

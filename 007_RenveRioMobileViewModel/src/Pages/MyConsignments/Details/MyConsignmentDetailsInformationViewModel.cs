@@ -364,7 +364,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details
             };
             // The translated label may end with a colon. It is trimmed so the popup title has
             // none.
-            var message = new PopupMessage("InfoPopup", TranslationService.Translate("MyConsignmentDetailsValueAddedServices").TrimEnd(':'), viewModel: viewModel);
+            var message = new PopupMessage("InfoPopup", TranslationService.Translate("MyConsignmentDetailsValueAddedServices").TrimEnd(':'), parameter: viewModel);
             await PopupService.DisplayPopup(message);
         }
 

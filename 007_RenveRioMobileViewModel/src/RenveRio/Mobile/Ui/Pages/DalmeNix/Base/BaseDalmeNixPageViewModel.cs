@@ -64,7 +64,7 @@ public abstract class BaseDalmeNixPageViewModel : BaseViewModel
         // click (context "mp24-error" unless one is given) and then returns to the start.
         primaryAction ??= new Action(async () =>
         {
-            Tracker.TrackLinkButtonClick("go-to-home", TranslationService.Translate("DalmeNixCancelBackToStart"), trackingContext: trackingContext ?? "mp24-error");
+            Tracker.TrackLinkButtonClick("go-to-home", TranslationService.Translate("DalmeNixCancelBackToStart"), view: trackingContext ?? "mp24-error");
             await ResetAndNavigateToRoot();
         });
         await _dalmeNixErrorHandler.HandleClientError(clientErrorType, statusCode, primaryAction, trackingContext);
@@ -153,7 +153,7 @@ public abstract class BaseDalmeNixPageViewModel : BaseViewModel
 
         // Tracked before any cancel, so the choice is recorded for both answers.
         Tracker.TrackLinkButtonClick(accepted ? "yes" : "no",
-            accepted ? TranslationService.Translate("Ja") : TranslationService.Translate("Nein"), trackingContext: compartementAlreadyOpenend ? "mp24-open-compartment-popup" : "mp24-abort-popup");
+            accepted ? TranslationService.Translate("Ja") : TranslationService.Translate("Nein"), view: compartementAlreadyOpenend ? "mp24-open-compartment-popup" : "mp24-abort-popup");
 
         if (accepted)
         {
