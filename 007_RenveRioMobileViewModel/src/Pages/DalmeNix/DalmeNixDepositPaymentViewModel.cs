@@ -379,7 +379,7 @@ public partial class DalmeNixDepositPaymentViewModel : BaseDalmeNixPageViewModel
     private async Task PerformLogin()
     {
         // The message names "payment-deposit" as the page to come back to after the login modal.
-        var navigationMessage = new NavigationMessage("payment-deposit", showSettingsUpsell: false, wizardStop: true);
+        var navigationMessage = new NavigationMessage("payment-deposit");
         await OpenModal("no-way-page", NoWayPageType.Login, false, true, true, true, true, navigationMessage);
     }
 

@@ -18,6 +18,7 @@ using RenveRio.Mobile.Business.Services.DalmeNix.Dto.Request;
 using RenveRio.Mobile.Business.Services.DalmeNix.Dto.Response;
 using RenveRio.Mobile.Business.Services.DalmeNix.Model;
 using RenveRio.Mobile.Business.Services.DalmeNix.Model.Dto.Request;
+using RenveRio.Mobile.Business.Services.DalmeNix.Model.Dto.Response;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.Ui.Pages.DalmeNix.Base;
 using RenveRio.Mobile.ViewModel.Abstraction;
@@ -35,6 +36,7 @@ using Splat;
 using Polly.CircuitBreaker;
 using System.Reactive.Disposables;
 using IDisposable = System.IDisposable;
+using EPaymentMethod = RenveRio.Mobile.ViewModel.Controls.Payment.EPaymentMethod;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix;
 
@@ -418,7 +420,7 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
             true, 
             true, 
             true,
-            navigationMessage: messageLogin);
+            pendingNavigation: messageLogin);
     }
 
     private async Task SetPaymentViewViewModel()
@@ -579,10 +581,9 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
                 string paymentMethod = selectedPaymentMethod?.ToString().ToLowerInvariant();
                 Tracker.TrackErrorMessage("system_error", paymentMethod ?? "n/a", string.Empty, "mp24-payment-needed", new Dictionary<string, object> { { "error_message", TranslationService.Translate("PaymentErrorMessage") } });
                 
-                ToastMessage toastMessage = new ToastMessage(message: TranslationService.Translate("PaymentRetryMessage"),
-                    once: false,
-                    duration: 5,
-                    actionText: TranslationService.Translate("PaymentRetryAction"),
+                ToastMessage toastMessage = new ToastMessage(title: TranslationService.Translate("PaymentRetryMessage"),
+                    closeTimeSpanSeconds: 5,
+                    commandTitle: TranslationService.Translate("PaymentRetryAction"),
                     command: new Command(_ =>
                     {
                         Tracker.TrackLinkButtonClick("retry", TranslationService.Translate("PaymentRetryMessage"), "mp24-supplementary-payment");
@@ -590,7 +591,7 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
                         // HandleExceptionAsync.
                         PaymentCommand.Execute().Subscribe();
                     }),
-                    type: ToastType.Error);
+                    toastType: ToastType.Error);
 
                 await PopupService.DisplayToast(toastMessage);
             }
@@ -608,16 +609,15 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
             
             // The error page is only reached if the user taps the toast action. Until then the
             // screen stays as it is.
-            ToastMessage toastMessage = new ToastMessage(message: TranslationService.Translate("PaymentErrorMessage"),
-                once: false,
-                duration: 5,
-                actionText: TranslationService.Translate("PaymentErrorAction"),
+            ToastMessage toastMessage = new ToastMessage(title: TranslationService.Translate("PaymentErrorMessage"),
+                closeTimeSpanSeconds: 5,
+                commandTitle: TranslationService.Translate("PaymentErrorAction"),
                 command: new Command(async () =>
                 {
                     Tracker.TrackLinkButtonClick("close", TranslationService.Translate("PaymentErrorAction"), "mp24-payment-needed");
                     await ShowError(exc);
                 }),
-                type: ToastType.Error);
+                toastType: ToastType.Error);
 
             await PopupService.DisplayToast(toastMessage);
         }
@@ -662,10 +662,9 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
                 string paymentMethod = selectedPaymentMethod?.ToString().ToLowerInvariant();
                 Tracker.TrackErrorMessage("system_error", paymentMethod ?? "n/a", string.Empty, "mp24-payment-needed",new Dictionary<string, object> { { "error_message", TranslationService.Translate("PaymentRetryMessage") } });
                 
-                ToastMessage toastMessage = new ToastMessage(message: TranslationService.Translate("PaymentRetryMessage"),
-                    once: false,
-                    duration: 5,
-                    actionText: TranslationService.Translate("PaymentRetryAction"),
+                ToastMessage toastMessage = new ToastMessage(title: TranslationService.Translate("PaymentRetryMessage"),
+                    closeTimeSpanSeconds: 5,
+                    commandTitle: TranslationService.Translate("PaymentRetryAction"),
                     command: new Command(async () =>
                     {
                         Tracker.TrackLinkButtonClick("close", TranslationService.Translate("PaymentErrorAction"), "mp24-payment-needed");
@@ -673,7 +672,7 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
                         // each further failure shows a new toast.
                         await OneClickPayment();
                     }),
-                    type: ToastType.Error);
+                    toastType: ToastType.Error);
 
                 await PopupService.DisplayToast(toastMessage);
             }
@@ -719,9 +718,9 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
         
         BottomSheetInputActionViewModel refuseMailpieceBottomSheetInputActionViewModel = new BottomSheetInputActionViewModel(
             ServiceProvider,
-            title: string.Format(TranslationService.Translate("DalmeNixPickupRefuseMessage"), Sender),
-            primaryAction: TranslationService.Translate("DalmeNixPickupRefuseCancel"),
-            secondaryAction: TranslationService.Translate("DalmeNixPickupRefuse"))
+            actionDescription: string.Format(TranslationService.Translate("DalmeNixPickupRefuseMessage"), Sender),
+            primaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuseCancel"),
+            secondaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuse"))
         {
             InputMandatory = false,
         };
@@ -732,11 +731,8 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
                 TranslationService.Translate("DalmeNixPickupRefuse"), 
                 DetentDefinition.ANCHOR, 
                 refuseMailpieceBottomSheetInputActionViewModel,
-                isCloseable: true,
-                isFilled: false,
-                navigationBarVisible:true, 
-                hideKeyboardPossible: true, 
-                pageName: AnalyticsPageName)
+                isCancelable: true,
+                screenName: AnalyticsPageName)
             );
 
         // Attached after the sheet is shown and detached on the first pop in RefuseMailpiece, so
@@ -895,7 +891,7 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
         }
 
         await ResetServiceModel(false);
-        await HandleClientError(EClientErrorType.MISSING_ADDRESS_VERIFICATION, page: "mp24-missing-addressverification");
+        await HandleClientError(EClientErrorType.MISSING_ADDRESS_VERIFICATION, trackingContext: "mp24-missing-addressverification");
     }
     
     #region Messages / Events
@@ -917,12 +913,11 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
         {
             Tracker.TrackErrorMessage("system_error", "payment-method", string.Empty, "mp24-payment-needed", new Dictionary<string, object> { { "error_message", TranslationService.Translate("PaymentRetryMessage") } });
             
-            ToastMessage toastMessage = new ToastMessage(message: TranslationService.Translate("PaymentRetryMessage"),
-                once: false,
-                duration: 5,
-                actionText: TranslationService.Translate("PaymentRetryAction"),
+            ToastMessage toastMessage = new ToastMessage(title: TranslationService.Translate("PaymentRetryMessage"),
+                closeTimeSpanSeconds: 5,
+                commandTitle: TranslationService.Translate("PaymentRetryAction"),
                 command: PaymentCommand,
-                type: ToastType.Error);
+                toastType: ToastType.Error);
 
             await PopupService.DisplayToast(toastMessage);
         }

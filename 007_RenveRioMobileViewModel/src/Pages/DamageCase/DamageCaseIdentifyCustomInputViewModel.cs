@@ -66,7 +66,7 @@ public partial class DamageCaseIdentifyCustomInputViewModel : BaseDamageCaseView
         ScannerSearchViewInputViewModel = new ConsignmentScannerSearchViewModel(
             serviceProvider,
             serviceProvider.GetRequiredService<RenveRio.Mobile.ViewModel.Services.Detectors.IConsignmentDetector>(),
-            screen: "damage-case"
+            tracking: "damage-case"
         );
         ScannerSearchViewInputViewModel.InputFinished += CheckMailpieceId;
 
@@ -99,7 +99,7 @@ public partial class DamageCaseIdentifyCustomInputViewModel : BaseDamageCaseView
     private async Task OpenHelp()
     {
         await PopupService.DisplayPopup(new PopupMessage(
-            popup: "DamageCaseHelpConsignmentPopup"));
+            "DamageCaseHelpConsignmentPopup"));
     }
 
     private async void CheckMailpieceId(object sender, EventArgs e)
