@@ -190,10 +190,13 @@ public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
             catch (Exception)
             {
                 await PopupService.DisplayToast(new ToastMessage(
-                    TranslationService.Translate("DamageCaseErrorDateUpdateMessage"),
-                    true,
-                    5,
-                    toastType: ToastType.Error));
+                    title: TranslationService.Translate("DamageCaseErrorDateUpdateMessage"),           
+                    closeOnBackground: true,
+                    closeTimeSpanSeconds: 5,
+                    commandTitle: null,
+                    command: null,
+                    toastType: ToastType.Error,
+                    bottomPadding: 0));
             }
         }
     }

@@ -3,6 +3,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using DynamicData.Binding;
 using Microsoft.Extensions.DependencyInjection;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
+using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
