@@ -155,7 +155,7 @@ public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
             "DamageCaseDateExplanationPopup",
             TranslationService.Translate("DamageCaseDateExplanationTitle"),
             showCloseButton: true,
-            parameter: new DateExplanationMessage(IsConsignmentDomestic, showUnknownPostingDate, showUnknownDeliveryDate)));
+            parameter: new Controls.DamageCase.DamageCaseDateExplanationViewModel(ServiceProvider, new DateExplanationMessage(IsConsignmentDomestic, showUnknownPostingDate, showUnknownDeliveryDate))));
     }
 
     private async Task SaveAndNextPage()

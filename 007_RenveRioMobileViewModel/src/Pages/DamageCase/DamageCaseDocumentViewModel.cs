@@ -346,7 +346,8 @@ public class DamageCaseDocumentViewModel : BaseDamageCaseDocumentUploadViewModel
         await PopupService.DisplayPopup(new PopupMessage(MailpieceType == MailpieceType.Parcel
                 ? nameof(PopupConstants.DamageCaseDocumentParcelImageExamplePopup)
                 : nameof(PopupConstants.DamageCaseDocumentLetterImageExamplePopup),
-            TranslationService.Translate("DamageCaseDocumentExampleImagePopupTitle")));
+            TranslationService.Translate("DamageCaseDocumentExampleImagePopupTitle"),
+            parameter: new Controls.DamageCase.GoodsExplanation.DamageCaseImageExampleViewModel(ServiceProvider, MailpieceType)));
     }
 
     private async Task OpenExpFileFormatPage()

@@ -301,7 +301,8 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase.DamageCaseGoods
                         "DamageCaseGoodsExplanationMissingPopup",
                         TranslationService.Translate("DamageCaseGoodsPageExplanationMissingTitle"),
                         true,
-                        true
+                        true,
+                        parameter: new Controls.DamageCase.GoodsExplanation.DamageCaseGoodsExplanationMissingViewModel(ServiceProvider)
                     ));
             }
             else if(CurrentGoods?.GoodsType.Equals(GoodsType.UndamagedGoods) == true)
@@ -310,7 +311,8 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase.DamageCaseGoods
                         "DamageCaseGoodsExplanationUndamagedPopup",
                         TranslationService.Translate("DamageCaseGoodsPageExplanationUndamagedTitle"),
                         true,
-                        true
+                        true,
+                        parameter: new Controls.DamageCase.GoodsExplanation.DamageCaseGoodsExplanationUndamagedViewModel(ServiceProvider)
                     ));
             }
         }
