@@ -1,5 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using RenveRio.Mobile.Business.Abstraction;
+using RenveRio.Mobile.ViewModel.Navigation;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 
 namespace RenveRio.Mobile.Ui.Navigation.Provider;
@@ -18,6 +19,21 @@ public abstract class BasePageProvider<T> : IPageProvider
     {
         _tracker = serviceProvider.GetRequiredService<ITracker>();
         _trackingContext = serviceProvider.GetRequiredService<ITrackingContext>();
+    }
+
+    /// <summary>
+    /// The parameters are the flow's message; its key names the step, which the tracking context
+    /// records as the sub page.
+    /// </summary>
+    public Task<Page> NextPage(PageConstants pageKey, object parameters = null)
+    {
+        if (parameters is not T message)
+        {
+            throw new ArgumentException($"The {pageKey} flow needs a {typeof(T).Name}.", nameof(parameters));
+        }
+
+        _trackingContext.SubPageKey = message.PageKey;
+        return Task.FromResult(GetPage(message));
     }
 
     /// <summary>
