@@ -9,12 +9,9 @@ using RenveRio.Mobile.Ui.Pages.Base.Abstraction;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using CommunityToolkit.Maui.Converters;
 using RenveRio.Mobile.ViewModel.Abstraction;
-using RenveRio.Mobile.ViewModel.Controls.Buttons;
 using RenveRio.Mobile.ViewModel.Controls.InputForms;
 using RenveRio.Mobile.ViewModel.Controls.InputForms.Cells;
 using RenveRio.Mobile.ViewModel.Extensions;
-using RenveRio.Mobile.ViewModel.Models.Navigation;
-using RenveRio.Mobile.ViewModel.Models.Popup;
 using RenveRio.Mobile.ViewModel.Validator;
 using System.Runtime.CompilerServices;
 
