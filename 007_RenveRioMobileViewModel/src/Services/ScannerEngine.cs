@@ -22,42 +22,42 @@ public static class ScannerEngine
         // Targets is treated as a set of flags, so each defined value contained in the requested
         // mask is checked. A combined value in the enum only matches here when all of its bits are
         // set.
-        var allScanningTargets = Enum.GetValues<ScanningTargets>();
+        var allScanningTargets = Enum.GetValues<ScanningTargets>().Distinct();
         foreach (var scanningTarget in allScanningTargets)
         {
             if ((target & scanningTarget) == scanningTarget)
             {
                 switch (scanningTarget)
                 {
-                    case ScanningTargets.MyConsignments:
+                    case ScanningTargets.TrackAndTrace:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IConsignmentDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanTrackAndTrace));
                         break;
-                    case ScanningTargets.PickAtHome:
+                    case ScanningTargets.CollectFromPDS:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IPickAtHomeDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanCollectFromPDS));
                         break;
                     case ScanningTargets.DamageCase:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IDamageCaseDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanDamageCases));
                         break;
-                    case ScanningTargets.DalmeNixSend:
+                    case ScanningTargets.DalmeNix:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IDalmeNixSendDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanDalmeNix));
                         break;
                     case ScanningTargets.AppLink:
                         //never deactivate (because of scanned else where)
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IAppLinkDetector>(), true);
                         break;
-                    case ScanningTargets.URL:
+                    case ScanningTargets.Url:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IScannedUrlDetector>(), true);
                         break;
                     case ScanningTargets.VCard:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IVCardDetector>(), true);
                         break;
-                    case ScanningTargets.WebStampVideo:
+                    case ScanningTargets.VideoWebStamp:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IVideoWebStampDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanVideoIdentificationStamp));
                         break;
                     case ScanningTargets.ElWep:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IElWepDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanPAndP));
                         break;
-                    case ScanningTargets.SpecialCode:
+                    case ScanningTargets.LocationInfo:
                         //never deactivate (because of scanned else where)
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<ILocationInfoDetector>(), true);
                         break;

@@ -45,14 +45,5 @@ public enum LogoutReason
     /// Signed out to sign in again, or to go on with limited use.
     /// </summary>
     LoginRedirect,
-    // The session ended and the user chose to sign in again
-
-    // The token refresh was refused (invalid_grant)
-
-    // The tokens were revoked
-
-    // The user went to the login instead of staying signed in
-
-    // The user chose to use the app without signing in
     LimitedUse
 }
