@@ -423,7 +423,7 @@ namespace RenveRio.Mobile.Ui
 					if (MainPage is AppShell)
 					{
 						await _serviceProvider.GetRequiredService<INavigationService>().NavigateToRoot(
-							new NavigationToRootMessage(true, true, EDashboardTab.Dashboard));
+							new NavigationToRootMessage(true, true, EDashboardTab.DashboardOverview));
 						_serviceProvider.GetRequiredService<ITickerService>().Stop();
 						_serviceProvider.GetRequiredService<ITickerService>().Start();
 						return;
@@ -511,7 +511,7 @@ namespace RenveRio.Mobile.Ui
 			// Lifted operator: when no update notification is configured the right side is null,
 			// the comparison is false and no update page is shown.
 			if (_appInfo.Version < _remoteConfig.GetAppUpdateNotification()?.Version)
-				return new NoWayPage(_serviceProvider, NoWayPageType.AppUpdateNotification);
+				return new NoWayPage(_serviceProvider, NoWayPageType.ForceUpdate);
 
 			// check migrationinfo
 			var migrationInfoPage = await CheckMigrationInfoPage();
@@ -524,7 +524,7 @@ namespace RenveRio.Mobile.Ui
             // The end page is shown only when the user is signed out and the stored login needs a
             // refresh.
             if (!isLoggedIn && status == LoginStatus.NeedsRefresh)
-				return new NoWayPage(_serviceProvider, NoWayPageType.End);
+				return new NoWayPage(_serviceProvider, NoWayPageType.SessionExpired);
 
             return null;
         }

@@ -347,7 +347,7 @@ namespace RenveRio.Mobile.Ui.Navigation
             // still pushes the requested page.
             if (navigationMessage.NeedsLogin && !await CheckLoggedIn())
             {
-                await OpenModalPrivate(new NavigationModalMessage("no-way-page", parameters: NoWayPageType.LoginRequired,
+                await OpenModalPrivate(new NavigationModalMessage("no-way-page", parameters: NoWayPageType.Login,
                     canCloseModal: true, pendingNavigation: navigationMessage));
             }
 
@@ -676,7 +676,7 @@ namespace RenveRio.Mobile.Ui.Navigation
             }
             else
             {
-                await OpenModal(new NavigationModalMessage("no-way-page", parameters: NoWayPageType.UserLogout,
+                await OpenModal(new NavigationModalMessage("no-way-page", parameters: NoWayPageType.SessionExpired,
                     canCloseModal: true));
             }
         }

@@ -1,81 +1,97 @@
-using System.Reactive.Disposables;
-using System.Reactive.Linq;
-using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Pages.Base;
+using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 using ReactiveUI;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
+using WebView = Microsoft.Maui.Controls.WebView;
 
 namespace RenveRio.Mobile.Ui.Pages;
 
 /// <summary>
-/// Info page of a feature: the feature's CMS content in a web view, with a button for more
-/// information and a button that starts the feature. What is shown and what the buttons do comes
-/// from the view model the caller passes in.
+/// An info page: the web content of the view model's info address, with its action button and
+/// its button for more information below. Links the app can open itself are handed to it instead
+/// of being loaded.
 /// </summary>
 public class InfoPage : BasePage<BaseInfoPageViewModel>
 {
+    private readonly IDeviceOrientationService _deviceOrientationService;
     private readonly WebView _webView;
 
     public InfoPage(IServiceProvider serviceProvider, BaseInfoPageViewModel viewModel) : base(serviceProvider)
     {
-        ViewModel = viewModel;
-        ViewModel.LoadCommand.Execute().Subscribe();
-        ViewModel.LoadHeaderCommand.Execute().Subscribe();
+        // The view model is also the binding context, so the bindings below resolve against it.
+        BindingContext = ViewModel = viewModel;
+        _deviceOrientationService = serviceProvider.GetRequiredService<IDeviceOrientationService>();
 
         this.Bind(TitleProperty, nameof(ViewModel.PageTitle));
 
-        // Requests from the web view carry the view model's AuthHeaders.
-        _webView = new CustomWebView(ServiceProvider)
-            .Bind(WebViewExtensions.AdditionalHttpHeadersProperty, nameof(ViewModel.AuthHeaders));
-        // Links in the content that the app can handle are taken out of the web view.
-        _webView.Navigating += WebView_Navigating;
+        _webView = new CustomWebView(serviceProvider)
+            .Bind(WebView.SourceProperty, nameof(ViewModel.InfoUrl), convert: (string? url) => string.IsNullOrEmpty(url) ? null : (WebViewSource)url)
+            .Bind(WebViewExtensions.AdditionalHttpHeadersProperty, nameof(ViewModel.AuthHeaders), BindingMode.OneWay);
 
         Content = new Grid
         {
             RowDefinitions = Rows.Define(Star, Auto),
-            RowSpacing = 0,
             Children =
             {
                 _webView.Row(0),
-                new StickyButtonView
+                new VerticalStackLayout
                 {
-                    Content = new VerticalStackLayout
+                    Padding = new Thickness(16, 8, 16, 16),
+                    Spacing = 8,
+                    Children =
                     {
-                        Spacing = 8,
-                        Children =
-                        {
-                            new SecondaryButton()
-                                .Bind(Button.TextProperty, nameof(ViewModel.InfoButtonTitle))
-                                .Bind(Button.CommandProperty, nameof(ViewModel.InfoCommand))
-                                .Bind(IsVisibleProperty, nameof(ViewModel.InfoButtonTitle), converter: new IsStringNotNullOrEmptyConverter()),
-                            new PrimaryButton(ServiceProvider)
-                                .Bind(Button.TextProperty, nameof(ViewModel.ActionButtonTitle))
-                                .Bind(Button.CommandProperty, nameof(ViewModel.ActionCommand))
-                                .Bind(IsVisibleProperty, nameof(ViewModel.ActionButtonTitle), converter: new IsStringNotNullOrEmptyConverter())
-                        }
+                        new PrimaryButton(serviceProvider)
+                            .Bind(Button.TextProperty, nameof(ViewModel.ActionButtonTitle))
+                            .Bind(Button.CommandProperty, nameof(ViewModel.ActionCommand))
+                            .Bind(IsVisibleProperty, nameof(ViewModel.ActionButtonTitle), convert: (string? title) => !string.IsNullOrEmpty(title)),
+                        new SecondaryButton()
+                            .Bind(Button.TextProperty, nameof(ViewModel.InfoButtonTitle))
+                            .Bind(Button.CommandProperty, nameof(ViewModel.InfoCommand))
+                            .Bind(IsVisibleProperty, nameof(ViewModel.InfoButtonTitle), convert: (string? title) => !string.IsNullOrEmpty(title)),
                     }
                 }.Row(1)
             }
         };
-
-        // The address is set by the load; until then the web view stays empty.
-        ViewModel.WhenAnyValue(vm => vm.InfoUrl).Where(infoUrl => infoUrl != null).Subscribe(infoUrl =>
-        {
-            _webView.Source = infoUrl;
-        });
     }
 
-    private void WebView_Navigating(object sender, WebNavigatingEventArgs e)
+    protected override void OnAppearing()
     {
-        if (ViewModel != null && ViewModel.CanHandleNavigation(e.Url))
+        base.OnAppearing();
+        _webView.Navigating += OnNavigating;
+
+        if (!ViewModel.IsRotationAllowed())
+        {
+            _deviceOrientationService.FixOrientationToPortrait();
+        }
+
+        // The headers are set before the content loads, so the first request already carries them.
+        ViewModel.LoadHeaderCommand.Execute().Subscribe();
+        ViewModel.LoadCommand.Execute().Subscribe();
+    }
+
+    protected override void OnDisappearing()
+    {
+        _webView.Navigating -= OnNavigating;
+
+        if (!ViewModel.IsRotationAllowed())
+        {
+            _deviceOrientationService.EnableRotation();
+        }
+
+        base.OnDisappearing();
+    }
+
+    private void OnNavigating(object? sender, WebNavigatingEventArgs e)
+    {
+        if (ViewModel.CanHandleNavigation(e.Url))
         {
             e.Cancel = true;
-            ViewModel.NavigateCommand.Execute(e.Url).Subscribe().DisposeWith(SubscriptionDisposables);
+            ViewModel.NavigateCommand.Execute(e.Url).Subscribe();
         }
     }
 }
