@@ -2,6 +2,7 @@ using WebAuthenticator = RenveRio.Mobile.Ui.WebAuthenticator;
 using IdentityModel.Client;
 using IdentityModel.OidcClient;
 using IdentityModel.OidcClient.Browser;
+using IBrowser = IdentityModel.OidcClient.Browser.IBrowser;
 
 namespace RenveRio.Mobile.Ui.Services.Authentication;
 
