@@ -249,9 +249,9 @@ namespace RenveRio.Mobile.ViewModel.Pages.Settings
         private void DisplayGenericErrorToast()
         {
             _popupService.DisplayToast(new ToastMessage(
-                message: TranslationService.Translate("MyAccountSettingsGenericErrorText"),
-                duration: 5,
-                type: ToastType.Error
+                title: TranslationService.Translate("MyAccountSettingsGenericErrorText"),
+                closeTimeSpanSeconds: 5,
+                toastType: ToastType.Error
             ));
         }
 
