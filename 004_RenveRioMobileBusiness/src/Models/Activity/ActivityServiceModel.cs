@@ -97,7 +97,7 @@ public class ActivityServiceModel : BaseServiceModel, IActivityServiceModel
             _ => null,
         };
 
-        var mailpieces = await _mcsServiceModel.GetMailPieces(validityStatus: validityStatus, filterNotIn: Filter.COLLECTION_ORDER, cancellationToken: cancellationToken);
+        var mailpieces = await _mcsServiceModel.GetMailPieces(null, null, null, null, validityStatus, null, Filter.COLLECTION_ORDER, cancellationToken);
         return (mailpieces ?? []).Select(mailpiece => (mailpiece.Activation?.ActiveFrom, new ActivityItem { MailpieceData = mailpiece }));
     }
 

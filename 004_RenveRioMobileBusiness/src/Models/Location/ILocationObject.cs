@@ -3,16 +3,14 @@ using RenveRio.Mobile.Business.Services.LocationSearch.Dto;
 namespace RenveRio.Mobile.Business.Models.Location;
 
 /// <summary>
-/// Something placed on the location map: a single location or an aggregate of several.
+/// Something the map shows at a position: a single location or an aggregate of locations.
 /// </summary>
 public interface ILocationObject
 {
-    string Name { get; }
-
     GpsDto Gps { get; }
 
     /// <summary>
-    /// Distance in km from the user's home location; 0 while either position is unknown.
+    /// Kilometres from the user's position.
     /// </summary>
     double Distance { get; }
 }
