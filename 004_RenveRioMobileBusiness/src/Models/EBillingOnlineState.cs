@@ -1,17 +1,32 @@
 namespace RenveRio.Mobile.Business.Models;
 
 /// <summary>
-/// The result the billing-online web flow reports back through the app's link (the first path
-/// segment of "sellevexmobile://billingonline/..."). The upper-case names are the spellings the
-/// payment pages send for the same results.
+/// The outcome the online payment page reports back through the app link
+/// (…/billingonline/{state}?service=…). The link names the state in either case and the screens
+/// compare against different names, so the names of one outcome are the same value: every kind of
+/// failure, a declined payment included, is ERROR.
 /// </summary>
 public enum EBillingOnlineState
 {
-    Success,
-    Error,
-    PaymentError,
+    SUCCESS,
+    Success = SUCCESS,
+
+    ERROR,
+    Error = ERROR,
+    Failure = ERROR,
+    PaymentError = ERROR,
+    DECLINED = ERROR,
+
+    RETRY,
+    Retry = RETRY,
+
+    /// <summary>
+    /// The payment process was closed.
+    /// </summary>
     Finished,
-    BillingOnlineAvailableActivated,
-    SUCCESS = Success,
-    DECLINED = PaymentError
+
+    /// <summary>
+    /// Online payment was switched on for the user.
+    /// </summary>
+    BillingOnlineAvailableActivated
 }
