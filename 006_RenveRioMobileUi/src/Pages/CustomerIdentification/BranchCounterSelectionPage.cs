@@ -13,6 +13,7 @@ using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.ViewModel.Navigation.Parameters;
 using RenveRio.Mobile.ViewModel.Pages.CustomerIdentification;
 using ReactiveUI.Maui;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.CustomerIdentification;
 

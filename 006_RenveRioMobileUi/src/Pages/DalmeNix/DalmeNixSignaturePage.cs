@@ -16,6 +16,7 @@ using SkiaSharp;
 using System.Collections.ObjectModel;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 using Brush = Microsoft.Maui.Controls.Brush;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.DalmeNix;
 

@@ -9,6 +9,7 @@ using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.ViewModel.Pages.DalmeNix;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.DalmeNix;
 

@@ -12,6 +12,7 @@ using RenveRio.Mobile.Ui.Pages.LocationSearch.Tabs;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using ReactiveUI;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.LocationSearch;
 

@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Maui.Converters;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.MobileCodeService;
 

@@ -16,6 +16,7 @@ using ReactiveUI;
 using System.Reactive.Linq;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 
 namespace RenveRio.Mobile.Ui.Pages.MobileCodeService;

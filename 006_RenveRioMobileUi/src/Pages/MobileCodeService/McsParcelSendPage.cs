@@ -8,6 +8,7 @@ using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend;
 using System.Collections.ObjectModel;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.MobileCodeService;
 public class McsParcelSendPage : BaseMcsPage<BaseMcsParcelSendViewModel>

@@ -8,6 +8,7 @@ using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using ReactiveUI;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.MobileCodeService;
 

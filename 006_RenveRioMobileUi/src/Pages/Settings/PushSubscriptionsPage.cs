@@ -13,6 +13,7 @@ using RenveRio.Mobile.ViewModel.Pages.Settings;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;
 using GridLength = Microsoft.Maui.GridLength;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.Settings;
 

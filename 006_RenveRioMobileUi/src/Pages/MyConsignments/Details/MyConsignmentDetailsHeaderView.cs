@@ -7,6 +7,7 @@ using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Controls.Layouts;
+using WrapLayout = RenveRio.Mobile.Ui.Controls.Layouts.WrapLayout;
 using RenveRio.Mobile.Ui.Converters;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;

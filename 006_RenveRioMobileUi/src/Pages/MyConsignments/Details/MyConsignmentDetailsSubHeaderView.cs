@@ -7,8 +7,10 @@ using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Layouts;
+using WrapLayout = RenveRio.Mobile.Ui.Controls.Layouts.WrapLayout;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.MyConsignments.Details;
 
