@@ -238,7 +238,7 @@ public class SignatureComponentsPage : BaseTabBarPage<SignatureComponentsViewMod
 		var watermarkedData = watermarkedImage.Encode(SKEncodedImageFormat.Jpeg, watermarkquality);
 		var streamtoUpload = watermarkedData.ToArray();
 
-		var safeByteArray = imageService.ResizeImage(streamtoUpload, maxWidth: _signatureMaximumPixelLenght, maxHeight: _signatureMaximumPixelLenght, cropImage: true, quality: watermarkquality);
+		var safeByteArray = imageService.ResizeImage(streamtoUpload, width: _signatureMaximumPixelLenght, height: _signatureMaximumPixelLenght, preserveAspectRatio: true, compressionPercentage: watermarkquality);
 
 		ViewModel.Base64Signature = Convert.ToBase64String(safeByteArray);
 

@@ -130,7 +130,7 @@ public class DamageCaseErrorPage : BaseDamageCasePage<DamageCaseErrorViewModel>
 
             Children =
             {
-                new AlertView(ServiceProvider, ServiceType.Error){ Margin = new Thickness(0, 0, 0, 16) }.Row(0),
+                new AlertView(ServiceProvider, ServiceType.DAMAGECASE){ Margin = new Thickness(0, 0, 0, 16) }.Row(0),
 
                 new VerticalStackLayout
                 {

@@ -98,7 +98,7 @@ public class HouseServiceErrorPage : BaseHouseServicePage<HouseServiceErrorViewM
             Margin = new Thickness(16),
             Children =
             {
-                new AlertView(serviceProvider, ServiceType.HouseService)
+                new AlertView(serviceProvider, ServiceType.HOUSESERVICE)
                 {
                     Margin = new Thickness(0, 0, 0, 16)
                 }.Row(0),

@@ -210,7 +210,7 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
             VerticalOptions = LayoutOptions.Fill,
             Children =
             {
-                new AlertView(ServiceProvider, [ServiceType.POST_VERKEHR]),
+                new AlertView(ServiceProvider, [ServiceType.LOCATIONSEARCH]),
                 SetupSearchBarGrid(),
                 CreateTabBarView(),
             }

@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Markup;
+using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;

@@ -44,7 +44,7 @@ public class PushSubscriptionsPage : BasePage<PushSubscriptionsViewModel>
                     {
                         Children =
                         {
-                            new AlertView(ServiceProvider, new[] { ServiceType.PushSubscriptionService }),
+                            new AlertView(ServiceProvider, new[] { ServiceType.PUSH }),
                             new SettingsButtonSectionView
                             {
                                 Title = TranslationService.Translate("Settings_MainPushButton_Group_Title"),

@@ -64,7 +64,7 @@ public class ZipCodeSearchPage : BasePage<ZipCodeSearchPageViewModel>
                 RowDefinitions = Rows.Define(Auto, Auto, Auto, Auto, Star),
                 Children =
                 {
-                    new AlertView(ServiceProvider, ServiceType.ZipcodeSearch)
+                    new AlertView(ServiceProvider, ServiceType.PLZ_CHECKER)
                     {
                         Margin = 16,
                     }.Row(0),
