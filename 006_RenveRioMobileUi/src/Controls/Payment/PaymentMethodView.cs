@@ -77,8 +77,8 @@ public class PaymentMethodView : ReactiveContentView<PaymentMethodViewModel>
                 Title = _translationService.Translate("PaymentOtherTitle"),
                 Subtitle = _translationService.Translate("PaymentOtherSubtitle"),
                 Glyph = "\u0125",
-                Value = EPaymentMethod.CreditCard.ToString(),
-                IsChecked = ViewModel?.SelectedPaymentMethod == EPaymentMethod.CreditCard.ToString()
+                Value = EPaymentMethod.OTHER.ToString(),
+                IsChecked = ViewModel?.SelectedPaymentMethod == EPaymentMethod.OTHER.ToString()
             }
             .TapGesture(TapGestureRecogniser_Tapped),
 
@@ -86,8 +86,8 @@ public class PaymentMethodView : ReactiveContentView<PaymentMethodViewModel>
             {
                 Title = _translationService.Translate("PaymentSavedCreditCard"),
                 Subtitle = ViewModel?.CreditCardNumber ?? string.Empty,
-                Value = EPaymentMethod.Saved.ToString(),
-                IsChecked = ViewModel?.SelectedPaymentMethod == EPaymentMethod.Saved.ToString(),
+                Value = EPaymentMethod.CREDITCARD.ToString(),
+                IsChecked = ViewModel?.SelectedPaymentMethod == EPaymentMethod.CREDITCARD.ToString(),
                 IsVisible = !string.IsNullOrWhiteSpace(ViewModel?.CreditCardNumber) && ViewModel.CreditCardExpiryDate.Date > DateTime.Now.Date,
                 IsImage = !other.IsGlyph
             }
@@ -97,8 +97,8 @@ public class PaymentMethodView : ReactiveContentView<PaymentMethodViewModel>
             new RadioSelectBox(_serviceProvider)
             {
                 Title = _translationService.Translate("PaymentTwint"),
-                Value = EPaymentMethod.Twint.ToString(),
-                IsChecked = ViewModel?.SelectedPaymentMethod == EPaymentMethod.Twint.ToString(),
+                Value = EPaymentMethod.TWINT.ToString(),
+                IsChecked = ViewModel?.SelectedPaymentMethod == EPaymentMethod.TWINT.ToString(),
                 IsImage = !wallet.IsGlyph
             }
             .AppThemeBinding(RadioSelectBox.GlyphProperty, wallet.Source, wallet.SourceDark)
@@ -109,8 +109,8 @@ public class PaymentMethodView : ReactiveContentView<PaymentMethodViewModel>
                 Title = _translationService.Translate("PaymentWalet"),
                 Subtitle = string.Format(_translationService.Translate("PaymentWaletSubtitle"), CurrencyStringUtility.GetCurrencyString(ViewModel?.WalletAmount, "CHF")),
                 Glyph = "\u0128",
-                Value = EPaymentMethod.Wallet.ToString(),
-                IsChecked = ViewModel?.SelectedPaymentMethod == EPaymentMethod.Wallet.ToString(),
+                Value = EPaymentMethod.WALLET.ToString(),
+                IsChecked = ViewModel?.SelectedPaymentMethod == EPaymentMethod.WALLET.ToString(),
                 IsVisible = ViewModel?.WalletAmount >= ViewModel?.TotalAmount
             }
             .TapGesture(TapGestureRecogniser_Tapped)

@@ -63,21 +63,21 @@ public class InputComponentsPage : BaseTabBarPage<InputComponentsViewModel>
                         ViewModel, new StringValidator(serviceProvider),
                         false,
                         false),
-                        ReturnType: ReturnType.Next
+                        returnType: ReturnType.Next
                     ).Bind(RenveRio.Mobile.Ui.Controls.InputForms.Cells.EntryCell.InputTextProperty,
                         nameof(ViewModel.InputText)),
                     new EntryCell(serviceProvider, new EntryCellViewModel(serviceProvider, nameof(StringValidator),
                         ViewModel, new StringValidator(serviceProvider),
                         true,
                         true),
-                        ReturnType: ReturnType.Next
+                        returnType: ReturnType.Next
                     ),
                     new EntryCell(serviceProvider, new EntryCellViewModel(serviceProvider, nameof(AmountValidator),
                         ViewModel, new AmountValidator(serviceProvider),
                         false,
                         true),
-                        ReturnType: ReturnType.Next,
-                        Keyboard: Keyboard.Numeric
+                        returnType: ReturnType.Next,
+                        keyboard: Keyboard.Numeric
                     ),
                     new PickerCell(serviceProvider, new PickerCellViewModel(serviceProvider, nameof(PickerCell),
                         new List<PickerItem>()
