@@ -1,10 +1,12 @@
 using CommunityToolkit.Maui.Markup;
 using Microsoft.Extensions.DependencyInjection;
 using RenveRio.Mobile.Business.Abstraction;
+using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Effects;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 namespace RenveRio.Mobile.Ui.Pages.MyConsignments.Details;
@@ -50,7 +52,7 @@ public class MyConsignmentBillmentView : ContentView
         .AppThemeColorBinding(Label.TextColorProperty, StyleConstants.LabelColor, color)
         .Bind(
             Label.TextProperty,
-            nameof(MyConsignmentBillmentModel.Description),
+            nameof(Document.Description),
             BindingMode.Default,
             (string? text) => string.Format(TranslationService.Translate("MyConsignmentsCustomsSmartBillmentAvailable"), text ?? string.Empty)
         )
@@ -95,9 +97,9 @@ public class MyConsignmentBillmentView : ContentView
         // context, so the parent has to provide that command.
         var billmentTapGestureRecognizer = new TapGestureRecognizer().Bind(
             TapGestureRecognizer.CommandParameterProperty,
-            nameof(MyConsignmentBillmentModel.Document)
+            "."
         ).BindCommand(
-            nameof(MyConsignmentDetailsViewModel.OpenBillingCommand),
+            nameof(MyConsignmentDetailsCustomsSmartViewModel.OpenBillingCommand),
             source: ParentBindingContext,
             parameterPath: "."
         );

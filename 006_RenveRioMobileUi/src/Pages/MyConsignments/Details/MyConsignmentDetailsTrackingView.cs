@@ -7,6 +7,8 @@ using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using RenveRio.Mobile.ViewModel.Pages.MyConsignments;
+using RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 using ReactiveUI;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
@@ -70,7 +72,7 @@ public class MyConsignmentDetailsTrackingView : ContentView
 								Margin = new Thickness(0),
 								Spacing = 0
 							})
-							.Bind(BindableLayout.ItemsSourceProperty, nameof(ExpandableConsignmentDetailsItemViewModel.GroupedEvents))
+							.Bind(BindableLayout.ItemsSourceProperty, nameof(MyConsignmentDetailsTrackingViewModel.GroupedEvents))
 							.Invoke(layout => BindableLayout.SetItemTemplate(layout, new DataTemplate(() =>
 							{
 								// One cell per event group; a group stays in the list but is
@@ -122,7 +124,7 @@ public class MyConsignmentDetailsTrackingView : ContentView
 											.Invoke(x => AutomationProperties.SetIsInAccessibleTree(x, false)),
 										}
 									}
-									.Bind(IsVisibleProperty, nameof(ExpandableConsignmentDetailsItemViewModel.IsTrackerExpanded), converter: new InvertedBoolConverter()),
+									.Bind(IsVisibleProperty, nameof(MyConsignmentDetailsTrackingViewModel.IsTrackerExpanded), converter: new InvertedBoolConverter()),
 
 									new Grid
 									{
@@ -154,21 +156,21 @@ public class MyConsignmentDetailsTrackingView : ContentView
 											.Invoke(x => AutomationProperties.SetIsInAccessibleTree(x, false)),
 										}
 									}
-									.Bind(IsVisibleProperty, nameof(ExpandableConsignmentDetailsItemViewModel.IsTrackerExpanded))
+									.Bind(IsVisibleProperty, nameof(MyConsignmentDetailsTrackingViewModel.IsTrackerExpanded))
 								}
 							}
-							.Bind(IsVisibleProperty, nameof(ExpandableConsignmentDetailsItemViewModel.IsExpandable))
+							.Bind(IsVisibleProperty, nameof(MyConsignmentDetailsTrackingViewModel.IsExpandable))
 						}
 					},
 
 					new Separator()
 				}
 			}
-			.Bind(IsVisibleProperty, nameof(ExpandableConsignmentDetailsItemViewModel.GroupedEvents), converter: new IsListNotNullOrEmptyConverter())
-			.BindTapGesture(nameof(MyConsignmentDetailsViewModel.ToggleShowMoreCommand))
+			.Bind(IsVisibleProperty, nameof(MyConsignmentDetailsTrackingViewModel.GroupedEvents), converter: new IsListNotNullOrEmptyConverter())
+			.BindTapGesture(nameof(MyConsignmentDetailsTrackingViewModel.ToggleShowMoreCommand))
 		}
 	}
-	.Bind(IsVisibleProperty, nameof(ExpandableConsignmentDetailsItemViewModel.IsViewVisible));
+	.Bind(IsVisibleProperty, nameof(MyConsignmentDetailsTrackingViewModel.IsViewVisible));
 
 	/// <summary>
 	/// Forces this view to remeasure when the event list's height changes, so the surrounding
