@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Markup;
+using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
@@ -21,7 +22,7 @@ public class MyConsignmentsInstructionsTemplateSelector : DataTemplateSelector
                     CharacterSpacing = StyleConstants.PillCharacterSpacing,
                     Margin = new Thickness(0)
                 }
-                .Bind(Label.TextProperty, nameof(MyConsignmentsElementModel.DeliveryDetails));
+                .Bind(Label.TextProperty, nameof(ValueAddedService.DeliveryDetails));
 
             // Like the other selectors, this returns one layout no matter which item is passed in.
             return label;

@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Markup;
+using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
@@ -17,7 +18,7 @@ public class MyConsignmentsListOrderedServicesTemplateSelector : DataTemplateSel
                     CharacterSpacing = StyleConstants.PillCharacterSpacing,
                     Margin = new Thickness(0)
                 }
-                .Bind(Label.TextProperty, nameof(OrderedServiceBadgeModel.Title));
+                .Bind(Label.TextProperty, nameof(OrderServiceSummary.Title));
 
             // Each Summary entry turns into one label; an empty or null Summary shows only the
             // title.
@@ -27,7 +28,7 @@ public class MyConsignmentsListOrderedServicesTemplateSelector : DataTemplateSel
                     Margin = new Thickness(0),
                     Spacing = 0
                 }
-                .Bind(BindableLayout.ItemsSourceProperty, nameof(OrderedServiceSectionModel.Summary))
+                .Bind(BindableLayout.ItemsSourceProperty, nameof(OrderServiceSummary.Summary))
                 .ItemTemplate(OrderedServiceSummaryTemplate);
             
             // Zero spacing and a 4-unit bottom margin stack the entries tightly and leave a small

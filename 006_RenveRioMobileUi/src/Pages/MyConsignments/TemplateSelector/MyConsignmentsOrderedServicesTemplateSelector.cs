@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Markup;
+using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
@@ -17,7 +18,7 @@ public class MyConsignmentsOrderedServicesTemplateSelector : DataTemplateSelecto
                     CharacterSpacing = StyleConstants.PillCharacterSpacing,
                     Margin = new Thickness(0)
                 }
-                .Bind(Label.TextProperty, nameof(OrderedServiceBadgeModel.Title));
+                .Bind(Label.TextProperty, nameof(OrderServiceSummary.Title));
 
             // This stack and the outer one leave Spacing unset, so the layout's default gap
             // applies, unlike the list variant, which sets it to zero.
@@ -26,7 +27,7 @@ public class MyConsignmentsOrderedServicesTemplateSelector : DataTemplateSelecto
                     VerticalOptions = LayoutOptions.Start,
                     Margin = new Thickness(0)
                 }
-                .Bind(BindableLayout.ItemsSourceProperty, nameof(OrderedServiceSectionModel.Summary))
+                .Bind(BindableLayout.ItemsSourceProperty, nameof(OrderServiceSummary.Summary))
                 .ItemTemplate(OrderedServiceSummaryTemplate);
             
             var verticalStackLayout = new VerticalStackLayout
