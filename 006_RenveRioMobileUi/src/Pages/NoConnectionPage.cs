@@ -54,12 +54,12 @@ public class NoConnectionPage : BasePage<NoConnectionPageViewModel>, ILogoPage
                     ColumnSpacing = 0,
                     RowSpacing = 0
                 }
-                .Add(new VerticalStackLayout
+                .AddChild(new VerticalStackLayout
                     {
                         VerticalOptions = LayoutOptions.Fill,
                         HorizontalOptions = LayoutOptions.Fill
                     }
-                    .Add(new PostIcon
+                    .AddChild(new PostIcon
                         {
                             Margin = new Thickness(0, 16),
                             BackgroundColor = Colors.Transparent,
@@ -72,7 +72,7 @@ public class NoConnectionPage : BasePage<NoConnectionPageViewModel>, ILogoPage
                         .Bind(PostIcon.GlyphProperty,
                             "Glyph", source: ViewModel)
                     )
-                    .Add(new Label
+                    .AddChild(new Label
                         {
                             VerticalOptions = LayoutOptions.Start,
                             HorizontalOptions = LayoutOptions.Center,
@@ -83,7 +83,7 @@ public class NoConnectionPage : BasePage<NoConnectionPageViewModel>, ILogoPage
                         }
                         .Bind(Label.TextProperty,
                             nameof(NoConnectionPageViewModel.HeaderLabelText)))
-                    .Add(new StatusView
+                    .AddChild(new StatusView
                         {
                             Margin = new Thickness(0, 0, 0, 4)
                         }
@@ -94,7 +94,7 @@ public class NoConnectionPage : BasePage<NoConnectionPageViewModel>, ILogoPage
                         .Bind(StatusView.TextProperty,
                             nameof(NoConnectionPageViewModel.StatusInternetConnectionText), source: ViewModel)
                     )
-                    .Add(new StatusView()
+                    .AddChild(new StatusView()
                         .Bind(StatusView.EnabledProperty,
                             nameof(NoConnectionPageViewModel.StatusPostConnection), source: ViewModel)
                         .Bind(StatusView.IsLoadingProperty,
@@ -104,11 +104,11 @@ public class NoConnectionPage : BasePage<NoConnectionPageViewModel>, ILogoPage
                     )
                     .Row(0)
                 )
-                .Add(new VerticalStackLayout
+                .AddChild(new VerticalStackLayout
                     {
                         Margin = new Thickness(0, 16)
                     }
-                    .Add(new BulletList()
+                    .AddChild(new BulletList()
                         {
                             ListItemFontSize = 14,
                             ListItemMargin = new Thickness(0, 2, 0, 2),
@@ -117,7 +117,7 @@ public class NoConnectionPage : BasePage<NoConnectionPageViewModel>, ILogoPage
                         .Bind(BulletList.ItemsProperty,
                             nameof(NoConnectionPageViewModel.BulletListItems), source: ViewModel)
                     )
-                    .Add(new ExternalLinkView(serviceProvider)
+                    .AddChild(new ExternalLinkView(serviceProvider)
                         {
                             GlyphSize = 24,
                             VerticalOptions = LayoutOptions.End
@@ -145,7 +145,7 @@ public class NoConnectionPage : BasePage<NoConnectionPageViewModel>, ILogoPage
         // The retry button sits outside the ScrollView so it stays on screen however long the tips
         // list grows.
         contentGridDescription.Add(new VerticalStackLayout()
-            .Add(new LoadingIndicatorOnButton()
+            .AddChild(new LoadingIndicatorOnButton()
                 {
                     Button = new PrimaryButton(serviceProvider)
                     {

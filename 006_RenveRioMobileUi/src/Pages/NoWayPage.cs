@@ -59,7 +59,7 @@ public class NoWayPage : BasePage<NoWayPageViewModel>, ILogoPage
             VerticalOptions = LayoutOptions.Fill,
             HorizontalOptions = LayoutOptions.Fill,
             Margin = new Thickness(0, 0, 0, 8)
-        }.Add(new PostIcon
+        }.AddChild(new PostIcon
             {
                 Margin = new Thickness(0, 16),
                 BackgroundColor = Colors.Transparent,
@@ -74,7 +74,7 @@ public class NoWayPage : BasePage<NoWayPageViewModel>, ILogoPage
             .Bind(VisualElement.IsVisibleProperty,
                 nameof(NoWayPageViewModel.PageTypeIconFontImageSourceGlyph),
                 converter: new IsNotNullConverter())
-        ).Add(new Image
+        ).AddChild(new Image
             {
                 Margin = new Thickness(16, 16),
                 BackgroundColor = Colors.Transparent,
@@ -96,7 +96,7 @@ public class NoWayPage : BasePage<NoWayPageViewModel>, ILogoPage
                 },
                 new VariableMultiValueConverter { ConditionType = MultiBindingCondition.All }
             )
-        ).Add(new Label
+        ).AddChild(new Label
             {
                 VerticalOptions = LayoutOptions.Start,
                 HorizontalOptions = LayoutOptions.Center,
@@ -107,7 +107,7 @@ public class NoWayPage : BasePage<NoWayPageViewModel>, ILogoPage
             }
             .Bind(Label.TextProperty,
                 nameof(NoWayPageViewModel.HeaderLabelText))
-        ).Add(new Label
+        ).AddChild(new Label
             {
                 VerticalOptions = LayoutOptions.Start,
                 HorizontalOptions = LayoutOptions.Center,
