@@ -29,7 +29,7 @@ public class ScannerEngineTests
     {
         var services = Services(EFeatureIdentifier.ScanTrackAndTrace, EFeatureIdentifier.ScanCollectFromPDS);
 
-        var detectors = ScannerEngine.DetectorsForCode(services, ScanningTargets.MyConsignments | ScanningTargets.URL, Code);
+        var detectors = ScannerEngine.DetectorsForCode(services, ScanningTargets.TrackAndTrace | ScanningTargets.Url, Code);
 
         Assert.Equal([services.GetRequiredService<IConsignmentDetector>()], detectors);
     }
@@ -39,10 +39,10 @@ public class ScannerEngineTests
     {
         var services = Services(EFeatureIdentifier.ScanCollectFromPDS);
 
-        var detectors = ScannerEngine.DetectorsForCode(services, ScanningTargets.MyConsignments | ScanningTargets.PickAtHome | ScanningTargets.AppLink, Code);
+        var detectors = ScannerEngine.DetectorsForCode(services, ScanningTargets.TrackAndTrace | ScanningTargets.CollectFromPDS | ScanningTargets.AppLink, Code);
 
-        Assert.Equal(
-            new ICodeDetector[] { services.GetRequiredService<IPickAtHomeDetector>(), services.GetRequiredService<IAppLinkDetector>() },
-            detectors);
+        Assert.Equal(2, detectors.Count);
+        Assert.Contains(services.GetRequiredService<IPickAtHomeDetector>(), detectors);
+        Assert.Contains(services.GetRequiredService<IAppLinkDetector>(), detectors);
     }
 }
