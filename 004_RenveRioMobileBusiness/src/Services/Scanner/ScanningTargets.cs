@@ -43,5 +43,4 @@ public enum ScanningTargets
     Url = URL,
     VideoWebStamp = WebStampVideo,
     All = MyConsignments | PickAtHome | ElWep | AppLink | VCard | WebStampVideo | SpecialCode | DamageCase | DalmeNixSend | URL | Mcs | Barcode1D | Code128 | Code39 | CollectFromPDS | Datamatrix | Letter | LocationInfo | MlKitBarcode | MlKitQrCode | MlKitUnified | ParagraphSigns | Parcel | Pdf417 | QrCode
-    All = MyConsignments | PickAtHome | ElWep | AppLink | VCard | WebStampVideo | SpecialCode | DamageCase | DalmeNixSend | URL | Mcs
 }
