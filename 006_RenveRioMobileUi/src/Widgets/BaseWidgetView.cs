@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using CommunityToolkit.Maui.Markup;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using Maui.BindableProperty.Generator.Core;
 using RenveRio.Mobile.ViewModel.Widgets;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;

@@ -58,7 +58,7 @@ public partial class LoadingIndicatorOnButton : Grid
             // The spinner is added after the button so it sits in the same grid cell on top of it,
             // visible only while IsLoading is true.
             Children.Add(
-                new WaitSpinner(width: 30, thickness: 10)
+                new WaitSpinner(30, 10)
                     {
                         Margin = new Thickness(15, 0, 15, 0),
                         VerticalOptions = LayoutOptions.Center
@@ -78,7 +78,7 @@ public partial class LoadingIndicatorOnButton : Grid
 
             Children.Add(IconButton);
             Children.Add(
-                new WaitSpinner(width: 30, thickness: 10)
+                new WaitSpinner(30, 10)
                     {
                         Margin = new Thickness(15, 0, 15, 0),
                         VerticalOptions = LayoutOptions.Center

@@ -1,7 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Shapes;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.ViewModel.PageModels;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using CommunityToolkit.Maui.Markup;

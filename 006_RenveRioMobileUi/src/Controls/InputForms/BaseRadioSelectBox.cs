@@ -1,5 +1,6 @@
 using CommunityToolkit.Maui.Markup;
 using InputKit.Shared.Controls;
+using InputKit.Shared.Layouts;
 using Microsoft.Maui.Graphics;
 using Microsoft.Extensions.DependencyInjection;
 using Maui.BindableProperty.Generator.Core;

@@ -6,6 +6,7 @@ using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using CommunityToolkit.Maui.Views;
 using CommunityToolkit.Mvvm.Input;
+using Maui.BindableProperty.Generator.Core;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Shapes;
 using RenveRio.Mobile.Business.Abstraction;

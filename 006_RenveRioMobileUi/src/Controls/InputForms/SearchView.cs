@@ -94,7 +94,7 @@ namespace RenveRio.Mobile.Ui.Controls.InputForms
                                               
                                               new Grid{ Children = { _customEntry}}.Row(0).Column(1),
                                               
-                                              new Grid{ Children = { new WaitSpinner(size: 30, ballSize: 10){ IsVisible = true, IsRunning = true } } }.Row(0).Column(2).Bind(IsVisibleProperty, nameof(SearchViewViewModel.ShowLoadingIndicator))
+                                              new Grid{ Children = { new WaitSpinner(30, 10){ IsVisible = true, IsRunning = true } } }.Row(0).Column(2).Bind(IsVisibleProperty, nameof(SearchViewViewModel.ShowLoadingIndicator))
                                           }
                                       }
                         }.Assign(out _border)

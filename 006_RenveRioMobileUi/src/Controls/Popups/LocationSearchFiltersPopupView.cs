@@ -3,7 +3,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.ViewModel.Controls.Base;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Extensions;
