@@ -8,6 +8,7 @@ using GridExtensions = CommunityToolkit.Maui.Markup.GridExtensions;
 using GridRowsColumns = CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 using RenveRio.Mobile.ViewModel.Controls;
+using MenuListItem = RenveRio.Mobile.ViewModel.Controls.MenuListSectionItem;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using CommunityToolkit.Maui.Converters;

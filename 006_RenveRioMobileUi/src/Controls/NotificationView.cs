@@ -12,6 +12,7 @@ using Mopups.Services;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 

@@ -14,6 +14,7 @@ using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Converters;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Controls.Popups;

@@ -32,7 +32,11 @@ public class BottomSheetPage : BottomSheet
     /// animated on open.
     /// </summary>
     [SupportedOSPlatform("android28.0")]
+#if __ANDROID__
     void HandleCornerRadius() => Controller.Behavior.DisableShapeAnimations();
+#else
+    void HandleCornerRadius() { } // only Android's sheet animates its shape
+#endif
 
     /// <summary>
     /// Re-measures once shown so the sheet height matches content laid out after showing.

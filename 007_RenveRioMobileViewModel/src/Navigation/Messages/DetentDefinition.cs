@@ -7,5 +7,11 @@ public enum DetentDefinition
 {
     REDUCED_AND_FULL,
     ANCHOR,
-    FULL
+    FULL,
+
+    // Names the bottom sheet uses for the same sizes.
+    Height = REDUCED_AND_FULL,
+    Content = ANCHOR,
+    FullScreen = FULL,
+    Full = FULL
 }

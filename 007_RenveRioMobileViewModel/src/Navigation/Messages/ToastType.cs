@@ -8,4 +8,6 @@ public enum ToastType
     Info,
     Warning,
     Error,
+    Success,
+    Warn = Warning,
 }
