@@ -76,7 +76,7 @@ public class AddressCheckerView : ReactiveContentView<AddressCheckerViewModel>
         // Both the postcode and town cells write errors into the same label, so a message from
         // either shows in one row spanning both columns.
         _zipCode = new EntryCell(_serviceProvider, ViewModel.ZipEntryViewModel, false,
-                _zipCodeAndLocationErrorLabel, inputType: Keyboard.Numeric, returnType: ReturnType.Next)
+                _zipCodeAndLocationErrorLabel, keyboard: Keyboard.Numeric, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(AddressCheckerViewModel.ZipCode), source: ViewModel);
 
         _city = new EntryCell(_serviceProvider, ViewModel.CityEntryViewModel, false, _zipCodeAndLocationErrorLabel,
@@ -230,10 +230,9 @@ public class AddressCheckerView : ReactiveContentView<AddressCheckerViewModel>
                     var dropDown = field switch
                     {
                         AddressCheckerViewModel.AddressSearchField.ZipCode => _streetDropDown,
-                        AddressCheckerViewModel.AddressSearchField.TownName => _streetDropDown,
-                        AddressCheckerViewModel.AddressSearchField.StreetName => _zipOrCityDropDown,
+                        AddressCheckerViewModel.AddressSearchField.City => _streetDropDown,
+                        AddressCheckerViewModel.AddressSearchField.Street => _zipOrCityDropDown,
                         AddressCheckerViewModel.AddressSearchField.HouseNumber => _zipOrCityDropDown,
-                        AddressCheckerViewModel.AddressSearchField.BaseAddress => null,
                         _ => null
                     };
 
@@ -244,9 +243,9 @@ public class AddressCheckerView : ReactiveContentView<AddressCheckerViewModel>
         HideDropDown(this.WhenAnyValue(x => x._zipCode.Input.IsFocused),
             AddressCheckerViewModel.AddressSearchField.ZipCode);
         HideDropDown(this.WhenAnyValue(x => x._city.Input.IsFocused),
-            AddressCheckerViewModel.AddressSearchField.TownName);
+            AddressCheckerViewModel.AddressSearchField.City);
         HideDropDown(this.WhenAnyValue(x => x._street.Input.IsFocused),
-            AddressCheckerViewModel.AddressSearchField.StreetName);
+            AddressCheckerViewModel.AddressSearchField.Street);
         HideDropDown(this.WhenAnyValue(x => x._houseNumber.Input.IsFocused),
             AddressCheckerViewModel.AddressSearchField.HouseNumber);
     }

@@ -8,6 +8,7 @@ using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using LocationControlsModel = RenveRio.Mobile.ViewModel.Utilities.WidgetLocation;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 namespace RenveRio.Mobile.Ui.Widgets;

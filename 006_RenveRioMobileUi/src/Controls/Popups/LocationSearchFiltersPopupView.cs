@@ -60,8 +60,8 @@ namespace RenveRio.Mobile.Ui.Controls.Popups
                      .Bind(LocationFilterPicker.OptionsProperty, nameof(ViewModel.FilterGroups)),
                     new VerticalStackLayout()
                     .SetItemTemplate(new DataTemplate(() => new Grid{Children = {new ExtendedCheckBox(this._serviceProvider)
-                                                                        .Bind(ExtendedCheckBox.TextProperty, nameof(FilterCategoryViewModel.Title))
-                                                                        .Bind(ExtendedCheckBox.IsCheckedProperty, nameof(FilterCategoryViewModel.IsActive), BindingMode.TwoWay)
+                                                                        .Bind(ExtendedCheckBox.TextProperty, nameof(PoiCategoryViewModel.Title))
+                                                                        .Bind(ExtendedCheckBox.IsCheckedProperty, nameof(PoiCategoryViewModel.IsActive), BindingMode.TwoWay)
                                                                         .Bind(ExtendedCheckBox.CheckedCommandProperty, nameof(ViewModel.FilterSelectedCommand), source: this.ViewModel)}}))
                     .Bind(BindableLayout.ItemsSourceProperty, nameof(ViewModel.SelectedPoiCategories)),
                     new VerticalStackLayout()

@@ -56,11 +56,11 @@ namespace RenveRio.Mobile.Ui.Controls.Popups
             var template = new DataTemplate(() =>
             {
                 var cell = new OptionListBox(_serviceProvider)
-                .Bind(OptionListBox.TitleProperty, nameof(TextValueViewModel<object>.Title))
-                .Bind(OptionListBox.SubtitleProperty, nameof(TextValueViewModel<object>.Subtitle))
-                .Bind(OptionListBox.GlyphProperty, nameof(OptionItemViewModel.Glyph))
-                .Bind(OptionListBox.IsSelectedProperty, nameof(OptionItemViewModel.IsSelected))
-                .Bind(OptionListBox.HasSeparatorProperty, nameof(TextValueViewModel<object>.IsLastItem), converter: new InvertedBoolConverter())
+                .Bind(OptionListBox.TitleProperty, nameof(OptionItem.Title))
+                .Bind(OptionListBox.SubtitleProperty, nameof(OptionItem.Subtitle))
+                .Bind(OptionListBox.GlyphProperty, nameof(OptionItem.Glyph))
+                .Bind(OptionListBox.IsSelectedProperty, nameof(OptionItem.IsSelected))
+                .Bind(OptionListBox.HasSeparatorProperty, nameof(OptionItem.IsLastItem), converter: new InvertedBoolConverter())
                 .BindTapGesture(nameof(this.ViewModel.ItemTappedCommand), commandSource: this.ViewModel, parameterPath: "Value");
                 return cell;
             });

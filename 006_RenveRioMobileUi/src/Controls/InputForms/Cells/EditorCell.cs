@@ -77,7 +77,7 @@ public partial class EditorCell : ContentView, IViewFor<EditorCellViewModel>
 
         // The editor calls UpdateBorder back through this action, so the border colour and
         // thickness follow its focus and validity changes.
-        Input = new BaseEditor(action: UpdateBorder)
+        Input = new BaseEditor(UpdateBorder)
             {
                 Placeholder = viewModel.Title + optionalLabelText,
                 FontSize = 16,
