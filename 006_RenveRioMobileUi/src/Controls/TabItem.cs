@@ -1,8 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Extension;
 using RenveRio.Mobile.Ui.Pages;
-using RenveRio.Mobile.ViewModel.Base;
 
 namespace RenveRio.Mobile.Ui.Controls;
 
@@ -76,6 +74,33 @@ public class TabItem : BindableObject
         {
             itemCount = value;
             OnPropertyChanged(nameof(ItemCount));
+        }
+    }
+
+    /// <summary>
+    /// Layout of the tab's content view in the tab bar's content area; fills it unless set.
+    /// </summary>
+    private LayoutOptions verticalOptions = LayoutOptions.Fill;
+
+    public LayoutOptions VerticalOptions
+    {
+        get => verticalOptions;
+        set
+        {
+            verticalOptions = value;
+            OnPropertyChanged(nameof(VerticalOptions));
+        }
+    }
+
+    private LayoutOptions horizontalOptions = LayoutOptions.Fill;
+
+    public LayoutOptions HorizontalOptions
+    {
+        get => horizontalOptions;
+        set
+        {
+            horizontalOptions = value;
+            OnPropertyChanged(nameof(HorizontalOptions));
         }
     }
 

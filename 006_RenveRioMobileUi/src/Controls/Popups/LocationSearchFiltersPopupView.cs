@@ -3,7 +3,6 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.ViewModel.Controls.Base;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Extensions;
@@ -61,8 +60,8 @@ namespace RenveRio.Mobile.Ui.Controls.Popups
                      .Bind(LocationFilterPicker.OptionsProperty, nameof(ViewModel.FilterGroups)),
                     new VerticalStackLayout()
                     .SetItemTemplate(new DataTemplate(() => new Grid{Children = {new ExtendedCheckBox(this._serviceProvider)
-                                                                        .Bind(ExtendedCheckBox.TextProperty, nameof(FilterCategoryViewModel.Title))
-                                                                        .Bind(ExtendedCheckBox.IsCheckedProperty, nameof(FilterCategoryViewModel.IsActive), BindingMode.TwoWay)
+                                                                        .Bind(ExtendedCheckBox.TextProperty, nameof(PoiCategoryViewModel.Title))
+                                                                        .Bind(ExtendedCheckBox.IsCheckedProperty, nameof(PoiCategoryViewModel.IsActive), BindingMode.TwoWay)
                                                                         .Bind(ExtendedCheckBox.CheckedCommandProperty, nameof(ViewModel.FilterSelectedCommand), source: this.ViewModel)}}))
                     .Bind(BindableLayout.ItemsSourceProperty, nameof(ViewModel.SelectedPoiCategories)),
                     new VerticalStackLayout()
