@@ -170,10 +170,10 @@ public sealed class Screen
                 }
                 return;
             case Button button:
-                Add(text, $"[button{(button.IsEnabled ? "" : ", disabled")}] {button.Text}", button.IsEnabled ? button.SendClicked : null);
+                Add(text, $"[button{(button.IsEnabled ? "" : ", disabled")}] {button.Text}", button.IsEnabled ? () => Press(button) : null);
                 return;
             case ImageButton image:
-                Add(text, $"[image button] {SemanticProperties.GetDescription(image) ?? AutomationProperties.GetName(image)}", image.IsEnabled ? image.SendClicked : null);
+                Add(text, $"[image button] {SemanticProperties.GetDescription(image) ?? AutomationProperties.GetName(image)}", image.IsEnabled ? () => Press(image) : null);
                 return;
             case SearchBar search:
                 Add(text, $"[search] {search.Placeholder}: {search.Text}", tap, typed =>
@@ -301,11 +301,21 @@ public sealed class Screen
         .Select(words => words!.ReplaceLineEndings(" "));
 
     /// <summary>
-    /// A tap on a view with a tap gesture recognizer, as MAUI's gesture handling sends it.
+    /// A finger on a button: pressed, released, clicked, as the platform button reports them.
+    /// </summary>
+    private static void Press(IButton button)
+    {
+        button.Pressed();
+        button.Released();
+        button.Clicked();
+    }
+
+    /// <summary>
+    /// A tap on an enabled view with a tap gesture recognizer, as MAUI's gesture handling sends it.
     /// </summary>
     private static Action? Tapper(Element element)
     {
-        if (element is not View view || view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is not { } gesture)
+        if (element is not View { IsEnabled: true } view || view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is not { } gesture)
         {
             return null;
         }
