@@ -108,8 +108,17 @@ public sealed class DeviceEssentials
     /// </summary>
     private static void SetAppWebAuthenticator(Assembly app, DeviceWebAuthenticator device)
     {
-        var type = app.GetTypes().FirstOrDefault(t => t.Name == "WebAuthenticator" && t.IsClass);
-        var contract = app.GetTypes().FirstOrDefault(t => t.Name == "IWebAuthenticator" && t.IsInterface);
+        Type[] types;
+        try
+        {
+            types = app.GetTypes();
+        }
+        catch (ReflectionTypeLoadException e)
+        {
+            types = e.Types.OfType<Type>().ToArray();
+        }
+        var type = types.FirstOrDefault(t => t.Name == "WebAuthenticator" && t.IsClass);
+        var contract = types.FirstOrDefault(t => t.Name == "IWebAuthenticator" && t.IsInterface);
         if (type == null || contract == null)
         {
             return;
