@@ -22,7 +22,7 @@ public static class ScannerEngine
         // Targets is treated as a set of flags, so each defined value contained in the requested
         // mask is checked. A combined value in the enum only matches here when all of its bits are
         // set.
-        var allScanningTargets = Enum.GetValues<ScanningTargets>();
+        var allScanningTargets = Enum.GetValues<ScanningTargets>().Distinct();
         foreach (var scanningTarget in allScanningTargets)
         {
             if ((target & scanningTarget) == scanningTarget)

@@ -15,10 +15,12 @@ using RenveRio.Mobile.Business.Services.DamageCase.Dto.Request;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Controls.InputForms.Cells;
+using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase.Base;
 using RenveRio.Mobile.ViewModel.Validator;
 using Post.Mobile.CommunityToolkit.Attributes;
 using ReactiveUI;
+using RenveRio.Mobile.ViewModel.Navigation.Messages;
 
 namespace RenveRio.Mobile.ViewModel.Pages.DamageCase;
 
