@@ -9,6 +9,8 @@ namespace RenveRio.Mobile.Business.Common
     {
         public static DateTime Now => DateTimeContext.Current?.ContextDateTimeOffsetNow.DateTime ?? DateTime.Now;
 
+        public static DateTime Today => Now.Date;
+
         public static DateTime UtcNow => DateTimeContext.Current?.ContextDateTimeOffsetUtcNow.UtcDateTime ?? DateTime.UtcNow;
     }
 }

@@ -9,6 +9,7 @@ namespace RenveRio.Mobile.Business.Services.Mcs.Dto.Enum
         PARCEL,
 
         // Names the app's screens use as well
-        Letter = LETTER
+        Letter = LETTER,
+        Parcel = PARCEL
     }
 }

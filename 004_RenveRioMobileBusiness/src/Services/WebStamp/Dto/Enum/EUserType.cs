@@ -11,5 +11,6 @@ public enum EUserType
     // Names the app's screens use as well
     Commercial = 2,
     Undefined = 3,
-    NoRate = 4
+    NoRate = 4,
+    Private = B2C
 }
