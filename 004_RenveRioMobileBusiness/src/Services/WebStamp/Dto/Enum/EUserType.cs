@@ -9,8 +9,8 @@ public enum EUserType
     B2B,
 
     // Names the app's screens use as well
-    Commercial = 2,
     Undefined = 3,
     NoRate = 4,
-    Private = B2C
+    Private = B2C,
+    Commercial = B2B
 }
