@@ -117,7 +117,7 @@ public partial class HouseServiceConfigurationViewModel : BaseHouseServicePageVi
 
             // Only stamp orders get a price list and the stamp counters; the next button stays
             // disabled here until at least one stamp is counted.
-            if (_service.Equals(Service.BPostStamp))
+            if (_service.Equals(Service.STAMP))
             {
                 IsInputValid = false;
                 var serviceList = await _houseServiceModel.GetServices();
@@ -195,7 +195,7 @@ public partial class HouseServiceConfigurationViewModel : BaseHouseServicePageVi
         // Relies on Load having completed, since CurrentOrder.Summary and _nextExecutionDay are
         // checked only there.
         _houseServiceModel.CurrentOrder.Summary.ExecutionDay = _nextExecutionDay;
-        if (_service == Service.BPostStamp)
+        if (_service == Service.STAMP)
         {
             _houseServiceModel.CurrentOrder.Stamp = new Stamp
             {

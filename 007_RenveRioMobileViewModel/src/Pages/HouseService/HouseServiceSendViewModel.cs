@@ -167,8 +167,8 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
         subTexts.Add(new SubText(title: TranslationService.Translate(key: "HouseServiceSendHandoverLocationTitle"),
                                  subtitle: TranslationService.Translate(key: $"HouseServiceSendHandoverLocation{_currentOrder.ServiceLocation}")));
 
-        // Stamp rows appear only for HomeBoxy orders that have stamp data.
-        if (Service.HomeBoxy.Equals(_currentOrder.Summary?.Service) && _currentOrder.Stamp is not null)
+        // Stamp rows appear only for stamp orders that have stamp data.
+        if (Service.STAMP.Equals(_currentOrder.Summary?.Service) && _currentOrder.Stamp is not null)
         {
             // The section header is added only when at least one count is positive, so it never
             // stands alone without a line below it.
@@ -203,9 +203,9 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
 
         SetNextStepDescriptions(_currentOrder.Summary?.Service);
 
-        // The tracking hint is shown only for wet cleaning while it is being picked up. It is
+        // The tracking hint is shown only for pickup orders while it is being picked up. It is
         // never cleared here, so a reload keeps any earlier value.
-        if (_currentOrder?.Summary?.Service.Equals(Service.WetCleaning) == true && _currentOrder.Summary?.StatusDetail?.Equals(
+        if (_currentOrder?.Summary?.Service.Equals(Service.PICKUP) == true && _currentOrder.Summary?.StatusDetail?.Equals(
                 DomicileServiceOrderStatusDetail.PickingUp) == true)
         {
             InfoDescription = TranslationService.Translate(key: "HouseServiceSendTrackingInfo");
