@@ -155,7 +155,7 @@ public class DamageCaseAppendCaseViewModel : BaseDamageCaseDocumentUploadViewMod
         .DisposeWith(SubscriptionDisposables);
         
         // The upload title is formatted with MinimumDocuments, so it must be set after that value.
-        UploadTitle = string.Format(TranslationService.Translate(nameof(TextResources.DamageCaseDocumentUploadMessage)), MinimumDocuments);
+        UploadTitle = string.Format(TranslationService.Translate("DamageCaseDocumentUploadMessage"), MinimumDocuments);
     }
 
     
@@ -295,7 +295,6 @@ public class DamageCaseAppendCaseViewModel : BaseDamageCaseDocumentUploadViewMod
     
     private async Task Cancel()
     {
-        // keepHistory is true, so the earlier pages stay in the history when going back.
         await NavigateBack();
     }
 }
