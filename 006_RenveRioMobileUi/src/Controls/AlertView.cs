@@ -7,6 +7,7 @@ using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum;
 using ReactiveUI;
+using ReactiveUI.Maui;
 
 namespace RenveRio.Mobile.Ui.Controls
 {

@@ -1,6 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Extension;
+using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Ui.Pages;
 using RenveRio.Mobile.ViewModel.Base;
 

@@ -4,7 +4,7 @@ using Microsoft.Extensions.DependencyInjection;
 using ReactiveUI;
 using ReactiveUI.Maui;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Extension;
+using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;

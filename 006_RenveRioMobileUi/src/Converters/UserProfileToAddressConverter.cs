@@ -1,4 +1,5 @@
 using System.Globalization;
+using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Services.Authentication.Dto;
 
 namespace RenveRio.Mobile.Ui.Converters;

@@ -3,6 +3,7 @@ using CommunityToolkit.Maui.Markup;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms.Cells;
+using EntryCell = RenveRio.Mobile.Ui.Controls.InputForms.Cells.EntryCell;
 using RenveRio.Mobile.Ui.Controls.Payment;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
