@@ -7,6 +7,7 @@ using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.InputForms;
 using RenveRio.Mobile.Ui.Pages.DamageCase.Base;
+using RenveRio.Mobile.Ui.Resources.i18n;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Controls.InputForms;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase;
