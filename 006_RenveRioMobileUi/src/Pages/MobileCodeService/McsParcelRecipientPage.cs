@@ -90,23 +90,23 @@ public class McsParcelRecipientPage : BaseMcsPage<McsParcelRecipientViewModel>
             Margin = new Thickness(0, 0, 0, 4),
         }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.IsRecipientCompany));
 
-        CompanyNameEntry = new EntryCell(serviceProvider, ViewModel.CompanyNameEntryViewModel, required: true, inputReturnType: ReturnType.Next)
+        CompanyNameEntry = new EntryCell(serviceProvider, ViewModel.CompanyNameEntryViewModel, displayOptionalLabel: true, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.CompanyName), source: ViewModel);
 
-        CompanyAdditionalEntry = new EntryCell(serviceProvider, ViewModel.CompanyAdditionalEntryViewModel, required: true, inputReturnType: ReturnType.Next)
+        CompanyAdditionalEntry = new EntryCell(serviceProvider, ViewModel.CompanyAdditionalEntryViewModel, displayOptionalLabel: true, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.CompanyAddition), source: ViewModel);
 
-        FirstnameEntry = new EntryCell(serviceProvider, ViewModel.FirstnameEntryViewModel, required: true, inputReturnType: ReturnType.Next)
+        FirstnameEntry = new EntryCell(serviceProvider, ViewModel.FirstnameEntryViewModel, displayOptionalLabel: true, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Firstname), source: ViewModel);
-        LastnameEntry = new EntryCell(serviceProvider, ViewModel.LastnameEntryViewModel, required: true, inputReturnType: ReturnType.Next)
+        LastnameEntry = new EntryCell(serviceProvider, ViewModel.LastnameEntryViewModel, displayOptionalLabel: true, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Lastname), source: ViewModel);
-        AddressAdditionalEntry = new EntryCell(serviceProvider, ViewModel.AddressAdditionalEntryViewModel, required: true, inputReturnType: ReturnType.Next)
+        AddressAdditionalEntry = new EntryCell(serviceProvider, ViewModel.AddressAdditionalEntryViewModel, displayOptionalLabel: true, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Additional), source: ViewModel);
         // Postcode and city share one error label, and street and house number share another, so
         // each pair shows one error line under both fields.
-        Plz4Entry = new EntryCell(serviceProvider, ViewModel.PlzEntryViewModel, required: true, errorLabel: Plz6AndLocationErrorLabel, keyboard: Keyboard.Numeric, inputReturnType: ReturnType.Next)
+        Plz4Entry = new EntryCell(serviceProvider, ViewModel.PlzEntryViewModel, displayOptionalLabel: true, errorLabel: Plz6AndLocationErrorLabel, keyboard: Keyboard.Numeric, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Plz4), source: ViewModel);
-        CityEntry = new EntryCell(serviceProvider, ViewModel.CityEntryViewModel, required: true, errorLabel: Plz6AndLocationErrorLabel, inputReturnType: ReturnType.Next)
+        CityEntry = new EntryCell(serviceProvider, ViewModel.CityEntryViewModel, displayOptionalLabel: true, errorLabel: Plz6AndLocationErrorLabel, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.City), source: ViewModel);
         // Starts hidden; only the suggestion count handlers and item selection change its
         // visibility.
@@ -116,11 +116,11 @@ public class McsParcelRecipientPage : BaseMcsPage<McsParcelRecipientViewModel>
             IsVisible = false,
         };
 
-        StreetEntry = new EntryCell(serviceProvider, ViewModel.StreetEntryViewModel, required: true, errorLabel: StreetAndHouseNrErrorLabel, inputReturnType: ReturnType.Next)
+        StreetEntry = new EntryCell(serviceProvider, ViewModel.StreetEntryViewModel, displayOptionalLabel: true, errorLabel: StreetAndHouseNrErrorLabel, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Street), source: ViewModel);
         // The house number is the only field built as not required, and it ends the keyboard chain
         // with Done.
-        HousenumberEntry = new EntryCell(serviceProvider, ViewModel.HouseNumberEntryViewModel, required: false, errorLabel: StreetAndHouseNrErrorLabel, inputReturnType: ReturnType.Done)
+        HousenumberEntry = new EntryCell(serviceProvider, ViewModel.HouseNumberEntryViewModel, displayOptionalLabel: false, errorLabel: StreetAndHouseNrErrorLabel, returnType: ReturnType.Done)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Housenumber), source: ViewModel);
 
         StreetDropDown = new DropDownTableView(serviceProvider)

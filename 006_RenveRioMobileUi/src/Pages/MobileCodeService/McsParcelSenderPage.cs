@@ -61,23 +61,23 @@ public class McsParcelSenderPage : BaseMcsPage<McsParcelSenderViewModel>
         }
         .Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.IsSenderCompany));
 
-        CompanyNameEntry = new EntryCell(serviceProvider, ViewModel.CompanyNameEntryViewModel, skipValidation: true)
+        CompanyNameEntry = new EntryCell(serviceProvider, ViewModel.CompanyNameEntryViewModel)
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
         .Bind(EntryCell.InputTextProperty, nameof(ViewModel.CompanyName), source: this.ViewModel);
 #pragma warning restore MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
-        CompanyAdditionalEntry = new EntryCell(serviceProvider, ViewModel.CompanyAdditionalEntryViewModel, skipValidation: true)
+        CompanyAdditionalEntry = new EntryCell(serviceProvider, ViewModel.CompanyAdditionalEntryViewModel)
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
         .Bind(EntryCell.InputTextProperty, "CompanyAddition", source: this.ViewModel);
 #pragma warning restore MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
-        FirstnameEntry = new EntryCell(serviceProvider, ViewModel.FirstnameEntryViewModel, skipValidation: true)
+        FirstnameEntry = new EntryCell(serviceProvider, ViewModel.FirstnameEntryViewModel)
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
         .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Firstname), source: this.ViewModel);
 #pragma warning restore MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
-        LastnameEntry = new EntryCell(serviceProvider, ViewModel.LastnameEntryViewModel, skipValidation: true)
+        LastnameEntry = new EntryCell(serviceProvider, ViewModel.LastnameEntryViewModel)
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
         .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Lastname), source: this.ViewModel);
 #pragma warning restore MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
-        AddressAdditionalEntry = new EntryCell(serviceProvider, ViewModel.AddressAdditionalEntryViewModel, skipValidation: true)
+        AddressAdditionalEntry = new EntryCell(serviceProvider, ViewModel.AddressAdditionalEntryViewModel)
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
         .Bind(EntryCell.InputTextProperty, "Additional", source: this.ViewModel);
 #pragma warning restore MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
@@ -87,7 +87,7 @@ public class McsParcelSenderPage : BaseMcsPage<McsParcelSenderViewModel>
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
         .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Plz4), source: this.ViewModel);
 #pragma warning restore MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
-        CityEntry = new EntryCell(serviceProvider, ViewModel.CityEntryViewModel, skipValidation: true, errorLabel: Plz6AndLocationErrorLabel)
+        CityEntry = new EntryCell(serviceProvider, ViewModel.CityEntryViewModel, errorLabel: Plz6AndLocationErrorLabel)
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
         .Bind(EntryCell.InputTextProperty, nameof(ViewModel.City), source: this.ViewModel);
 #pragma warning restore MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
@@ -100,7 +100,7 @@ public class McsParcelSenderPage : BaseMcsPage<McsParcelSenderViewModel>
             IsVisible = false
         };
 
-        StreetEntry = new EntryCell(serviceProvider, ViewModel.StreetEntryViewModel, skipValidation: true, errorLabel: StreetAndHouseNrErrorLabel)
+        StreetEntry = new EntryCell(serviceProvider, ViewModel.StreetEntryViewModel, errorLabel: StreetAndHouseNrErrorLabel)
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
         .Bind(EntryCell.InputTextProperty, nameof(ViewModel.Street), source: this.ViewModel);
 #pragma warning restore MVVMTK0034 // Direct field reference to [ObservableProperty] backing field
