@@ -189,7 +189,7 @@ public class DalmeNixErrorPage : BaseDalmeNixPage<RenveRio.Mobile.ViewModel.Page
             Margin = new Microsoft.Maui.Thickness(16),
             Children =
             {
-                new AlertView(ServiceProvider, ServiceType.Shopping)
+                new AlertView(ServiceProvider, ServiceType.DALMENIX24)
                 {
                     // The bottom margin keeps a 16 unit gap between the alerts and the scrolling
                     // content.

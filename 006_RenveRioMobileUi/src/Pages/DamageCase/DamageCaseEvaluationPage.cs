@@ -1,3 +1,4 @@
+using System.Reactive.Disposables;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using Microsoft.Extensions.DependencyInjection;

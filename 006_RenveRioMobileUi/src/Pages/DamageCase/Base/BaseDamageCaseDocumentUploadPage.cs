@@ -8,6 +8,7 @@ using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Storage;
 using RenveRio.Mobile.Business.Abstraction;
+using Path = System.IO.Path;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Extensions;
