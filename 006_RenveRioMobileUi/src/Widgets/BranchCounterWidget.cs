@@ -109,7 +109,7 @@ public partial class BranchCounterWidget : BaseWidgetView<BranchCounterWidgetVie
                         },
                         HasShadow = false,
                         CornerRadius = cornerRadius
-                    }.AppThemeColorBinding(Frame.BackgroundColorProperty,
+                    }.AppThemeColorBinding(Microsoft.Maui.Controls.Frame.BackgroundColorProperty,
                         AppColors.SignalInformation, AppColors.AccentBlue),
 
                     new VerticalStackLayout()
