@@ -39,7 +39,7 @@ public class ExpandableLocationWidgetView : BaseExpandableWidget<NearbyLocationW
     /// directions, so only one shows at a time.
     /// </summary>
     protected override View CreateExpanderContentView() {
-        var locationControls = new LocationControls(_translationService, new Thickness(16, 0, 16, 16), prependSymbol: "NearbyLocation");
+        var locationControls = new LocationControls(_translationService, new Thickness(16, 0, 16, 16), basePath: "NearbyLocation");
         var grid = new Grid {
             Children = {
                 new VerticalStackLayout {
