@@ -31,8 +31,8 @@ public class BottomSheetPage : BottomSheet
     /// Shape animations are turned off just before the sheet shows, so its corner radius is not
     /// animated on open.
     /// </summary>
-    [SupportedOSPlatform("android28.0")]
 #if __ANDROID__
+    [SupportedOSPlatform("android28.0")]
     void HandleCornerRadius() => Controller.Behavior.DisableShapeAnimations();
 #else
     void HandleCornerRadius() { } // only Android's sheet animates its shape
