@@ -6,6 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Shapes;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Ui.Controls.Buttons;
+using RenveRio.Mobile.Ui.Resources;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Controls.InputForms;

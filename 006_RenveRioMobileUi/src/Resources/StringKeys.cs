@@ -1,0 +1,11 @@
+namespace RenveRio.Mobile.Ui.Resources;
+
+/// <summary>
+/// Keys of the translated texts, each named as its key, for use with nameof.
+/// </summary>
+public static class StringKeys
+{
+    public const string ScannerConsignmentNumber = nameof(ScannerConsignmentNumber);
+    public const string ScannerOpenAccessibility = nameof(ScannerOpenAccessibility);
+    public const string ScannerOpenAccessibilityHelpText = nameof(ScannerOpenAccessibilityHelpText);
+}
