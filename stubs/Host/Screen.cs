@@ -213,16 +213,28 @@ public sealed class Screen
                 text.AppendLine("     [busy]");
                 return;
             case ItemsView items:
-                Items(text, items, items.ItemsSource, items.ItemTemplate, item =>
+                Items(text, items, items.ItemsSource, items.ItemTemplate, items is GroupableItemsView { IsGrouped: true }, (items as GroupableItemsView)?.GroupHeaderTemplate, item =>
                 {
                     if (items is SelectableItemsView selectable)
                     {
                         selectable.SelectedItem = item;
                     }
                 });
+                if (items.ItemsSource?.Cast<object>().Any() != true)
+                {
+                    if (items.EmptyView is Element empty)
+                    {
+                        Walk(text, empty);
+                    }
+                    else if (items.EmptyView is { } words)
+                    {
+                        Line(text, words.ToString()!, null);
+                    }
+                }
                 return;
             case ListView list:
-                Items(text, list, list.ItemsSource, list.ItemTemplate, item => list.SelectedItem = item);
+                Items(text, list, list.ItemsSource, list.ItemTemplate, list.IsGroupingEnabled, list.GroupHeaderTemplate,
+                    item => list.NotifyRowTapped(list.TemplatedItems.GetGlobalIndexOfItem(item)));
                 return;
         }
         if (element.GetType().GetProperty("OnDetectedCommand") != null)
@@ -259,29 +271,46 @@ public sealed class Screen
 
     /// <summary>
     /// A list shows one numbered line per item, made from the item's template; a tap runs the template's
-    /// tap gesture, else selects the item.
+    /// tap gesture, else selects the item. A grouped list shows each group's header above its items.
     /// </summary>
-    private void Items(StringBuilder text, Element list, IEnumerable? source, DataTemplate? template, Action<object> select)
+    private void Items(StringBuilder text, Element list, IEnumerable? source, DataTemplate? template, bool grouped, DataTemplate? groupHeader, Action<object> select)
     {
         foreach (var item in source ?? Array.Empty<object>())
         {
-            var chosen = template is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : template;
-            var content = chosen?.CreateContent() switch
+            if (grouped && item is IEnumerable group and not string)
             {
-                ViewCell cell => cell.View,
-                TextCell cell => new Label { Text = cell.Text },
-                View view => view,
-                _ => null,
-            };
-            if (content == null)
+                Line(text, "--- " + (Realize(groupHeader, item, list) is { } header ? string.Join(" | ", Texts(header)) : item.ToString()), null);
+                Items(text, list, group, template, false, null, select);
+                continue;
+            }
+            if (Realize(template, item, list) is not { } content)
             {
                 Add(text, $"[item] {item}", () => select(item));
                 continue;
             }
-            content.BindingContext = item;
             var tap = Descendants(content).Select(Tapper).FirstOrDefault(t => t != null);
             Add(text, "[item] " + string.Join(" | ", Texts(content)), tap ?? (() => select(item)));
         }
+    }
+
+    /// <summary>
+    /// The view a template makes for an item, bound to the item.
+    /// </summary>
+    private static View? Realize(DataTemplate? template, object item, Element list)
+    {
+        var chosen = template is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : template;
+        var content = chosen?.CreateContent();
+        if (content is BindableObject bindable)
+        {
+            bindable.BindingContext = item;
+        }
+        return content switch
+        {
+            ViewCell cell => cell.View,
+            TextCell cell => new Label { Text = cell.Text },
+            View view => view,
+            _ => null,
+        };
     }
 
     private static IEnumerable<Element> Descendants(Element element) =>
