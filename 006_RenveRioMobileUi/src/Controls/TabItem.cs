@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Ui.Pages;
-using RenveRio.Mobile.ViewModel.Base;
 
 namespace RenveRio.Mobile.Ui.Controls;
 
