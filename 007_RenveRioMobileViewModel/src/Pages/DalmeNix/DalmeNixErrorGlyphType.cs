@@ -5,6 +5,13 @@ namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
         ERROR,
         WARNING,
         SADFACE,
-        EXCLAMATIONMARK
+        EXCLAMATIONMARK,
+
+        // Names the app's screens use as well
+        Error = ERROR,
+        Warning = WARNING,
+        Debit = EXCLAMATIONMARK + 1,
+        Information,
+        Hourglass
     }
 }

@@ -6,6 +6,12 @@ namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
         SUPPORT,
         INFO,
         ADDRESSVERIFICATION,
-        DIALOG
+        DIALOG,
+
+        // Names the app's screens use as well: Refund pages carry the info box
+        Default = ERROR,
+        Refund = INFO,
+        Warning = DIALOG + 1,
+        Close
     }
 }

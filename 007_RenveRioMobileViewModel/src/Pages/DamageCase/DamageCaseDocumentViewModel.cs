@@ -462,6 +462,11 @@ public class DamageCaseDocumentViewModel : BaseDamageCaseDocumentUploadViewModel
     {
         DOCUMENTS,
         DAMAGE_IMAGE,
-        OTHER
+        OTHER,
+
+        // Names the app's screens use as well: the document-upload page is the receipts page
+        Document = DOCUMENTS,
+        Image = DAMAGE_IMAGE,
+        Receipt = OTHER + 1
     }
 }

@@ -7,6 +7,11 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase
     {
         ERROR,
         WARNING,
-        SADFACE
+        SADFACE,
+
+        // Names the app's screens use as well
+        Error = ERROR,
+        Warning = WARNING,
+        Hourglass = SADFACE + 1
     }
 }

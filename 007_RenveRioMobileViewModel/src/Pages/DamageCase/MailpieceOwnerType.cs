@@ -6,6 +6,10 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase
     public enum MailpieceOwnerType
     {
         SENDER,
-        RECIPIENT
+        RECIPIENT,
+
+        // Names the app's screens use as well
+        Sender = SENDER,
+        Recipient = RECIPIENT
     }
 }
