@@ -30,7 +30,6 @@ public class HouseServiceStampOrderTests
             .AddSingleton(Fake.Of<IRemoteConfig>())
             .AddSingleton(Fake.Of<IDispatcher>())
             .AddSingleton(Fake.Of<IHubServiceModel>())
-            .AddSingleton(Fake.Of<IHouseServiceErrorHandler>())
             .AddSingleton(Fake.Of<INavigationService>((m, a) =>
             {
                 if (m.Name == nameof(INavigationService.NavigateTo))

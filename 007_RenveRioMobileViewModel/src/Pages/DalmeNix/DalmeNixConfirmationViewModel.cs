@@ -32,6 +32,11 @@ public partial class DalmeNixConfirmationViewModel : BaseDalmeNixPageViewModel
     
     public readonly PageInputActionViewModel InputActionViewModel;
 
+    /// <summary>
+    /// The success badge shows the check mark for a deposit and a collection alike.
+    /// </summary>
+    public string IconGlyph => "N";
+
     private readonly IAppStateService _appStateService;
     private readonly IKlpUserService _klpUserService;
     private readonly ILogger<DalmeNixConfirmationViewModel> _logger;
