@@ -719,8 +719,8 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
         BottomSheetInputActionViewModel refuseMailpieceBottomSheetInputActionViewModel = new BottomSheetInputActionViewModel(
             ServiceProvider,
             actionDescription: string.Format(TranslationService.Translate("DalmeNixPickupRefuseMessage"), Sender),
-            primaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuseCancel"),
-            secondaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuse"))
+            secondaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuseCancel"),
+            primaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuse"))
         {
             InputMandatory = false,
         };
