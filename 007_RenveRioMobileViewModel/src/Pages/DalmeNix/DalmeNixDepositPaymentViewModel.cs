@@ -128,10 +128,10 @@ public partial class DalmeNixDepositPaymentViewModel : BaseDalmeNixPageViewModel
         // A null or unlisted size gives an empty label.
         return bdp.DepositRequest?.Size switch
         {
-            ECompartmentSize.SMALL => string.Format(TranslationService.Translate("DalmeNixCompartmentSizeLabel"), TranslationService.Translate("DalmeNixCompartmentSizeS"), TranslationService.Translate("DalmeNixCompartmentSizeSHeight")),
-            ECompartmentSize.MEDIUM => string.Format(TranslationService.Translate("DalmeNixCompartmentSizeLabel"), TranslationService.Translate("DalmeNixCompartmentSizeM"), TranslationService.Translate("DalmeNixCompartmentSizeMHeight")),
-            ECompartmentSize.LARGE => string.Format(TranslationService.Translate("DalmeNixCompartmentSizeLabel"), TranslationService.Translate("DalmeNixCompartmentSizeL"), TranslationService.Translate("DalmeNixCompartmentSizeLHeight")),
-            ECompartmentSize.EXTRA_LARGE => string.Format(TranslationService.Translate("DalmeNixCompartmentSizeLabel"), TranslationService.Translate("DalmeNixCompartmentSizeXL"), TranslationService.Translate("DalmeNixCompartmentSizeXLHeight")),
+            ECompartmentSize.S => string.Format(TranslationService.Translate("DalmeNixCompartmentSizeLabel"), TranslationService.Translate("DalmeNixCompartmentSizeS"), TranslationService.Translate("DalmeNixCompartmentSizeSHeight")),
+            ECompartmentSize.M => string.Format(TranslationService.Translate("DalmeNixCompartmentSizeLabel"), TranslationService.Translate("DalmeNixCompartmentSizeM"), TranslationService.Translate("DalmeNixCompartmentSizeMHeight")),
+            ECompartmentSize.L => string.Format(TranslationService.Translate("DalmeNixCompartmentSizeLabel"), TranslationService.Translate("DalmeNixCompartmentSizeL"), TranslationService.Translate("DalmeNixCompartmentSizeLHeight")),
+            ECompartmentSize.XL => string.Format(TranslationService.Translate("DalmeNixCompartmentSizeLabel"), TranslationService.Translate("DalmeNixCompartmentSizeXL"), TranslationService.Translate("DalmeNixCompartmentSizeXLHeight")),
             _ => string.Empty
         };
     }
