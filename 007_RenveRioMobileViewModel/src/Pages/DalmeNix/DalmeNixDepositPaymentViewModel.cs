@@ -150,10 +150,11 @@ public partial class DalmeNixDepositPaymentViewModel : BaseDalmeNixPageViewModel
                 if (preferredPaymentMethod != null)
                 {
                     var paymentMethod = EPaymentMethod.NONE;
-                    // Both card types map to the single CREDITCARD option. Any other type keeps
-                    // NONE, but the view model is still built.
+                    // The card types, a saved card alias among them, map to the single CREDITCARD
+                    // option. Any other type keeps NONE, but the view model is still built.
                     switch (preferredPaymentMethod.Type)
                     {
+                        case EPaymentType.ALIAS:
                         case EPaymentType.CREDITCARD:
                         case EPaymentType.AUTHORIZED_CREDITCARD:
                             paymentMethod = EPaymentMethod.CREDITCARD;

@@ -440,12 +440,14 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
 
                     switch (preferredPaymentMethodResponse.Type)
                     {
+                        case EPaymentType.ALIAS:
                         case EPaymentType.Creditcard:
                         case EPaymentType.OneClickCreditcard:
                             {
                                 selectedPaymentMethod = EPaymentMethod.CREDITCARD;
                                 break;
                             }
+                        case EPaymentType.WALLET:
                         case EPaymentType.OneClickWallet:
                             {
                                 selectedPaymentMethod = EPaymentMethod.WALLET;
