@@ -229,12 +229,12 @@ public partial class HouseServiceOrderOverviewViewModel : BaseHouseServicePageVi
         try
         {
             // The page size is three times the number of known services, falling back to 99 when
-            // the service list is null, and only orders with status CREATED are fetched.
+            // the service list is null, and only open orders are fetched.
             var ordersResponse =
                 await _houseServiceModel.GetOrders(
                     _services.Services?.Count * 3 ?? 99,
                     0,
-                    DomicileServiceOrderStatus.CREATED);
+                    DomicileServiceOrderStatus.OPEN);
 
             // An order counts as existing only if it is for the same service and its execution day
             // equals the one being summarised; a null day on either side never matches.
