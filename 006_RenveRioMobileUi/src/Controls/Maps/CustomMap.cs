@@ -2,6 +2,7 @@ using Maui.BindableProperty.Generator.Core;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Maps;
 using Microsoft.Maui.Controls.Maps;
+using Map = Microsoft.Maui.Controls.Maps.Map;
 
 namespace RenveRio.Mobile.Ui.Controls.Maps;
 

@@ -14,7 +14,6 @@ using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using System.Reactive.Disposables;
 using SkiaSharp;
-using RenveRio.Mobile.Business.Enum.Settings;
 
 namespace RenveRio.Mobile.Ui.Pages.Base
 {

@@ -1,6 +1,5 @@
 using CommunityToolkit.Maui.Markup;
 using DynamicData;
-using Microsoft.Extensions.Localization;
 using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models.Location;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum;

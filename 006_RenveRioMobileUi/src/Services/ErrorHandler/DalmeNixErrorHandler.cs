@@ -6,7 +6,6 @@ using RenveRio.Mobile.Business.Extensions;
 using RenveRio.Mobile.Business.Models.DalmeNix;
 using RenveRio.Mobile.Business.Resources;
 using RenveRio.Mobile.Business.Services.Analytics;
-using RenveRio.Mobile.Business.Services.Logging;
 using RenveRio.Mobile.Business.Services.DalmeNix.Dto.Enum;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Abstraction;
@@ -15,7 +14,6 @@ using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Pages.DalmeNix;
 using System.Net;
-using ExceptionExtensions = RenveRio.Mobile.Business.Extensions.ExceptionExtensions;
 
 namespace RenveRio.Mobile.Ui.Services.ErrorHandler;
 
