@@ -36,19 +36,15 @@ using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Pages;
 using RenveRio.Mobile.ViewModel.Pages.HouseService;
 using RenveRio.Mobile.ViewModel.Pages.InfoPages;
-using RenveRio.Mobile.ViewModel.Pages.Letters;
 using RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 using RenveRio.Mobile.ViewModel.Pages.MyConsignments;
 using RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 using RenveRio.Mobile.ViewModel.Pages.DalmeNix;
 using RenveRio.Mobile.ViewModel.Pages.Onboarding;
 using RenveRio.Mobile.ViewModel.Pages.Settings;
-using RenveRio.Mobile.ViewModel.Pages.SignIn;
 using RenveRio.Mobile.ViewModel.Pages.ZipCodeSearch;
-using RenveRio.Mobile.ViewModel.Settings;
 using System.Reflection;
 using Location = RenveRio.Mobile.Business.Models.Location.Location;
-using SettingsViewModel = RenveRio.Mobile.ViewModel.Pages.Settings.SettingsViewModel;
 
 namespace RenveRio.Mobile.Ui.Navigation
 {
