@@ -16,12 +16,12 @@ public class NavigationProviderFactory
     {
         IPageProvider provider = (string)pageKey switch
         {
-            PageConstants.CustomerIdentification => new CustomerIdentificationPageProvider(serviceProvider),
-            PageConstants.DamageCase => new DamageCasePageProvider(serviceProvider),
-            PageConstants.DalmeNix => new DalmeNixPageProvider(serviceProvider),
-            PageConstants.Mcs => new McsPageProvider(serviceProvider),
-            PageConstants.PickAtHome => new PickAtHomePageProvider(serviceProvider),
-            PageConstants.HouseService => new HouseServicePageProvider(serviceProvider),
+            "crmpk" => new CustomerIdentificationPageProvider(serviceProvider),
+            "damage-case" => new DamageCasePageProvider(serviceProvider),
+            "mp24" => new DalmeNixPageProvider(serviceProvider),
+            "mcs" => new McsPageProvider(serviceProvider),
+            "pah" => new PickAtHomePageProvider(serviceProvider),
+            "houseservice" => new HouseServicePageProvider(serviceProvider),
             _ => throw new NotSupportedException($"No page provider for {pageKey}."),
         };
 

@@ -38,9 +38,9 @@ public class PlatformFeatures : IPlatformFeatures
     /// <summary>
     /// A device counts as secured when its secure storage can be used.
     /// </summary>
-    public bool IsDeviceSecured => Try(() => SecureStorage.Default.GetAsync("device-secured-probe").GetAwaiter().GetResult());
+    public bool IsDeviceSecured => Try(() => { _ = SecureStorage.Default.GetAsync("device-secured-probe").GetAwaiter().GetResult(); });
 
-    public bool IsGeolocationAvailable => Try(() => Geolocation.Default.IsListeningForeground);
+    public bool IsGeolocationAvailable => Try(() => { _ = Geolocation.Default.IsListeningForeground; });
 
     public bool IsGeolocationEnabled => IsGeolocationAvailable
         && Try(() => Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>().GetAwaiter().GetResult() == PermissionStatus.Granted, false);
