@@ -13,6 +13,7 @@ using RenveRio.Mobile.ViewModel.Pages.Settings;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Layouts;
 using GridLength = Microsoft.Maui.GridLength;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.Settings;
 
@@ -43,7 +44,7 @@ public class PushSubscriptionsPage : BasePage<PushSubscriptionsViewModel>
                     {
                         Children =
                         {
-                            new AlertView(ServiceProvider, new[] { ServiceType.PushSubscriptionService }),
+                            new AlertView(ServiceProvider, new[] { ServiceType.PUSH }),
                             new SettingsButtonSectionView
                             {
                                 Title = TranslationService.Translate("Settings_MainPushButton_Group_Title"),

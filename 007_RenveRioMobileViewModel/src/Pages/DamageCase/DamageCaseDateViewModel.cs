@@ -152,12 +152,10 @@ public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
         var showUnknownPostingDate = !IsConsignmentDomestic && IsPostingDateEmpty;
             
         await PopupService.DisplayPopup(new PopupMessage(
-            PopupName: "DamageCaseDateExplanationPopup",
-            Title: TranslationService.Translate("DamageCaseDateExplanationTitle"),
-            CanCancel: true,
-            ShowDontShowAgain: false,
-            DontShowAgainMethod: null,
-            ContentViewModel: new DateExplanationMessage(IsConsignmentDomestic, showUnknownPostingDate, showUnknownDeliveryDate)));
+            "DamageCaseDateExplanationPopup",
+            TranslationService.Translate("DamageCaseDateExplanationTitle"),
+            showCloseButton: true,
+            parameter: new Controls.DamageCase.DamageCaseDateExplanationViewModel(ServiceProvider, new DateExplanationMessage(IsConsignmentDomestic, showUnknownPostingDate, showUnknownDeliveryDate))));
     }
 
     private async Task SaveAndNextPage()

@@ -162,32 +162,32 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
         var time = _currentOrder.Summary?.ExecutionDay?.ExecutionDay?.GetHumanizedDate();
 
         subTexts.Add(new SubText(title: executionText,
-                                 subText: time));
+                                 subtitle: time));
 
         subTexts.Add(new SubText(title: TranslationService.Translate(key: "HouseServiceSendHandoverLocationTitle"),
-                                 subText: TranslationService.Translate(key: $"HouseServiceSendHandoverLocation{_currentOrder.ServiceLocation}")));
+                                 subtitle: TranslationService.Translate(key: $"HouseServiceSendHandoverLocation{_currentOrder.ServiceLocation}")));
 
-        // Stamp rows appear only for HomeBoxy orders that have stamp data.
-        if (Service.HomeBoxy.Equals(_currentOrder.Summary?.Service) && _currentOrder.Stamp is not null)
+        // Stamp rows appear only for stamp orders that have stamp data.
+        if (Service.STAMP.Equals(_currentOrder.Summary?.Service) && _currentOrder.Stamp is not null)
         {
             // The section header is added only when at least one count is positive, so it never
             // stands alone without a line below it.
             if (_currentOrder.Stamp?.APostCount > 0 || _currentOrder.Stamp?.BPostCount > 0)
             {
                 subTexts.Add(new SubText(title: TranslationService.Translate(key: "HouseServiceSendServiceTitle"),
-                                         subText: string.Empty));
+                                         subtitle: string.Empty));
 
                 if (_currentOrder.Stamp?.APostCount > 0)
                 {
                     subTexts.Add(new SubText(title: string.Empty,
-                                             subText: string.Format(TranslationService.Translate(key: "HouseServiceSendServiceAStampOrderTitle"),
+                                             subtitle: string.Format(TranslationService.Translate(key: "HouseServiceSendServiceAStampOrderTitle"),
                                                                     _currentOrder.Stamp.APostCount)));
                 }
 
                 if (_currentOrder.Stamp?.BPostCount > 0)
                 {
                     subTexts.Add(new SubText(title: string.Empty,
-                                             subText: string.Format(TranslationService.Translate(key: "HouseServiceSendServiceBStampOrderTitle"),
+                                             subtitle: string.Format(TranslationService.Translate(key: "HouseServiceSendServiceBStampOrderTitle"),
                                                                     _currentOrder.Stamp.BPostCount)));
                 }
             }
@@ -203,9 +203,9 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
 
         SetNextStepDescriptions(_currentOrder.Summary?.Service);
 
-        // The tracking hint is shown only for wet cleaning while it is being picked up. It is
+        // The tracking hint is shown only for pickup orders while it is being picked up. It is
         // never cleared here, so a reload keeps any earlier value.
-        if (_currentOrder?.Summary?.Service.Equals(Service.WetCleaning) == true && _currentOrder.Summary?.StatusDetail?.Equals(
+        if (_currentOrder?.Summary?.Service.Equals(Service.PICKUP) == true && _currentOrder.Summary?.StatusDetail?.Equals(
                 DomicileServiceOrderStatusDetail.PickingUp) == true)
         {
             InfoDescription = TranslationService.Translate(key: "HouseServiceSendTrackingInfo");
@@ -283,12 +283,12 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
 
                     await PopupService.DisplayToast(new ToastMessage(title: TranslationService.Translate(
                             key: "HouseServiceSendCancelOrderSuccess"),
-                                                                     durationInSeconds: 10,
+                                                                     closeTimeSpanSeconds: 10,
                                                                      toastType: ToastType.Info));
 
                     // This asks the rest of the app to resync activities, so lists elsewhere
                     // reflect the cancellation.
-                    _messenger.Send(new SyncMessage(syncType: SyncType.Activity, syncMessageOperation: SyncMessageOperation.Send));
+                    _messenger.Send(new SyncMessage(SyncMessage.Activity, SyncMessageOperation.Send));
                 }
                 catch (IsolatedCircuitException)
                 {
@@ -300,7 +300,7 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
                     // toast even if the delete itself succeeded.
                     await PopupService.DisplayToast(new ToastMessage(title: TranslationService.Translate(
                             key: "HouseServiceSendCancelOrderError"),
-                                                                     durationInSeconds: 5,
+                                                                     closeTimeSpanSeconds: 5,
                                                                      toastType: ToastType.Error));
                 }
                 finally
