@@ -114,7 +114,7 @@ public class McsUnsuccessfulPickupPage : BaseMcsPage<McsUnsuccessfulPickupViewMo
                                                 IndicatorAlignment = LayoutOptions.Start,
                                                 Text = TranslationService.Translate("PickAtHomeUnsuccessfulPickupReorder"),
                                                 Button = new PrimaryButton(ServiceProvider)
-                                                    .Bind(IsEnabledProperty, nameof(ViewModel.IsValid))
+                                                    .Bind(PrimaryButton.IsEnabledProperty, nameof(ViewModel.IsValid))
                                             }
                                             .Bind(IsEnabledProperty, nameof(ViewModel.IsValid))
                                             .Bind(LoadingIndicatorOnButton.OnTapCommandProperty, nameof(ViewModel.ReorderCommand))
