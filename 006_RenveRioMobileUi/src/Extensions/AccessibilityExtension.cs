@@ -8,7 +8,7 @@ namespace RenveRio.Mobile.Ui.Extensions
     /// </summary>
     public static class AccessibilityExtension
     {
-        public static TView SetAccessibilityIsButton<TView>(this TView view, bool isButton) where TView : Microsoft.Maui.Controls.View
+        public static TView SetAccessibilityIsButton<TView>(this TView view, bool isButton = true) where TView : Microsoft.Maui.Controls.View
         {
             AccessibilityRoutingEffect.SetIsButton(view, isButton);
             return view;
@@ -20,7 +20,7 @@ namespace RenveRio.Mobile.Ui.Extensions
             return view;
         }
 
-        public static TView SetAccessibilityIsInAccessibleTree<TView>(this TView view, bool isInTree) where TView : Microsoft.Maui.Controls.View
+        public static TView SetAccessibilityIsInAccessibleTree<TView>(this TView view, bool isInTree = true) where TView : Microsoft.Maui.Controls.View
         {
             // Only an exact Label instance, not a subclass, has its semantic description cleared
             // when removed from the tree.
