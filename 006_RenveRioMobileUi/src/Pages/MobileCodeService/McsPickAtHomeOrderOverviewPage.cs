@@ -1,4 +1,5 @@
 using CommunityToolkit.Maui.Markup;
+using RenveRio.Mobile.ViewModel.Controls.Payment;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Payment;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
@@ -36,7 +37,7 @@ public class McsPickAtHomeOrderOverviewPage : BaseMcsPage<McsPickAtHomeOrderOver
             BindableLayout.ItemsSourceProperty,
             nameof(McsPickAtHomeOrderOverviewViewModel.BasketItems));
 
-        // The template's binding context is each McsBasketItemViewModel, not the page view model,
+        // The template's binding context is each BasketItem, not the page view model,
         // so the bound names here refer to the item type.
         BindableLayout.SetItemTemplate(basket, new DataTemplate(() =>
         {
@@ -59,7 +60,7 @@ public class McsPickAtHomeOrderOverviewPage : BaseMcsPage<McsPickAtHomeOrderOver
                     }
                         .Row(0)
                         .Column(0)
-                        .Bind(Label.TextProperty, nameof(McsBasketItemViewModel.Title)),
+                        .Bind(Label.TextProperty, nameof(BasketItem.Title)),
                     new Label
                     {
                         Style = LabelAppStyleSheet.BodyMediumLabelStyle,
@@ -67,7 +68,7 @@ public class McsPickAtHomeOrderOverviewPage : BaseMcsPage<McsPickAtHomeOrderOver
                     }
                         .Row(0)
                         .Column(1)
-                        .Bind(Label.TextProperty, nameof(McsBasketItemViewModel.ValueText))
+                        .Bind(Label.TextProperty, nameof(BasketItem.ValueText))
                 }
             };
         }));

@@ -1,5 +1,6 @@
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
+using RenveRio.Mobile.ViewModel.Controls.Payment;
 using CommunityToolkit.Maui.Markup.LeftToRight;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
@@ -58,7 +59,7 @@ public class PickAtHomeOrderPage : BasePickAtHomePage<PickAtHomeOrderViewModel>
         }
         .Bind(BindableLayout.ItemsSourceProperty, (nameof(ViewModel.PaymentBasketViewModel.BasketItems)), source: ViewModel.PaymentBasketViewModel);
 
-        // Each basket row is bound to an IBasketItem through the item template's own binding
+        // Each basket row is bound to a BasketItem through the item template's own binding
         // context, not to the page view model.
         BindableLayout.SetItemTemplate(itemsLayout, new DataTemplate(() =>
         {
@@ -77,7 +78,7 @@ public class PickAtHomeOrderPage : BasePickAtHomePage<PickAtHomeOrderViewModel>
                         Text = TranslationService.Translate("McsPickAtHomeOrderTotalPrice"),
                         LineBreakMode = LineBreakMode.TailTruncation
                     }
-                    .Bind(Label.TextProperty, (nameof(IBasketItem.Title)))
+                    .Bind(Label.TextProperty, (nameof(BasketItem.Title)))
                     .Row(0).Column(0),
 
                     new Label
@@ -85,7 +86,7 @@ public class PickAtHomeOrderPage : BasePickAtHomePage<PickAtHomeOrderViewModel>
                         Style = LabelAppStyleSheet.BodyMediumLabelStyle,
                         HorizontalOptions = LayoutOptions.End
                     }
-                    .Bind(Label.TextProperty, nameof(IBasketItem.ValueText))
+                    .Bind(Label.TextProperty, nameof(BasketItem.ValueText))
                     .Row(0).Column(1)
                 }
             };
