@@ -166,7 +166,7 @@ public class PaymentBasketView : ContentView, IViewFor<PaymentBasketViewModel>
         // it.
         if (ViewModel?.BasketItems?.Count > 0)
         {
-            await _bottomSheetService.DisplayBottomUp(new BottomSheetMessage((BottomSheetConstants)"bottomsheet-payment-basket", string.IsNullOrEmpty(ViewModel.Title) ? _translationService.Translate("PaymentBasketSubTotal") : ViewModel.Title, DetentDefinition.REDUCED_AND_FULL, ViewModel, dismissOnBackgroundTap: true));
+            await _bottomSheetService.DisplayBottomUp(new BottomSheetMessage((BottomSheetConstants)"bottomsheet-payment-basket", string.IsNullOrEmpty(ViewModel.Title) ? _translationService.Translate("PaymentBasketSubTotal") : ViewModel.Title, DetentDefinition.REDUCED_AND_FULL, ViewModel, isCancelable: true));
         }
     }
 }
