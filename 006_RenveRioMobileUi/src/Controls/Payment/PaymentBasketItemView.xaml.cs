@@ -97,14 +97,14 @@ public class PaymentBasketItemView : ReactiveContentView<PaymentBasketViewModel>
                     {
                         Style = Ui.Resources.Styles.StyleSheets.LabelAppStyleSheet.BodyLargeLabelStyle,
                         LineBreakMode = LineBreakMode.TailTruncation
-                    }.Row(0).Column(0).Bind(Label.TextProperty, nameof(PaymentBasketItemViewModel.Title)),
+                    }.Row(0).Column(0).Bind(Label.TextProperty, nameof(BasketItem.Title)),
                     new Label
                     {
                         Style = Ui.Resources.Styles.StyleSheets.LabelAppStyleSheet.BodyLargeLabelStyle,
                         HorizontalOptions = LayoutOptions.End
-                    }.Row(0).Column(1).Bind(Label.TextProperty, nameof(PaymentBasketItemViewModel.ValueText))
+                    }.Row(0).Column(1).Bind(Label.TextProperty, nameof(BasketItem.ValueText))
                 }
-            }.Bind(Grid.IsVisibleProperty, nameof(PaymentBasketItemViewModel.IsVisible));
+            }.Bind(Grid.IsVisibleProperty, nameof(BasketItem.IsVisible));
         });
 
         var itemsView = new VerticalStackLayout();
