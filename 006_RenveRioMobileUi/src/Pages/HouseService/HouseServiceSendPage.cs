@@ -6,6 +6,7 @@ using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Pages.HouseService;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 using static RenveRio.Mobile.ViewModel.Pages.HouseService.HouseServiceSendViewModel;
@@ -66,7 +67,7 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                 VerticalOptions = LayoutOptions.Start,
             }
             .Row(1)
-            .Bind(IsVisibleProperty, nameof(BaseHouseServiceViewModel.IsBusy)),
+            .Bind(IsVisibleProperty, nameof(BaseHouseServicePageViewModel.IsBusy)),
             new ScrollView()
             {
                 Content = new Grid
@@ -106,11 +107,11 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                                             .Column(0)
                                             .Bind(
                                                 Label.TextProperty,
-                                                nameof(HouseServiceSendViewModel.ViewState.OrderId),
+                                                nameof(HouseServiceSendViewModel.OrderId),
                                                 stringFormat: TranslationService.Translate("HouseServiceSendOrderTitle"))
                                             .Bind(
                                                 IsVisibleProperty,
-                                                nameof(HouseServiceSendViewModel.ViewState.OrderId),
+                                                nameof(HouseServiceSendViewModel.OrderId),
                                                 converter: new IsStringNotNullOrEmptyConverter()),
                                         new Label()
                                             .End()
@@ -118,11 +119,11 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                                             .Column(1)
                                             .Bind(
                                                 Label.TextProperty,
-                                                nameof(HouseServiceSendViewModel.ViewState.CreatedAt),
+                                                nameof(HouseServiceSendViewModel.CreatedAt),
                                                 stringFormat: TranslationService.Translate("HouseServiceSendOrderedAt"))
                                             .Bind(
                                                 IsVisibleProperty,
-                                                nameof(HouseServiceSendViewModel.ViewState.IsValid))
+                                                nameof(HouseServiceSendViewModel.IsValid))
                                     },
 
                                 },
@@ -130,14 +131,14 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                                     .Style(LabelAppStyleSheet.TitleLargeLabelStyle)
                                     .Bind(
                                         Label.TextProperty,
-                                        nameof(HouseServiceSendViewModel.ViewState.OrderTitle)),
+                                        nameof(HouseServiceSendViewModel.OrderTitle)),
                                 new VerticalStackLayout()
                                 {
                                     Spacing = 8,
                                 }
                                 .Bind(
                                     BindableLayout.ItemsSourceProperty,
-                                    nameof(HouseServiceSendViewModel.ViewState.SubTexts))
+                                    nameof(HouseServiceSendViewModel.SubTexts))
                                 .ItemTemplate(new DataTemplate(() => new VerticalStackLayout()
                                 {
                                     Spacing = 4,
@@ -147,19 +148,19 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                                             .Style(LabelAppStyleSheet.LabelLargeLabelStyle)
                                             .Bind(
                                                 Label.TextProperty,
-                                                nameof(HouseServiceSendViewModel.OrderSubText.Title))
+                                                nameof(SubText.Title))
                                             .Bind(
                                                 IsVisibleProperty,
-                                                nameof(HouseServiceSendViewModel.OrderSubText.Title),
+                                                nameof(SubText.Title),
                                                 converter: new IsStringNotNullOrEmptyConverter()),
                                         new Label()
                                             .Style(LabelAppStyleSheet.BodyMediumLabelStyle)
                                             .Bind(
                                                 Label.TextProperty,
-                                                nameof(HouseServiceSendViewModel.OrderSubText.Subtitle))
+                                                nameof(SubText.Subtitle))
                                             .Bind(
                                                 IsVisibleProperty,
-                                                nameof(HouseServiceSendViewModel.OrderSubText.Subtitle),
+                                                nameof(SubText.Subtitle),
                                                 converter: new IsStringNotNullOrEmptyConverter()),
                                     }
                                 })),
@@ -167,7 +168,7 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                                     .Margin(0, 8)
                                     .Bind(
                                         IsVisibleProperty,
-                                        nameof(HouseServiceSendViewModel.ViewState.Price),
+                                        nameof(HouseServiceSendViewModel.Price),
                                         converter: new IsStringNotNullOrWhiteSpaceConverter()),
                                 new Grid
                                 {
@@ -185,12 +186,12 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                                             .Column(1)
                                             .Bind(
                                                 Label.TextProperty,
-                                                nameof(HouseServiceSendViewModel.ViewState.Price)),
+                                                nameof(HouseServiceSendViewModel.Price)),
                                     }
                                 }
                                 .Bind(
                                     IsVisibleProperty,
-                                    nameof(HouseServiceSendViewModel.ViewState.Price),
+                                    nameof(HouseServiceSendViewModel.Price),
                                     converter: new IsStringNotNullOrWhiteSpaceConverter()),
                                 new InfoView
                                 {
@@ -201,10 +202,10 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                                 }
                                 .Bind(
                                     InfoView.SubTitleProperty,
-                                    nameof(HouseServiceSendViewModel.ViewState.InfoDescription))
+                                    nameof(HouseServiceSendViewModel.InfoDescription))
                                 .Bind(
                                     IsVisibleProperty,
-                                    nameof(HouseServiceSendViewModel.ViewState.InfoDescription),
+                                    nameof(HouseServiceSendViewModel.InfoDescription),
                                     converter: new IsStringNotNullOrWhiteSpaceConverter()),
                             }
                         }.Row(0)
@@ -263,14 +264,14 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                                                             .Style(LabelAppStyleSheet.BodyMediumLabelStyle)
                                                             .Bind(
                                                                 Label.TextProperty,
-                                                                nameof(HouseServiceSendViewModel.ViewState.NextStepDescription1)),
+                                                                nameof(HouseServiceSendViewModel.NextStepDescription1)),
                                                         new Label
                                                         {
                                                             Margin = new Thickness(0, 8, 0, 0),
                                                         }.Style(LabelAppStyleSheet.BodyMediumLabelStyle)
                                                         .Bind(
                                                             Label.TextProperty,
-                                                            nameof(HouseServiceSendViewModel.ViewState.NextStepDescription2))
+                                                            nameof(HouseServiceSendViewModel.NextStepDescription2))
                                                     }
                                                 }.Row(0).Column(1),
                                             }
@@ -309,10 +310,10 @@ public class HouseServiceSendPage : BaseHouseServicePage<HouseServiceSendViewMod
                         }
                         .Row(1)
                         .AppThemeColorBinding(VisualElement.BackgroundColorProperty, AppColors.White, AppColors.Black)
-                        .Bind(IsVisibleProperty, nameof(HouseServiceSendViewModel.ViewState.IsValid))
+                        .Bind(IsVisibleProperty, nameof(HouseServiceSendViewModel.IsValid))
                     }
                 }
-            }.Bind(IsVisibleProperty, nameof(BaseHouseServiceViewModel.IsBusy), converter: new InvertedBoolConverter())
+            }.Bind(IsVisibleProperty, nameof(BaseHouseServicePageViewModel.IsBusy), converter: new InvertedBoolConverter())
         };
 
         // The layout is assigned only after it has been fully built, so the page never shows a
