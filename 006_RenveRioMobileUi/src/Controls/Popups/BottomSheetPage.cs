@@ -31,8 +31,12 @@ public class BottomSheetPage : BottomSheet
     /// Shape animations are turned off just before the sheet shows, so its corner radius is not
     /// animated on open.
     /// </summary>
+#if __ANDROID__
     [SupportedOSPlatform("android28.0")]
     void HandleCornerRadius() => Controller.Behavior.DisableShapeAnimations();
+#else
+    void HandleCornerRadius() { } // only Android's sheet animates its shape
+#endif
 
     /// <summary>
     /// Re-measures once shown so the sheet height matches content laid out after showing.

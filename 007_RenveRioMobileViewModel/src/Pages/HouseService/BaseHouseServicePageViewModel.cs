@@ -1,5 +1,7 @@
 using System.Runtime.CompilerServices;
 using RenveRio.Mobile.Business.Abstraction;
+using RenveRio.Mobile.Business.Services.HouseService.Dto;
+using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 
 namespace RenveRio.Mobile.ViewModel.Pages.HouseService
@@ -35,6 +37,33 @@ namespace RenveRio.Mobile.ViewModel.Pages.HouseService
             }
 
             await _houseServiceErrorHandler.HandleClientError();
+        }
+
+        /// <summary>
+        /// Price of the A-post stamps in centimes: unit price times count; a missing price or count
+        /// counts as zero.
+        /// </summary>
+        protected static int CalculateAStampPrice(PriceList priceList, int? count)
+        {
+            return (priceList?.APostStamp ?? 0) * (count ?? 0);
+        }
+
+        /// <summary>
+        /// Price of the B-post stamps in centimes, as <see cref="CalculateAStampPrice"/>.
+        /// </summary>
+        protected static int CalculateBStampPrice(PriceList priceList, int? count)
+        {
+            return (priceList?.BPostStamp ?? 0) * (count ?? 0);
+        }
+
+        /// <summary>
+        /// Total of both stamp classes as display text in francs, e.g. 250 centimes give "CHF 2.50".
+        /// </summary>
+        protected static string CalculateStampTotalPrice(PriceList priceList, int? aCount, int? bCount)
+        {
+            return CurrencyStringUtility.GetCurrencyString(
+                (CalculateAStampPrice(priceList, aCount) + CalculateBStampPrice(priceList, bCount)) / 100.0m,
+                "CHF");
         }
     }
 }
