@@ -4,6 +4,7 @@ using CommunityToolkit.Maui.Views;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Services.Cms.Dto;
 using RenveRio.Mobile.Ui.Animations;
+using FadeAnimation = RenveRio.Mobile.Ui.Animations.FadeAnimation;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Resources.Styles;
@@ -218,13 +219,13 @@ public class MessageWidget : BaseWidgetView<MessageWidgetViewModel>
     }
 
     /// <summary>
-    /// Alert messages use white text on the error colour in both light and dark themes; all other
+    /// Disruption messages use white text on the error colour in both light and dark themes; all other
     /// types use black or white text on the information colour for the matching theme.
     /// </summary>
     private void SetTheme()
     {
-        // A null view model or a non-alert type falls through to the information colours.
-        if (ViewModel?.Type.Equals(MessageType.Alert) == true)
+        // A null view model or a non-disruption type falls through to the information colours.
+        if (ViewModel?.Type.Equals(MessageType.Disruption) == true)
         {
             _titleLabel?.SetAppThemeColor(Label.TextColorProperty, AppColors.White, AppColors.White);
             _closeButton?.SetAppThemeColor(PostIconButton.GlyphColorProperty, AppColors.White, AppColors.White);
