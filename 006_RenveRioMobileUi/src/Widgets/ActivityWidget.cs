@@ -7,6 +7,7 @@ using RenveRio.Mobile.Business.Models;
 using RenveRio.Mobile.ViewModel.Widgets;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.CustomCarouselView;
+using CarouselView = RenveRio.Mobile.Ui.Controls.CustomCarouselView.CarouselView;
 using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;

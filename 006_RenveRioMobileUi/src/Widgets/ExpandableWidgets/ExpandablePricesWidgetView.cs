@@ -8,6 +8,7 @@ using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Controls.InputForms;
 using RenveRio.Mobile.ViewModel.Widgets.ExpandableWidgets;
+using PricesSubProductViewModel = RenveRio.Mobile.ViewModel.Widgets.ExpandableWidgets.PriceSubProduct;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Layouts;
 using CommunityToolkit.Maui.Markup;
