@@ -23,7 +23,7 @@ public partial class DropdownOptionPicker : ContentView
     /// row 1 and their visibility bindings on Title are mutually exclusive, so exactly one is
     /// shown.
     /// </summary>
-    [AutoBindable]
+    [AutoBindable(OnChanged = nameof(OnSelectedOptionChanged))]
     private readonly DropdownOptionPickerViewModel _selectedOption;
     [AutoBindable]
     private readonly ObservableCollection<DropdownOptionPickerViewModel> _options;
@@ -42,6 +42,13 @@ public partial class DropdownOptionPicker : ContentView
     /// icons and shows or hides the panel.
     /// </summary>
     private readonly ITranslationService _translationService;
+
+    /// <summary>
+    /// Title of the selected option; empty while none is selected.
+    /// </summary>
+    public string Title => SelectedOption?.Title;
+
+    private void OnSelectedOptionChanged() => OnPropertyChanged(nameof(Title));
 
     /// <summary>
     /// Takes the service provider directly rather than resolving a view model, because the
