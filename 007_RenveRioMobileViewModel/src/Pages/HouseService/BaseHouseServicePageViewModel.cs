@@ -13,24 +13,25 @@ namespace RenveRio.Mobile.ViewModel.Pages.HouseService
     public abstract class BaseHouseServicePageViewModel : BaseViewModel
     {
         protected readonly IHouseServiceModel _houseServiceModel;
-        protected readonly IHouseServiceErrorHandler _houseServiceErrorHandler;
+        private readonly IHouseServiceErrorHandler _houseServiceErrorHandler;
 
         protected BaseHouseServicePageViewModel(IServiceProvider serviceProvider) : base(serviceProvider)
         {
             _houseServiceModel = serviceProvider.GetRequiredService<IHouseServiceModel>();
-            _houseServiceErrorHandler = serviceProvider.GetRequiredService<IHouseServiceErrorHandler>();
+            _houseServiceErrorHandler = new HouseServiceErrorHandler(serviceProvider);
         }
 
         /// <summary>
-        /// Tracks the exception, if any, with the calling member and shows the house-service error
-        /// page; the order in progress is dropped.
+        /// Reports the exception, if any, with the calling method, then leaves the flow for the
+        /// house-service error page.
         /// </summary>
-        protected async Task NavigateToGeneralError(Exception exception = null, [CallerMemberName] string caller = "")
+        protected async Task NavigateToGeneralError(Exception? exception = null, [CallerMemberName] string caller = "")
         {
             if (exception != null)
             {
                 ExtendedTracker.TrackException(exception, new Dictionary<string, object>
                 {
+                    { "UseCase", "HouseService" },
                     { "Caller", caller }
                 });
             }
