@@ -78,6 +78,33 @@ public class TabItem : BindableObject
         }
     }
 
+    /// <summary>
+    /// Layout of the tab's content view in the tab bar's content area; fills it unless set.
+    /// </summary>
+    private LayoutOptions verticalOptions = LayoutOptions.Fill;
+
+    public LayoutOptions VerticalOptions
+    {
+        get => verticalOptions;
+        set
+        {
+            verticalOptions = value;
+            OnPropertyChanged(nameof(VerticalOptions));
+        }
+    }
+
+    private LayoutOptions horizontalOptions = LayoutOptions.Fill;
+
+    public LayoutOptions HorizontalOptions
+    {
+        get => horizontalOptions;
+        set
+        {
+            horizontalOptions = value;
+            OnPropertyChanged(nameof(HorizontalOptions));
+        }
+    }
+
     public TabItem()
     {
     }

@@ -16,7 +16,6 @@ using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using ReactiveUI;
 using ReactiveUI.Maui;
-using Maui.BindableProperty.Generator.Core;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 using CarouselView = RenveRio.Mobile.Ui.Controls.CustomCarouselView.CarouselView;
 
