@@ -2,6 +2,7 @@
 // carries out the user's commands on it: tap N, type N text, back, scan CODE, open URL, quit.
 using System.Collections;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Input;
 using Microsoft.Maui.Controls.Internals;
@@ -15,6 +16,7 @@ public sealed class Screen
 {
     private readonly AppHost _host;
     private readonly List<(Action? Tap, Action<string>? Type)> _targets = new();
+    private readonly ConditionalWeakTable<Element, Dictionary<(DataTemplate, object), View?>> _realized = new();
     private (string Text, TaskCompletionSource<string?> Answer, string?[] Options)? _dialog;
     private string? _shown;
 
@@ -294,23 +296,40 @@ public sealed class Screen
     }
 
     /// <summary>
-    /// The view a template makes for an item, bound to the item.
+    /// The view a template makes for an item, bound to the item; made once per list and item, as a
+    /// platform list keeps its realized cells.
     /// </summary>
-    private static View? Realize(DataTemplate? template, object item, Element list)
+    private View? Realize(DataTemplate? template, object item, Element list)
     {
         var chosen = template is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : template;
-        var content = chosen?.CreateContent();
+        if (chosen == null)
+        {
+            return null;
+        }
+        var cells = _realized.GetOrCreateValue(list);
+        if (cells.TryGetValue((chosen, item), out var made))
+        {
+            return made;
+        }
+        var content = chosen.CreateContent();
         if (content is BindableObject bindable)
         {
             bindable.BindingContext = item;
         }
-        return content switch
+        return cells[(chosen, item)] = content switch
         {
             ViewCell cell => cell.View,
-            TextCell cell => new Label { Text = cell.Text },
+            TextCell cell => TextOf(cell),
             View view => view,
             _ => null,
         };
+    }
+
+    private static Label TextOf(TextCell cell)
+    {
+        var label = new Label { BindingContext = cell };
+        label.SetBinding(Label.TextProperty, nameof(TextCell.Text));
+        return label;
     }
 
     private static IEnumerable<Element> Descendants(Element element) =>
