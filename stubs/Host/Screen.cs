@@ -312,9 +312,10 @@ public sealed class Screen
             return made;
         }
         var content = chosen.CreateContent();
-        if (content is BindableObject bindable)
+        if (content is Element element)
         {
-            bindable.BindingContext = item;
+            element.BindingContext = item;
+            list.AddLogicalChild(element);
         }
         return cells[(chosen, item)] = content switch
         {
