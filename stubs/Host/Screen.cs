@@ -383,8 +383,20 @@ public sealed class Screen
             Console.WriteLine("[camera] no scanner is open");
             return;
         }
+        // The detection's type: the command's parameter type, else the app's OnDetectedEventArg.
         var argument = detected.GetType().GetInterfaces().Concat([detected.GetType()])
-            .SelectMany(t => t.IsGenericType ? t.GetGenericArguments() : []).First(t => t.GetProperty("BarcodeResults") != null);
+                           .SelectMany(t => t.IsGenericType ? t.GetGenericArguments() : []).FirstOrDefault(t => t.GetProperty("BarcodeResults") != null)
+                       ?? AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a =>
+                           {
+                               try
+                               {
+                                   return a.GetTypes();
+                               }
+                               catch (ReflectionTypeLoadException e)
+                               {
+                                   return e.Types.OfType<Type>().ToArray();
+                               }
+                           }).First(t => t.Name == "OnDetectedEventArg");
         var results = argument.GetProperty("BarcodeResults")!.PropertyType;
         var resultType = results.IsArray ? results.GetElementType()! : results.GetGenericArguments()[0];
         var result = Activator.CreateInstance(resultType)!;
