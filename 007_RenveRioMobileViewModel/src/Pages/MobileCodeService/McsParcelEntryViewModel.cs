@@ -665,21 +665,15 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
         // help page.
         if (IsPickAtHome && !IsLabelNeeded)
         {
-            url = BetaUrlProvider.GetUrl(
-                betaVariableKey: "PickAtHomeUrl",
-                keys: "MoreInformations");
+            url = cbc.GetUrl("PickAtHomeUrl", "MoreInformations");
         }
         else if (IsPickAtHome)
         {
-            url = BetaUrlProvider.GetUrl(
-                betaVariableKey: "McsPickAtHomeUrl",
-                keys: "MoreInformations");
+            url = cbc.GetUrl("McsPickAtHomeUrl", "MoreInformations");
         }
         else
         {
-            url = BetaUrlProvider.GetUrl(
-                betaVariableKey: "McsParcelInfoUrl",
-                keys: "MoreInformations");
+            url = cbc.GetUrl("McsParcelInfoUrl", "MoreInformations");
         }
 
         await _urlDetector.UseCode(url);

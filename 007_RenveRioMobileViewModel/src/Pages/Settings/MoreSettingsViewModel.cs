@@ -172,7 +172,7 @@ public partial class MoreSettingsViewModel : BaseViewModel
         // space or line break.
         await Share.RequestAsync(new ShareTextRequest
         {
-            Text = TranslationService.Translate("EinstellungenRecommendText") + Config.GetUrl("RecommendAppUrl"),
+            Text = TranslationService.Translate("EinstellungenRecommendText") + cbc.GetUrl("RecommendAppUrl"),
             Title = TranslationService.Translate("EinstellungenRecommendCellTitle")
         });
     }

@@ -77,7 +77,7 @@ public class MyAccountViewModel : BaseViewModel
         CopyPickPostIdToClipboardCommand = CreateCommandFromTask(CopyToClipboardAsync);
         NavigateToMyAccountSettingsCommand = CreateCommandFromTask(NavigateToMyAccountSettings);
         AuthenticatorViewSemanticDescription = TranslationService.Translate("MobileAuthenticatorCodeInstructions");
-        _accountSettingsUrl = UrlResolver.GetUrl("AccountSettings", ".ctor");
+        _accountSettingsUrl = cbc.GetUrl("AccountSettings", ".ctor");
         // The account settings entry is hidden when the resolved URL is null, empty or whitespace.
         IsAccountSettingsVisible = !string.IsNullOrWhiteSpace(_accountSettingsUrl);
         // Read once at construction, so a remote config change takes effect only for a newly

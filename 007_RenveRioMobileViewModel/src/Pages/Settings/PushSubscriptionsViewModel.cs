@@ -347,7 +347,7 @@ public partial class PushSubscriptionsViewModel : BaseViewModel
         if (serviceUrl == null)
         {
             var lang = CurrentAppContext.TwoLetterISOLanguageName;
-            var targetUrl = System.Web.HttpUtility.UrlEncode(UrlProvider.GetUrl("Auth_MyConsignmentsAddressTemplate", nameof(OpenAddressVerification)));
+            var targetUrl = System.Web.HttpUtility.UrlEncode(cbc.GetUrl("Auth_MyConsignmentsAddressTemplate", nameof(OpenAddressVerification)));
             serviceUrl = $"https://account.login.example/idp/?login&targetURL={targetUrl}&lang={lang}&service=&renverio=true&inMobileApp=true&inIframe=false";
         }
 
