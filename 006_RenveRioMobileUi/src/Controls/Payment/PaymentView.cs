@@ -324,14 +324,14 @@ public partial class PaymentView : ContentView
 
         switch (paymentMethod)
         {
-            case EPaymentMethod.Cash:
+            case EPaymentMethod.OTHER:
                 CanPay = true;
                 Glyph = "ĥ";
                 PopUpGlyph = "ĸ";
                 Text = null!;
                 SemanticDescription = _translationService.Translate("PaymentOtherTitle");
                 break;
-            case EPaymentMethod.CreditCard:
+            case EPaymentMethod.CREDITCARD:
                 CanPay = true;
                 // A missing card type falls back to the enum's default value before the icon
                 // lookup.
@@ -367,7 +367,7 @@ public partial class PaymentView : ContentView
                 Text = null!;
                 SemanticDescription = _translationService.Translate("PaymentTwint");
                 break;
-            case EPaymentMethod.Wallet:
+            case EPaymentMethod.WALLET:
                 // The wallet can pay only if its balance covers the total. An equal amount counts,
                 // so a balance of 20 against a total of 20 enables paying.
                 CanPay = PaymentMethods!.WalletAmount >= PaymentMethods.TotalAmount!;
@@ -376,8 +376,8 @@ public partial class PaymentView : ContentView
                 Text = null!;
                 SemanticDescription = _translationService.Translate("PaymentWalet");
                 break;
-            case EPaymentMethod.NotChosen:
-            // Any member without its own case is treated like NotChosen, so paying stays disabled.
+            case EPaymentMethod.NONE:
+            // Any member without its own case is treated like NONE, so paying stays disabled.
             default:
                 CanPay = false;
                 PopUpGlyph = "ĸ";
@@ -396,10 +396,10 @@ public partial class PaymentView : ContentView
         }
 
         await this._bottomSheetService.DisplayBottomUp(new BottomSheetMessage(
-                    id: (BottomSheetConstants)"bottomsheet-payment-selection",
-                    title: _translationService.Translate("PaymentChooseMethod"),
-                    detent: DetentDefinition.Full,
-                    inputValue: PaymentMethods));
+                    pageKey: (BottomSheetConstants)"bottomsheet-payment-selection",
+                    pageTitle: _translationService.Translate("PaymentChooseMethod"),
+                    detent: DetentDefinition.FULL,
+                    parameter: PaymentMethods));
 
         // Subscribe only after the sheet has been shown. The handler removes itself on the first
         // pop, so each tap adds one subscription that is used once.
