@@ -20,6 +20,7 @@ using RenveRio.Mobile.Business.Networking;
 using RenveRio.Mobile.Business.Services.Analytics;
 using RenveRio.Mobile.Business.Services.ApiService;
 using RenveRio.Mobile.Business.Services.Authentication;
+using RenveRio.Mobile.Business.Services.Headers;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.Ui.Networking;
 using Refit;
@@ -103,7 +104,7 @@ public static class NetworkConfigExtensions
 
     /// <summary>
     ///     Off Android the framework's own handler carries the calls: one cookie store for all
-    ///     clients, gzip bodies unpacked, and the root pinning of <see cref="CertificatePinningClientHandler" />.
+    ///     clients, gzip and deflate bodies unpacked, and the root pinning of <see cref="CertificatePinningClientHandler" />.
     /// </summary>
     public static IHttpClientBuilder ConfigurePrimaryMessageHandler(this IHttpClientBuilder builder)
     {
@@ -111,7 +112,7 @@ public static class NetworkConfigExtensions
         {
             var handler = serviceProvider.GetRequiredService<CertificatePinningClientHandler>();
             handler.CookieContainer = SharedCookies;
-            handler.AutomaticDecompression = DecompressionMethods.GZip;
+            handler.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             return handler;
         });
     }
@@ -135,7 +136,8 @@ public static class NetworkConfigExtensions
                 .AddTransient(serviceProvider => new ApiTimingHandler(null,
                                                                       serviceProvider.GetRequiredService<IExtendedTracker>()))
                 .AddTransient(serviceProvider => new AcceptLanguageHandler(null,
-                                                                           serviceProvider.GetRequiredService<ICurrentAppContext>()));
+                                                                           serviceProvider.GetRequiredService<ICurrentAppContext>()))
+                .AddTransient<PostApiHeadersHandler>();
 
         return services;
     }
@@ -244,6 +246,7 @@ public static class NetworkConfigExtensions
                 .AddHttpMessageHandler<LogClientHandler>()
                 .AddHttpMessageHandler<ApiTimingHandler>()
                 .AddHttpMessageHandler<AcceptLanguageHandler>()
+                .AddHttpMessageHandler<PostApiHeadersHandler>()
                 .ConfigurePrimaryMessageHandler()
                 .AddTypedClient(c => { return RestService.For<T>(c, new RefitSettings { ContentSerializer = contentSerializer ?? GetContentSerializer() }); })
                 .AddResiliencePipelineHandlerFromRegistry(RetryPipeline);
@@ -261,6 +264,7 @@ public static class NetworkConfigExtensions
                 .AddHttpMessageHandler<LogClientHandler>()
                 .AddHttpMessageHandler<ApiTimingHandler>()
                 .AddHttpMessageHandler<AcceptLanguageHandler>()
+                .AddHttpMessageHandler<PostApiHeadersHandler>()
                 .ConfigurePrimaryMessageHandler()
                 .AddTypedClient(c => { return RestService.For<T>(c, new RefitSettings { ContentSerializer = contentSerializer ?? GetContentSerializer() }); })
                 .AddResiliencePipelineHandlerFromRegistry(RetryPipeline);
