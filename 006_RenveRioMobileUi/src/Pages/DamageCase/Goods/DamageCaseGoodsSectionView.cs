@@ -42,7 +42,7 @@ public class DamageCaseGoodsSectionView : ReactiveContentView<DamageCaseGoodsSec
         // in place by the time the first input can lose focus.
         CellUnfocused += OnCellUnfocused;
 
-        EntryCell valueEntryCell = new(serviceProvider,
+        EntryCell valueEntryCell = new EntryCell(serviceProvider,
                 new EntryCellViewModel(
                     serviceProvider,
                     translationService.Translate("DamageCaseGoodsValue"), 
@@ -62,7 +62,7 @@ public class DamageCaseGoodsSectionView : ReactiveContentView<DamageCaseGoodsSec
 
         // The currency uses NoValidator, so it is never flagged as invalid, while value and
         // content have their own validators.
-        PickerCell currencyPicker = new(
+        PickerCell currencyPicker = new PickerCell(
                 serviceProvider,
                 new PickerCellViewModel(serviceProvider,
                     translationService.Translate("DamageCaseGoodsCurrency"),
@@ -78,7 +78,7 @@ public class DamageCaseGoodsSectionView : ReactiveContentView<DamageCaseGoodsSec
         
         // MaxLength caps the description at 500 characters, and TextChanges lets the editor grow
         // as the text gets longer.
-        EditorCell contentEntryCell = new(serviceProvider, 
+        EditorCell contentEntryCell = new EditorCell(serviceProvider, 
                 new EditorCellViewModel(
                     serviceProvider, 
                     translationService.Translate("DamageCaseEvaluationContentPlaceHolder"),
@@ -88,8 +88,8 @@ public class DamageCaseGoodsSectionView : ReactiveContentView<DamageCaseGoodsSec
                     true),
                 true,
                 null,
-                AutoSizeOption: EditorAutoSizeOption.TextChanges,
-                MaxLength: 500)
+                autoSize: EditorAutoSizeOption.TextChanges,
+                maxLenght: 500)
             .Bind(EditorCell.InputTextProperty, nameof(DamageCaseGoodsSectionViewModel.Content), 
                 BindingMode.Default,
                 source: ViewModel);
