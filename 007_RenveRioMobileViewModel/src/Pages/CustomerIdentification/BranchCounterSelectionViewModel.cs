@@ -60,12 +60,12 @@ public partial class BranchCounterSelectionViewModel : BaseViewModel
                 new NavigationMessage(
                     "crmpk",
                     new CustomerIdentificationPageMessage(
-                        Descriptor: "branch-counter-selection",
-                        Parameters: new BranchCounterSelectionParameters { Info = _loadedQueueInfo })
+                        pageKey: "branch-counter-selection",
+                        parameters: new BranchCounterSelectionParameters { Info = _loadedQueueInfo })
                 );
 
-        await OpenModal("no-way-page", NoWayPageType.Login, isAnimated: false, addNavigationBar: true,
-            modalAnimations: true, closeable: true, clearStack: false, navigationMessage);
+        await OpenModal("no-way-page", NoWayPageType.Login, isAnimated: false, canCloseModal: true,
+            pendingNavigation: navigationMessage);
     }
 
     private async Task OpenQueue(Queue? queue)
@@ -86,7 +86,7 @@ public partial class BranchCounterSelectionViewModel : BaseViewModel
         _tracker!.TrackPrimaryButtonClick("get_ticket", $"{_loadedQueueInfo?.BranchCode}.{queue.ShortName}", "branch-counter-selection");
 
         await _branchCounterModel.RequestTicket(_loadedQueueInfo!, queue);
-        await NavigateToRoot(forceNavigation: true, isAnimated: true, dashboardTab: EDashboardTab.DashboardOverview);
+        await NavigateToRoot(isAnimated: true, showDashboard: EDashboardTab.DashboardOverview);
     }
 
     private async Task LoadAsync(QrCodeInfo? info)

@@ -183,7 +183,7 @@ public partial class DashboardSendViewModel : BaseDashboardViewModel
             "tile_pick_at_home",
             TranslationService.Translate("PickAtHomeWidgetTitle").ToLowerInvariant(),
             "dashboard-send",
-            dimensions: new Dictionary<string, object> { { "scanning_types", scannerMode } });
+            additionalInfo: new Dictionary<string, object> { { "scanning_types", scannerMode } });
 
         await OpenScanner(scannerMode);
     }

@@ -361,7 +361,7 @@ public partial class McsLetterConfigurationViewModel : BaseMcsPageViewModel
                     }
                 });
                 
-                await OpenModal("webview", new WebViewPageParameters { Url = order.PaymentUrl }, addBaseUrl: false, showBackButton: true, hideBackButton: true, showSideMenu: false);
+                await OpenModal("webview", new WebViewPageParameters { Url = order.PaymentUrl });
             }
             else
             {
@@ -457,6 +457,6 @@ public partial class McsLetterConfigurationViewModel : BaseMcsPageViewModel
     {
         // The confirmation page gets the mailpiece id and the order id as text.
         var messageResult = new McsMessage(response.MailpieceId, null, response.OrderId.ToString(), null);
-        await OpenModal("mcs", new McsPageMessage("letter-confirmation", messageResult), addBaseUrl: false, showBackButton: true, hideBackButton: true, showSideMenu: true);
+        await OpenModal("mcs", new McsPageMessage("letter-confirmation", messageResult));
     }
 }

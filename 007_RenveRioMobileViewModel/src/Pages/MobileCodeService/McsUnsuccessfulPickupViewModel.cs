@@ -157,14 +157,14 @@ public partial class
 
             foreach (var option in _currentInstructions.Dates ?? Enumerable.Empty<CollectionDate>())
             {
-                sheetModel.AddOrUpdateOptionItem(option.Date?.ToString("dddd, dd. MMMM"), value: option.Date);
+                sheetModel.AddOrUpdateOptionItem(option.Date?.ToString("dddd, dd. MMMM"), subtitle: null, value: option.Date);
             }
 
             await _bottomSheetService.DisplayBottomUp(
                 new BottomSheetMessage(type,
                     TranslationService.Translate("McsPickAtHomeOrderCollectionDate"), DetentDefinition.ANCHOR,
                     sheetModel,
-                    analyticsScreenName: AnalyticsPageName));
+                    screenName: AnalyticsPageName));
 
             // The handler is attached after the sheet is shown and removes itself on the first
             // pop, so each EditDate call gets exactly one date result. A pop whose result is not a

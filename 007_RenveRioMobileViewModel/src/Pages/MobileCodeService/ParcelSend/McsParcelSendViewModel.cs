@@ -57,7 +57,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend
                     // current-order fallback with an empty list.
                     try
                     {
-                        mailpieces = await McsServiceModel.GetMailPieces(getFromDate: null, limit: null, orderId: _message?.HandoverCode);
+                        mailpieces = await McsServiceModel.GetMailPieces(handoverCode: _message?.HandoverCode);
 
                     }
                     catch (Exception ex)
