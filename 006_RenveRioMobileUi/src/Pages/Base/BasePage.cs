@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Markup;
-using NotificationData = RenveRio.Mobile.ViewModel.Data.NotificationData;
 using ReactiveUI;
 using ReactiveUI.Maui;
 using System.Reactive.Concurrency;

@@ -11,7 +11,6 @@ using RenveRio.Mobile.Ui.Converters;
 using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.Ui.Pages.Base.Abstraction;
 using RenveRio.Mobile.Ui.Resources.Styles;
-using RenveRio.Mobile.ViewModel.Pages.Home;
 using RenveRio.Mobile.ViewModel.Pages.Onboarding;
 using ReactiveUI;
 
