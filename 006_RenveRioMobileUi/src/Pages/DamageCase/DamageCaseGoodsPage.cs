@@ -56,7 +56,7 @@ public class DamageCaseGoodsPage : BaseDamageCasePage<DamageCaseGoodsViewModel>
                     {
                         Children =
                         {
-                            new WaitSpinner(dimension: 150f, dimensionRequest: 40f)
+                            new WaitSpinner(imageSize: 150f, containerSize: 40f)
                             {
                                 IsRunning = true,
                             }.Bind(IsVisibleProperty, nameof(ViewModel.IsBusy)),

@@ -1,3 +1,4 @@
+using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;

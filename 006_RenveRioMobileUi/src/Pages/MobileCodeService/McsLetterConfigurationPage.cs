@@ -85,7 +85,7 @@ public class McsLetterConfigurationPage : BaseMcsPage<McsLetterConfigurationView
 												// delivery boxes carry no group name and rely on
 												// their RadioButtonGroupView for exclusivity.
 												Group="Format",
-												Value = EMaximumDinSize.Quart
+												Value = EMaximumDinSize.DIN_ISO_B5
 											}
 											.Row(0)
 											.Bind(RadioSelectBox.TitleProperty, nameof(ViewModel.B5Title))
@@ -95,7 +95,7 @@ public class McsLetterConfigurationPage : BaseMcsPage<McsLetterConfigurationView
 											new RadioSelectBox(serviceProvider)
 											{
 												Group="Format",
-												Value = EMaximumDinSize.Legal
+												Value = EMaximumDinSize.DIN_ISO_B4
 											}
 											.Row(1)
 											.Bind(RadioSelectBox.TitleProperty, nameof(ViewModel.B4Title))

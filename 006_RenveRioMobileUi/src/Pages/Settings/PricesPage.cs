@@ -178,7 +178,7 @@ public class PricesPage : BasePage<PricesViewModel>, IOnThemeChangedPage
 
             try
             {
-                await _navigationService.NavigateBack(new(RequestNavigationAnimation: true));
+                await _navigationService.NavigateBack(new(isAnimated: true));
             }
             catch (Exception ex)
             {
@@ -270,9 +270,9 @@ public class PricesPage : BasePage<PricesViewModel>, IOnThemeChangedPage
                                                     // Each tab has its own Prices/Delivery toggle, bound
                                                     // two-way to a separate property. Switching tabs
                                                     // therefore keeps each category's choice. "Prices"
-                                                    // maps to EDisplayType.Normal and is preselected.
+                                                    // maps to EDisplayType.Price and is preselected.
                                                     Description = TranslationService.Translate("PricesPagePrices"),
-                                                    Value = PricesViewModel.EDisplayType.Normal,
+                                                    Value = PricesViewModel.EDisplayType.Price,
                                                     IsSelected = true,
                                                 },
                                                 new RenveRio.Mobile.ViewModel.Controls.InputForms.SegmentedButtonOption
@@ -298,7 +298,7 @@ public class PricesPage : BasePage<PricesViewModel>, IOnThemeChangedPage
                                                 new RenveRio.Mobile.ViewModel.Controls.InputForms.SegmentedButtonOption
                                                 {
                                                     Description = TranslationService.Translate("PricesPagePrices"),
-                                                    Value = PricesViewModel.EDisplayType.Normal,
+                                                    Value = PricesViewModel.EDisplayType.Price,
                                                     IsSelected = true,
                                                 },
                                                 new RenveRio.Mobile.ViewModel.Controls.InputForms.SegmentedButtonOption

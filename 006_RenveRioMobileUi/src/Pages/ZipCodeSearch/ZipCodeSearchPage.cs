@@ -6,6 +6,7 @@ using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Pages.ZipCodeSearch;
 using ReactiveUI;
 using System.Reactive.Disposables;
@@ -128,7 +129,7 @@ public class ZipCodeSearchPage : BasePage<ZipCodeSearchPageViewModel>
                     // Bound to the address checker's view model, not the page's, so the clear
                     // command resets that control's search.
                     Text = TranslationService.Translate("PlzNewSearch"),
-                }.Row(0).Bind(Button.CommandProperty, nameof(ZipCodeSearchPageViewModel.ClearCommand),
+                }.Row(0).Bind(Button.CommandProperty, nameof(AddressCheckerViewModel.ClearCommand),
                     source: ViewModel.AddressCheckerViewModel),
             }
         };

@@ -104,7 +104,7 @@ public class BaseDamageCaseDocumentUploadPage<TViewModel> : BaseDamageCasePage<T
             // stays on top of the image preview.
             border.Content = new Grid {
                 Children = {
-                    new WaitSpinner(radius: 60, thickness: 15) {
+                    new WaitSpinner(imageSize: 60, containerSize: 15) {
                         // The spinner sits at the bottom of the tile, so the placeholder text in
                         // the centre stays visible while loading.
                         VerticalOptions = LayoutOptions.End,

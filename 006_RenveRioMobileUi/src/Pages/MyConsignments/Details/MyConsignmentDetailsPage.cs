@@ -81,7 +81,7 @@ namespace RenveRio.Mobile.Ui.Pages.MyConsignments.Details
             if (ViewModel?.IsChanged == true)
             {
                 ServiceProvider?.GetRequiredService<IMessenger>()
-                    .Send(new SyncMessage(nameof(Business.Model.Consignment), SyncMessageOperation.Update));
+                    .Send(new SyncMessage(nameof(SyncMessageDataType.Consignment), SyncMessageOperation.Update));
             }
         }
 
@@ -203,7 +203,7 @@ namespace RenveRio.Mobile.Ui.Pages.MyConsignments.Details
                 }
             };
 
-            LoadingIndicator = new WaitSpinner(width: 150f, height: 40f)
+            LoadingIndicator = new WaitSpinner(imageSize: 150f, containerSize: 40f)
             {
                 HorizontalOptions = LayoutOptions.Center,
                 VerticalOptions = LayoutOptions.Start
