@@ -22,6 +22,11 @@ namespace RenveRio.Mobile.Ui.Pages.DamageCase;
 
 public class DamageCaseDocumentPage : BaseDamageCaseDocumentUploadPage<DamageCaseDocumentViewModel>
 {
+    /// <summary>
+    /// The document list takes the remaining height and the footer stays at the bottom.
+    /// </summary>
+    private enum Row { Content, Footer }
+
     private readonly DamageCaseDocumentViewModel.DocumentPageType ViewType;
 
     private CollectionView CollectionView { get; set; }

@@ -83,7 +83,7 @@ public class BaseDamageCaseDocumentUploadPage<TViewModel> : BaseDamageCasePage<T
     #region Utility Methods
 
     /// <summary>
-    /// Builds one square tile per DamageCaseDocument. The tile's state is driven only by bindings:
+    /// Builds one square tile per DamageCaseSingleDocumentViewModel. The tile's state is driven only by bindings:
     /// a spinner while IsLoading is set, a placeholder while Placeholder is set, an image preview
     /// for HasImage, a file-name view for HasDocument, and a delete badge.
     /// </summary>
@@ -111,7 +111,7 @@ public class BaseDamageCaseDocumentUploadPage<TViewModel> : BaseDamageCasePage<T
                         HorizontalOptions = LayoutOptions.Center
                     }.Bind(
                         VisualElement.IsVisibleProperty,
-                        nameof(DamageCaseDocument.IsLoading)
+                        nameof(DamageCaseSingleDocumentViewModel.IsLoading)
                     ),
                     new VerticalStackLayout {
                         Spacing = 8,
@@ -130,22 +130,22 @@ public class BaseDamageCaseDocumentUploadPage<TViewModel> : BaseDamageCasePage<T
                                 Margin = new Thickness(8)
                             }.Bind(
                                 Label.TextProperty,
-                                nameof(DamageCaseDocument.Placeholder)
+                                nameof(DamageCaseSingleDocumentViewModel.Placeholder)
                             ).SetAccessibilityIsButton(true)
                         }
                     }.Bind(
                         VisualElement.IsVisibleProperty,
-                        nameof(DamageCaseDocument.Placeholder),
+                        nameof(DamageCaseSingleDocumentViewModel.Placeholder),
                         converter: new IsStringNotNullOrEmptyConverter()
                     ),
                     new Image {
                         Aspect = Aspect.AspectFill,
                     }.Bind(
                         VisualElement.IsVisibleProperty,
-                        nameof(DamageCaseDocument.HasImage)
+                        nameof(DamageCaseSingleDocumentViewModel.HasImage)
                     ).Bind(
                         Image.SourceProperty,
-                        nameof(DamageCaseDocument.ImageSource)
+                        nameof(DamageCaseSingleDocumentViewModel.ImageSource)
                     ),
                     new VerticalStackLayout {
                         Spacing = 8,
@@ -164,12 +164,12 @@ public class BaseDamageCaseDocumentUploadPage<TViewModel> : BaseDamageCasePage<T
                                 Margin = new Thickness(8)
                             }.Bind(
                                 Label.TextProperty,
-                                nameof(DamageCaseDocument.FileName)
+                                nameof(DamageCaseSingleDocumentViewModel.FileName)
                             )
                         }
                     }.Bind(
                         VisualElement.IsVisibleProperty,
-                        nameof(DamageCaseDocument.HasDocument)
+                        nameof(DamageCaseSingleDocumentViewModel.HasDocument)
                     ),
                     new Border {
                         HeightRequest = 40,
@@ -188,7 +188,7 @@ public class BaseDamageCaseDocumentUploadPage<TViewModel> : BaseDamageCasePage<T
                     .Top()
                     .Bind(
                         SemanticProperties.DescriptionProperty,
-                        nameof(DamageCaseDocument.SemanticDescriptionDelete),
+                        nameof(DamageCaseSingleDocumentViewModel.SemanticDescriptionDelete),
                         mode: BindingMode.Default,
                         source: null,
                         converter: null,
@@ -196,7 +196,7 @@ public class BaseDamageCaseDocumentUploadPage<TViewModel> : BaseDamageCasePage<T
                         stringFormat: TranslationService.Translate("A11YDeleteFile")
                     ).Bind(
                         VisualElement.IsVisibleProperty,
-                        nameof(DamageCaseDocument.Placeholder),
+                        nameof(DamageCaseSingleDocumentViewModel.Placeholder),
                         converter: new IsStringNullOrEmptyConverter()
                     ).SetAccessibilityIsButton(true)
                     .SetAccessibilityIsInAccessibleTree(true)
