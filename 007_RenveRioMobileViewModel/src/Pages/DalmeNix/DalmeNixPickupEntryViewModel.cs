@@ -440,12 +440,14 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
 
                     switch (preferredPaymentMethodResponse.Type)
                     {
+                        case EPaymentType.ALIAS:
                         case EPaymentType.Creditcard:
                         case EPaymentType.OneClickCreditcard:
                             {
                                 selectedPaymentMethod = EPaymentMethod.CREDITCARD;
                                 break;
                             }
+                        case EPaymentType.WALLET:
                         case EPaymentType.OneClickWallet:
                             {
                                 selectedPaymentMethod = EPaymentMethod.WALLET;
@@ -719,8 +721,8 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
         BottomSheetInputActionViewModel refuseMailpieceBottomSheetInputActionViewModel = new BottomSheetInputActionViewModel(
             ServiceProvider,
             actionDescription: string.Format(TranslationService.Translate("DalmeNixPickupRefuseMessage"), Sender),
-            primaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuseCancel"),
-            secondaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuse"))
+            secondaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuseCancel"),
+            primaryButtonTitle: TranslationService.Translate("DalmeNixPickupRefuse"))
         {
             InputMandatory = false,
         };
