@@ -275,9 +275,7 @@ namespace RenveRio.Mobile.ViewModel.Services.Detectors
                   new BranchCounterSelectionParameters
                   {
                       Info = info
-                  }),
-                flowInterrupt: true,
-                refreshModelStateIfAlreadyInFlow: true);
+                  }));
 
             await _navigationService.NavigateTo(messageToSend);
         }
@@ -304,9 +302,7 @@ namespace RenveRio.Mobile.ViewModel.Services.Detectors
             else
             {
                 await _navigationService.NavigateTo(
-                   new NavigationMessage("mys-shipment-list",
-                       flowInterrupt: true,
-                       keepNavigationStack: false));
+                   new NavigationMessage("mys-shipment-list"));
             }
         }
 
@@ -327,9 +323,7 @@ namespace RenveRio.Mobile.ViewModel.Services.Detectors
             await _navigationService.NavigateTo(
                 new NavigationMessage(
                     "mp24",
-                    new DalmeNixPageMessage(Identifier: "info-page"),
-                    refreshModelStateIfAlreadyInFlow: true,
-                    flowInterrupt: true));
+                    new DalmeNixPageMessage(pageKey: "info-page")));
         }
 
         /// <summary>
@@ -381,8 +375,8 @@ namespace RenveRio.Mobile.ViewModel.Services.Detectors
             {
                 await _navigationService.NavigateToRoot(
                      new NavigationToRootMessage(
-                         AnimatedPop: true,
-                         Tab: EDashboardTab.DashboardSend));
+                         isAnimated: true,
+                         showDashboard: EDashboardTab.DashboardSend));
                 return true;
             }
 
@@ -431,8 +425,7 @@ namespace RenveRio.Mobile.ViewModel.Services.Detectors
                     new NavigationMessage(
                         "mcs",
                         new McsPageMessage(
-                            "stamp-configuration"),
-                        refreshModelStateIfAlreadyInFlow: true));
+                            "stamp-configuration")));
                 return;
             }
 
@@ -440,8 +433,7 @@ namespace RenveRio.Mobile.ViewModel.Services.Detectors
                 new NavigationMessage(
                     "mcs",
                     new McsPageMessage(
-                        "stamp-entry"),
-                    refreshModelStateIfAlreadyInFlow: true));
+                        "stamp-entry")));
         }
 
         private async Task<bool> CheckSendParcel(string code)
@@ -453,9 +445,7 @@ namespace RenveRio.Mobile.ViewModel.Services.Detectors
                     new NavigationMessage(
                         "mcs",
                         new McsPageMessage(
-                            "parcel-entry"),
-                        flowInterrupt: true,
-                        refreshModelStateIfAlreadyInFlow: true));
+                            "parcel-entry")));
                 return true;
             }
 
