@@ -45,7 +45,7 @@ public partial class GotoWidgetViewModel : BaseWidgetViewModel
         ButtonTitle = TranslationService.Translate("Open");
         // The URL may come back empty; NavigateToDetail treats null or whitespace as "open
         // feedback instead".
-        GoToUrl = ConfigurationService.GetUrl("WidgetGoToUrl", nameof(Load));
+        GoToUrl = cbc.GetUrl("WidgetGoToUrl", nameof(Load));
         await Task.CompletedTask;
     }
 

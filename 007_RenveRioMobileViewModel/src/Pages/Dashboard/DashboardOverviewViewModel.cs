@@ -185,7 +185,7 @@ public partial class DashboardOverviewViewModel : BaseDashboardViewModel
         var vm = new BottomSheetOptionPickerViewModel(ServiceProvider)
         {
             Description = TranslationService.Translate("EasterEggLogoDescription"),
-            InfoUrl = RemoteConfigExtensions.GetUrl("EasterEggLogoInformationUrl", "ShowBottomUpChangeLogo"),
+            InfoUrl = cbc.GetUrl("EasterEggLogoInformationUrl", "ShowBottomUpChangeLogo"),
             InfoText = TranslationService.Translate("EasterEggLogoInformationText"),
             SelectedValue = _settingsService.SelectedEasterEggAppIcon
         };

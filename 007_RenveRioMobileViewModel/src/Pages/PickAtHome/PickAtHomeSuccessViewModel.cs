@@ -194,7 +194,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 }
                 else
                 {
-                    await _navigationService.OpenModal(new NavigationModalMessage(ApplicationPageNames.NoInternetConnectionPage));
+                    await _navigationService.OpenModal(new NavigationModalMessage("no-internet-connection"));
                 }
             }
             else
