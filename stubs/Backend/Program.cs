@@ -46,6 +46,7 @@ HouseServiceApi.Map(app.MapGroup("/logistics/delivery/customer/domicile/services
 HubApi.Map(app.MapGroup("/hub/v1"), store);
 ScannerTargetDataApi.Map(app.MapGroup("/scanner/v1"), store);
 BillingApi.Map(app.MapGroup("/billing"), store);
+RemoteConfigApi.Map(app.MapGroup("/remoteconfig/v1"), store);
 // The CMS base URI has the root path; its catch-all route ranks below every literal route above.
 CmsApi.Map(app.MapGroup(""), store);
 

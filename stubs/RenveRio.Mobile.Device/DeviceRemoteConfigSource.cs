@@ -1,6 +1,7 @@
-// Device stand-in for the Android layer's Firebase remote config: the values come from the file
-// remote-config.json (one JSON object of key/value pairs) in DeviceFolder. A fetch reads the file,
-// activation makes the fetched values the ones the getters return, as with Firebase.
+// Device stand-in for the Android layer's Firebase remote config: the values come from the Remote
+// Config server, the backend stand-in named by RENVERIO_BACKEND_URL (GET /remoteconfig/v1/fetch), else
+// from the file remote-config.json (one JSON object of key/value pairs) in DeviceFolder. A fetch reads
+// them, activation makes the fetched values the ones the getters return, as with Firebase.
 using System.Text.Json;
 
 namespace RenveRio.Mobile.Device;
@@ -17,14 +18,13 @@ public class DeviceRemoteConfigSource
     /// <summary>
     /// Fetches unless the last fetch is younger than <paramref name="cacheExpirationInSeconds" />.
     /// </summary>
-    public Task FetchAsync(long cacheExpirationInSeconds)
+    public async Task FetchAsync(long cacheExpirationInSeconds)
     {
         if (DateTime.UtcNow - _lastFetch < TimeSpan.FromSeconds(cacheExpirationInSeconds))
-            return Task.CompletedTask;
+            return;
 
-        _fetched = Read();
+        _fetched = await ReadAsync();
         _lastFetch = DateTime.UtcNow;
-        return Task.CompletedTask;
     }
 
     public Task ActivateAsync()
@@ -53,13 +53,26 @@ public class DeviceRemoteConfigSource
         return Task.FromResult(File.ReadAllText(InstallationFile).Trim());
     }
 
-    private static IReadOnlyDictionary<string, string> Read()
+    private static async Task<IReadOnlyDictionary<string, string>> ReadAsync()
     {
+        var backend = Environment.GetEnvironmentVariable("RENVERIO_BACKEND_URL");
+        if (!string.IsNullOrWhiteSpace(backend))
+        {
+            using var client = new HttpClient { BaseAddress = new Uri(backend) };
+            using var answer = JsonDocument.Parse(await client.GetStringAsync("/remoteconfig/v1/fetch"));
+            return ToValues(answer.RootElement.GetProperty("entries"));
+        }
+
         if (!File.Exists(ValuesFile))
             return new Dictionary<string, string>();
 
         using var document = JsonDocument.Parse(File.ReadAllText(ValuesFile));
-        return document.RootElement.EnumerateObject().ToDictionary(
+        return ToValues(document.RootElement);
+    }
+
+    private static IReadOnlyDictionary<string, string> ToValues(JsonElement values)
+    {
+        return values.EnumerateObject().ToDictionary(
             property => property.Name,
             property => property.Value.ValueKind == JsonValueKind.String ? property.Value.GetString()! : property.Value.GetRawText());
     }
