@@ -1,5 +1,7 @@
 using Microsoft.Maui.Hosting;
+#if __ANDROID__
 using RenveRio.Mobile.Ui.Controls.CustomCarouselView.Handler;
+#endif
 using RenveRio.Mobile.Ui.Controls.CustomCarouselView.Utility;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -18,9 +20,11 @@ public static class AppBuilderExtensions
     IndicatorItemView.Preserve();
     IndicatorsControl.Preserve();
 
+#if __ANDROID__
     builder.Services.AddSingleton<IAnimationsChecker>((IAnimationsChecker) new AnimationsChecker());
     // Without this mapping the carousel has no platform handler and cannot render.
     builder.ConfigureMauiHandlers((Action<IMauiHandlersCollection>) (handlers => handlers.AddHandler(typeof (CarouselView), typeof (CarouselViewHandler))));
+#endif
     return builder;
   }
 }

@@ -63,6 +63,13 @@ namespace RenveRio.Mobile.Ui.Controls.CustomCarouselView
             });
         }
 
+        /// <summary>
+        /// Keeps the type for the linker; nothing to do here.
+        /// </summary>
+        public static void Preserve()
+        {
+        }
+
         public IEnumerable ItemsSource
         {
             get => (IEnumerable)GetValue(ItemsSourceProperty);
