@@ -11,6 +11,7 @@ using RenveRio.Mobile.Ui.Controls;
 using Microsoft.Maui.Accessibility;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
+using VisualElement = Microsoft.Maui.Controls.VisualElement;
 using System.Reactive.Disposables;
 using SkiaSharp;
 
