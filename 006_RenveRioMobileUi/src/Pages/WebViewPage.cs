@@ -12,6 +12,7 @@ using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages;
+using RenveRio.Mobile.ViewModel.Pages.Base;
 using RenveRio.Mobile.ViewModel.Services.Detectors;
 using ReactiveUI;
 using System.ComponentModel;
