@@ -138,11 +138,7 @@ public partial class MoreSettingsViewModel : BaseViewModel
             TranslationService.Translate("SettingsChangeLanguageTitle"),
             DetentDefinition.ANCHOR,
             viewModel,
-            isAnimated: true,
-            hideSection: false,
-            isHalfTransparent: true,
-            shouldUseTrackerPageName: true,
-            analyticsPageName: AnalyticsPageName));
+            screenName: AnalyticsPageName));
     }
 
     private async Task ChangeAppTheme()
@@ -152,11 +148,7 @@ public partial class MoreSettingsViewModel : BaseViewModel
             TranslationService.Translate("SettingsAppThemeTitle"),
             DetentDefinition.ANCHOR,
             viewModel,
-            isAnimated: true,
-            hideSection: false,
-            isHalfTransparent: true,
-            shouldUseTrackerPageName: true,
-            analyticsPageName: AnalyticsPageName));
+            screenName: AnalyticsPageName));
     }
 
     private async Task StartTutorial()
@@ -179,7 +171,7 @@ public partial class MoreSettingsViewModel : BaseViewModel
 
     private void OpenConsentManagement()
     {
-        Tracker.TrackSecondaryButtonClick("open-consent", TranslationService.Translate("MoreSettingsCmpActionText"), parentId: "settings-other-settings");
+        Tracker.TrackSecondaryButtonClick("open-consent", TranslationService.Translate("MoreSettingsCmpActionText"), view: "settings-other-settings");
         _consentManagementService.StartConsentManagement(true);
     }
 
