@@ -100,10 +100,8 @@ public static class NetworkConfigExtensions
         clientBuilder.CertificatePinner(builder.Build());
     }
 #else
-    private static readonly CookieContainer SharedCookies = new();
-
     /// <summary>
-    ///     Off Android the framework's own handler carries the calls: one cookie store for all
+    ///     Off Android the framework's own handler carries the calls: the device's one cookie store for all
     ///     clients, gzip and deflate bodies unpacked, and the root pinning of <see cref="CertificatePinningClientHandler" />.
     /// </summary>
     public static IHttpClientBuilder ConfigurePrimaryMessageHandler(this IHttpClientBuilder builder)
@@ -111,7 +109,7 @@ public static class NetworkConfigExtensions
         return builder.ConfigurePrimaryHttpMessageHandler(serviceProvider =>
         {
             var handler = serviceProvider.GetRequiredService<CertificatePinningClientHandler>();
-            handler.CookieContainer = SharedCookies;
+            handler.CookieContainer = RenveRio.Mobile.Device.DeviceCookieStoreService.Cookies;
             handler.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             return handler;
         });
