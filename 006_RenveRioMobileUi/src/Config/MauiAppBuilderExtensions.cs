@@ -8,7 +8,7 @@ using RenveRio.Mobile.ViewModel.Services;
 using RenveRio.Mobile.Ui.Config.FirebaseExtensions;
 using RenveRio.Mobile.Ui.Config.PushConfigExtensions;
 #else
-using Plugin.PushNotification;
+using RenveRio.Mobile.Business.Services.PushNotifications;
 using RenveRio.Mobile.Device;
 #endif
 using RenveRio.Mobile.Ui.Config.LoggingExtensions;

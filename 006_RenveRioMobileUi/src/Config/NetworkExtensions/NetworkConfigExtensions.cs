@@ -227,15 +227,15 @@ public static class NetworkConfigExtensions
     /// </summary>
     /// <typeparam name="T"></typeparam>
     /// <param name="services"></param>
-    /// <param name="uri"></param>
+    /// <param name="baseUri"></param>
     /// <returns></returns>
     public static IServiceCollection AddNamedRefitService<T>(this IServiceCollection services,
-                                                             Uri uri,
+                                                             Uri baseUri,
                                                              IHttpContentSerializer? contentSerializer = null)
         where T : class
     {
         // we need to configure all the named client here, because we need the TokenManagementService which itself uses IHttpClientFactory
-        services.AddHttpClient(typeof(T).Name, c => { ConfigureHttpClient(c, uri); })
+        services.AddHttpClient(typeof(T).Name, c => { ConfigureHttpClient(c, baseUri); })
                 .AddResiliencePipelineHandlerFromRegistry(CircuitBreakerPipeline)
                 .AddClientCredentialsTokenHandler
                 // here we set the name of the client credentials client
