@@ -372,7 +372,7 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
                  TranslationService.Translate("McsPickAtHomeOrderCollectionDate"),
                  DetentDefinition.ANCHOR,
                  popup,
-                 trackableForAnalytics: AnalyticsPageName
+                 screenName: AnalyticsPageName
                  ));
 
             // Subscribed only after DisplayBottomUp returns. The handler removes itself on the
@@ -802,7 +802,7 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
         var address = McsServiceModel.CurrentParcelOrder?.PickAtHome?.CollectionAddress;
         var addressCheck = await HouseKeyForAddress(address?.Postcode4, address?.City, address?.Street, address?.HouseNumber);
 
-        CollectionAddressValidAndComplete = addressCheck.status == AddressCheckerStatus.Exact && addressCheck.houseKey > 0;
+        CollectionAddressValidAndComplete = addressCheck.AddressChecked == AddressCheckerStatus.Exact && addressCheck.HouseKey > 0;
         if (CollectionAddressValidAndComplete)
         {
             CollectionAddressValidAndComplete = IsAddressComplete(address?.CompanyName, address?.FirstName, address?.LastName, address?.Postcode4, address?.City, address?.Street) == AddressCheckerStatus.Exact;
@@ -863,7 +863,7 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
 
         if (parcelOrder.PickAtHome == null)
         {
-            parcelOrder.PickAtHome = new PickAtHome();
+            parcelOrder.PickAtHome = new Business.Services.AVGK.Dto.PickAtHome();
         }
 
         if (SelectedCollectionDate != null)
