@@ -154,7 +154,7 @@ public partial class McsLetterEntryViewModel : BaseMcsPageViewModel {
         if(_userType == EUserType.Undefined) {
             bool answer = await DialogService.DisplayAlert(TranslationService.Translate("Logout"), TranslationService.Translate("LogoutPopupTitle"), TranslationService.Translate("Ja"), TranslationService.Translate("Nein"));
             if(answer) {
-                await _appStateTransitionService.PerformLogoutTransition(triggeredManually: true, logoutReason: LogoutReason.User);
+                await _appStateTransitionService.PerformLogoutTransition(reason: LogoutReason.User);
             }
         } else {
             // Once sign-in completes, this message continues to stamp configuration.
@@ -173,7 +173,7 @@ public partial class McsLetterEntryViewModel : BaseMcsPageViewModel {
         var infoPopupViewModel = new InfoPopupViewModel(ServiceProvider) {
             InfoText = TranslationService.Translate("McsLetterEntryNoticeDescription")
         };
-        await PopupService.DisplayPopup(new PopupMessage("InfoPopup", TranslationService.Translate("McsLetterEntryNoticeTitle"), true, true, content: infoPopupViewModel));
+        await PopupService.DisplayPopup(new PopupMessage("InfoPopup", TranslationService.Translate("McsLetterEntryNoticeTitle"), true, true, parameter: infoPopupViewModel));
     }
 
     private async Task Next() {

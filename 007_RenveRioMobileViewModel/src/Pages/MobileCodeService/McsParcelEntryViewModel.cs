@@ -475,7 +475,7 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
 
     private async Task CheckHouseServiceLabelNeeded()
     {
-        PickAtHome pickAtHome = await McsServiceModel.GetDefaultPickAtHome();
+        Business.Services.AVGK.Dto.PickAtHome pickAtHome = await McsServiceModel.GetDefaultPickAtHome();
 
         // The collection check is cached on McsServiceModel and requested only once. Without a
         // default address, a placeholder marks the base service as not free, so the pickup cost is
@@ -577,7 +577,7 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
 
             if (!response)
             {
-                await NavigateBack(addToBackStack: true);
+                await NavigateBack();
             }
         }
     }
@@ -596,8 +596,7 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
             if (response)
             {
                 await _appStateTransitionService.PerformLogoutTransition(
-                    restart: true,
-                    logoutReason: LogoutReason.UserLogout);
+                    reason: LogoutReason.UserLogout);
             }
         }
         else
@@ -625,7 +624,7 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
             await OpenModal(
                 "no-way-page",
                 NoWayPageType.Login,
-                backNavigationMessage: backNavigationMessage);
+                pendingNavigation: backNavigationMessage);
         }
     }
 

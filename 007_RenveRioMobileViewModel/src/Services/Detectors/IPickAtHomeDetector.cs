@@ -1,11 +1,10 @@
-using RenveRio.Mobile.Business.Services.Scanner;
-
 namespace RenveRio.Mobile.ViewModel.Services.Detectors
 {
     /// <summary>
-    /// Recognises a consignment code to order a pick-up at home.
+    /// Recognises a consignment code to order a pick-up at home; like the consignment detector it
+    /// splits a scanned shipment code and rejects wrong codes.
     /// </summary>
-    public interface IPickAtHomeDetector : ICodeDetector
+    public interface IPickAtHomeDetector : IConsignmentDetector
     {
     }
 }
