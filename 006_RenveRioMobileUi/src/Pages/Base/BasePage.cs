@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Markup;
-using NotificationData = RenveRio.Mobile.ViewModel.Data.NotificationData;
 using ReactiveUI;
 using ReactiveUI.Maui;
 using System.Reactive.Concurrency;
@@ -12,6 +11,7 @@ using RenveRio.Mobile.Ui.Controls;
 using Microsoft.Maui.Accessibility;
 using Microsoft.Maui.Controls.PlatformConfiguration;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
+using VisualElement = Microsoft.Maui.Controls.VisualElement;
 using System.Reactive.Disposables;
 using SkiaSharp;
 
