@@ -353,7 +353,8 @@ public class LocationDetailViewModel : BaseViewModel
             To = openingHour.DateTo,
             From = openingHour.DateFrom
         };
-        week.Days = new List<LocationDetailOpeningDayViewModel>();
+        var days = new List<LocationDetailOpeningDayViewModel>();
+        week.Days = days;
 
         for (int i = 0; i < openingHoursSorted.Count(); i++)
         {
@@ -380,7 +381,7 @@ public class LocationDetailViewModel : BaseViewModel
                 viewModel.Afternoon = openingLast.AppointmentOnly ?? openingLast.TimeSpanAsString;
             }
 
-            week.Days.Add(viewModel);
+            days.Add(viewModel);
         }
 
         return week;
