@@ -2,6 +2,7 @@ using CommunityToolkit.Maui.Markup;
 using Microsoft.Maui.Controls;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
+using RenveRio.Mobile.Ui.Controls.InputForms.Cells;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.ViewModel.Pages.Settings;
