@@ -130,7 +130,7 @@ public class HouseServiceOrderOverviewPage : BaseHouseServicePage<HouseServiceOr
                                                 // columns. Row 3 is the total. The Star column lets
                                                 // the description take the remaining width. The
                                                 // whole block's visibility comes from
-                                                // EnumToBoolConverter comparing Service with None,
+                                                // EnumToBoolConverter comparing Service with STAMP,
                                                 // so it depends on that comparison rather than on
                                                 // whether prices are present.
                                                 RowDefinitions = Rows.Define(
@@ -187,7 +187,7 @@ public class HouseServiceOrderOverviewPage : BaseHouseServicePage<HouseServiceOr
                                                 }
                                             },
                                         }
-                                    }.Bind(IsVisibleProperty, nameof(ViewModel.Service), BindingMode.Default, new EnumToBoolConverter(), HouseServiceType.None),
+                                    }.Bind(IsVisibleProperty, nameof(ViewModel.Service), BindingMode.Default, new EnumToBoolConverter(), HouseServiceType.STAMP),
                                     new InfoView
                                         {
                                             InfoColor = AppColors.SignalInformation,
