@@ -1,6 +1,7 @@
 using System;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
+using RenveRio.Mobile.ViewModel.Controls;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Shapes;
@@ -141,8 +142,8 @@ public class DalmeNixPickupEntryPage : BaseDalmeNixPage<DalmeNixPickupEntryViewM
 					.Bind(CardView.GlyphProperty, "Glyph")
 					.Bind(CardView.TitleProperty, "Title")
 					.Bind(CardView.SubtitleProperty, "Subtitle")
-					.Bind(CardView.PrimaryCommandTextProperty, nameof(ConsignmentUi.PrimaryCommandText))
-					.Bind(CardView.SecondaryCommandTextProperty, nameof(ConsignmentUi.SecondaryCommandText))
+					.Bind(CardView.PrimaryCommandTextProperty, nameof(ConsignmentItem.PrimaryCommandText))
+					.Bind(CardView.SecondaryCommandTextProperty, nameof(ConsignmentItem.SecondaryCommandText))
 					.Bind(CardView.SubTextsProperty, "SubTexts")
 					.Bind(CardView.PrimaryCommandProperty, nameof(ViewModel.OpenCompartmentCommand), source: ViewModel)
 					.Bind(CardView.SecondaryCommandProperty, nameof(ViewModel.RefuseCommand), source: ViewModel)
