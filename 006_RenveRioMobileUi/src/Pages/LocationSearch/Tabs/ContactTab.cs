@@ -44,7 +44,7 @@ public class ContactTab : BaseTab
                             }.Bind(Label.TextProperty, nameof(LocationDetailViewModel.Phone), source: viewModel)
                              .SemanticHint(translationService.Translate("ContactByPhone"))
                         }
-                    }.Bind(IsVisibleProperty, nameof(LocationDetailViewModel.Phone), converter: isStringNotNullOrWhiteSpace, source: viewModel)
+                    }.Bind(VisualElement.IsVisibleProperty, nameof(LocationDetailViewModel.Phone), converter: isStringNotNullOrWhiteSpace, source: viewModel)
                      .BindTapGesture(nameof(LocationDetailViewModel.CallCommand), commandSource: viewModel),
 
                     new VerticalStackLayout
@@ -62,7 +62,7 @@ public class ContactTab : BaseTab
                                 Style = LabelAppStyleSheet.BodyMediumLabelStyle
                             }.Bind(Label.TextProperty, nameof(LocationDetailViewModel.Fax), source: viewModel)
                         }
-                    }.Bind(IsVisibleProperty, nameof(LocationDetailViewModel.Fax), converter: isStringNotNullOrWhiteSpace, source: viewModel)
+                    }.Bind(VisualElement.IsVisibleProperty, nameof(LocationDetailViewModel.Fax), converter: isStringNotNullOrWhiteSpace, source: viewModel)
                 }
             }
         };

@@ -65,14 +65,14 @@ public class OverviewTab : BaseTab
                         Spacing = 8
                     }.Bind(BindableLayout.ItemsSourceProperty, nameof(LocationDetailViewModel.NextDaysOpening), source: viewModel)
                         .Bind(
-                            IsVisibleProperty,
+                            VisualElement.IsVisibleProperty,
                             nameof(LocationDetailViewModel.NextDaysOpening),
                             convert: (IReadOnlyCollection<LocationDetailOpeningDayViewModel> openingHours) => openingHours?.Any(),
                             source: viewModel
                         )
                         .SetItemTemplate(MakeTemplateToDisplayOpeningHours()),
                     new Separator { Margin = separatorMargin }.Bind(
-                        IsVisibleProperty,
+                        VisualElement.IsVisibleProperty,
                         nameof(LocationDetailViewModel.NextDaysOpening),
                         convert: (IReadOnlyCollection<LocationDetailOpeningDayViewModel> openingHours) => openingHours?.Any(),
                         source: viewModel
@@ -100,14 +100,14 @@ public class OverviewTab : BaseTab
                             }
                         })
                         .Bind(
-                            IsVisibleProperty,
+                            VisualElement.IsVisibleProperty,
                             nameof(LocationDetailViewModel.NextWeekOpening),
                             convert: (LocationDetailAllOpenDaysViewModel openingHours) => openingHours is not null,
                             source: viewModel
                         ),
                     new Separator { Margin = separatorMargin }
                         .Bind(
-                            IsVisibleProperty,
+                            VisualElement.IsVisibleProperty,
                             nameof(LocationDetailViewModel.NextWeekOpening),
                             convert: (LocationDetailAllOpenDaysViewModel openingHours) => openingHours is not null,
                             source: viewModel
@@ -134,7 +134,7 @@ public class OverviewTab : BaseTab
                                         nameof(LocationDetailViewModel.DalmeNix24AddressingLine2))
                                     .Bind(PickPostAndPostLagerndAddressView.AddressLine3Property,
                                         nameof(LocationDetailViewModel.DalmeNix24AddressingLine3))
-                                    .Bind(IsVisibleProperty, nameof(LocationDetailViewModel.DalmeNix24Address), convert: isValidAddressConverter)
+                                    .Bind(VisualElement.IsVisibleProperty, nameof(LocationDetailViewModel.DalmeNix24Address), convert: isValidAddressConverter)
                                     .BindTapGesture(nameof(LocationDetailViewModel.CopyDalmeNix24AddressCommand)),
                                 
                                 new LoadingIndicatorOnButton
@@ -144,18 +144,18 @@ public class OverviewTab : BaseTab
                                 }
                                     .Bind(LoadingIndicatorOnButton.OnTapCommandProperty, nameof(LocationDetailViewModel.ActivatePickPostMp24IdCommand), source: viewModel)
                                     .Bind(LoadingIndicatorOnButton.IsLoadingProperty, nameof(LocationDetailViewModel.IsLoadingPickPostId), source: viewModel)
-                                    .Bind(IsVisibleProperty, nameof(LocationDetailViewModel.IsActivatePickPostButtonVisible), source: viewModel)
+                                    .Bind(VisualElement.IsVisibleProperty, nameof(LocationDetailViewModel.IsActivatePickPostButtonVisible), source: viewModel)
                             }
                         }, enabled: true)
                         .Bind(
-                            IsVisibleProperty,
+                            VisualElement.IsVisibleProperty,
                             nameof(LocationDetailViewModel.DalmeNix24Address),
                             convert: isValidAddressConverter,
                             source: viewModel
                         ),
                     new Separator { Margin = separatorMargin }
                         .Bind(
-                            IsVisibleProperty,
+                            VisualElement.IsVisibleProperty,
                             nameof(LocationDetailViewModel.DalmeNix24Address),
                             convert: isValidAddressConverter,
                             source: viewModel
@@ -218,13 +218,13 @@ public class OverviewTab : BaseTab
                             },
                         }, enabled: true)
                         .Bind(
-                            IsVisibleProperty,
+                            VisualElement.IsVisibleProperty,
                             nameof(LocationDetailViewModel.Holidays),
                             convert: (IReadOnlyCollection<LocationDetailHolidayViewModel> holidays) => holidays?.Any(),
                             source: viewModel
                         ),
                     new Separator { Margin = separatorMargin }.Bind(
-                        IsVisibleProperty,
+                        VisualElement.IsVisibleProperty,
                         nameof(LocationDetailViewModel.Holidays),
                         convert: (IReadOnlyCollection<LocationDetailHolidayViewModel> holidays) => holidays?.Any(),
                         source: viewModel
@@ -250,7 +250,7 @@ public class OverviewTab : BaseTab
                                     nameof(LocationDetailViewModel.PickPostAddressingLine2))
                                 .Bind(PickPostAndPostLagerndAddressView.AddressLine3Property,
                                     nameof(LocationDetailViewModel.PickPostAddressingLine3))
-                                .Bind(IsVisibleProperty, nameof(LocationDetailViewModel.PickPostAddress), convert: isValidAddressConverter)
+                                .Bind(VisualElement.IsVisibleProperty, nameof(LocationDetailViewModel.PickPostAddress), convert: isValidAddressConverter)
                                 .BindTapGesture(nameof(LocationDetailViewModel.CopyPickPostAddressCommand)),
                             
                             new LoadingIndicatorOnButton
@@ -260,7 +260,7 @@ public class OverviewTab : BaseTab
                             }
                                 .Bind(LoadingIndicatorOnButton.OnTapCommandProperty, nameof(LocationDetailViewModel.ActivatePickPostMp24IdCommand), source: viewModel)
                                 .Bind(LoadingIndicatorOnButton.IsLoadingProperty, nameof(LocationDetailViewModel.IsLoadingPickPostId), source: viewModel)
-                                .Bind(IsVisibleProperty, nameof(LocationDetailViewModel.IsActivatePickPostButtonVisible), source: viewModel),
+                                .Bind(VisualElement.IsVisibleProperty, nameof(LocationDetailViewModel.IsActivatePickPostButtonVisible), source: viewModel),
                             
                             new PickPostAndPostLagerndAddressView("PostlagerndAddress")
                             {
@@ -269,18 +269,18 @@ public class OverviewTab : BaseTab
                                 AddressLine2 = _translationService.Translate("AnredeVornameName"),
                                 AddressLine3 = _translationService.Translate("Postlagernd")
                             }
-                                .Bind(IsVisibleProperty, nameof(LocationDetailViewModel.PostlagerndAddress), convert: isValidAddressConverter)
+                                .Bind(VisualElement.IsVisibleProperty, nameof(LocationDetailViewModel.PostlagerndAddress), convert: isValidAddressConverter)
                                 .BindTapGesture(nameof(LocationDetailViewModel.CopyPostLagerndAddressCommand))
                         }
                     }, enabled: true)
                         .Bind(
-                            IsVisibleProperty,
+                            VisualElement.IsVisibleProperty,
                             nameof(LocationDetailViewModel.HasPickPostOrPostlagerndAddress),
                             source: viewModel
                         ),
                     new Separator { Margin = separatorMargin }
                         .Bind(
-                            IsVisibleProperty,
+                            VisualElement.IsVisibleProperty,
                             nameof(LocationDetailViewModel.HasPickPostOrPostlagerndAddress),
                             source: viewModel
                         )
