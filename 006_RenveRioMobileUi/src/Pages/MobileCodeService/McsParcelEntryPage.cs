@@ -449,14 +449,14 @@ public class McsParcelEntryPage : BaseMcsPage<McsParcelEntryViewModel>
                             // view-model flag. Changing the group name on only one of them would
                             // allow both to be checked.
                             Group = "Print",
-                            Value = McsParcelEntryViewModel.LabelOption.OwnPrinter,
+                            Value = McsParcelEntryViewModel.LabelOption.OWNPRINTER,
                             Title = TranslationService.Translate("McsParcelEntryLabelOwnPrinterTitle"),
                             Subtitle = TranslationService.Translate("McsParcelEntryLabelOwnPrinterSubtitle"),
                         }.Bind(InputKit.Shared.Controls.RadioButton.IsCheckedProperty, nameof(ViewModel.IsOwnPrinterSelected), mode:BindingMode.TwoWay),
                         new RadioSelectBox (ServiceProvider)
                         {
                             Group = "Print",
-                            Value = McsParcelEntryViewModel.LabelOption.Printer,
+                            Value = McsParcelEntryViewModel.LabelOption.PRINTER,
                             Subtitle = TranslationService.Translate("McsParcelEntryLabelPrinterSubtitle"),
                         }.Bind(InputKit.Shared.Controls.RadioButton.IsCheckedProperty, nameof(ViewModel.IsPrinterSelected), mode:BindingMode.TwoWay)
                         .Bind(RadioSelectBox.TitleProperty, nameof(ViewModel.LabelPrinterTitle)),
