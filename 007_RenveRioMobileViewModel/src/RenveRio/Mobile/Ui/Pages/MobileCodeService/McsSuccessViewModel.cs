@@ -84,7 +84,7 @@ public partial class McsSuccessViewModel : BaseMcsPageViewModel
         await _navigationService.RemovePages();
 
         // A payment has just completed, so the Activity page is told to reload all of its data.
-        MessengerService.Send(new SyncMessage(nameof(EMenuPage.Activity), SyncMessageOperation.ReloadAllData));
+        MessengerService.Send(new SyncMessage(SyncMessage.Activity, SyncMessageOperation.ReloadAllData));
 
         // Interaction types other than Letter and Parcel set no texts and leave
         // ShowAddToMyConsignments null.
@@ -166,7 +166,7 @@ public partial class McsSuccessViewModel : BaseMcsPageViewModel
         if (EMcsInteractiontype.Letter.Equals(McsServiceModel.InteractionType))
         {
             await OpenModal("mcs",
-                            new McsPageMessage(EMcsPage.StampDetail.ToString().ToKebabCase(), new McsMessage(_message?.MailpieceId, null, _message?.OrderId)));
+                            new McsPageMessage("stamp-detail", new McsMessage(_message?.MailpieceId, null, _message?.OrderId)));
         }
         else if (EMcsInteractiontype.Parcel.Equals(McsServiceModel.InteractionType) && McsServiceModel.CurrentParcelOrder?.PickAtHome != null)
         {
@@ -211,7 +211,7 @@ public partial class McsSuccessViewModel : BaseMcsPageViewModel
                     AddToMyConsignmentIsLoading = false;
                     SuccessfulAdded = true;
                     // The Consignment page is notified only after a successful add.
-                    MessengerService.Send(new SyncMessage(nameof(EMenuPage.Consignment), SyncMessageOperation.DataAdded));
+                    MessengerService.Send(new SyncMessage(SyncMessage.Consignment, SyncMessageOperation.DataAdded));
                 }
                 catch (Polly.CircuitBreaker.IsolatedCircuitException)
                 {
@@ -240,7 +240,7 @@ public partial class McsSuccessViewModel : BaseMcsPageViewModel
             else
             {
                 // With no connection, the no-internet modal is shown and no request is sent.
-                await _navigationService.OpenModal(new NavigationModalMessage(EModal.NoInternetConnection.ToString().ToKebabCase(), null));
+                await _navigationService.OpenModal(new NavigationModalMessage("no-internet-connection", null));
             }
         }
         else
