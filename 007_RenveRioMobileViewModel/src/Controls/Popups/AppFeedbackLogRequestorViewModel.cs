@@ -201,7 +201,7 @@ public class AppFeedbackLogRequestorViewModel : BaseViewModel
         diagnosticReport.DiagnosticMetadata.PushToken = _pushNotification.Token;
 
         diagnosticMetadata = diagnosticReport.DiagnosticMetadata;
-        diagnosticMetadata.FirebaseInstallationId = await AnalyticsManager.GetInstallationId();
+        diagnosticMetadata.FirebaseInstallationId = await cbc.GetInstallationId();
 
         diagnosticMetadata = diagnosticReport.DiagnosticMetadata;
         diagnosticMetadata.OnboardingHasBeenFinished = await _settingsService.GetOnboardingHasBeenFinished();
