@@ -122,11 +122,11 @@ public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
             InfoText = TranslationService.Translate("PickAtHomeConfigurationSizeInfoDescription")
         };
         await _popupService.DisplayPopup(new PopupMessage(
-            viewName: "InfoPopup",
-            popupTitle: TranslationService.Translate("PickAtHomeConfigurationSizeInfoTitle"),
-            showHeader: true,
-            isDismissible: true,
-            popupViewModel: popupViewModel));
+            pageKey: "InfoPopup",
+            title: TranslationService.Translate("PickAtHomeConfigurationSizeInfoTitle"),
+            showCloseButton: true,
+            closeOnBackground: true,
+            parameter: popupViewModel));
     }
 
     /// <summary>
@@ -171,8 +171,7 @@ public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
         PaymentBasketViewModel?.AddOrUpdateBasketItem(
             TranslationService.Translate("PickAtHomeOrderShippingPrice"), 
             correctParcelProduct ?? 0,
-            "Price",
-            recurring: true);
+            "Price");
 
         // Weight choices are shown only for STANDARD; BULKY and no selection hide them.
         ShowWeightOptions = SelectedFormatOption == FormatOption.STANDARD;
