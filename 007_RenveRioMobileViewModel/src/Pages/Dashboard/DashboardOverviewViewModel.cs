@@ -101,18 +101,11 @@ public partial class DashboardOverviewViewModel : BaseDashboardViewModel
 
             if (showRatingPopup)
             {
-                // The popup cannot be cancelled and has no close button. Closing it raises the
-                // store review, so the review prompt always follows this popup.
+                // The popup has no close button and a tap on the background does not close it.
                 await PopupService.DisplayPopup(new PopupMessage(
                     "FeedbackRatingPopup",
-                    translationKey: "",
-                    isCancelable: false,
                     showCloseButton: false,
-                    additionalActionsKeys: null,
-                    backgroundColor: null,
-                    autoHideDelay: null,
-                    popupType: null,
-                    raiseOpenAppReviewAfterClose: true
+                    closeOnBackground: false
                 )
                 {
                     Title = TranslationService.Translate("FeedbackRatingPopupTitle")
@@ -200,11 +193,8 @@ public partial class DashboardOverviewViewModel : BaseDashboardViewModel
             TranslationService.Translate("EasterEggLogoPageTitle"),
             DetentDefinition.FULL,
             parameter: null,
-            isModal: false,
-            isDestructive: false,
             isCancelable: true,
-            backButtonVisible: true,
-            "dashboard-overview"
+            screenName: "dashboard-overview"
         )
         {
             IsCancelable = true,
