@@ -128,7 +128,7 @@ public partial class BottomSheetService: IBottomSheetService
         {
             if (_showLegacyPage)
             {
-                await _navigationService.NavigateBack(new NavigationBackMessage(null, animated: animated));
+                await _navigationService.NavigateBack(new NavigationBackMessage(null, isAnimated: animated));
             }
             else if (_currentPage != null)
             {

@@ -42,7 +42,7 @@ public class MigrationService : IMigrationService
 	/// </summary>
 	public async Task Migrate()
 	{
-		_logger.ExecutingMethode();
+		_logger.ExecutingMethode(nameof(Migrate));
 
 		var previousMigrationVersion = _settingsService.MigrationVersion;
 
@@ -63,7 +63,7 @@ public class MigrationService : IMigrationService
 
 		_settingsService.MigrationVersion = 16;
 
-		_logger.ExecutedMethode();
+		_logger.ExecutedMethode(nameof(Migrate));
 	}
 
 	private void MigrateChangeInfoInitialization()
@@ -138,9 +138,9 @@ public class MigrationService : IMigrationService
 	/// </summary>
 	private async Task MigrateNewClientIDs()
 	{
-		_logger.ExecutingMethode();
+		_logger.ExecutingMethode(nameof(MigrateNewClientIDs));
 		await _appStateService.PerformAppLogout(false, LogoutReason.ClientMigration);
-		_logger.ExecutedMethode();
+		_logger.ExecutedMethode(nameof(MigrateNewClientIDs));
 	}
 
 	private class OldAccount

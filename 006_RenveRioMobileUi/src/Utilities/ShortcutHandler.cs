@@ -25,9 +25,10 @@ public static class ShortcutHandler
         // GetRequiredService throws when the service is missing, so by this point tracker is never
         // null.
         tracker?.TrackSelectMenu(
-            trigger: "shortcut",
-            navigation: "shortcut_clicked",
-            navigationValue: shortcut);
+            "shortcut",
+            "shortcut_clicked",
+            shortcut,
+            "shortcut");
 
         var navigationService = serviceProvider.GetRequiredService<INavigationService>();
 
@@ -35,7 +36,7 @@ public static class ShortcutHandler
         {
             // Take user to start page, if he's currently on a different page
             await navigationService.NavigateToRoot(new NavigationToRootMessage(
-                dontForceAnimation: true));
+                isAnimated: false));
         }
 
         // Shortcut identifiers that are not listed are ignored after the navigation to the root.
@@ -100,14 +101,15 @@ public static class ShortcutHandler
         try
         {
             var isSignedIn = await appStateService.IsUserSignedIn();
-            // An internal letter user type needs a login, just like a user who is not signed in.
+            // A letter user type that is still undefined needs a login, just like a user who is not
+            // signed in.
             var loginNeeded = !isSignedIn ||
-                              (isSignedIn && await mcsServiceModel.GetLetterUserType() == EUserType.Internal);
-            var serviceDeactivated = await hubServiceModel.IsFlowDeactivated(ServiceType.Mcs);
+                              (isSignedIn && await mcsServiceModel.GetLetterUserType() == EUserType.Undefined);
+            var serviceDeactivated = await hubServiceModel.IsFlowDeactivated(ServiceType.Post);
 
-            // The page that configures the stamp directly is only opened for a signed-in
-            // non-internal user while the flow is active and the user asked to skip the entry
-            // page; every other case goes to the entry page.
+            // The page that configures the stamp directly is only opened for a signed-in user with
+            // a defined letter user type while the flow is active and the user asked to skip the
+            // entry page; every other case goes to the entry page.
             if (loginNeeded == false && serviceDeactivated == false &&
                 settingsService.DontShowLetterEntryPageAgain)
             {
