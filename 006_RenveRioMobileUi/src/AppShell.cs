@@ -37,7 +37,11 @@ public class AppShell : Shell
         ShowSplashScreen(onStartCommand, true);
     }
 
-    private void ShowSplashScreen(IAsyncRelayCommand onStartCommand, bool isLanguageSupported)
+    /// <summary>
+    /// Shows the splash screen again, with the language chooser first when
+    /// <paramref name="isLanguageSupported" /> is false.
+    /// </summary>
+    public void ShowSplashScreen(IAsyncRelayCommand onStartCommand, bool isLanguageSupported)
     {
         var viewModel = new SplashScreenPageViewModel(_serviceProvider, onStartCommand, isLanguageSupported);
         SetSingleItem(new ShellContent { Content = new SplashScreenPage(viewModel) });

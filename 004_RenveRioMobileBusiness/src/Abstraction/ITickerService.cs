@@ -10,6 +10,8 @@ public interface ITickerService
 {
     void Start();
 
+    void Stop();
+
     void Add(int tickerInterval, Action<long> onNextTickAction, CompositeDisposable compositeDisposable);
 
     void Add(int tickerInterval, Func<long, Task> onNextTickFunc, CompositeDisposable compositeDisposable);

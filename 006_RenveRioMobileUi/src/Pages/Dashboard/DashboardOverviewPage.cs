@@ -207,9 +207,7 @@ public class DashboardOverviewPage : BaseDashboardPage<DashboardOverviewViewMode
                     //Alert
                     new AlertView(
                         ServiceProvider,
-                        ServiceType.None,
-                        ServiceType.Yellow,
-                        ServiceType.Red)
+                        ServiceType.DASHBOARD)
                     {Margin = new (0, 16, 0, 0)},
 
                     //Message

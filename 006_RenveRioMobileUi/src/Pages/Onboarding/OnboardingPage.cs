@@ -11,6 +11,7 @@ using RenveRio.Mobile.Ui.Converters;
 using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.Ui.Pages.Base.Abstraction;
 using RenveRio.Mobile.Ui.Resources.Styles;
+using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Pages.Onboarding;
 using ReactiveUI;
 
