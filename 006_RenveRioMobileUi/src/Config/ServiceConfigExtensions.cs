@@ -54,6 +54,9 @@ using RenveRio.Mobile.Business.Services.Notifica;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2;
 using RenveRio.Mobile.Business.Services.Scanner;
 using RenveRio.Mobile.Business.Services.ScannerTargetDataService;
+using RenveRio.Mobile.Business.Services.TaskScheduler;
+using RenveRio.Mobile.Business.Services.TaskScheduler.TaskExecutor;
+using RenveRio.Mobile.Business.Services.TaskScheduler.TaskExecutor.Abstraction;
 using RenveRio.Mobile.Business.Services.WebStamp;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.Ui.Config.NetworkExtensions;
@@ -72,6 +75,7 @@ using RenveRio.Mobile.ViewModel.Pages.Settings;
 using RenveRio.Mobile.ViewModel.Services;
 using RenveRio.Mobile.ViewModel.Services.Availability;
 using RenveRio.Mobile.ViewModel.Services.Detectors;
+using RenveRio.Mobile.ViewModel.Utilities;
 using RenveRio.Mobile.ViewModel.Widgets.ExpandableWidgets;
 using ReactiveUI;
 using Refit;
@@ -177,7 +181,11 @@ namespace RenveRio.Mobile.Ui.Config
             .AddSingleton<IPreferences>(Preferences.Default)
             .AddSingleton<IConnectivity>(Connectivity.Current)
             .AddSingleton<IBattery>(Battery.Default)
+#if __ANDROID__
             .AddSingleton<IPermissionService, PermissionService>()
+#else
+            .AddSingleton<IPermissionService, DevicePermissionService>()
+#endif
 
             .AddSingleton<IScannerService, ScannerService>()
             .AddSingleton<IAppLogoService, AppLogoService>()
@@ -202,6 +210,11 @@ namespace RenveRio.Mobile.Ui.Config
             .AddSingleton<IBrowserInfoService, DeviceBrowserInfoService>()
 #endif
             .AddSingleton<IAppStateService, AppStateService>()
+            .AddSingleton<ITaskSchedulerService, TaskSchedulerService>()
+            .AddSingleton<ILinkMysTaskExecutor, LinkMysTaskExecutor>()
+            .AddSingleton<ISetPushDefaultChannelTaskExecutor, SetPushDefaultChannelTaskExecutor>()
+            .AddSingleton<IAdvertisingService, AdvertisingService>()
+            .AddSingleton<IFeedbackHelper, FeedbackHelper>()
             .AddSingleton<IAppStateTransitionService, AppStateTransitionService>()
             .AddSingleton<IAppResetService, AppResetService>()
             .AddSingleton<IApiService, ApiService>()
@@ -247,16 +260,18 @@ namespace RenveRio.Mobile.Ui.Config
             services.AddSingleton<IVCardDetector, DeviceVCardDetector>();
 #endif
             services.AddSingleton<IUrlDetector, UrlDetector>();
-            services.AddSingleton<ISpecialCodeDetector, SpecialCodeDetector>();
+            // No special-code or image-metadata detector is in the tree, and nothing resolves either.
+            // services.AddSingleton<ISpecialCodeDetector, SpecialCodeDetector>();
             services.AddSingleton<IScannedUrlDetector, ScannedUrlDetector>();
             services.AddSingleton<IPickAtHomeDetector, PickAtHomeDetector>();
             services.AddSingleton<IDalmeNixSendDetector, DalmeNixSendDetector>();
-            services.AddSingleton<IImageMetadataDetector, ImageMetadataDetector>();
+            // services.AddSingleton<IImageMetadataDetector, ImageMetadataDetector>();
             services.AddSingleton<IElWepDetector, ElWepDetector>();
             services.AddSingleton<IDamageCaseDetector, DamageCaseDetector>();
             services.AddSingleton<ICustomUrlDetector, CustomUrlDetector>();
             services.AddSingleton<IConsignmentDetector, ConsignmentDetector>();
             services.AddSingleton<IAppLinkDetector, AppLinkDetector>();
+            services.AddSingleton<IMcsDetector, McsDetector>();
             return services;
         }
 
@@ -277,8 +292,9 @@ namespace RenveRio.Mobile.Ui.Config
             .AddNamedHttpClient("Client_OAuth_Client_Credentials_Flow")
             .AddSingleton<ITokenService, TokenService>()
             .AddSingleton<ITokenStore, CachedTokenStore>()
-            .AddSingleton<IRefreshAuthenticationService, RefreshAuthenticationService>()
-            .AddSingleton<IAuthService, AuthService>()
+            // No refresh-authentication or auth service is in the tree, and nothing resolves either.
+            // .AddSingleton<IRefreshAuthenticationService, RefreshAuthenticationService>()
+            // .AddSingleton<IAuthService, AuthService>()
             .AddPollyPolicies()
             .AddContentSerializer()
             .AddHttpHandler();
