@@ -4,6 +4,7 @@
 using System.Reflection;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Animations;
 using Microsoft.Maui.Controls.Internals;
 using RenveRio.Mobile.ViewModel.Services.Availability.Messages;
 
@@ -37,16 +38,21 @@ public sealed class AppHost
     /// </summary>
     public static AppHost Start(Func<MauiApp> createMauiApp)
     {
-        // ReactiveUI's main-thread scheduler is the UI thread, as its platform registration makes it on a phone.
-        SetReactiveMainThread(SynchronizationContext.Current ?? throw new InvalidOperationException("The app starts on the UI thread."));
+        var uiThread = SynchronizationContext.Current ?? throw new InvalidOperationException("The app starts on the UI thread.");
 
-        // MainApplication.OnCreate: the MAUI app and its Application.
+        // MainApplication.OnCreate: the MAUI app and its Application, whose platform side has the
+        // app-wide context (animations of views not yet on the window find it there).
         var mauiApp = createMauiApp();
+        // ReactiveUI's main-thread scheduler is the UI thread, as its platform registration makes it on a phone;
+        // set after CreateMauiApp, whose ReactiveUI initialization puts in its own default.
+        SetReactiveMainThread(uiThread);
+        var animations = new AnimationManager(new LoopTicker());
         var application = (Application)mauiApp.Services.GetRequiredService<IApplication>();
+        application.Handler = new WindowStandIn(new MauiContext(new WindowServices(mauiApp.Services, animations)));
 
         // MainActivity.OnCreate: a window scope, its scoped initializers, the window.
         var scope = mauiApp.Services.CreateScope();
-        var context = new MauiContext(new WindowServices(scope.ServiceProvider));
+        var context = new MauiContext(new WindowServices(scope.ServiceProvider, animations));
         foreach (var service in context.Services.GetServices<IMauiInitializeScopedService>())
         {
             service.Initialize(context.Services);
@@ -146,18 +152,21 @@ public sealed class AppHost
 
     /// <summary>
     /// The window scope's services, with the screen's dialogs as MAUI's keyed alert, action sheet and
-    /// prompt delegates.
+    /// prompt delegates, and the animations that run on the UI thread.
     /// </summary>
     private sealed class WindowServices : IServiceProvider, IKeyedServiceProvider
     {
         private readonly IServiceProvider _inner;
+        private readonly IAnimationManager _animations;
 
-        public WindowServices(IServiceProvider inner)
+        public WindowServices(IServiceProvider inner, IAnimationManager animations)
         {
             _inner = inner;
+            _animations = animations;
         }
 
-        public object? GetService(Type serviceType) => _inner.GetService(serviceType);
+        public object? GetService(Type serviceType) =>
+            serviceType == typeof(IAnimationManager) ? _animations : _inner.GetService(serviceType);
 
         public object? GetKeyedService(Type serviceType, object? serviceKey) => serviceKey switch
         {
@@ -179,7 +188,7 @@ public sealed class AppHost
     }
 
     /// <summary>
-    /// The window's platform side: the console screen has no native window to update.
+    /// The window's (and the application's) platform side: the console screen has no native window to update.
     /// </summary>
     private sealed class WindowStandIn : IElementHandler
     {
@@ -207,5 +216,36 @@ public sealed class AppHost
         }
 
         public void DisconnectHandler() => VirtualView = null;
+    }
+
+    /// <summary>
+    /// The display's frame clock: animation frames are work items of the UI thread, as the choreographer's
+    /// frames are on a phone.
+    /// </summary>
+    private sealed class LoopTicker : ITicker
+    {
+        private readonly IDispatcherTimer _timer;
+
+        public LoopTicker()
+        {
+            _timer = Dispatcher.GetForCurrentThread()!.CreateTimer();
+            _timer.Tick += (_, _) => Fire?.Invoke();
+        }
+
+        public bool IsRunning => _timer.IsRunning;
+
+        public bool SystemEnabled => true;
+
+        public int MaxFps { get; set; } = 60;
+
+        public Action? Fire { get; set; }
+
+        public void Start()
+        {
+            _timer.Interval = TimeSpan.FromSeconds(1.0 / MaxFps);
+            _timer.Start();
+        }
+
+        public void Stop() => _timer.Stop();
     }
 }
