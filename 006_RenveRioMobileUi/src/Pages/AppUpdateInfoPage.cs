@@ -8,6 +8,7 @@ using RenveRio.Mobile.Ui.Pages.Base.Abstraction;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Pages;
+using RenveRio.Mobile.Business.Services.Hub.Dto.Migration;
 using ReactiveUI;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
@@ -65,7 +66,7 @@ public class AppUpdateInfoPage : BaseIndicatorPage<AppUpdateInfoViewModel>, ILog
                                             GlyphColorDark = AppColors.SignalInformation,
                                             Glyph = "N",
                                         }
-                                        .Bind(PostIcon.GlyphProperty, nameof(MigrationInfoItem.Icon))
+                                        .Bind(PostIcon.GlyphProperty, nameof(MigrationInfo.Icon))
                                 }
                                 .AppThemeColorBinding(VisualElement.BackgroundColorProperty, AppColors.DarkGrey, AppColors.LightGreyDM)
                                 .Column(0),
@@ -78,13 +79,13 @@ public class AppUpdateInfoPage : BaseIndicatorPage<AppUpdateInfoViewModel>, ILog
                                             Style = LabelAppStyleSheet.TitleMediumLabelStyle,
                                             VerticalOptions = LayoutOptions.End,
                                             Margin = 0
-                                        }.Bind(Label.TextProperty, nameof(MigrationInfoItem.Title)),
+                                        }.Bind(Label.TextProperty, nameof(MigrationInfo.Title)),
 
                                     new Label {
                                             Style = LabelAppStyleSheet.BodyMediumLabelStyle,
                                             VerticalOptions = LayoutOptions.Start,
                                             Margin = 0
-                                        }.Bind(Label.TextProperty, nameof(MigrationInfoItem.Subtitle))
+                                        }.Bind(Label.TextProperty, nameof(MigrationInfo.Subtitle))
                                         .AppThemeColorBinding(Label.TextColorProperty, AppColors.Black60, AppColors.Black20)
                                 )
                                 .Column(1)

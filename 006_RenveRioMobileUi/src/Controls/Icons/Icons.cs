@@ -9,4 +9,7 @@ public static class Icons
     public const string MagnifyingGlass = "\U0001F50D";
     public const string StarFilled = "\u2605";
     public const string StarEmpty = "\u2606";
+    public const string CircleInfo = "\u2139";
+    public const string ArrowRight = "\u2192";
+    public const string YearBear = "\U0001F43B";
 }

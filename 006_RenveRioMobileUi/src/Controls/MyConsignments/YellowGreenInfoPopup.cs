@@ -36,7 +36,7 @@ public class YellowGreenInfoPopup : ReactiveContentView<YellowGreenInfoPopupView
                     // Zero margin keeps the icon flush with the description below it inside the
                     // 16-unit outer margin.
                     Margin = new Thickness(0, 0, 0, 0),
-                    Glyph = PostIconFontHelper.YearBearGlyph,
+                    Glyph = Icons.Icons.YearBear,
                     GlyphSize = 40.0
                 },
                 new Label
@@ -49,7 +49,7 @@ public class YellowGreenInfoPopup : ReactiveContentView<YellowGreenInfoPopupView
                 {
                     Margin = new Thickness(0, 16, 0, 0),
                     Text = _translationService.Translate("MyConsignmentDetailsYellowGreenNext"),
-                    Glyph = PostIconFontHelper.ArrowRightGlyph
+                    Glyph = Icons.Icons.ArrowRight
                 }.Bind(PostIconPrimaryButton.CommandProperty, nameof(YellowGreenInfoPopupViewModel.NextCommand))
             }
         };

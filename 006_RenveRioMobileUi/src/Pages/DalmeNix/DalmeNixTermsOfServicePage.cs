@@ -6,6 +6,7 @@ using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Services.Hub.Dto.Alert.Enum;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
+using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Pages.Base.Abstraction;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.ViewModel.Pages.DalmeNix;
@@ -97,7 +98,7 @@ public class DalmeNixTermsOfServicePage : BaseDalmeNixPage<DalmeNixTermsOfServic
                 GlyphColor = AppColors.Black60,
                 GlyphColorDark = AppColors.Black20,
                 GlyphSize = 20,
-                Glyph = FontAwesomeIconFonts.FaCircleInfo,
+                Glyph = Icons.CircleInfo,
                 HasBorder = false,
                 LabelColor = AppColors.Black60,
                 LabelColorDark = AppColors.Black20,

@@ -186,14 +186,13 @@ public class DamageCaseAppendCasePage : BaseDamageCaseDocumentUploadPage<DamageC
                     new EditorCell(
                         this.ServiceProvider,
                          new EditorCellViewModel(
-                             ServiceProvider: ServiceProvider,
-                             placeHolder: TranslationService.Translate("DamageCaseDocumentAdditionalReceiptContentPlaceHolder"),
-                             contextViewModel: ViewModel,
-                             stringValidator: new StringValidator(this.ServiceProvider),
-                             isMandatory:  false, true),
-                        allowEmpty: true,
-                        maxLines: null,
-                        maxLenght: 500, autoSizeOption: EditorAutoSizeOption.TextChanges)
+                             ServiceProvider,
+                             TranslationService.Translate("DamageCaseDocumentAdditionalReceiptContentPlaceHolder"),
+                             ViewModel,
+                             new StringValidator(this.ServiceProvider),
+                             isRequired:  false, true),
+                        displayOptionalLabel: true,
+                        maxLenght: 500, autoSize: EditorAutoSizeOption.TextChanges)
                         .Bind(EditorCell.InputTextProperty, nameof(ViewModel.Content), source: ViewModel),
                     new Label
                     {

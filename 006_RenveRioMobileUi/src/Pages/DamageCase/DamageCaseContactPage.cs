@@ -9,6 +9,7 @@ using RenveRio.Mobile.Ui.Controls.InputForms.Cells;
 using EntryCell = RenveRio.Mobile.Ui.Controls.InputForms.Cells.EntryCell;
 using RenveRio.Mobile.Ui.Pages.DamageCase.Base;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using RenveRio.Mobile.Ui.Resources.i18n;
 using RenveRio.Mobile.Ui.Services;
 using RenveRio.Mobile.ViewModel.Pages.DamageCase;
 using ReactiveUI;
@@ -82,44 +83,44 @@ namespace RenveRio.Mobile.Ui.Pages.DamageCase
 
         void InitRows()
         {
-            EmailCell = new EntryCell(viewmodel: ViewModel.EmailViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            EmailCell = new EntryCell(viewModel: ViewModel.EmailViewModel, serviceProvider: ServiceProvider)
             .Bind(
                  bindableProperty: EntryCell.InputTextProperty,
                  propertyName: "Email",
                  bindingContext: ViewModel
             );
-            PhoneCell = new EntryCell(viewmodel: ViewModel.PhoneViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            PhoneCell = new EntryCell(viewModel: ViewModel.PhoneViewModel, serviceProvider: ServiceProvider)
             .Bind(
                 bindableProperty: EntryCell.InputTextProperty,
                 propertyName: "Phone",
                 bindingContext: ViewModel
             );
 
-            SalutationCell = new PickerCell(viewmodel: ViewModel.SalutationViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            SalutationCell = new PickerCell(viewModel: ViewModel.SalutationViewModel, serviceProvider: ServiceProvider)
             .Bind(
                 bindableProperty: PickerCell.SelectedItemProperty,
                 propertyName: "Salutation",
                 bindingContext: ViewModel
             );
-            CompanyCell = new EntryCell(viewmodel: ViewModel.CompanyNameViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            CompanyCell = new EntryCell(viewModel: ViewModel.CompanyNameViewModel, serviceProvider: ServiceProvider)
             .Bind(
                 bindableProperty: EntryCell.InputTextProperty,
                 propertyName: "Company",
                 bindingContext: ViewModel
                 );
-            FirstNameCell = new EntryCell(viewmodel: ViewModel.FirstnameViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            FirstNameCell = new EntryCell(viewModel: ViewModel.FirstnameViewModel, serviceProvider: ServiceProvider)
             .Bind(
                     bindableProperty: EntryCell.InputTextProperty,
                     propertyName: "FirstName",
                     bindingContext: ViewModel
                 );
-            NameCell = new EntryCell(viewmodel: ViewModel.LastnameViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            NameCell = new EntryCell(viewModel: ViewModel.LastnameViewModel, serviceProvider: ServiceProvider)
             .Bind(
                 bindableProperty: EntryCell.InputTextProperty,
                 propertyName: "Name",
                 bindingContext: ViewModel
                 );
-            PoboxCell = new EntryCell(viewmodel: ViewModel.PoBoxViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            PoboxCell = new EntryCell(viewModel: ViewModel.PoBoxViewModel, serviceProvider: ServiceProvider)
             .Bind(
                 bindableProperty: EntryCell.InputTextProperty,
                 propertyName: "Pobox",
@@ -127,32 +128,32 @@ namespace RenveRio.Mobile.Ui.Pages.DamageCase
                 );
             // Postcode and city share one error label, shown in the row below both fields and
             // spanning their two columns.
-            Postcode4Cell = new EntryCell(viewmodel: ViewModel.PlzViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true, errorLabel: Postcode4CityErrorLabel)
+            Postcode4Cell = new EntryCell(viewModel: ViewModel.PlzViewModel, serviceProvider: ServiceProvider, errorLabel: Postcode4CityErrorLabel)
             .Bind(
                 bindableProperty: EntryCell.InputTextProperty,
                 propertyName: "Postcode4",
                 bindingContext: ViewModel
                 );
-            CityCell = new EntryCell(viewmodel: ViewModel.CityViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true, errorLabel: Postcode4CityErrorLabel)
+            CityCell = new EntryCell(viewModel: ViewModel.CityViewModel, serviceProvider: ServiceProvider, errorLabel: Postcode4CityErrorLabel)
             .Bind(
                 bindableProperty: EntryCell.InputTextProperty,
                 propertyName: "City",
                 bindingContext: ViewModel
                 );
-            StreetAndNrCell = new EntryCell(viewmodel: ViewModel.StreetAndNrViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            StreetAndNrCell = new EntryCell(viewModel: ViewModel.StreetAndNrViewModel, serviceProvider: ServiceProvider)
             .Bind(
                 bindableProperty: EntryCell.InputTextProperty,
                 propertyName: "StreetAndNr",
                 bindingContext: ViewModel
                 );
-            CountryCell = new PickerCell(viewmodel: ViewModel.CountryViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true)
+            CountryCell = new PickerCell(viewModel: ViewModel.CountryViewModel, serviceProvider: ServiceProvider)
             .Bind(
                 bindableProperty: PickerCell.SelectedItemProperty,
                 propertyName: "Country",
                 bindingContext: ViewModel
                 );
             // The last field shows a Done key instead of moving on to a next field.
-            ReferenceNrCell = new EntryCell(viewmodel: ViewModel.ReferenceNrViewModel, serviceProvider: ServiceProvider, shouldRequestFocus: true, returnType: ReturnType.Done)
+            ReferenceNrCell = new EntryCell(viewModel: ViewModel.ReferenceNrViewModel, serviceProvider: ServiceProvider, returnType: ReturnType.Done)
             .Bind(
                 bindableProperty: EntryCell.InputTextProperty,
                 propertyName: "ReferenceNr",
@@ -197,7 +198,7 @@ namespace RenveRio.Mobile.Ui.Pages.DamageCase
         /// </summary>
         void SetupLayout()
         {
-            Title = TranslationService.Translate(nameof(Strings.DamageCaseContactTitle));
+            Title = TranslationService.Translate(nameof(AppResources.DamageCaseContactTitle));
 
             // The form takes the star row and the button the auto row, so the button stays visible
             // below the form however long it scrolls.
@@ -218,24 +219,24 @@ namespace RenveRio.Mobile.Ui.Pages.DamageCase
                             {
                                 new Label
                                 {
-                                    // Exactly one heading shows for a Customer or a Forwarder. For
+                                    // Exactly one heading shows for a reporter or a partner. For
                                     // any other contact type both stay hidden.
-                                    Text = TranslationService.Translate(nameof(Strings.DamageCaseContactPleaseEnter)),
+                                    Text = TranslationService.Translate(nameof(AppResources.DamageCaseContactPleaseEnter)),
                                     Style = LabelAppStyleSheet.TitleMediumLabelStyle
                                 }.Bind(
                                     bindableProperty: Label.IsVisibleProperty,
                                     propertyName: nameof(ViewModel.ContactType),
-                                    convert: (ContactType contactType) => contactType == ContactType.Customer,
+                                    convert: (ContactType contactType) => contactType == ContactType.REPORTER,
                                     mode: BindingMode.OneWay
                                 ),
                                 new Label
                                 {
-                                    Text = TranslationService.Translate(nameof(Strings.DamageCaseContactPartnerPleaseEnter)),
+                                    Text = TranslationService.Translate(nameof(AppResources.DamageCaseContactPartnerPleaseEnter)),
                                     Style = LabelAppStyleSheet.TitleMediumLabelStyle
                                 }.Bind(
                                     bindableProperty: Label.IsVisibleProperty,
                                     propertyName: nameof(ViewModel.ContactType),
-                                    convert: (ContactType contactType) => contactType == ContactType.Forwarder,
+                                    convert: (ContactType contactType) => contactType == ContactType.PARTNER,
                                     mode: BindingMode.OneWay
                                 ),
                                 EmailCell,
@@ -281,7 +282,7 @@ namespace RenveRio.Mobile.Ui.Pages.DamageCase
                             Button = new PrimaryButton(ServiceProvider)
                             {
                                 VerticalOptions = LayoutOptions.End,
-                                Text = TranslationService.Translate(nameof(Strings.DamageCaseWizardNextPage)),
+                                Text = TranslationService.Translate(nameof(AppResources.DamageCaseWizardNextPage)),
                             }.Bind(
                                  bindableProperty: PrimaryButton.IsEnabledProperty,
                                  propertyName: nameof(ViewModel.IsNextButtonEnabled),

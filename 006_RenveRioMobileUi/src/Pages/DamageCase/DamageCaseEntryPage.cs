@@ -226,13 +226,13 @@ public class DamageCaseEntryPage : BaseDamageCasePage<DamageCaseEntryViewModel>,
             Description = TranslationService.Translate("DamageCaseEntryIncompleteMessage")
         }
             .Bind(CardView.TitleProperty,
-                nameof(DamageCaseRequestListItemDataModel.Title))
+                nameof(RequestItem.Title))
             .Bind(CardView.SubtitleProperty,
-                nameof(DamageCaseRequestListItemDataModel.Subtitle))
+                nameof(RequestItem.Subtitle))
             .Bind(CardView.CommandParameterProperty,
-                nameof(DamageCaseRequestListItemDataModel.CommandParameter))
+                nameof(RequestItem.CommandParameter))
             .Bind(CardView.SubTextsProperty,
-                nameof(DamageCaseRequestListItemDataModel.SubTexts))
+                nameof(RequestItem.SubTexts))
             .Bind(CardView.IconCommandProperty,
                 nameof(ViewModel.RemoveDamageCaseCommand),
                 source: ViewModel)
@@ -278,13 +278,13 @@ public class DamageCaseEntryPage : BaseDamageCasePage<DamageCaseEntryViewModel>,
             Description = TranslationService.Translate("DamageCaseEntryIncompleteMessage")
         }
             .Bind(CardView.TitleProperty,
-                nameof(DamageCaseRequestListItemDataModel.Title))
+                nameof(RequestItem.Title))
             .Bind(CardView.SubtitleProperty,
-                nameof(DamageCaseRequestListItemDataModel.Subtitle))
+                nameof(RequestItem.Subtitle))
             .Bind(CardView.CommandParameterProperty,
-                nameof(DamageCaseRequestListItemDataModel.CommandParameter))
+                nameof(RequestItem.CommandParameter))
             .Bind(CardView.SubTextsProperty,
-                nameof(DamageCaseRequestListItemDataModel.SubTexts))
+                nameof(RequestItem.SubTexts))
             .Bind(CardView.IconCommandProperty,
                 nameof(ViewModel.RemoveDamageCaseCommand),
                 source: ViewModel)

@@ -101,7 +101,7 @@ public class DamageCaseIdentifyPage : BaseDamageCasePage<DamageCaseIdentifyViewM
                             Text = TranslationService.Translate("DamageCaseIdentifyOpenHelpText"),
                         }
                         .Bind(InfoTextButtonView.ClickedCommandProperty,
-                            nameof(ViewModel.OpenHelpCommand),
+                            nameof(ViewModel.CustomInputViewModel.OpenHelpCommand),
                             source: ViewModel?.CustomInputViewModel),
 
                         new SwitchView
@@ -109,7 +109,7 @@ public class DamageCaseIdentifyPage : BaseDamageCasePage<DamageCaseIdentifyViewM
                             Text = TranslationService.Translate("DamageCaseIdentifyNoConsignmentSelectorText"),
                             Margin = new Thickness(16, 8),
                         }
-                        .Bind(SwitchView.IsToggledProperty, nameof(ViewModel.IsNoConsignmentToggled), BindingMode.TwoWay,
+                        .Bind(SwitchView.IsToggledProperty, nameof(ViewModel.CustomInputViewModel.IsNoConsignmentToggled), BindingMode.TwoWay,
                             source: ViewModel?.CustomInputViewModel)
                     }
                 }

@@ -1,6 +1,7 @@
 using RenveRio.Mobile.ViewModel.Pages.DamageCase;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
+using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;

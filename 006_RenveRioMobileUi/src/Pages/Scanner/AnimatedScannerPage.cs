@@ -6,6 +6,7 @@ using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Scanner;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Pages.Base;
+using RenveRio.Mobile.Ui.Resources;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 using RenveRio.Mobile.ViewModel.Abstraction;
@@ -48,7 +49,7 @@ public partial class AnimatedScannerPage : BasePage<AnimatedScannerViewModel>
         : base(serviceProvider)
     {
         _deviceOrientationService = serviceProvider.GetRequiredService<IDeviceOrientationService>();
-        Title = TranslationService.Translate(nameof(AppStrings.AnimatedScannerPageTitle));
+        Title = TranslationService.Translate(nameof(StringKeys.AnimatedScannerPageTitle));
         ViewModel = new AnimatedScannerViewModel(serviceProvider);
         // A ReactiveCommand's Execute returns a cold observable. Without Subscribe the load would
         // never run.
@@ -153,7 +154,7 @@ public partial class AnimatedScannerPage : BasePage<AnimatedScannerViewModel>
                         record.Row(0).Column(1),
                         new Label
                         {
-                            Text = TranslationService.Translate(nameof(AppStrings.AnimatedScannerPageIndicator)),
+                            Text = TranslationService.Translate(nameof(StringKeys.AnimatedScannerPageIndicator)),
                             Style = LabelAppStyleSheet.BodyMediumLabelStyle,
                             VerticalTextAlignment = TextAlignment.Center,
                             Margin = new Thickness(8, 0, 0, 0),
@@ -194,7 +195,7 @@ public partial class AnimatedScannerPage : BasePage<AnimatedScannerViewModel>
                         {
                             CornerRadius = 30,
                             HeightRequest = 40,
-                            Text = TranslationService.Translate(nameof(AppStrings.AnimatedScannerPageBarcodeScanner)),
+                            Text = TranslationService.Translate(nameof(StringKeys.AnimatedScannerPageBarcodeScanner)),
                             HasBorder = false,
                             HasShadow = true,
                             WidgetBackgroundColor = AppColors.PostYellow,

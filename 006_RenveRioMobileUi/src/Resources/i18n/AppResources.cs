@@ -6,6 +6,12 @@ namespace RenveRio.Mobile.Ui.Resources.i18n;
 /// </summary>
 public static class AppResources
 {
+    public const string DamageCaseContactPartnerPleaseEnter = nameof(DamageCaseContactPartnerPleaseEnter);
+
+    public const string DamageCaseContactPleaseEnter = nameof(DamageCaseContactPleaseEnter);
+
+    public const string DamageCaseContactTitle = nameof(DamageCaseContactTitle);
+
     public const string DamageCaseIdentifyNoConsignmentAbroad = nameof(DamageCaseIdentifyNoConsignmentAbroad);
 
     public const string DamageCaseIdentifyNoConsignmentDescription = nameof(DamageCaseIdentifyNoConsignmentDescription);
