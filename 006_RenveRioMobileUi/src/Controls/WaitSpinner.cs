@@ -34,6 +34,15 @@ public class WaitSpinner : ContentView
         UpdateIsRunning(IsRunning);
     }
 
+    /// <summary>
+    /// Colour of the spinner, for use on a coloured (dark) background.
+    /// </summary>
+    public Color AnimationSpinnerColorLight
+    {
+        get => _indicator.Color;
+        set => _indicator.Color = value;
+    }
+
     public bool IsRunning
     {
         get => (bool)GetValue(IsRunningProperty);

@@ -12,4 +12,8 @@ public static class Icons
     public const string CircleInfo = "\u2139";
     public const string ArrowRight = "\u2192";
     public const string YearBear = "\U0001F43B";
+    public const string Copy = "\U0001F4CB";
+    public const string ChevronRight = "\u203A";
+    public const string LogIn = "\u21E5";
+    public const string LogOut = "\u21E4";
 }

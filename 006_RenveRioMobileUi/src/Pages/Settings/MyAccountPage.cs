@@ -10,6 +10,7 @@ using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
+using RenveRio.Mobile.Ui.Controls.Icons;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Pages.Base;
 using RenveRio.Mobile.Ui.Resources.Styles;
@@ -160,7 +161,7 @@ public class MyAccountPage : BasePage<MyAccountViewModel>
 				BackgroundColor = StyleConstants.AppUserInitialsBackgroundColor,
 			}.Bind(AvatarView.TextProperty,
 				getter: (MyAccountViewModel vm) => vm.UserProfile,
-				convert: static (RenveRio.Mobile.Business.Services.Authentication.Dto.PostUserProfile profile) => profile?.UserInitials)
+				convert: static (RenveRio.Mobile.Business.Services.Authentication.PostUserProfile profile) => profile?.UserInitials)
 			.SetAccessibilityIsButton()
 			.SemanticHint(TranslationService.Translate("A11YMyAccountAvatarHint"))
 			.SemanticDescription(TranslationService.Translate("A11YMyAccountAvatarDescription"));
@@ -196,19 +197,19 @@ public class MyAccountPage : BasePage<MyAccountViewModel>
 						Children = {
 							new Label()
 								{ Style = LabelAppStyleSheet.HeadlineSmallLabelStyle, MaxLines = 1, VerticalTextAlignment = TextAlignment.Center, LineBreakMode = LineBreakMode.TailTruncation }
-								.Bind(Label.TextProperty, getter: (MyAccountViewModel vm) => vm.UserProfile, convert: static (RenveRio.Mobile.Business.Services.Authentication.Dto.PostUserProfile profile) => profile?.Fullname)
+								.Bind(Label.TextProperty, getter: (MyAccountViewModel vm) => vm.UserProfile, convert: static (RenveRio.Mobile.Business.Services.Authentication.PostUserProfile profile) => profile?.Fullname)
 								.SemanticHeadingLevel(SemanticHeadingLevel.Level1),
 							new Label()
 								{ Style = LabelAppStyleSheet.BodyLargeLabelStyle }
-								.Bind(Label.TextProperty, getter: (MyAccountViewModel vm) => vm.UserProfile, convert: static (RenveRio.Mobile.Business.Services.Authentication.Dto.PostUserProfile profile) => profile?.Address?.StreetAddress)
+								.Bind(Label.TextProperty, getter: (MyAccountViewModel vm) => vm.UserProfile, convert: static (RenveRio.Mobile.Business.Services.Authentication.PostUserProfile profile) => profile?.Address?.StreetAddress)
 								.Bind(SemanticProperties.HintProperty, getter: (MyAccountViewModel vm) => vm.UserProfile.Address.AccessibleName),
 							new Label()
 								{ Style = LabelAppStyleSheet.BodyLargeLabelStyle }
-								.Bind(Label.TextProperty, getter: (MyAccountViewModel vm) => vm.UserProfile, convert: static (RenveRio.Mobile.Business.Services.Authentication.Dto.PostUserProfile profile) => profile?.Address?.PostalCodeLocality)
+								.Bind(Label.TextProperty, getter: (MyAccountViewModel vm) => vm.UserProfile, convert: static (RenveRio.Mobile.Business.Services.Authentication.PostUserProfile profile) => profile?.Address?.PostalCodeLocality)
 								.Bind(SemanticProperties.HintProperty, getter: (MyAccountViewModel vm) => vm.UserProfile.Address.AccessibleName),
 							new Label()
 								{ Style = LabelAppStyleSheet.BodyLargeLabelStyle, VerticalOptions = LayoutOptions.Center }
-								.Bind(Label.TextProperty, getter: (MyAccountViewModel vm) => vm.UserProfile, convert: static (RenveRio.Mobile.Business.Services.Authentication.Dto.PostUserProfile profile) => profile?.Email),
+								.Bind(Label.TextProperty, getter: (MyAccountViewModel vm) => vm.UserProfile, convert: static (RenveRio.Mobile.Business.Services.Authentication.PostUserProfile profile) => profile?.Email),
 							
 							new Separator{ Margin = new Thickness(0, 8)}.AppThemeColorBinding(VisualElement.BackgroundColorProperty,
 								AppColors.White, AppColors.White),
@@ -239,14 +240,14 @@ public class MyAccountPage : BasePage<MyAccountViewModel>
 											getter: (MyAccountViewModel vm) => vm.CurrentPickPostIdState,
 											setter: static (MyAccountViewModel vm, string currentState) => vm.CurrentPickPostIdState = currentState)
 										.SetStateViews(new List<View> {
-										new WaitSpinner(size:30,strokeThickness:10){ IsRunning = true, AnimationSpinnerColorLight = Colors.White}.AddState("Loading"),
+										new WaitSpinner(30, 10){ IsRunning = true, AnimationSpinnerColorLight = Colors.White}.AddState("Loading"),
 										
 										new SecondaryButton(){
 											Text = TranslationService.Translate("Activate")}.Bind(Button.CommandProperty, nameof(ViewModel.ActivatePickPostCustomerCommand), source: ViewModel).AddState("Activate"),
 										
 										new RenveRio.Mobile.Ui.Controls.Buttons.ExtendedButton
 										{
-											Glyph = FontMap.V2.Copy.Glyph,
+											Glyph = Icons.Copy,
 											GlyphSize = 24,
 											
 											ButtonBackgroundColor = AppColors.Black10,
@@ -326,7 +327,7 @@ public class MyAccountPage : BasePage<MyAccountViewModel>
 			{
 				Title = "Kontoeinstellungen",
 				HasSeparator = false,
-				RightGlyph = FontMap.V2.ChevronRight.Glyph,
+				RightGlyph = Icons.ChevronRight,
 				Padding = new Thickness(8, 8, 16, 8)
 			} .Bind(RenveRio.Mobile.Ui.Controls.MenuListHeaderView.RightGlyphCommandProperty, nameof(ViewModel.NavigateToMyAccountSettingsCommand))
 		}.AppThemeColorBinding(VisualElement.BackgroundColorProperty, AppColors.White, AppColors.Black80);
@@ -359,7 +360,7 @@ public class MyAccountPage : BasePage<MyAccountViewModel>
 	{
 		return new PostIconPrimaryButton
 		{
-			Glyph = FontMap.V2.LogOut.Glyph,
+			Glyph = Icons.LogOut,
 			GlyphSize = 24,
 			Text = TranslationService.Translate("Logout"),
 			HorizontalOptions = LayoutOptions.Fill,
@@ -381,7 +382,7 @@ public class MyAccountPage : BasePage<MyAccountViewModel>
 			Children = {
 				new PostIconPrimaryButton
 				{
-					Glyph = FontMap.V2.LogIn.Glyph,
+					Glyph = Icons.LogIn,
 					GlyphSize = 24,
 					Text = TranslationService.Translate("Login"),
 					HorizontalOptions = LayoutOptions.Fill,

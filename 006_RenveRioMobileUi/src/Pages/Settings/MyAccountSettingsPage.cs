@@ -4,6 +4,7 @@ using System.Reactive.Disposables;
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Layouts;
 using CommunityToolkit.Maui.Markup;
+using RenveRio.Mobile.Ui.Extensions;
 using static CommunityToolkit.Maui.Markup.GridRowsColumns;
 
 namespace RenveRio.Mobile.Ui.Pages.Settings;
@@ -114,7 +115,7 @@ public class MyAccountSettingsPage : Base.BasePage<MyAccountSettingsViewModel>
                                 nameof(MyAccountSettingsViewModel.PickPostCustomerProfile),
                                 source: ViewModel,
                                 converter: new IsNotNullConverter()).Bind(
-                                MarginProperty,
+                                View.MarginProperty,
                                 nameof(MyAccountSettingsViewModel.DalmeNix24PickPostActive),
                                 source: ViewModel,
                                 convert: (bool active) => active ? new Thickness(0, 16, 0, 0) : new Thickness(0)),
