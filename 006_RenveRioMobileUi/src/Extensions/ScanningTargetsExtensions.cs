@@ -5,31 +5,40 @@ namespace RenveRio.Mobile.Ui.Extensions
     public static class ScanningTargetsExtensions
     {
         /// <summary>
-        /// Maps combined targets to scanner flags; no matching target gives None.
+        /// Maps the code-format targets to scanner format flags; targets naming no format give no flags.
         /// </summary>
         public static ScannerTypes ToScannerTypes(this ScanningTargets target)
         {
-            var scanners = ScannerTypes.None;
-            // Every code-type target maps to the single QRCode scanner.
-            if (target.HasFlag(ScanningTargets.Barcode) || target.HasFlag(ScanningTargets.Qrcode) || target.HasFlag(ScanningTargets.OneDCode) || target.HasFlag(ScanningTargets.QrCodeWithMosaik))
+            ScannerTypes scanners = default;
+            // The unified target reads every format; a 1D barcode target reads the linear ones.
+            if (target.HasFlag(ScanningTargets.MlKitUnified))
+            {
+                scanners |= ScannerTypes.QRCode | ScannerTypes.DataMatrix | ScannerTypes.Code39 | ScannerTypes.Code128 | ScannerTypes.ITF;
+            }
+
+            if (target.HasFlag(ScanningTargets.Barcode1D) || target.HasFlag(ScanningTargets.MlKitBarcode))
+            {
+                scanners |= ScannerTypes.Code39 | ScannerTypes.Code128 | ScannerTypes.ITF;
+            }
+
+            if (target.HasFlag(ScanningTargets.QrCode) || target.HasFlag(ScanningTargets.MlKitQrCode))
             {
                 scanners |= ScannerTypes.QRCode;
             }
 
-            if (target.HasFlag(ScanningTargets.Healthcard) || target.HasFlag(ScanningTargets.Document))
+            if (target.HasFlag(ScanningTargets.Datamatrix))
             {
-                // Health cards and documents need document, OCR and recognition scanners together.
-                scanners |= (ScannerTypes.Document | ScannerTypes.OCR | ScannerTypes.Recognition);
+                scanners |= ScannerTypes.DataMatrix;
             }
 
-            if (target.HasFlag(ScanningTargets.PosCard))
+            if (target.HasFlag(ScanningTargets.Code39))
             {
-                scanners |= ScannerTypes.PosCard;
+                scanners |= ScannerTypes.Code39;
             }
 
-            if (target.HasFlag(ScanningTargets.BagMail))
+            if (target.HasFlag(ScanningTargets.Code128))
             {
-                scanners |= ScannerTypes.BagMail;
+                scanners |= ScannerTypes.Code128;
             }
 
             return scanners;

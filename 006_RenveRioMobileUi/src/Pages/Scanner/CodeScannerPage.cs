@@ -128,7 +128,7 @@ public class CodeScannerPage : BasePage<CodeScannerPageViewModel>
         cameraView = new Controls.Scanner.CameraView
         {
             ScannerTypes = _scannerOptions.ScanningTargets.ToScannerTypes(),
-            CaptureQuality = RenveRio.Mobile.ViewModel.Controls.Scan.CaptureQuality.Ultra
+            CaptureQuality = RenveRio.Mobile.ViewModel.Controls.Scan.CaptureQuality.Highest
         }.Bind(Controls.Scanner.CameraView.OnDetectedCommandProperty, nameof(ViewModel.OnDetectedCommand));
 
         var scanItemTemplate = new DataTemplate(() =>
@@ -267,7 +267,7 @@ public class CodeScannerPage : BasePage<CodeScannerPageViewModel>
                 // zoom it found.
                 currentScale = 1;
                 startScale = (this.scanOverlay.Scale);
-                _tracker.TrackCustomEvent("scanner_pinch");
+                _tracker.TrackCustomEvent("scanner_pinch", null);
             }
             else if (e.Status == GestureStatus.Running)
             {
@@ -489,7 +489,7 @@ public class CodeScannerPage : BasePage<CodeScannerPageViewModel>
         // The torch state is read back after toggling, so the label and the tracked "on"/"off"
         // give the new state.
         cameraView.TorchOn = !cameraView.TorchOn;
-        _tracker.TrackIconButtonClick("scanner-torch", TranslationService.Translate(cameraView.TorchOn ? "LichtAn" : "LichtAus"), targetCategory: "scanner-codes", parameters: new Dictionary<string, object>()
+        _tracker.TrackIconButtonClick("scanner-torch", TranslationService.Translate(cameraView.TorchOn ? "LichtAn" : "LichtAus"), "scanner-codes", new Dictionary<string, object>()
         {
             {"torch", cameraView.TorchOn ? "on" : "off"}
         });
