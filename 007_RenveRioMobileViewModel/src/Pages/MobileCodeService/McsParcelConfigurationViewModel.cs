@@ -313,7 +313,7 @@ public partial class McsParcelConfigurationViewModel : BaseMcsParcelPayingViewMo
 
         McsServiceModel.CurrentProduct = _currentProduct;
 
-        PaymentBasketViewModel.AddOrUpdateBasketItem(TranslationService.Translate("McsParcelBasketTax"), _currentProduct?.PriceIncVat.GetValueOrDefault() ?? 0, isPositive: true);
+        PaymentBasketViewModel.AddOrUpdateBasketItem(TranslationService.Translate("McsParcelBasketTax"), _currentProduct?.PriceIncVat.GetValueOrDefault() ?? 0, "Price");
         ManageBasketSignature(signatureOption);
 
         ManageBasketChanged();
@@ -328,7 +328,7 @@ public partial class McsParcelConfigurationViewModel : BaseMcsParcelPayingViewMo
 
         if (IsSignatureSelected && signatureOption != null)
         {
-            PaymentBasketViewModel.AddOrUpdateBasketItem(TranslationService.Translate("McsParcelConfigurationSignature"), signatureOption.PriceIncVat.GetValueOrDefault(), signatureOption.Identifier, isPositive: true);
+            PaymentBasketViewModel.AddOrUpdateBasketItem(TranslationService.Translate("McsParcelConfigurationSignature"), signatureOption.PriceIncVat.GetValueOrDefault(), signatureOption.Identifier);
         }
         else
         {
@@ -411,7 +411,7 @@ public partial class McsParcelConfigurationViewModel : BaseMcsParcelPayingViewMo
     protected override async void OnPaymentResult(Business.Services.AVGK.Dto.OrderResponse response)
     {
         // The confirmation gets the handover code and order id but no recipient or basket.
-        var message = new McsMessage(recipient: null, response.HandoverCode, response.OrderId, paymentBasketViewModel: null);
+        var message = new McsMessage(mailpieceId: null, handoverCode: response.HandoverCode, orderId: response.OrderId, paymentBasketViewModel: null);
         await OpenModal("mcs", new McsPageMessage("parcel-confirmation", message), false, true, true, true, false);
     }
 
