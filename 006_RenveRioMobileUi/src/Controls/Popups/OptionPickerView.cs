@@ -25,10 +25,9 @@ namespace RenveRio.Mobile.Ui.Controls.Popups
         private readonly IServiceProvider _serviceProvider;
 
         /// <summary>
-        /// Takes the derived popup view model, while the base type of the view allows the template
-        /// to bind to base members.
+        /// Takes any picker view model (popup or page hosted); the template binds to base members.
         /// </summary>
-        public OptionPickerView(IServiceProvider serviceProvider, PopupOptionPickerViewModel viewModel)
+        public OptionPickerView(IServiceProvider serviceProvider, BaseOptionPickerViewModel viewModel)
         {
             this._serviceProvider = serviceProvider;
             ViewModel = viewModel ?? throw new ArgumentNullException(nameof(viewModel));
