@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.Business.Common;
+using Path = System.IO.Path;
 
 namespace RenveRio.Mobile.Ui.Services;
 

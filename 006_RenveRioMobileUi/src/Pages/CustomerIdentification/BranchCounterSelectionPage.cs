@@ -14,6 +14,7 @@ using RenveRio.Mobile.ViewModel.Navigation.Parameters;
 using RenveRio.Mobile.ViewModel.Pages.CustomerIdentification;
 using ReactiveUI.Maui;
 using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using NameBasedDefaultDictionaryValue = RenveRio.Mobile.Business.Services.CustomerIdentification.Dto.Queue;
 
 namespace RenveRio.Mobile.Ui.Pages.CustomerIdentification;
 

@@ -159,7 +159,7 @@ public class McsParcelConfigurationPage : BaseMcsPage<McsParcelConfigurationView
                                                         // instead of to one selected value. The radio group
                                                         // keeps only one of them checked, and the view model
                                                         // sees the change as two flag updates.
-                                                        Value =McsParcelConfigurationViewModel.DeliveryOption.PriorityDelivery,
+                                                        Value =McsParcelConfigurationViewModel.DeliveryOption.PRIORITY,
                                                         Glyph="İ",
                                                         Title = TranslationService.Translate("McsParcelConfigurationPriorityTitle"),
                                                         Subtitle=TranslationService.Translate("McsParcelConfigurationPrioritySubtitle")
@@ -167,7 +167,7 @@ public class McsParcelConfigurationPage : BaseMcsPage<McsParcelConfigurationView
 
                                                     new CompactRadioSelectBox(ServiceProvider)
                                                     {
-                                                        Value =McsParcelConfigurationViewModel.DeliveryOption.EconomyDelivery,
+                                                        Value =McsParcelConfigurationViewModel.DeliveryOption.ECONOMY,
                                                         Glyph="į",
                                                         Title = TranslationService.Translate("McsParcelConfigurationEconomyTitle"),
                                                         Subtitle=TranslationService.Translate("McsParcelConfigurationEconomySubtitle")

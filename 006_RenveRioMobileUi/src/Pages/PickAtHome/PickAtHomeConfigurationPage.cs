@@ -114,7 +114,7 @@ public class PickAtHomeConfigurationPage : BasePickAtHomePage<PickAtHomeConfigur
 												// clears the other; the selected Value is pushed to
 												// SelectedFormatOption.
 												Group = "Format",
-												Value = FormatOption.StandardParcel,
+												Value = FormatOption.STANDARD,
 												Glyph = "H",
 												Title = TranslationService.Translate("PickAtHomeConfigurationStandardTitle"),
 												Subtitle = TranslationService.Translate("PickAtHomeConfigurationStandardDescription")
@@ -122,7 +122,7 @@ public class PickAtHomeConfigurationPage : BasePickAtHomePage<PickAtHomeConfigur
 											new RadioSelectBox(ServiceProvider)
 											{
 												Group = "Format",
-												Value = FormatOption.BulkyParcel,
+												Value = FormatOption.BULKY,
 												Glyph = "ĵ",
 												Title = TranslationService.Translate("PickAtHomeConfigurationBulkyTitle"),
 												Subtitle = TranslationService.Translate("PickAtHomeConfigurationBulkyDescription")

@@ -751,15 +751,13 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 }
 
                 await _bottomSheetService.DisplayBottomUp(
-                    new BottomSheetMessage(BottomSheetConstants.BOTTOMSHEET_OPTION_PICKER,
+                    new BottomSheetMessage(BottomSheetConstants.OptionPicker,
                     TranslationService.Translate("McsPickAtHomeOrderCollectionDate"),
                     DetentDefinition.ANCHOR,
                     bottomSheetViewModel,
-                    searchbarEnabled: true,
-                    cancelableOnTouchOutside: false,
-                    showGrabber: true,
-                    showCloseButton: true,
-                    analyticsName: AnalyticsPageName));
+                    isCancelable: false,
+                    hasHandle: true,
+                    screenName: AnalyticsPageName));
 
                 // The handler detaches itself on the first pop, so each date sheet is handled
                 // once.
@@ -784,7 +782,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 "parcel-sender-address",
                     new McsParcelSenderViewModel.McsParcelSenderMessage
                     (
-                        isSenderDataSaveInDB: false,
+                        allowCompanyWithPersonName: true,
                         TranslationService.Translate("McsParcelSenderPageTitle"),
                         sender?.FirstName,
                         sender?.LastName,
@@ -856,7 +854,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 "parcel-sender-address",
                     new McsParcelSenderViewModel.McsParcelSenderMessage
                     (
-                        isSenderDataSaveInDB: false,
+                        allowCompanyWithPersonName: true,
                         TranslationService.Translate("McsParcelCollectionPageTitle"),
                         sender?.FirstName,
                         sender?.LastName,
@@ -947,12 +945,12 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 }
 
                 var popup = new PopupMessage(
-                    popupType: "OptionPicker",
+                    pageKey: "OptionPicker",
                     title: "",
-                    cancelable: false,
-                    cancelableOnTouchOutside: false,
-                    primaryButtonAction: null,
-                    popupViewModel: null
+                    showCloseButton: false,
+                    closeOnBackground: false,
+                    action: null,
+                    parameter: null
                     )
                 {
                     Parameter = popupViewModel,
@@ -986,12 +984,12 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 popupViewModel.AddOrUpdateOptionItem(TranslationService.Translate("McsPickAtHomeOrderParcelSizeLarge"), TranslationService.Translate("McsPickAtHomeOrderParcelSizeLargeDimensions"), value: ParcelSizeType.LARGE);
 
                 var popup = new PopupMessage(
-                    popupType: "OptionPicker",
+                    pageKey: "OptionPicker",
                     title: "",
-                    cancelable: false,
-                    cancelableOnTouchOutside: false,
-                    primaryButtonAction: null,
-                    popupViewModel: null
+                    showCloseButton: false,
+                    closeOnBackground: false,
+                    action: null,
+                    parameter: null
                     )
                 {
                     Parameter = popupViewModel,
@@ -1163,12 +1161,12 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
             };
 
             await _popupService.DisplayPopup(new PopupMessage(
-                popupType: "InfoPopup",
+                pageKey: "InfoPopup",
                 title: TranslationService.Translate("McsPickAtHomeOrderSizeInfoTitle"),
-                cancelable: true,
-                cancelableOnTouchOutside: true,
-                primaryButtonAction: null,
-                popupViewModel: popup,
+                showCloseButton: true,
+                closeOnBackground: true,
+                action: null,
+                parameter: popup,
                 cornerRadius: null
             ));
         }

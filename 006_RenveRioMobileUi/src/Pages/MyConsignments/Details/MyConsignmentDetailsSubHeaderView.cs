@@ -11,6 +11,7 @@ using WrapLayout = RenveRio.Mobile.Ui.Controls.Layouts.WrapLayout;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using MyConsignmentDetailsPageViewModel = RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details.MyConsignmentDetailsSubHeaderViewModel;
 
 namespace RenveRio.Mobile.Ui.Pages.MyConsignments.Details;
 
