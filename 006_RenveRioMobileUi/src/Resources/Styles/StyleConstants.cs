@@ -598,4 +598,26 @@ public static class StyleConstants
 #pragma warning restore IDE1006 // Naming Styles
 #pragma warning restore SA1201 // Elements should appear in the correct order
     #endregion
+
+    #region ***** Calendar *****
+    /// <summary>
+    /// Day cells are square, as high as the other controls.
+    /// </summary>
+    public static double CalendarSize { get; } = ControlHeight;
+    public static Color CalendarTextColor { get; } = LabelColor;
+    public static Color CalendarTextColorDark { get; } = LabelColorDark;
+    /// <summary>
+    /// The selected day is drawn on the same yellow in both modes, so its text stays black.
+    /// </summary>
+    public static Color CalendarSelectedTextColor { get; } = AppColors.Black;
+    public static Color CalendarSelectedTextColorDark { get; } = AppColors.Black;
+    public static Color CalendarSelectedDayBackgroundColor { get; } = AppColors.PostYellow;
+    public static Color CalendarSelectedDayBackgroundColorDark { get; } = AppColors.PostYellow;
+    public static Color CalendarTodayTextColor { get; } = LabelColor;
+    public static Color CalendarTodayTextColorDark { get; } = LabelColorDark;
+    public static Color CalendarTodayBackgroundColor { get; } = AppColors.Black10;
+    public static Color CalendarTodayBackgroundColorDark { get; } = AppColors.LightGreyDM;
+    public static Color CalendarInvalidTextColor { get; } = LabelColorDisabled;
+    public static Color CalendarInvalidTextColorDark { get; } = LabelColorDisabledDark;
+    #endregion
 }
