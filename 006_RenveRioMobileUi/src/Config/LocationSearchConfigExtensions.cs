@@ -6,9 +6,10 @@ namespace RenveRio.Mobile.Ui.Config;
 public static class LocationSearchConfigExtensions
 {
     /// <summary>
-    /// Transient, so each location detail gets a fresh view model.
+    /// Transient, so each location detail and search page gets a fresh view model.
     /// </summary>
     public static IServiceCollection AddLocationSearchViewModels(this IServiceCollection services) => services
         .AddTransient<LocationDetailViewModel>()
-        .AddTransient<LocationDetailPageViewModel>();
+        .AddTransient<LocationDetailPageViewModel>()
+        .AddTransient<LocationSearchPageViewModel>();
 }

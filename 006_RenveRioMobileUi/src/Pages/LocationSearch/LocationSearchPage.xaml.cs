@@ -149,7 +149,7 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
                     GlyphSize = 20, Glyph = "{"
                 }.AppThemeColorBinding(PostIcon.GlyphColorProperty, AppColors.Black, AppColors.White)
             }.AppThemeColorBinding(BackgroundColorProperty, AppColors.White, AppColors.Black)
-            .AppThemeColorBinding(Frame.BorderColorProperty, AppColors.Black80, AppColors.White)
+            .AppThemeColorBinding(Microsoft.Maui.Controls.Frame.BorderColorProperty, AppColors.Black80, AppColors.White)
             .BindTapGesture(nameof(ViewModel.CenterMapCommand));
 
     private Grid SetupFiltersView() =>
@@ -369,7 +369,7 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
                     {
                         if (location is not null)
                         {
-                            await _bottomUpService.DisplayBottomUp(new BottomSheetMessage("bottomsheet-location-detail", location.Name ?? string.Empty, showDragHandle: true, data: new LocationDetailView.LocationDetailMessage(location, SubscriptionDisposables), pageName: AnalyticsPageName));
+                            await _bottomUpService.DisplayBottomUp(new BottomSheetMessage(BottomSheetConstants.LocationDetail, location.Name ?? string.Empty, DetentDefinition.REDUCED_AND_FULL, new LocationDetailView.LocationDetailMessage(location, SubscriptionDisposables), hasHandle: true, screenName: AnalyticsPageName));
 
                             // This subscribes only after the sheet is shown, so dismissal clears
                             // the active state of this selection. If no location came back,

@@ -2,7 +2,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.LocationSearch
 {
     public enum LocationSearchViewType
     {
-        Map,
+        MapView,
         List
     }
 }
