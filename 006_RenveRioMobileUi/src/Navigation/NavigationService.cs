@@ -6,6 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using Page = Microsoft.Maui.Controls.Page;
+using NavigationPage = Microsoft.Maui.Controls.NavigationPage;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Extensions;

@@ -57,10 +57,10 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
 
         switch (clientErrorType)
         {
-            case EClientErrorType.Timeout:
+            case EClientErrorType.SESSION_NOT_ACTIVE:
                 // Track server Error - Dashboard Aktion Sendung ausl√∂sen, Error Message - Session expired
                 _tracker.TrackErrorMessage("timeout", "session-expired", _translationService.Translate(nameof(AppResources.DalmeNixErrorSessionExpiredTitle)),
-                                    trackingPageName: "mp24-session-terminated-by-system");
+                                    view: "mp24-session-terminated-by-system");
 
                 await DisplayErrorPage(DalmeNixErrorPageType.Default,
                                        DalmeNixErrorGlyphType.Hourglass,
@@ -71,8 +71,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                                        null,
                                        primaryAction);
                 break;
-            case EClientErrorType.ProductNotAllowWithAppOnly:
-            case EClientErrorType.ProductNotAllowedAtLocker:
+            case EClientErrorType.PRODUCT_NOT_ALLOWED:
                 await DisplayErrorPage(DalmeNixErrorPageType.Default, DalmeNixErrorGlyphType.Error,
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorPageTitle)),
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorProductNotAllowedTitle)),
@@ -82,7 +81,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                     primaryAction);
                 break;
 
-            case EClientErrorType.MissingAddressVerification:
+            case EClientErrorType.MISSING_ADDRESS_VERIFICATION:
                 await DisplayErrorPage(DalmeNixErrorPageType.Warning,
                     DalmeNixErrorGlyphType.Error,
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorPageTitle)),
@@ -93,14 +92,17 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                     primaryAction);
                 break;
 
-            case EClientErrorType.CompartmentNotOpenedFailed:
+            case EClientErrorType.CompartmentOpenFailed:
+            case EClientErrorType.COMPARTMENT_OPEN_FAILED:
                 await DisplayErrorPage(DalmeNixErrorPageType.Close, DalmeNixErrorGlyphType.Error,
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorPageTitle)),
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorCompartmentOpenedFailedTitle)),
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorCompartmentOpenedFailedDescription)));
                 break;
 
-            case EClientErrorType.VerificationFailed:
+            case EClientErrorType.CompartmentNotClosedTimeout:
+            case EClientErrorType.CompartmentNotClosedUserCanceled:
+            case EClientErrorType.COMPARTMENT_NOT_CLOSED:
                 // A deposit that was already paid gets the refund page instead of the plain error,
                 // so the user is told how to get the money back.
                 if (_dalmeNixServiceModel.InteractionType == EDalmeNixInteractiontype.Deposit &&
@@ -117,7 +119,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 }
                 break;
 
-            case EClientErrorType.TerminalOccupied:
+            case EClientErrorType.TERMINAL_FULL:
                 // The model is reset before the terminal-occupied modal opens, because this path
                 // skips DisplayErrorPage, which would otherwise do the reset.
                 await _dalmeNixServiceModel.ResetModel(false);
@@ -125,12 +127,10 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 await _navigationService.OpenModal(new NavigationModalMessage("mp24", new DalmeNixPageMessage("terminal-occupied")));
                 break;
             
-            case EClientErrorType.CompartmentTimeout:
-            case EClientErrorType.CompartmentTimeoutWithPayment:
-            case EClientErrorType.CompartmentTimeoutWithdrawalPackstation:
-            case EClientErrorType.CompartmentTimeoutWithdrawalPackstationWithPayment:
-                // The four compartment-timeout cases only show a toast, and only when no
-                // withdrawal error is set. They do not reset the model or open a page.
+            case EClientErrorType.BILLINGONLINE_REQUEST_FAILED:
+            case EClientErrorType.BILLINGONLINE_RESPONSE_ERROR:
+                // The two payment errors only show a toast, and only when no withdrawal error is
+                // set. They do not reset the model or open a page.
                 if (!_dalmeNixServiceModel.WithdrawalError)
                 {
                     // The toast is shown through the dispatcher, so it runs on the UI thread even
@@ -142,11 +142,11 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 }
                 break;
             
-            case EClientErrorType.SignatureRequired:
+            case EClientErrorType.SIGNATURE_MISSING:
                 await _navigationService.OpenModal(new NavigationModalMessage("mp24", new DalmeNixPageMessage("signature-page")));
                 break;
             
-            case EClientErrorType.CompartmentOpenAgainRequired:
+            case EClientErrorType.COMPARTMENT_DIMENSIONS_MISSING:
                 await _navigationService.NavigateTo(new NavigationMessage("mp24", new DalmeNixPageMessage("compartment-size-selection")));
                 break;
 
@@ -171,7 +171,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
         {
             // Track server Error - Dashboard Aktion Sendung ausl√∂sen, Error Message - System error
             _tracker.TrackErrorMessage("system_error", "system-error",
-                                        _translationService.Translate(nameof(AppResources.DalmeNixErrorTitle)), trackingPageName: "mp24-system-abort");
+                                        _translationService.Translate(nameof(AppResources.DalmeNixErrorTitle)), view: "mp24-system-abort");
             var description = _translationService.Translate(nameof(AppResources.DalmeNixErrorDescription));
 
             if (statusCode == HttpStatusCode.NotFound)
@@ -195,7 +195,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
         // Track server Error - Dashboard Aktion Sendung ausl√∂sen, Error Message - systemabort mit Payment
         _tracker.TrackErrorMessage("system_error", "system-error",
                                     _translationService.Translate(nameof(AppResources.DalmeNixErrorTitle)), 
-                                    trackingPageName: "mp24-system-abort-with-payment");
+                                    view: "mp24-system-abort-with-payment");
 
         await DisplayErrorPage(DalmeNixErrorPageType.Refund,
                                DalmeNixErrorGlyphType.Error,
