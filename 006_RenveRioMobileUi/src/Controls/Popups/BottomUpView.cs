@@ -5,6 +5,7 @@ using Mopups.Enums;
 using Mopups.Pages;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
+using ScrollView = Microsoft.Maui.Controls.ScrollView;
 
 namespace RenveRio.Mobile.Ui.Controls.Popups;
 

@@ -1,5 +1,10 @@
 using System.Collections.ObjectModel;
 using CommunityToolkit.Maui.Converters;
+using RenveRio.Mobile.Ui.Controls;
+using RenveRio.Mobile.Ui.Controls.Buttons;
+using RenveRio.Mobile.Ui.Resources.Styles;
+using RenveRio.Mobile.ViewModel.Navigation.Messages;
+using RenveRio.Mobile.ViewModel.Pages.MobileCodeService;
 using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.MobileCodeService;
