@@ -57,10 +57,10 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
 
         switch (clientErrorType)
         {
-            case EClientErrorType.Timeout:
+            case EClientErrorType.SESSION_NOT_ACTIVE:
                 // Track server Error - Dashboard Aktion Sendung ausl√∂sen, Error Message - Session expired
                 _tracker.TrackErrorMessage("timeout", "session-expired", _translationService.Translate(nameof(AppResources.DalmeNixErrorSessionExpiredTitle)),
-                                    trackingPageName: "mp24-session-terminated-by-system");
+                                    view: "mp24-session-terminated-by-system");
 
                 await DisplayErrorPage(DalmeNixErrorPageType.Default,
                                        DalmeNixErrorGlyphType.Hourglass,
@@ -71,8 +71,8 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                                        null,
                                        primaryAction);
                 break;
-            case EClientErrorType.ProductNotAllowWithAppOnly:
-            case EClientErrorType.ProductNotAllowedAtLocker:
+            case EClientErrorType.ScannedCodeLicenceNotAllowed:
+            case EClientErrorType.PRODUCT_NOT_ALLOWED:
                 await DisplayErrorPage(DalmeNixErrorPageType.Default, DalmeNixErrorGlyphType.Error,
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorPageTitle)),
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorProductNotAllowedTitle)),
@@ -82,7 +82,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                     primaryAction);
                 break;
 
-            case EClientErrorType.MissingAddressVerification:
+            case EClientErrorType.MISSING_ADDRESS_VERIFICATION:
                 await DisplayErrorPage(DalmeNixErrorPageType.Warning,
                     DalmeNixErrorGlyphType.Error,
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorPageTitle)),
@@ -93,14 +93,14 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                     primaryAction);
                 break;
 
-            case EClientErrorType.CompartmentNotOpenedFailed:
+            case EClientErrorType.CompartmentOpenFailed:
                 await DisplayErrorPage(DalmeNixErrorPageType.Close, DalmeNixErrorGlyphType.Error,
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorPageTitle)),
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorCompartmentOpenedFailedTitle)),
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorCompartmentOpenedFailedDescription)));
                 break;
 
-            case EClientErrorType.VerificationFailed:
+            case EClientErrorType.CompartmentNotClosedTimeout:
                 // A deposit that was already paid gets the refund page instead of the plain error,
                 // so the user is told how to get the money back.
                 if (_dalmeNixServiceModel.InteractionType == EDalmeNixInteractiontype.Deposit &&
@@ -142,7 +142,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 }
                 break;
             
-            case EClientErrorType.SignatureRequired:
+            case EClientErrorType.SIGNATURE_MISSING:
                 await _navigationService.OpenModal(new NavigationModalMessage("mp24", new DalmeNixPageMessage("signature-page")));
                 break;
             
@@ -171,7 +171,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
         {
             // Track server Error - Dashboard Aktion Sendung ausl√∂sen, Error Message - System error
             _tracker.TrackErrorMessage("system_error", "system-error",
-                                        _translationService.Translate(nameof(AppResources.DalmeNixErrorTitle)), trackingPageName: "mp24-system-abort");
+                                        _translationService.Translate(nameof(AppResources.DalmeNixErrorTitle)), view: "mp24-system-abort");
             var description = _translationService.Translate(nameof(AppResources.DalmeNixErrorDescription));
 
             if (statusCode == HttpStatusCode.NotFound)
@@ -195,7 +195,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
         // Track server Error - Dashboard Aktion Sendung ausl√∂sen, Error Message - systemabort mit Payment
         _tracker.TrackErrorMessage("system_error", "system-error",
                                     _translationService.Translate(nameof(AppResources.DalmeNixErrorTitle)), 
-                                    trackingPageName: "mp24-system-abort-with-payment");
+                                    view: "mp24-system-abort-with-payment");
 
         await DisplayErrorPage(DalmeNixErrorPageType.Refund,
                                DalmeNixErrorGlyphType.Error,

@@ -34,5 +34,11 @@ public enum EClientErrorType
     CompartmentOpenFailed = 23,
     MISSING_ADDRESS_VERIFICATION = 24,
     NO_MAILPIECE_CONNECTED = 25,
-    ScannedCodeLicenceNotAllowed = 26
+    ScannedCodeLicenceNotAllowed = 26,
+    TerminalOccupied = 27,
+    CompartmentTimeout = 28,
+    CompartmentTimeoutWithPayment = 29,
+    CompartmentTimeoutWithdrawalPackstation = 30,
+    CompartmentTimeoutWithdrawalPackstationWithPayment = 31,
+    CompartmentOpenAgainRequired = 32
 }
