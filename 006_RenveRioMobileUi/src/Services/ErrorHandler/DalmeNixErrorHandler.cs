@@ -71,6 +71,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                                        null,
                                        primaryAction);
                 break;
+            case EClientErrorType.ScannedCodeLicenceNotAllowed:
             case EClientErrorType.PRODUCT_NOT_ALLOWED:
                 await DisplayErrorPage(DalmeNixErrorPageType.Default, DalmeNixErrorGlyphType.Error,
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorPageTitle)),
@@ -93,7 +94,6 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 break;
 
             case EClientErrorType.CompartmentOpenFailed:
-            case EClientErrorType.COMPARTMENT_OPEN_FAILED:
                 await DisplayErrorPage(DalmeNixErrorPageType.Close, DalmeNixErrorGlyphType.Error,
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorPageTitle)),
                     _translationService.Translate(nameof(AppResources.DalmeNixErrorCompartmentOpenedFailedTitle)),
@@ -101,8 +101,6 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 break;
 
             case EClientErrorType.CompartmentNotClosedTimeout:
-            case EClientErrorType.CompartmentNotClosedUserCanceled:
-            case EClientErrorType.COMPARTMENT_NOT_CLOSED:
                 // A deposit that was already paid gets the refund page instead of the plain error,
                 // so the user is told how to get the money back.
                 if (_dalmeNixServiceModel.InteractionType == EDalmeNixInteractiontype.Deposit &&
@@ -119,7 +117,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 }
                 break;
 
-            case EClientErrorType.TERMINAL_FULL:
+            case EClientErrorType.TerminalOccupied:
                 // The model is reset before the terminal-occupied modal opens, because this path
                 // skips DisplayErrorPage, which would otherwise do the reset.
                 await _dalmeNixServiceModel.ResetModel(false);
@@ -127,10 +125,12 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 await _navigationService.OpenModal(new NavigationModalMessage("mp24", new DalmeNixPageMessage("terminal-occupied")));
                 break;
             
-            case EClientErrorType.BILLINGONLINE_REQUEST_FAILED:
-            case EClientErrorType.BILLINGONLINE_RESPONSE_ERROR:
-                // The two payment errors only show a toast, and only when no withdrawal error is
-                // set. They do not reset the model or open a page.
+            case EClientErrorType.CompartmentTimeout:
+            case EClientErrorType.CompartmentTimeoutWithPayment:
+            case EClientErrorType.CompartmentTimeoutWithdrawalPackstation:
+            case EClientErrorType.CompartmentTimeoutWithdrawalPackstationWithPayment:
+                // The four compartment-timeout cases only show a toast, and only when no
+                // withdrawal error is set. They do not reset the model or open a page.
                 if (!_dalmeNixServiceModel.WithdrawalError)
                 {
                     // The toast is shown through the dispatcher, so it runs on the UI thread even
@@ -146,7 +146,7 @@ public class DalmeNixErrorHandler : IDalmeNixErrorHandler
                 await _navigationService.OpenModal(new NavigationModalMessage("mp24", new DalmeNixPageMessage("signature-page")));
                 break;
             
-            case EClientErrorType.COMPARTMENT_DIMENSIONS_MISSING:
+            case EClientErrorType.CompartmentOpenAgainRequired:
                 await _navigationService.NavigateTo(new NavigationMessage("mp24", new DalmeNixPageMessage("compartment-size-selection")));
                 break;
 
