@@ -10,6 +10,7 @@ using RenveRio.Mobile.Ui.Controls.Layouts;
 using WrapLayout = RenveRio.Mobile.Ui.Controls.Layouts.WrapLayout;
 using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
+using RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
 
 namespace RenveRio.Mobile.Ui.Pages.MyConsignments.Details;
@@ -39,8 +40,8 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
         {
             Children =
             {
-                CreateDefaultLayout().Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.UseWhiteDesign), converter: new InvertedBoolConverter()),
-                CreateWhiteDesignLayout().Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.UseWhiteDesign)),
+                CreateDefaultLayout().Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.UseWhiteDesign), converter: new InvertedBoolConverter()),
+                CreateWhiteDesignLayout().Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.UseWhiteDesign)),
             }
         };
     }
@@ -58,11 +59,11 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             Style = StyleSheets.LabelAppStyleSheet.TitleMediumLabelStyle,
             Margin = new Thickness(2, 0),
         }
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.StatusTitle), converter: new IsStringNotNullOrEmptyConverter())
-        .Bind(Label.TextProperty, nameof(MyConsignmentDetailsPageViewModel.StatusTitle))
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.StatusTitle), converter: new IsStringNotNullOrEmptyConverter())
+        .Bind(Label.TextProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.StatusTitle))
         .AppThemeColorBinding(Label.TextColorProperty, StyleConstants.LabelColor, StyleConstants.LabelColor)
         .AddTrueFalseDataTrigger(
-            new Binding(path: nameof(MyConsignmentDetailsPageViewModel.UseLargerLabelDesign)),
+            new Binding(path: nameof(MyConsignmentDetailsSubHeaderViewModel.UseLargerLabelDesign)),
             VisualElement.StyleProperty,
             StyleSheets.LabelAppStyleSheet.BodyMediumLabelStyle,
             StyleSheets.LabelAppStyleSheet.TitleMediumLabelStyle
@@ -74,11 +75,11 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             VerticalOptions = LayoutOptions.Center,
             Margin = new Thickness(2, 4, 2, 0)
         }
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.StatusSubtitle), converter: new IsStringNotNullOrEmptyConverter())
-        .Bind(Label.TextProperty, nameof(MyConsignmentDetailsPageViewModel.StatusSubtitle))
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.StatusSubtitle), converter: new IsStringNotNullOrEmptyConverter())
+        .Bind(Label.TextProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.StatusSubtitle))
         .AppThemeColorBinding(Label.TextColorProperty, StyleConstants.LabelColor, StyleConstants.LabelColor)
         .AddTrueFalseDataTrigger(
-            new Binding(path: nameof(MyConsignmentDetailsPageViewModel.UseLargerLabelDesign)),
+            new Binding(path: nameof(MyConsignmentDetailsSubHeaderViewModel.UseLargerLabelDesign)),
             VisualElement.StyleProperty,
             StyleSheets.LabelAppStyleSheet.HeadlineSmallLabelStyle,
             StyleSheets.LabelAppStyleSheet.TitleMediumLabelStyle
@@ -91,9 +92,9 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             Padding = new Thickness(0)
         }
         .Bind(IsVisibleProperty,
-            nameof(MyConsignmentDetailsPageViewModel.Badges),
+            nameof(MyConsignmentDetailsSubHeaderViewModel.Badges),
             converter: new IsListNotNullOrEmptyConverter())
-        .Bind(BindableLayout.ItemsSourceProperty, nameof(MyConsignmentDetailsPageViewModel.Badges))
+        .Bind(BindableLayout.ItemsSourceProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.Badges))
         .ItemTemplateSelector(new MyConsignmentDetailsBadgeTemplateSelector());
 
         // The inverted IsDalmeNixAvailable binding makes this button Primary only when the DalmeNix
@@ -106,10 +107,10 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             HorizontalOptions = LayoutOptions.Fill,
             VerticalOptions = LayoutOptions.Start,
         }
-        .Bind(Button.CommandProperty, nameof(MyConsignmentDetailsPageViewModel.AdjustDeliveryButtonComand))
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.IsAdjustDeliveryVisible))
+        .Bind(Button.CommandProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.AdjustDeliveryButtonComand))
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.IsAdjustDeliveryVisible))
         .AddTrueFalseDataTrigger(
-            new Binding(path: nameof(MyConsignmentDetailsPageViewModel.IsDalmeNixAvailable), converter: new InvertedBoolConverter()),
+            new Binding(path: nameof(MyConsignmentDetailsSubHeaderViewModel.IsDalmeNixAvailable), converter: new InvertedBoolConverter()),
             StyleProperty,
             StyleSheets.ButtonAppStyleSheet.PrimaryButtonStaticStyle,
             StyleSheets.ButtonAppStyleSheet.SecondaryButtonStaticStyle
@@ -122,8 +123,8 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             HorizontalOptions = LayoutOptions.Fill,
             VerticalOptions = LayoutOptions.Start,
         }
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.IsDalmeNixAvailable))
-        .Bind(Button.CommandProperty, nameof(MyConsignmentDetailsPageViewModel.OpenDalmeNixCommand));
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.IsDalmeNixAvailable))
+        .Bind(Button.CommandProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.OpenDalmeNixCommand));
 
         // Visible when either button is. With both hidden, the stack collapses and its 20-unit top
         // margin is not left as empty space.
@@ -142,8 +143,8 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             IsVisibleProperty,
             new List<BindingBase>
             {
-                new Binding(nameof(MyConsignmentDetailsPageViewModel.IsDalmeNixAvailable)),
-                new Binding(nameof(MyConsignmentDetailsPageViewModel.IsAdjustDeliveryVisible)),
+                new Binding(nameof(MyConsignmentDetailsSubHeaderViewModel.IsDalmeNixAvailable)),
+                new Binding(nameof(MyConsignmentDetailsSubHeaderViewModel.IsAdjustDeliveryVisible)),
             },
             new VariableMultiValueConverter
             {
@@ -171,7 +172,7 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             VisualElement.BackgroundColorProperty,
             light: AppColors.SignalInformation,
             dark: AppColors.SignalInformation)
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.IsViewVisible));
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.IsViewVisible));
 
         return mainStackLayout;
     }
@@ -187,10 +188,10 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             Style = StyleSheets.LabelAppStyleSheet.TitleMediumLabelStyle,
             Margin = new Thickness(2, 0),
         }
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.StatusTitle), converter: new IsStringNotNullOrEmptyConverter())
-        .Bind(Label.TextProperty, nameof(MyConsignmentDetailsPageViewModel.StatusTitle))
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.StatusTitle), converter: new IsStringNotNullOrEmptyConverter())
+        .Bind(Label.TextProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.StatusTitle))
         .AddTrueFalseDataTrigger(
-            new Binding(path: nameof(MyConsignmentDetailsPageViewModel.UseLargerLabelDesign)),
+            new Binding(path: nameof(MyConsignmentDetailsSubHeaderViewModel.UseLargerLabelDesign)),
             VisualElement.StyleProperty,
             StyleSheets.LabelAppStyleSheet.BodyMediumLabelStyle,
             StyleSheets.LabelAppStyleSheet.TitleMediumLabelStyle
@@ -202,10 +203,10 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             VerticalOptions = LayoutOptions.Center,
             Margin = new Thickness(2, 4, 2, 0)
         }
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.StatusSubtitle), converter: new IsStringNotNullOrEmptyConverter())
-        .Bind(Label.TextProperty, nameof(MyConsignmentDetailsPageViewModel.StatusSubtitle))
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.StatusSubtitle), converter: new IsStringNotNullOrEmptyConverter())
+        .Bind(Label.TextProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.StatusSubtitle))
         .AddTrueFalseDataTrigger(
-            new Binding(path: nameof(MyConsignmentDetailsPageViewModel.UseLargerLabelDesign)),
+            new Binding(path: nameof(MyConsignmentDetailsSubHeaderViewModel.UseLargerLabelDesign)),
             VisualElement.StyleProperty,
             StyleSheets.LabelAppStyleSheet.HeadlineSmallLabelStyle,
             StyleSheets.LabelAppStyleSheet.TitleMediumLabelStyle
@@ -223,15 +224,15 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             IsVisibleProperty,
             new List<BindingBase>
             {
-                new Binding(nameof(MyConsignmentDetailsPageViewModel.UseWhiteDesign)),
-                new Binding(path: nameof(MyConsignmentDetailsPageViewModel.Badges), converter: new IsListNotNullOrEmptyConverter()),
+                new Binding(nameof(MyConsignmentDetailsSubHeaderViewModel.UseWhiteDesign)),
+                new Binding(path: nameof(MyConsignmentDetailsSubHeaderViewModel.Badges), converter: new IsListNotNullOrEmptyConverter()),
             },
             new VariableMultiValueConverter
             {
                 ConditionType = MultiBindingCondition.All,
             }
         )
-        .Bind(BindableLayout.ItemsSourceProperty, nameof(MyConsignmentDetailsPageViewModel.Badges))
+        .Bind(BindableLayout.ItemsSourceProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.Badges))
         .ItemTemplateSelector(new MyConsignmentCellBadgeTemplateSelector());
 
         // Always secondary here, unlike the coloured layout where the style depends on
@@ -243,8 +244,8 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             HorizontalOptions = LayoutOptions.Fill,
             VerticalOptions = LayoutOptions.Start,
         }
-        .Bind(Button.CommandProperty, nameof(MyConsignmentDetailsPageViewModel.AdjustDeliveryButtonComand))
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.IsAdjustDeliveryVisible));
+        .Bind(Button.CommandProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.AdjustDeliveryButtonComand))
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.IsAdjustDeliveryVisible));
 
         var openDalmeNixButton = new PrimaryButton(_serviceProvider)
         {
@@ -253,8 +254,8 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             HorizontalOptions = LayoutOptions.Fill,
             VerticalOptions = LayoutOptions.Start,
         }
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.IsDalmeNixAvailable))
-        .Bind(Button.CommandProperty, nameof(MyConsignmentDetailsPageViewModel.OpenDalmeNixCommand));
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.IsDalmeNixAvailable))
+        .Bind(Button.CommandProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.OpenDalmeNixCommand));
 
         // Same any-of-two rule as the coloured layout, so an empty button area takes no space.
         var buttonSrack = new VerticalStackLayout
@@ -272,8 +273,8 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             IsVisibleProperty,
             new List<BindingBase>
             {
-                new Binding(nameof(MyConsignmentDetailsPageViewModel.IsDalmeNixAvailable)),
-                new Binding(nameof(MyConsignmentDetailsPageViewModel.IsAdjustDeliveryVisible)),
+                new Binding(nameof(MyConsignmentDetailsSubHeaderViewModel.IsDalmeNixAvailable)),
+                new Binding(nameof(MyConsignmentDetailsSubHeaderViewModel.IsAdjustDeliveryVisible)),
             },
             new VariableMultiValueConverter
             {
@@ -289,7 +290,7 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
             Children =
             {
                 new Separator()
-                .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.UseWhiteDesign)),
+                .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.UseWhiteDesign)),
                 
                 new VerticalStackLayout
                 {
@@ -310,7 +311,7 @@ public class MyConsignmentDetailsSubHeaderView : ContentView
                     dark: AppColors.Black)
             }
         }
-        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsPageViewModel.IsViewVisible));
+        .Bind(IsVisibleProperty, nameof(MyConsignmentDetailsSubHeaderViewModel.IsViewVisible));
 
         return mainStackLayout;
     }
