@@ -12,6 +12,7 @@ using RenveRio.Mobile.Ui.Extensions;
 using RenveRio.Mobile.Ui.Resources.Styles;
 using RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
 using StyleSheets = RenveRio.Mobile.Ui.Resources.Styles.StyleSheets;
+using MyConsignmentDetailsPageViewModel = RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details.MyConsignmentDetailsSubHeaderViewModel;
 
 namespace RenveRio.Mobile.Ui.Pages.MyConsignments.Details;
 
