@@ -7,6 +7,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using Page = Microsoft.Maui.Controls.Page;
 using NavigationPage = Microsoft.Maui.Controls.NavigationPage;
+using MyConsignmentImagePreviewViewModel = RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details.MyConsignmentImagePreviewViewModel;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Extensions;
