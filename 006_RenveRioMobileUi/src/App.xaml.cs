@@ -559,13 +559,13 @@ namespace RenveRio.Mobile.Ui
 		}
 
 		/// <summary>
-		/// Closing the migration info raises a restart, which runs the page selection again.
+		/// Closing the migration info runs the page selection again: the onboarding while it is not
+		/// finished, else the dashboard. (A restart message would only reset the shell to the
+		/// dashboard tab.)
 		/// </summary>
 		private Task OnMigrationClosed()
 		{
-			_messenger.Send(new RestartMessage());
-
-			return Task.CompletedTask;
+			return Dispatcher.DispatchAsync(() => SetMainPage(MainPage_Appearing));
 		}
 
 		private async Task UpdateRemoteConfig()
