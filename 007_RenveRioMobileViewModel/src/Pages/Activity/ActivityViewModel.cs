@@ -200,9 +200,8 @@ public partial class ActivityViewModel : BaseViewModel
     private void UpdateEmptyState()
     {
         IsEmpty = Activities.Count == 0;
-        IsEmptyText = IsEmpty ? TranslationService.Translate(CurrentActivityStatus == ActivityStatus.Open
-                                    ? "ActivityOpenActivities" : "ActivityCompletedActivities")
-                              : string.Empty;
+        // One text per tab: "ActivityNoActivitiesFoundOpen" or "ActivityNoActivitiesFoundCompleted".
+        IsEmptyText = IsEmpty ? TranslationService.Translate($"ActivityNoActivitiesFound{CurrentActivityStatus}") : string.Empty;
     }
 
     private ActivityDisplay ToDisplay(MailpieceData? mailpiece, Order? order, DomicileServiceOrderSummary? domicileOrder)

@@ -90,11 +90,26 @@ public partial class LocationSearchPageViewModel : BaseViewModel
         LoadPinsForAggregateCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex))
                                    .DisposeWith(SubscriptionDisposables);
 
+        // A row picked in the list opens the location's details; the selection is then cleared so
+        // the same row can be picked again. A location preset before the first load opens nothing.
+        this.WhenAnyValue(vm => vm.CurrentLocation)
+            .WhereNotNull()
+            .Where(_ => InitialLoadDone && SelectedTab == LocationSearchViewType.List)
+            .Select(cell => Observable.FromAsync(async () =>
+            {
+                await NavigateTo("location-finder-detail", cell.Location);
+                CurrentLocation = null;
+            }))
+            .Concat()
+            .Subscribe()
+            .DisposeWith(SubscriptionDisposables);
+
         // Moving the map reloads the visible region once the user stops panning.
         this.WhenAnyValue(vm => vm.MapRegion)
             .WhereNotNull()
             .Where(_ => InitialLoadDone)
             .Throttle(UserTypingThrottle)
+            .ObserveOn(RxApp.MainThreadScheduler)
             .Select(region => Observable.FromAsync(() => LoadRegion(region)))
             .Switch()
             .Subscribe()
@@ -324,9 +339,9 @@ public partial class LocationSearchPageViewModel : BaseViewModel
             .ToList();
 
         var popup = new LocationSearchFiltersPopupViewModel(groups, ServiceProvider,
-            TranslationService.Translate("LocationSearch_Filter"),
+            TranslationService.Translate("LocationSearch_OpenFilters"),
             TranslationService.Translate("Reset"),
-            TranslationService.Translate("LocationSearch_ShowResults"));
+            TranslationService.Translate("OK"));
 
         foreach (var category in popup.FilterGroups.SelectMany(group => group.PoiCategories))
             category.IsActive = _activeCategories.Contains(category.PoiCategory);
@@ -345,7 +360,7 @@ public partial class LocationSearchPageViewModel : BaseViewModel
         };
 
         await _bottomSheetService.DisplayBottomUp(new BottomSheetMessage(BottomSheetConstants.LocationSearchFilters,
-            TranslationService.Translate("LocationSearch_Filter"), DetentDefinition.FULL, popup, isCancelable: true,
+            TranslationService.Translate("LocationSearch_OpenFilters"), DetentDefinition.FULL, popup, isCancelable: true,
             screenName: AnalyticsPageName));
     }
 }
