@@ -109,7 +109,7 @@ public partial class ActivityViewModel : BaseViewModel
     }
 
     /// <summary>
-    /// Appends the next page; load-more stays offered only while full pages arrive.
+    /// Appends the next page; load-more stays offered while full pages arrive.
     /// </summary>
     private async Task LoadMore()
     {
@@ -122,7 +122,8 @@ public partial class ActivityViewModel : BaseViewModel
             var items = await FetchPage(_pageNumber + 1, replace: false);
             if (!HasError)
                 _pageNumber++;
-            IsLoadMoreEnabled = !HasError && items == PageSize;
+            // After a failure load-more stays offered, so the same page can be asked for again.
+            IsLoadMoreEnabled = HasError || items == PageSize;
         }
         finally
         {

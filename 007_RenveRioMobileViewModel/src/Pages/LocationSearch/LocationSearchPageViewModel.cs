@@ -142,7 +142,7 @@ public partial class LocationSearchPageViewModel : BaseViewModel
                 Aggregate.HomeLocation = _userPosition;
             }
 
-            var region = InitialRegion(CurrentLocation?.Position, ShowUserLocationInMapSpan ? _userPosition : null) ?? MapRegion;
+            var region = InitialRegion(CurrentLocation?.Position, CurrentLocation is null || ShowUserLocationInMapSpan ? _userPosition : null) ?? MapRegion;
 
             if (region is not null)
             {
