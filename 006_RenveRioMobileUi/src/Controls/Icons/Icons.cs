@@ -16,4 +16,10 @@ public static class Icons
     public const string ChevronRight = "\u203A";
     public const string LogIn = "\u21E5";
     public const string LogOut = "\u21E4";
+    public const string Bell = "\U0001F514";
+    public const string BellSlash = "\U0001F515";
+    public const string PhonePlus = "\U0001F4F2";
+    public const string QrCode = "\u25A6";
+    public const string AddressBook = "\U0001F4D2";
+    public const string Pen = "\u270E";
 }

@@ -67,7 +67,7 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                     {
                         Title = "InfoView with a looooooong Title",
                         SubTitle = "Loooooong description of InfoView should break.",
-                        Glyph=PostIconsFont.IconBellRegular,
+                        Glyph=Icons.Bell,
                         InfoColor=AppColors.SignalError,
                         InfoColorDark =AppColors.SignalError                          
                     },
@@ -83,7 +83,7 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                     {
                         Title = "Notification View Blue",
                         SubTitle = "Loooooong closeable description of Notification View should break.",
-                        Glyph = PostIconsFont.IconBellSlashRegular,
+                        Glyph = Icons.BellSlash,
                         NotificationColor = AppColors.SignalInformationDM,
                           IsCloseable = true
                          
@@ -94,7 +94,7 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                     {
                         Title = "Notification View Green",
                         SubTitle = "Description of Notification View",
-                        Glyph = PostIconsFont.IconPhonePlusRegular,
+                        Glyph = Icons.PhonePlus,
                         NotificationColor = AppColors.SignalSuccess,
                         IsCloseable = false
                     },
@@ -102,7 +102,7 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                     {
                         Title = "Notification View Orange",
                         SubTitle = "Description of Notification View",
-                        Glyph = PostIconsFont.IconBellRegular,
+                        Glyph = Icons.Bell,
                         NotificationColor = AppColors.SignalWarning,
                         IsCloseable = false
                     },                    
@@ -116,8 +116,8 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                         Text = "PostIcons",
                         Style = LabelAppStyleSheet.BodyMediumLabelStyle
                     },
-                    new PostIcon { Glyph = PostIconsFont.IconQrcodeLight,GlyphSize=40 },
-                    new PostIcon { Glyph = PostIconsFont.IconAddressbookSolid,GlyphSize=40,GlyphColorDark=AppColors.PostYellow},
+                    new PostIcon { Glyph = Icons.QrCode,GlyphSize=40 },
+                    new PostIcon { Glyph = Icons.AddressBook,GlyphSize=40,GlyphColorDark=AppColors.PostYellow},
                     new AddToMyConsignmentsView(serviceProvider)
                     {   
                         VerticalOptions = LayoutOptions.Center
@@ -318,7 +318,7 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                     new CardView(ServiceProvider)
                     {
                         IsComplete=false,
-                        IconCommandGlyph=PostIconsFont.IconPenSolid,
+                        IconCommandGlyph=Icons.Pen,
                         GlyphAccessibleText= "Edit",
                         Title = "Incomplete Card Title",
                         Subtitle = "Incomplete Card Subtitle",
@@ -348,7 +348,7 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                     new CardView(ServiceProvider)
                     {
                         IsComplete = true,
-                        IconCommandGlyph=PostIconsFont.IconPenSolid,
+                        IconCommandGlyph=Icons.Pen,
                         GlyphAccessibleText= "Edit",
                         Title = "Complete Card Title",
                         Subtitle = "Complete Card Subtitle",
@@ -379,7 +379,7 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                     {
                         IsComplete=false,
                         IsEditable=false,
-                        IconCommandGlyph=PostIconsFont.IconPenSolid,
+                        IconCommandGlyph=Icons.Pen,
                         GlyphAccessibleText= "Edit",
                         Title = "Non editable Card Title",
                         Subtitle = "Non editable Card Subtitle",
@@ -406,7 +406,7 @@ public class ViewComponentsPage : BaseTabBarPage<ViewComponentsViewModel>
                     {
                         IsComplete = false,
                         IsEnabled=false,
-                        IconCommandGlyph=PostIconsFont.IconPenSolid,
+                        IconCommandGlyph=Icons.Pen,
                         Title = "Disabled Card Title",
                         Subtitle = "Disabled Card Subtitle",
                         SubTexts = new ObservableCollection<SubText>
