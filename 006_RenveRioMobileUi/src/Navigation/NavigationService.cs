@@ -6,6 +6,8 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls.PlatformConfiguration.iOSSpecific;
 using Page = Microsoft.Maui.Controls.Page;
+using NavigationPage = Microsoft.Maui.Controls.NavigationPage;
+using MyConsignmentImagePreviewViewModel = RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details.MyConsignmentImagePreviewViewModel;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Common;
 using RenveRio.Mobile.Business.Extensions;
