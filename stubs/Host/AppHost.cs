@@ -38,13 +38,14 @@ public sealed class AppHost
     /// </summary>
     public static AppHost Start(Func<MauiApp> createMauiApp)
     {
+        // ReactiveUI's main-thread scheduler is the UI thread, as its platform registration makes it on a phone.
         var uiThread = SynchronizationContext.Current ?? throw new InvalidOperationException("The app starts on the UI thread.");
+        SetReactiveMainThread(uiThread);
 
         // MainApplication.OnCreate: the MAUI app and its Application, whose platform side has the
         // app-wide context (animations of views not yet on the window find it there).
         var mauiApp = createMauiApp();
-        // ReactiveUI's main-thread scheduler is the UI thread, as its platform registration makes it on a phone;
-        // set after CreateMauiApp, whose ReactiveUI initialization puts in its own default.
+        // Again after CreateMauiApp, whose ReactiveUI initialization puts in its own default.
         SetReactiveMainThread(uiThread);
         var animations = new AnimationManager(new LoopTicker());
         var application = (Application)mauiApp.Services.GetRequiredService<IApplication>();

@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
-using System.Windows.Input;
 using RenveRio.Host;
 using RenveRio.Host.Device;
 using RenveRio.Mobile.Ui;
@@ -47,20 +46,22 @@ public class AppStartTests
             {
                 host = AppHost.Start(MauiProgram.CreateMauiApp);
                 screen = new Screen(host);
+                // The screen numbers the views it shows; the test reads them instead of a terminal.
+                loop.Idle = () => screen.Refresh(TextWriter.Null);
             })) { IsBackground = true }.Start();
 
             string? page = null;
             var deadline = DateTime.UtcNow.AddMinutes(2);
             while (DateTime.UtcNow < deadline && page?.StartsWith("Dashboard") != true)
             {
-                Thread.Sleep(250);
+                Thread.Sleep(1000);
                 page = loop.Invoke(() =>
                 {
-                    // On the onboarding steps the user takes the "continue without" way.
-                    if (screen?.CurrentPage?.BindingContext?.GetType().GetProperty("SkipCommand")?.GetValue(screen.CurrentPage.BindingContext) is ICommand skip
-                        && skip.CanExecute(null))
+                    // On the update notes and the onboarding steps the user taps the first button:
+                    // "later", "next" or "continue without login".
+                    if (screen?.CurrentPage is { } current && !current.GetType().Name.StartsWith("Dashboard"))
                     {
-                        skip.Execute(null);
+                        screen.Execute("tap 1");
                     }
                     return screen?.CurrentPage?.GetType().Name;
                 });
