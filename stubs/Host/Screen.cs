@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Input;
 using Microsoft.Maui.Controls.Internals;
+using Mopups.Services;
 
 namespace RenveRio.Host;
 
@@ -27,14 +28,16 @@ public sealed class Screen
     }
 
     /// <summary>
-    /// The page the user sees: the top modal page, else the window's page, down through shells and stacks.
+    /// The page the user sees: the top popup, else the top modal page, else the window's page, down through
+    /// shells and stacks.
     /// </summary>
     public Page? CurrentPage
     {
         get
         {
+            var popups = MopupService.Instance.PopupStack;
             var modals = _host.Window.Navigation.ModalStack;
-            var page = modals.Count > 0 ? modals[^1] : _host.Window.Page;
+            var page = popups.Count > 0 ? popups[^1] : modals.Count > 0 ? modals[^1] : _host.Window.Page;
             while (true)
             {
                 var inner = page switch
@@ -125,6 +128,13 @@ public sealed class Screen
                 break;
             case "back" when _dialog is { } dialog:
                 dialog.Answer.TrySetResult(null);
+                break;
+            case "back" when MopupService.Instance.PopupStack is { Count: > 0 } popups:
+                // As Mopups does on a phone: the top popup gets the back key, and closes unless it handles it.
+                if (!popups[^1].SendBackButtonPressed())
+                {
+                    _ = MopupService.Instance.RemovePageAsync(popups[^1]);
+                }
                 break;
             case "back":
                 if (!_host.Back())

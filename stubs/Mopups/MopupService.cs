@@ -1,4 +1,5 @@
-// Stand-in for the Mopups package: the stack of open popups, shown as modal pages of the window.
+// Stand-in for the Mopups package: the stack of open popups, shown above the window's pages (not on its
+// navigation or modal stacks, as with Mopups on a phone).
 using Microsoft.Maui.Controls;
 
 using Mopups.Pages;
@@ -6,8 +7,9 @@ using Mopups.Pages;
 namespace Mopups.Services;
 
 /// <summary>
-/// Shows popups as modal pages of the application's first window, above whatever is shown there,
-/// and keeps them in <see cref="PopupStack"/> (last is on top).
+/// Shows popups above whatever the application's first window shows, and keeps them in
+/// <see cref="PopupStack"/> (last is on top). A popup is a child of the window's page, so that it
+/// finds the window's context, and gets the page events a shown page gets.
 /// </summary>
 public sealed class MopupService
 {
@@ -30,8 +32,9 @@ public sealed class MopupService
             throw new InvalidOperationException("The page has already been pushed.");
         }
 
+        page.Parent = WindowPage();
         _popupStack.Add(page);
-        await Navigation().PushModalAsync(page, false);
+        ((IPageController)page).SendAppearing();
         if (animate)
         {
             await page.AppearingAnimation();
@@ -71,20 +74,12 @@ public sealed class MopupService
             await page.DisappearingAnimation();
         }
 
-        var navigation = Navigation();
-        if (navigation.ModalStack.Count > 0 && ReferenceEquals(navigation.ModalStack[^1], page))
-        {
-            await navigation.PopModalAsync(false);
-        }
-        else if (navigation.NavigationStack.Contains(page))
-        {
-            navigation.RemovePage(page);
-        }
-
+        ((IPageController)page).SendDisappearing();
+        page.Parent = null;
         page.DisposingAnimation();
     }
 
-    private static INavigation Navigation() =>
-        Application.Current?.Windows.FirstOrDefault()?.Page?.Navigation
+    private static Page WindowPage() =>
+        Application.Current?.Windows.FirstOrDefault()?.Page
         ?? throw new InvalidOperationException("There is no window to show a popup in.");
 }
