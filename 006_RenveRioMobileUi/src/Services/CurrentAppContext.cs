@@ -139,9 +139,9 @@ public class CurrentAppContext : ICurrentAppContext
             // CultureInfo. Names that .NET rejects fall back to "en".
             var sCulture = currentCulture?.ToString()?.Replace("_", "-");
 #else
-            // Elsewhere the device culture is the process UI culture; the invariant culture
-            // counts as none.
-            var sCulture = string.IsNullOrEmpty(CultureInfo.CurrentUICulture.Name) ? null : CultureInfo.CurrentUICulture.Name;
+            // Elsewhere the device culture is the one the process started with (the app changes the
+            // current one); the invariant culture counts as none.
+            var sCulture = string.IsNullOrEmpty(CultureInfo.InstalledUICulture.Name) ? null : CultureInfo.InstalledUICulture.Name;
 #endif
             var culture = sCulture != null ? new CultureInfo(sCulture) : FallbackCulture;
 
