@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Input;
 using Microsoft.Maui.Controls.Internals;
 using Mopups.Services;
+using The49.Maui.BottomSheet;
 
 namespace RenveRio.Host;
 
@@ -28,8 +29,8 @@ public sealed class Screen
     }
 
     /// <summary>
-    /// The page the user sees: the top popup, else the top modal page, else the window's page, down through
-    /// shells and stacks.
+    /// The page the user sees: the top popup, else the top bottom sheet, else the top modal page, else the
+    /// window's page, down through shells and stacks.
     /// </summary>
     public Page? CurrentPage
     {
@@ -37,7 +38,8 @@ public sealed class Screen
         {
             var popups = MopupService.Instance.PopupStack;
             var modals = _host.Window.Navigation.ModalStack;
-            var page = popups.Count > 0 ? popups[^1] : modals.Count > 0 ? modals[^1] : _host.Window.Page;
+            var sheets = BottomSheet.Sheets;
+            var page = popups.Count > 0 ? popups[^1] : sheets.Count > 0 ? sheets[^1] : modals.Count > 0 ? modals[^1] : _host.Window.Page;
             while (true)
             {
                 var inner = page switch
@@ -89,7 +91,8 @@ public sealed class Screen
         }
         var page = CurrentPage;
         text.AppendLine("=== " + (page?.Title is { Length: > 0 } title ? title : page?.GetType().Name ?? "(no page)"));
-        if (_host.Window.Page is Shell { CurrentItem.Items.Count: > 1 } shell && page != null && Shell.GetTabBarIsVisible(page))
+        // The tab bar belongs to the shell's own pages; a popup, sheet or modal page covers it.
+        if (_host.Window.Page is Shell { CurrentItem.Items.Count: > 1 } shell && page?.Parent is ShellContent or ShellSection && Shell.GetTabBarIsVisible(page))
         {
             foreach (var section in shell.CurrentItem.Items)
             {
@@ -135,6 +138,9 @@ public sealed class Screen
                 {
                     _ = MopupService.Instance.RemovePageAsync(popups[^1]);
                 }
+                break;
+            case "back" when BottomSheet.Sheets is { Count: > 0 } sheets:
+                sheets[^1].SendBackButtonPressed();
                 break;
             case "back":
                 if (!_host.Back())
@@ -370,16 +376,17 @@ public sealed class Screen
     }
 
     /// <summary>
-    /// A tap on an enabled view with a tap gesture recognizer, as MAUI's gesture handling sends it.
+    /// A tap on an enabled view with tap gesture recognizers, as MAUI's gesture handling sends it: each
+    /// of the view's tap recognizers, in order.
     /// </summary>
     private static Action? Tapper(Element element)
     {
-        if (element is not View { IsEnabled: true } view || view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is not { } gesture)
+        if (element is not View { IsEnabled: true } view || view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList() is not { Count: > 0 } gestures)
         {
             return null;
         }
-        return () => typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)!
-            .Invoke(gesture, [view, null]);
+        var sendTapped = typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)!;
+        return () => gestures.ForEach(gesture => sendTapped.Invoke(gesture, [view, null]));
     }
 
     /// <summary>

@@ -1,14 +1,18 @@
-// Stand-in for the The49.Maui.BottomSheet package: a sheet shown over the current page.
+// Stand-in for the The49.Maui.BottomSheet package: a sheet shown over the current page (a dialog above the
+// window's pages, not on their navigation or modal stacks, as on a phone).
 using Microsoft.Maui.Controls;
 
 namespace The49.Maui.BottomSheet;
 
 /// <summary>
-/// A view shown over the current page of the first window. Here it is hosted in a modal page;
+/// A view shown over the current page of the first window. Here it is hosted in a page that is a child of
+/// the window's page and listed in <see cref="Sheets"/>, so the pages below get no page events;
 /// <see cref="IsCancelable"/> lets the back button close it (<see cref="DismissOrigin.Gesture"/>).
 /// </summary>
 public class BottomSheet : ContentView
 {
+    private static readonly List<Page> ShownSheets = [];
+
     public static readonly BindableProperty IsCancelableProperty = BindableProperty.Create(
         nameof(IsCancelable), typeof(bool), typeof(BottomSheet), true);
 
@@ -26,6 +30,9 @@ public class BottomSheet : ContentView
         nameof(SelectedDetent), typeof(Detent), typeof(BottomSheet), null, BindingMode.TwoWay);
 
     private SheetPage? _host;
+
+    /// <summary>The pages that hold the shown sheets, the top one last; the screen shows them above the window.</summary>
+    public static IReadOnlyList<Page> Sheets => ShownSheets;
 
     /// <summary>Raised before the sheet is shown.</summary>
     public event EventHandler? Showing;
@@ -77,52 +84,51 @@ public class BottomSheet : ContentView
             ?? throw new InvalidOperationException("There is no window to show the sheet in."), animated);
 
     /// <summary>Shows the sheet over the current page of <paramref name="window"/>.</summary>
-    public async Task ShowAsync(Window window, bool animated = true)
+    public Task ShowAsync(Window window, bool animated = true)
     {
         if (_host is not null)
         {
-            return;
+            return Task.CompletedTask;
         }
 
-        var navigation = window.Page?.Navigation
-            ?? throw new InvalidOperationException("The window shows no page.");
+        var page = window.Page ?? throw new InvalidOperationException("The window shows no page.");
 
         Showing?.Invoke(this, EventArgs.Empty);
         SelectedDetent ??= Detents.FirstOrDefault(d => d.IsEnabled && d.IsDefault)
             ?? Detents.FirstOrDefault(d => d.IsEnabled);
 
-        _host = new SheetPage(this);
-        await navigation.PushModalAsync(_host, animated);
-        if (window.Page is { Height: > 0 } page && SelectedDetent is { } detent)
+        _host = new SheetPage(this) { Parent = page };
+        ShownSheets.Add(_host);
+        ((IPageController)_host).SendAppearing();
+        if (page.Height > 0 && SelectedDetent is { } detent)
         {
             HeightRequest = detent.GetHeight(this, page.Height);
         }
 
         Shown?.Invoke(this, EventArgs.Empty);
+        return Task.CompletedTask;
     }
 
     /// <summary>Closes the sheet.</summary>
     public Task DismissAsync(bool animated = true) => Dismiss(DismissOrigin.Programmatic, animated);
 
-    private async Task Dismiss(DismissOrigin origin, bool animated)
+    private Task Dismiss(DismissOrigin origin, bool animated)
     {
         if (_host is not { } host)
         {
-            return;
+            return Task.CompletedTask;
         }
 
         _host = null;
-        var navigation = host.Navigation;
-        if (navigation.ModalStack.Count > 0 && ReferenceEquals(navigation.ModalStack[^1], host))
-        {
-            await navigation.PopModalAsync(animated);
-        }
-
+        ShownSheets.Remove(host);
+        ((IPageController)host).SendDisappearing();
         host.Content = null;
+        host.Parent = null;
         Dismissed?.Invoke(this, origin);
+        return Task.CompletedTask;
     }
 
-    /// <summary>The modal page that holds a shown sheet.</summary>
+    /// <summary>The page that holds a shown sheet.</summary>
     private sealed class SheetPage : ContentPage
     {
         private readonly BottomSheet _sheet;
