@@ -60,15 +60,7 @@ public static class BindableObjectExtensions
 		object? source = null,
 		TDest? targetNullValue = default,
 		TDest? fallbackValue = default) where TBindable : BindableObject
-	{
-		var converter = new FuncConverter<TSource, TDest>(convert, convertBack);
-		bindable.SetBinding(targetProperty, new Binding(path, mode, converter, null, stringFormat, source)
-		{
-			TargetNullValue = targetNullValue,
-			FallbackValue = fallbackValue
-		});
-		return bindable;
-	}
+		=> bindable.Bind(targetProperty, path, mode, new FuncConverter<TSource, TDest>(convert, convertBack), null, stringFormat, source, targetNullValue, fallbackValue);
 
 	/// <summary>Binds the default property of <typeparamref name="TBindable"/> (for example Label.Text) to <paramref name="path"/>.</summary>
 	public static TBindable Bind<TBindable>(

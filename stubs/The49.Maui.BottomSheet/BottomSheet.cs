@@ -110,13 +110,17 @@ public class BottomSheet : ContentView
     }
 
     /// <summary>Closes the sheet.</summary>
-    public Task DismissAsync(bool animated = true) => Dismiss(DismissOrigin.Programmatic, animated);
+    public Task DismissAsync(bool animated = true)
+    {
+        Dismiss(DismissOrigin.Programmatic);
+        return Task.CompletedTask;
+    }
 
-    private Task Dismiss(DismissOrigin origin, bool animated)
+    private void Dismiss(DismissOrigin origin)
     {
         if (_host is not { } host)
         {
-            return Task.CompletedTask;
+            return;
         }
 
         _host = null;
@@ -125,7 +129,6 @@ public class BottomSheet : ContentView
         host.Content = null;
         host.Parent = null;
         Dismissed?.Invoke(this, origin);
-        return Task.CompletedTask;
     }
 
     /// <summary>The page that holds a shown sheet.</summary>
@@ -144,7 +147,7 @@ public class BottomSheet : ContentView
         {
             if (_sheet.IsCancelable)
             {
-                _ = _sheet.Dismiss(DismissOrigin.Gesture, true);
+                _sheet.Dismiss(DismissOrigin.Gesture);
             }
 
             return true;
