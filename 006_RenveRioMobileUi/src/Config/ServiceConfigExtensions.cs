@@ -272,6 +272,7 @@ namespace RenveRio.Mobile.Ui.Config
             services.AddSingleton<IConsignmentDetector, ConsignmentDetector>();
             services.AddSingleton<IAppLinkDetector, AppLinkDetector>();
             services.AddSingleton<IMcsDetector, McsDetector>();
+            services.AddSingleton<ILocationInfoDetector, LocationInfoDetector>();
             return services;
         }
 

@@ -127,6 +127,7 @@ public class ScannerService : IScannerService
         catch (Exception ex)
         {
             _extendedTracker.TrackException(ex, new Dictionary<string, object>() { { nameof(scannerResult.targets), scannerResult.targets.ToString() }, { "code", scannedCode?.ToString() ?? string.Empty } });
+            await _dialogService.DisplayAlert(_translationService.Translate("Error"), $"{_translationService.Translate("ErrorHandlerText")}\n{ex.Message}", _translationService.Translate("Confirm"));
         }
     }
 }
