@@ -32,6 +32,8 @@ public static class ScannerEngine
                     case ScanningTargets.TrackAndTrace:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IConsignmentDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanTrackAndTrace));
                         break;
+                    case ScanningTargets.Parcel:
+                    case ScanningTargets.Letter:
                     case ScanningTargets.CollectFromPDS:
                         AddIfValid(ref detectors, code, serviceProvider.GetRequiredService<IPickAtHomeDetector>(), IsFeatureEnabled(remoteConfig, Business.Models.EFeatureIdentifier.ScanCollectFromPDS));
                         break;
@@ -77,8 +79,9 @@ public static class ScannerEngine
         // resolve their detector from the container.
         static void AddIfValid(ref List<ICodeDetector> detectors, string? code, ICodeDetector codeDetector, bool featureIsEnabled)
         {
-            // IsValidCode gets the code exactly as scanned, even when it is null.
-            if (featureIsEnabled && codeDetector is not null && codeDetector.IsValidCode(code))
+            // IsValidCode gets the code exactly as scanned, even when it is null. A detector that
+            // several targets share is offered once.
+            if (featureIsEnabled && codeDetector is not null && !detectors.Contains(codeDetector) && codeDetector.IsValidCode(code))
             {
                 detectors.Add(codeDetector);
             }
