@@ -167,7 +167,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Scanner
 			try
 			{
 				// A null or whitespace Url does nothing. ActionType values other than Webview,
-				// Phone and Website, and a null ActionType, also do nothing.
+				// Phone, Website and a confirmed Prompt, and a null ActionType, also do nothing.
 				if (!string.IsNullOrWhiteSpace(action.Url))
 				{
 					switch (action.ActionType)
@@ -178,6 +178,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.Scanner
 
 						case ActionType.Phone:
 						case ActionType.Website:
+						case ActionType.PROMPT:
 							// Phone and Website links that need login go through the in-app web
 							// view. Others open outside the app and then close the scanner modal.
 							if (action.UrlNeedsAuth)
@@ -278,8 +279,8 @@ namespace RenveRio.Mobile.ViewModel.Pages.Scanner
 			// The scanner modal is closed before the barcode scanner opens.
 			await CloseModal();
             Tracker.TrackEvent("button_click", "floating", "open-code-scanner", TranslationService.Translate("AnimatedScannerPageBarcodeScanner"), "scanner-images");
-			// This is the set of symbologies the barcode scanner is asked to recognise.
-			var scanTargets = ScanningTargets.QrCode | ScanningTargets.Code39 | ScanningTargets.Code128 | ScanningTargets.Pdf417| ScanningTargets.MlKitQrCode | ScanningTargets.MlKitUnified | ScanningTargets.MlKitBarcode;
+			// The barcode scanner recognises every symbology and offers every detector.
+			var scanTargets = ScanningTargets.All;
             await ServiceProvider.GetRequiredService<IScannerService>().OpenScanner(scanTargets);
         }
 

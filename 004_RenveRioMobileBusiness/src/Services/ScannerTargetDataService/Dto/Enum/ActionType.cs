@@ -14,8 +14,9 @@ public enum ActionType
     ANIMATION_3D_ONCE,
     PROMPT,
 
-    // Names the app's screens use as well
+    // Names the app's screens use as well: an internal link opens in the app's web view, an
+    // external one outside the app
     Phone = 8,
-    Website = 9,
-    Webview = 10
+    Website = URL_EXTERNAL,
+    Webview = URL_INTERNAL
 }
