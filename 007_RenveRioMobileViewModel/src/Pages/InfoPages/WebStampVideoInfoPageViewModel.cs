@@ -1,3 +1,4 @@
+using RenveRio.Mobile.Business.Services.Scanner;
 using RenveRio.Mobile.ViewModel.Pages.Base;
 
 namespace RenveRio.Mobile.ViewModel.Pages.InfoPages;
@@ -11,13 +12,16 @@ public class WebStampVideoInfoPageViewModel : BaseInfoPageViewModel
     {
         PageTitle = TranslationService.Translate("WidgetWebstampTitle");
         InfoButtonTitle = TranslationService.Translate("WeitereInformationen");
-
+        ActionButtonTitle = TranslationService.Translate("ListScannerFloatingButtonText");
     }
 
     /// <summary>
-    /// The page has no action button (no action title), so there is nothing to open.
+    /// Opens the scanner for the stamp's code, whose detector opens the stamp's video.
     /// </summary>
-    public override Task OpenAction() => Task.CompletedTask;
+    public override async Task OpenAction()
+    {
+        await ServiceProvider.GetRequiredService<IScannerService>().OpenScanner(ScanningTargets.Datamatrix | ScanningTargets.VideoWebStamp);
+    }
 
     public override async Task OpenInfo()
     {

@@ -206,18 +206,18 @@ public class CustomUrlDetector : ICustomUrlDetector
 
             var barcodeAndTargets = ScanningTargets.All;
             // Only the first matching keyword counts, in this order; a path without any of them
-            // scans all targets.
+            // scans all targets. Each keyword names the code's format and the detector that takes it.
             if (pathAndQuery.Contains("pick-at-home"))
             {
-                barcodeAndTargets = ScanningTargets.ParagraphSigns;
+                barcodeAndTargets = ScanningTargets.ParagraphSigns | ScanningTargets.CollectFromPDS;
             }
             else if (pathAndQuery.Contains("abholungseinladung"))
             {
-                barcodeAndTargets = ScanningTargets.Qrcode;
+                barcodeAndTargets = ScanningTargets.Qrcode | ScanningTargets.ElWep;
             }
             else if (pathAndQuery.Contains("webstamp"))
             {
-                barcodeAndTargets = ScanningTargets.Datamatrix;
+                barcodeAndTargets = ScanningTargets.Datamatrix | ScanningTargets.VideoWebStamp;
             }
 
             await _serviceProvider.GetRequiredService<IScannerService>().OpenScanner(barcodeAndTargets);
