@@ -1,6 +1,6 @@
 // Device stand-in for the Android layer's vCard detector: recognises a scanned address-book code
-// with ZXing as the app does, and adds it to the device address book (DeviceContacts) where
-// Android opens the insert-contact screen.
+// with ZXing as the app does, shows the new-contact sheet Android opens as a "[contact]" line, and
+// adds the card to the device address book (DeviceContacts).
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using RenveRio.Mobile.Business.Abstraction;
@@ -38,6 +38,11 @@ public class DeviceVCardDetector : IVCardDetector, ICodeDetector
 
         if (IsValidCode(code))
         {
+            // The phone's new-contact sheet, filled as the Android detector's insert intent fills it.
+            var card = (ZXing.Client.Result.AddressBookParsedResult)ZXing.Client.Result.ResultParser.parseResult(new ZXing.Result(code, null, null, ZXing.BarcodeFormat.QR_CODE));
+            var fields = new[] { card.Names?.FirstOrDefault() }.Concat(card.PhoneNumbers?.Take(3) ?? [])
+                .Concat([card.Addresses?.FirstOrDefault(), card.Emails?.FirstOrDefault(), card.Org, card.Title]);
+            Console.WriteLine($"[contact] {string.Join(" | ", fields.Where(field => !string.IsNullOrWhiteSpace(field)))}");
             DeviceContacts.Add(code);
         }
     }
