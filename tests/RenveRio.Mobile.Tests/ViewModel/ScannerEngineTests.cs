@@ -1,7 +1,9 @@
 using Microsoft.Extensions.DependencyInjection;
 using RenveRio.Mobile.Business.Abstraction;
+using RenveRio.Mobile.Business.Services.Analytics;
 using RenveRio.Mobile.Business.Models;
 using RenveRio.Mobile.Business.Services.Scanner;
+using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Services;
 using RenveRio.Mobile.ViewModel.Services.Detectors;
 
@@ -32,6 +34,53 @@ public class ScannerEngineTests
         var detectors = ScannerEngine.DetectorsForCode(services, ScanningTargets.TrackAndTrace | ScanningTargets.Url, Code);
 
         Assert.Equal([services.GetRequiredService<IConsignmentDetector>()], detectors);
+    }
+
+    [Fact]
+    public void ParcelsAndLettersAreOfferedThePickAtHomeDetectorOnce()
+    {
+        var services = Services(EFeatureIdentifier.ScanCollectFromPDS);
+
+        var detectors = ScannerEngine.DetectorsForCode(services, ScanningTargets.Parcel | ScanningTargets.Letter, Code);
+
+        Assert.Equal([services.GetRequiredService<IPickAtHomeDetector>()], detectors);
+    }
+
+    [Fact]
+    public async Task ADetectorThatFailsShowsTheErrorInsteadOfPassingSilently()
+    {
+        var alerts = new List<string>();
+        var services = new ServiceCollection()
+            .AddLogging()
+            .AddSingleton(Fake.Translations())
+            .AddSingleton(Fake.Of<IExtendedTracker>())
+            .AddSingleton(Fake.Of<INavigationService>())
+            .AddSingleton(Fake.Of<IDialogService>((m, a) =>
+            {
+                alerts.Add((string)a![0]!);
+                return (false, null);
+            }))
+            .AddSingleton(Fake.Of<IAvailabilityService>((m, _) => m.Name switch
+            {
+                "get_IsInternetConnectionAvailable" => (true, true),
+                nameof(IAvailabilityService.HasAllCameraPermissionsAsync) => (true, Task.FromResult(true)),
+                _ => (false, null),
+            }))
+            .AddSingleton(Fake.Of<IScanner>((m, _) => m.Name == nameof(IScanner.Scan)
+                ? (true, Task.FromResult(new ScannerResult { state = ScanState.Scanned, codes = [Code], targets = ScanningTargets.TrackAndTrace }))
+                : (false, null)))
+            .AddSingleton(Fake.Of<IRemoteConfig>((m, _) => m.Name == nameof(IRemoteConfig.IsFeatureEnabled) ? (true, true) : (false, null)))
+            .AddSingleton(Fake.Of<IConsignmentDetector>((m, _) => m.Name switch
+            {
+                nameof(ICodeDetector.IsValidCode) => (true, true),
+                nameof(ICodeDetector.UseCode) => (true, Task.FromException(new InvalidOperationException("No consignment"))),
+                _ => (false, null),
+            }))
+            .BuildServiceProvider();
+
+        await new ScannerService(services).OpenScanner(ScanningTargets.TrackAndTrace);
+
+        Assert.Equal(["Error"], alerts);
     }
 
     [Fact]
