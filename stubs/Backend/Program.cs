@@ -23,7 +23,9 @@ builder.Services.ConfigureHttpJsonOptions(options =>
 
 var store = Store.Load(Path.Combine(AppContext.BaseDirectory, "Data"));
 builder.Services.AddSingleton(store);
-builder.Services.AddSingleton<Oidc>();
+// The sign-in keeps its key and tokens beside the device's state (RENVERIO_DEVICE_DIR, as ./start names it).
+var stateFolder = Directory.CreateDirectory(Environment.GetEnvironmentVariable("RENVERIO_DEVICE_DIR") is { Length: > 0 } folder ? folder : ".device");
+builder.Services.AddSingleton(new Oidc(store, Path.Combine(stateFolder.FullName, "backend-signin.json")));
 
 var app = builder.Build();
 

@@ -80,7 +80,7 @@ public class LoginService : ILoginService
         // configuration; disposed after the request.
         using var httpClient = _oidcClient.Options.HttpClientFactory(_oidcClient.Options);
 
-        var tokenRevocationRequest = PrepairTokenRevocationRequest(accountResult);
+        var tokenRevocationRequest = PrepairTokenRevocationRequest(accountResult, _oidcClient.Options.Authority);
         var tokenRevocationResponse = await httpClient.RevokeTokenAsync(tokenRevocationRequest);
 
         // The stored account is not deleted here; only the token is revoked.
@@ -95,11 +95,14 @@ public class LoginService : ILoginService
         return loginRequest;
     }
 
-    private static TokenRevocationRequest PrepairTokenRevocationRequest(Result<Account> accountResult)
+    /// <summary>
+    /// The revocation endpoint is on the sign-in's authority, so it follows the same base address.
+    /// </summary>
+    private static TokenRevocationRequest PrepairTokenRevocationRequest(Result<Account> accountResult, string authority)
     {
         var tokenRevocationRequest = new TokenRevocationRequest
         {
-            Address = "https://api.mailservice.example/token-management/rest/",
+            Address = $"{authority.TrimEnd('/')}/token-management/rest/",
             ClientId = accountResult.Value.ClientId,
             Token = accountResult.Value.AccessToken,
             TokenTypeHint = accountResult.Value.TokenType
