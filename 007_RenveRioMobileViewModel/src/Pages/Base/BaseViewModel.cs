@@ -352,14 +352,16 @@ public partial class BaseViewModel : ReactiveObject, IDisposable
 
             var currentLanguagePrefix = CurrentAppContext.TwoLetterISOLanguageName;
             var urlEncodedUrl = HttpUtility.UrlEncode(url);
-            var loginUrl = $"https://account.mailservice.example/idp/?login&targetURL={urlEncodedUrl}&lang={currentLanguagePrefix}&service=&renverio=true&inMobileApp=true&inIframe=false";
+            // The web sign-in follows the base-address setting (RENVERIO_BACKEND_URL) like the API clients.
+            var authHost = new Uri(Environment.GetEnvironmentVariable("RENVERIO_BACKEND_URL") is { Length: > 0 } backend ? backend : "https://account.mailservice.example");
+            var loginUrl = $"{authHost.GetLeftPart(UriPartial.Authority)}/idp/?login&targetURL={urlEncodedUrl}&lang={currentLanguagePrefix}&service=&renverio=true&inMobileApp=true&inIframe=false";
 
             await NavigateTo("webview", new WebViewPageParameters
             {
                 Url = loginUrl,
                 Title = title,
                 AuthType = AuthType.Login,
-                AuthHost = "account.mailservice.example",
+                AuthHost = authHost.Host,
                 FallbackUrl = string.IsNullOrEmpty(errorUrl) ? null : url,
                 ErrorUrl = errorUrl
             }, needsLogin: true);
