@@ -1,6 +1,7 @@
 // Stand-in for the app's servers: the CMS (ICmsServiceApi, base URI with the root path): the app
 // dashboard's messages and price products per language from Data/cms.json, and the images those
-// messages name, drawn at the width the app asks for.
+// messages name, drawn at the width the app asks for; and the info pages (news, legal, support,
+// prices...) that the remote config's app urls point to, as short plain pages.
 using System.Text.Json.Nodes;
 
 namespace Backend.Apis;
@@ -41,6 +42,21 @@ public static class CmsApi
                         return (JsonNode)message;
                     }).ToArray();
                 return Http.Json(new JsonObject { ["messages"] = new JsonArray(messages), ["products"] = Seed.Public(content["products"]) });
+            }
+        });
+
+        group.MapGet("/app/pages/{name}", (string name) =>
+        {
+            lock (store.Gate)
+            {
+                if (store.Object("cms")["pages"]?[name] is not JsonObject page)
+                {
+                    return Http.NotFound($"No page {name}.");
+                }
+
+                var title = System.Net.WebUtility.HtmlEncode((string?)page["title"]);
+                var text = System.Net.WebUtility.HtmlEncode((string?)page["text"]);
+                return Results.Content($"<html><head><title>{title}</title></head><body><h1>{title}</h1><p>{text}</p></body></html>", "text/html; charset=utf-8");
             }
         });
 
