@@ -118,9 +118,10 @@ public static class HubApi
                 return Http.Unauthorized();
             }
 
+            // A PickPost ID is 6 to 8 letters and digits with two letters in a row, as the app checks it.
             var profile = await Http.BodyAsync(context.Request);
             var number = Http.Str(profile, "customerNumber");
-            if (profile is null || !Http.Has(number) || !number!.All(char.IsDigit))
+            if (profile is null || !Http.Has(number) || !System.Text.RegularExpressions.Regex.IsMatch(number!, "^(?=.*[a-zA-Z]{2,})[a-zA-Z0-9]{6,8}$"))
             {
                 return PickPostError("19", "The customer number is not valid.", StatusCodes.Status400BadRequest);
             }
@@ -133,9 +134,9 @@ public static class HubApi
                     return PickPostError("12", "Customer not found.", StatusCodes.Status404NotFound);
                 }
 
-                if ((string?)current["customerNumber"] != number)
+                if (store.Array("users", "users").Any(u => u != user && string.Equals((string?)u!["pickPostCustomerProfile"]?["customerNumber"], number, StringComparison.OrdinalIgnoreCase)))
                 {
-                    return PickPostError("19", "The customer number does not belong to this account.", StatusCodes.Status400BadRequest);
+                    return PickPostError("17", "The customer number is taken by another account.", StatusCodes.Status409Conflict);
                 }
 
                 Http.Merge(current, profile);
