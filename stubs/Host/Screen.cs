@@ -1,13 +1,17 @@
 // Host/device stand-in: the screen and the finger. Prints the current page as numbered text lines and
 // carries out the user's commands on it: tap N, type N text, back, scan CODE, open URL, quit.
 using System.Collections;
+using CommunityToolkit.Maui.Views;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Input;
 using Microsoft.Maui.Controls.Internals;
 using Mopups.Services;
+using RenveRio.Mobile.Ui.Controls.Scanner;
 using The49.Maui.BottomSheet;
+using ScannerAction = RenveRio.Mobile.Business.Services.ScannerTargetDataService.Dto.Action;
+using ActionType = RenveRio.Mobile.Business.Services.ScannerTargetDataService.Dto.Enum.ActionType;
 
 namespace RenveRio.Host;
 
@@ -19,6 +23,8 @@ public sealed class Screen
     private readonly AppHost _host;
     private readonly List<(Action? Tap, Action<string>? Type)> _targets = new();
     private readonly ConditionalWeakTable<Element, Dictionary<(DataTemplate, object), View?>> _realized = new();
+    private readonly ConditionalWeakTable<AnimatedScannerView, IList<ScannerAction>> _targetActions = new();
+    private readonly WebPages _web = new();
     private (string Text, TaskCompletionSource<string?> Answer, string?[] Options)? _dialog;
     private string? _shown;
 
@@ -26,6 +32,14 @@ public sealed class Screen
     {
         _host = host;
         AppHost.ShowDialog = OpenDialog;
+        // A web view loads its page once it is on the window, as the platform's web view does.
+        host.Window.DescendantAdded += (_, e) =>
+        {
+            if (e.Element is WebView view)
+            {
+                _web.Watch(view);
+            }
+        };
     }
 
     /// <summary>
@@ -194,25 +208,25 @@ public sealed class Screen
                 Add(text, $"[image button] {SemanticProperties.GetDescription(image) ?? AutomationProperties.GetName(image)}", image.IsEnabled ? () => Press(image) : null);
                 return;
             case SearchBar search:
-                Add(text, $"[search] {search.Placeholder}: {search.Text}", tap, typed =>
+                Add(text, $"[search] {search.Placeholder}: {search.Text}", tap, typed => Type(search, () =>
                 {
                     search.Text = typed;
                     ((ISearchBarController)search).OnSearchButtonPressed();
-                });
+                }));
                 return;
             case Entry entry:
-                Add(text, $"[entry] {entry.Placeholder}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}", tap, typed =>
+                Add(text, $"[entry] {entry.Placeholder}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}", tap, typed => Type(entry, () =>
                 {
                     entry.Text = typed;
                     entry.SendCompleted();
-                });
+                }));
                 return;
             case Editor editor:
-                Add(text, $"[editor] {editor.Placeholder}: {editor.Text}", tap, typed =>
+                Add(text, $"[editor] {editor.Placeholder}: {editor.Text}", tap, typed => Type(editor, () =>
                 {
                     editor.Text = typed;
                     editor.SendCompleted();
-                });
+                }));
                 return;
             case Switch toggle:
                 Add(text, $"[switch {(toggle.IsToggled ? "on" : "off")}]", () => toggle.IsToggled = !toggle.IsToggled);
@@ -226,6 +240,25 @@ public sealed class Screen
             case Picker picker:
                 Add(text, $"[picker] {picker.Title}: {picker.SelectedItem} ({string.Join(", ", picker.Items)})", tap,
                     typed => picker.SelectedIndex = picker.Items.IndexOf(typed));
+                return;
+            case DrawingView pad:
+                Add(text, $"[signature pad] {pad.Lines.Count} lines", pad.IsEnabled ? () => Draw(pad) : null);
+                return;
+            case WebView web:
+                _web.Watch(web);
+                foreach (var (words, link) in _web.Lines(web))
+                {
+                    Line(text, words, link == null ? null : () => _web.Follow(web, link));
+                }
+                return;
+            case AnimatedScannerView scanner:
+                text.AppendLine("     [camera] (scan TARGETID)");
+                foreach (var action in (_targetActions.TryGetValue(scanner, out var actions) ? actions : []).OrderBy(a => a.SortOrder))
+                {
+                    // The scanner plays an animation over the target itself; the other actions are its buttons.
+                    var animation = action.ActionType.ToString()!.StartsWith("ANIMATION");
+                    Line(text, $"[{(animation ? "animation" : "action")}] {action.Title}", animation ? null : () => Act(scanner, action));
+                }
                 return;
             case ActivityIndicator { IsRunning: true }:
                 text.AppendLine("     [busy]");
@@ -366,6 +399,36 @@ public sealed class Screen
         .Select(words => words!.ReplaceLineEndings(" "));
 
     /// <summary>
+    /// A finger focuses the view (the view focused before loses focus), the keys write, and the keyboard's
+    /// done leaves the view.
+    /// </summary>
+    private void Type(InputView view, Action keys)
+    {
+        foreach (var other in (CurrentPage == null ? [] : Descendants(CurrentPage)).OfType<VisualElement>().Where(e => e.IsFocused && e != view).ToList())
+        {
+            ((IView)other).IsFocused = false;
+        }
+        ((IView)view).IsFocused = true;
+        keys();
+        ((IView)view).IsFocused = false;
+    }
+
+    /// <summary>
+    /// A finger draws one stroke on the pad, below the strokes drawn before.
+    /// </summary>
+    private static void Draw(IGraphicsView pad)
+    {
+        var y = 20 + ((DrawingView)pad).Lines.Count * 10 % 100;
+        var stroke = Enumerable.Range(0, 8).Select(i => new PointF(10 + i * 20, y + (i % 2) * 30)).ToArray();
+        pad.StartInteraction([stroke[0]]);
+        foreach (var point in stroke.Skip(1))
+        {
+            pad.DragInteraction([point]);
+        }
+        pad.EndInteraction([stroke[^1]], true);
+    }
+
+    /// <summary>
     /// A finger on a button: pressed, released, clicked, as the platform button reports them.
     /// </summary>
     private static void Press(IButton button)
@@ -394,6 +457,11 @@ public sealed class Screen
     /// </summary>
     private void Scan(string code)
     {
+        if (CurrentPage != null && Descendants(CurrentPage).OfType<AnimatedScannerView>().FirstOrDefault() is { } scanner)
+        {
+            Recognize(scanner, code);
+            return;
+        }
         var camera = CurrentPage == null ? null : Descendants(CurrentPage).FirstOrDefault(e => e.GetType().GetProperty("OnDetectedCommand") != null);
         if (camera?.GetType().GetProperty("OnDetectedCommand")!.GetValue(camera) is not ICommand detected)
         {
@@ -428,6 +496,31 @@ public sealed class Screen
         {
             detected.Execute(value);
         }
+    }
+
+    /// <summary>
+    /// The image scanner recognizes one of its targets, as its delegate reports it to the view's commands:
+    /// the target is tracked and its actions are loaded and shown over the camera.
+    /// </summary>
+    private void Recognize(AnimatedScannerView scanner, string targetId)
+    {
+        if (!Guid.TryParse(targetId, out var id) || scanner.Targets?.FirstOrDefault(t => t.TargetId == id) is not { } target)
+        {
+            Console.WriteLine($"[camera] {targetId} is none of the scanner's targets");
+            return;
+        }
+        scanner.TrackTargetCommand?.Execute(target).Subscribe();
+        scanner.GetActionsCommand?.Execute(id).Subscribe(actions => _targetActions.AddOrUpdate(scanner, actions ?? []));
+    }
+
+    /// <summary>
+    /// A tap on an action the scanner shows: it is tracked, then a prompt action asks first, and a link
+    /// is opened, as the scanner's delegate hands them to the view's commands.
+    /// </summary>
+    private static void Act(AnimatedScannerView scanner, ScannerAction action)
+    {
+        scanner.TrackActionCommand?.Execute(action).Subscribe();
+        (action.ActionType == ActionType.PROMPT ? scanner.PromptCommand : scanner.OpenUrlCommand)?.Execute(action).Subscribe();
     }
 
     private Task<string?> OpenDialog(Page page, object request)

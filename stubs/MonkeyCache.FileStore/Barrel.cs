@@ -1,6 +1,7 @@
 // Stand-in for the MonkeyCache.FileStore package (not served here): a barrel that keeps each entry
-// as a JSON file (key, expiry, data) in a folder named by Barrel.ApplicationId under the user's local
-// application data folder.
+// as a JSON file (key, expiry, data) in a folder named by Barrel.ApplicationId under the app's cache
+// folder on the device, as the package does on Android.
+using System.Collections.Concurrent;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
@@ -12,7 +13,7 @@ namespace MonkeyCache.FileStore;
 /// </summary>
 public class Barrel : IBarrel
 {
-    private static readonly Lazy<Barrel> _current = new(() => new Barrel(DefaultCacheDirectory()));
+    private static readonly ConcurrentDictionary<string, Barrel> _barrels = new();
 
     private readonly string _cacheDirectory;
     private readonly object _lock = new();
@@ -23,9 +24,9 @@ public class Barrel : IBarrel
     public static string ApplicationId { get; set; } = string.Empty;
 
     /// <summary>
-    /// The shared barrel of the application.
+    /// The shared barrel of the application, one per device cache folder.
     /// </summary>
-    public static IBarrel Current => _current.Value;
+    public static IBarrel Current => _barrels.GetOrAdd(DefaultCacheDirectory(), directory => new Barrel(directory));
 
     private Barrel(string cacheDirectory)
     {
@@ -40,8 +41,7 @@ public class Barrel : IBarrel
             throw new InvalidOperationException("Barrel.ApplicationId must be set before Barrel.Current is used.");
         }
 
-        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create),
-            ApplicationId, "MonkeyCacheFS");
+        return Path.Combine(Microsoft.Maui.Storage.FileSystem.CacheDirectory, ApplicationId, "MonkeyCacheFS");
     }
 
     public void Add<T>(string key, T data, TimeSpan expireIn)

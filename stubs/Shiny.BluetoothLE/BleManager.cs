@@ -1,4 +1,6 @@
-// Stand-in for the Shiny.BluetoothLE package: an adapter with no radio, which grants access and hears no device.
+// Stand-in for the Shiny.BluetoothLE package: an adapter which grants access and hears the parcel terminals
+// that the device setting RENVERIO_DEVICE_BLE_TERMINALS puts around it.
+using System.Globalization;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 
@@ -6,10 +8,15 @@ namespace Shiny.BluetoothLE;
 
 /// <summary>
 /// The adapter of this machine: access is always granted, and a scan runs (<see cref="IsScanning"/>)
-/// until stopped but reports no device, since there is no radio to hear one.
+/// until stopped, hearing each terminal around the device about once a second.
 /// </summary>
 public class BleManager : IBleManager
 {
+    /// <summary>
+    /// The company identifier the parcel terminals advertise in their manufacturer data.
+    /// </summary>
+    private const ushort TerminalMaker = 2056;
+
     private readonly IEnumerable<IBleDelegate> _delegates;
     private Subject<ScanResult>? _scan;
 
@@ -44,8 +51,16 @@ public class BleManager : IBleManager
             var scan = new Subject<ScanResult>();
             _scan = scan;
             var subscription = scan.Subscribe(observer);
+            var radio = Observable.Timer(TimeSpan.Zero, TimeSpan.FromSeconds(1)).Subscribe(_ =>
+            {
+                foreach (var terminal in Terminals())
+                {
+                    scan.OnNext(terminal);
+                }
+            });
             return () =>
             {
+                radio.Dispose();
                 subscription.Dispose();
                 if (ReferenceEquals(_scan, scan))
                 {
@@ -53,6 +68,19 @@ public class BleManager : IBleManager
                 }
             };
         });
+
+    /// <summary>
+    /// The terminals around the device: RENVERIO_DEVICE_BLE_TERMINALS lists their local names, comma
+    /// separated; "NAME:ID" gives a device that advertises another company identifier.
+    /// </summary>
+    private static IEnumerable<ScanResult> Terminals() =>
+        (Environment.GetEnvironmentVariable("RENVERIO_DEVICE_BLE_TERMINALS") ?? string.Empty)
+        .Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+        .Select(terminal => terminal.Split(':'))
+        .Select(parts => new ScanResult(-60, new Advertisement(parts[0],
+            new ManufacturerData(parts.Length > 1 ? ushort.Parse(parts[1], CultureInfo.InvariantCulture) : TerminalMaker, []))));
+
+    private sealed record Advertisement(string? LocalName, ManufacturerData? ManufacturerData) : IAdvertisementData;
 
     public void StopScan()
     {

@@ -75,7 +75,7 @@ public sealed class DeviceEssentials
         Set(typeof(Vibration), vibration);
         Set(typeof(HapticFeedback), vibration);
         Set(typeof(SemanticScreenReader), new DeviceScreenReader());
-        Set(typeof(Geolocation), new DeviceGeolocation(settings));
+        Set(typeof(Geolocation), new DeviceGeolocation(settings, device.Preferences));
         Set(typeof(Microsoft.Maui.Authentication.WebAuthenticator), device.WebAuthenticator);
         Set(typeof(Microsoft.Maui.Media.MediaPicker), new DeviceMediaPicker(settings.Folder));
         Set(typeof(Microsoft.Maui.Storage.FilePicker), new DeviceFilePicker(settings.Folder));

@@ -29,15 +29,18 @@ public sealed class DeviceConnectivity : IConnectivity
 }
 
 /// <summary>
-/// Position: the device stands where its settings put it.
+/// Position: the device stands where its settings put it, and tells the app only once the location
+/// permission is granted (the device's permission stand-in keeps the statuses in its preferences).
 /// </summary>
 public sealed class DeviceGeolocation : IGeolocation
 {
     private readonly Location _position;
+    private readonly IPreferences _preferences;
 
-    public DeviceGeolocation(DeviceSettings settings)
+    public DeviceGeolocation(DeviceSettings settings, IPreferences preferences)
     {
         _position = settings.Location;
+        _preferences = preferences;
     }
 
     public bool IsListeningForeground { get; private set; }
@@ -63,14 +66,25 @@ public sealed class DeviceGeolocation : IGeolocation
         {
             throw new InvalidOperationException("The device is already listening to location changes.");
         }
+        var fix = Fix();
         IsListeningForeground = true;
-        LocationChanged?.Invoke(this, new GeolocationLocationChangedEventArgs(Fix()));
+        LocationChanged?.Invoke(this, new GeolocationLocationChangedEventArgs(fix));
         return Task.FromResult(true);
     }
 
     public void StopListeningForeground() => IsListeningForeground = false;
 
-    private Location Fix() => new(_position.Latitude, _position.Longitude, DateTimeOffset.UtcNow) { Accuracy = 10 };
+    /// <summary>
+    /// As Essentials does on Android: without the location permission, asking for a position throws.
+    /// </summary>
+    private Location Fix()
+    {
+        if (!new[] { "LocationWhenInUse", "LocationAlways" }.Any(permission => _preferences.Get(permission, "", "device.permissions") == nameof(PermissionStatus.Granted)))
+        {
+            throw new PermissionException("LocationWhenInUse permission was not granted: Denied");
+        }
+        return new(_position.Latitude, _position.Longitude, DateTimeOffset.UtcNow) { Accuracy = 10 };
+    }
 }
 
 /// <summary>

@@ -1,0 +1,67 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using CommunityToolkit.Mvvm.Messaging;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Maui.Controls;
+using RenveRio.Mobile.Business.Common;
+using RenveRio.Mobile.Business.Models;
+using RenveRio.Mobile.ViewModel.Abstraction;
+using RenveRio.Mobile.ViewModel.Messages;
+using RenveRio.Mobile.ViewModel.Navigation.Messages;
+
+namespace RenveRio.Mobile.Tests.Host;
+
+/// <summary>
+/// The screen works the app's views as a finger and the platform do.
+/// </summary>
+[Collection("Host")]
+public class ScreenTests
+{
+    [Fact]
+    public void TypingAZipCodeFocusesItsFieldSoTheAddressCheckSearchesIt()
+    {
+        using var app = HostedApp.Start();
+        Assert.True(app.ReachDashboard(), app.Report());
+        app.Do("tap 2");
+        app.Do($"tap {app.Number("Find a zip code")}");
+        Assert.True(app.WaitFor(text => text.Contains("[entry]")), app.Report());
+
+        app.Do($"type {app.Number("[entry]")} 3011");
+
+        Assert.True(app.WaitFor(text => text.Contains(": Bern")), app.Report());
+    }
+
+    [Fact]
+    public void AnAppLinkTappedOnAWebPageGoesToTheAppInsteadOfLoading()
+    {
+        // A payment provider's page, on a port of its own.
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var page = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+        probe.Stop();
+        using var server = new HttpListener { Prefixes = { page } };
+        server.Start();
+        _ = Task.Run(async () =>
+        {
+            var request = await server.GetContextAsync();
+            request.Response.ContentType = "text/html";
+            await request.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(
+                "<html><body><h1>Bill 42</h1><a href=\"sellevexmobile://billingonline/ERROR?service=mcs\">Back to the app</a></body></html>"));
+            request.Response.Close();
+        });
+        using var app = HostedApp.Start();
+        Assert.True(app.ReachDashboard(), app.Report());
+        var services = app.Invoke(_ => Application.Current!.Handler!.MauiContext!.Services);
+        BillingOnlineMessage? returned = null;
+        services.GetRequiredService<IMessenger>().Register<BillingOnlineMessage>(this, (_, message) => returned = message);
+        app.Invoke(_ => services.GetRequiredService<INavigationService>().NavigateTo(new NavigationMessage("webview", new WebViewPageParameters { Title = "Pay", Url = page + "pay/42" })));
+        Assert.True(app.WaitFor(text => text.Contains("[link] Back to the app")), app.Report());
+
+        app.Do($"tap {app.Number("Back to the app")}");
+
+        Assert.Equal(EBillingOnlineState.ERROR, returned?.State);
+        Assert.Equal("mcs", returned?.Service);
+        Assert.NotEqual("WebViewPage", app.PageName);
+    }
+}
