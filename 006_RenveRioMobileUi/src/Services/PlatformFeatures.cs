@@ -43,7 +43,7 @@ public class PlatformFeatures : IPlatformFeatures
     public bool IsGeolocationAvailable => Try(() => { _ = Geolocation.Default.IsListeningForeground; });
 
     public bool IsGeolocationEnabled => IsGeolocationAvailable
-        && Try(() => Permissions.CheckStatusAsync<Permissions.LocationWhenInUse>().GetAwaiter().GetResult() == PermissionStatus.Granted, false);
+        && Try(() => Geolocation.Default.IsEnabled, false);
 
     public void OpenGeolocationSettings() => OpenAppSettings();
 
