@@ -44,18 +44,18 @@ public static class LocationSearchApi
             var types = Http.Many(request, "query");
             var maxPois = Http.Int(request, "maxpois", 100);
             var clusterDist = Math.Max(Http.Int(request, "clusterdist", 50), 1);
-            string? openAt = request.Query["openat"];
+            var at = OpenAt(request.Query["openat"]);
             lock (store.Gate)
             {
                 var inside = Locations(store).Where(l =>
                 {
                     var (lat, lon) = Position(l);
-                    return lon >= extent[0] && lat >= extent[1] && lon <= extent[2] && lat <= extent[3] && OfTypes(l, types) && OpenAt(l, openAt);
+                    return lon >= extent[0] && lat >= extent[1] && lon <= extent[2] && lat <= extent[3] && OfTypes(l, types);
                 }).ToList();
 
                 if (inside.Count <= maxPois)
                 {
-                    return Http.Json(new JsonObject { ["locations"] = new JsonArray(inside.Select(l => (JsonNode)Full(l)).ToArray()) });
+                    return Http.Json(new JsonObject { ["locations"] = new JsonArray(inside.Select(l => (JsonNode)Full(l, at)).ToArray()) });
                 }
 
                 // Too many for the map: group them on a grid whose cell is clusterdist pixels of a
@@ -74,14 +74,9 @@ public static class LocationSearchApi
             }
         });
 
-        group.MapGet("/v1/locations/list/{ids}", (string ids, HttpRequest request) =>
+        group.MapGet("/v1/locations/list", (HttpRequest request) =>
         {
             var wanted = Http.Many(request, "ids");
-            if (wanted.Length == 0)
-            {
-                wanted = ids.Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
-            }
-
             lock (store.Gate)
             {
                 var found = Locations(store).Where(l => wanted.Contains((string?)l["id"])).Select(l => (JsonNode)Full(l)).ToArray();
@@ -186,12 +181,12 @@ public static class LocationSearchApi
 
     /// <summary>
     /// The location as the app reads it: the stored record with the next seven days' opening hours
-    /// and the counters' state computed for now (Swiss time).
+    /// and the counters' state computed for the given time, else for now (Swiss time).
     /// </summary>
-    private static JsonObject Full(JsonObject location)
+    private static JsonObject Full(JsonObject location, DateTimeOffset? at = null)
     {
         var result = (JsonObject)Seed.Public(location)!;
-        var now = TimeZoneInfo.ConvertTime(DateTimeOffset.UtcNow, Swiss);
+        var now = at ?? TimeZoneInfo.ConvertTime(DateTimeOffset.UtcNow, Swiss);
         var days = new JsonArray();
         for (var i = 0; i < 7; i++)
         {
@@ -258,16 +253,13 @@ public static class LocationSearchApi
         return counter;
     }
 
-    private static bool OpenAt(JsonObject location, string? openAt)
-    {
-        if (!Http.Has(openAt) || !DateTime.TryParse(openAt, CultureInfo.InvariantCulture, DateTimeStyles.None, out var at))
-        {
-            return true;
-        }
-
-        var minutes = at.TimeOfDay.TotalMinutes;
-        return HoursOn(location, at.Date).Any(h => (double)h["startTime"]! <= minutes && minutes < (double)h["endTime"]!);
-    }
+    /// <summary>
+    /// The time the app asks the open state for (its local time, taken as Swiss time); null for now.
+    /// </summary>
+    private static DateTimeOffset? OpenAt(string? openAt) =>
+        Http.Has(openAt) && DateTime.TryParse(openAt, CultureInfo.InvariantCulture, DateTimeStyles.None, out var at)
+            ? new DateTimeOffset(at, Swiss.GetUtcOffset(at))
+            : null;
 
     private static TimeZoneInfo FindZone()
     {

@@ -36,10 +36,9 @@ namespace RenveRio.Mobile.Business.Services.Location.Client
         Task<LocationDto> GetLocationDetailsAsync(string id);
 
         /// <summary>
-        /// ids is marked as a query collection while the route also names {ids}, so check the
-        /// produced URL before changing it.
+        /// Each id repeats the ids key, e.g. ids=a&amp;ids=b.
         /// </summary>
-        [Get("/v1/locations/list/{ids}")]
+        [Get("/v1/locations/list")]
         Task<IEnumerable<LocationDto>> GetLocationDetailsAsync([Query(CollectionFormat.Multi)] string[] ids);
 
         [Get("/v1/tag")]
