@@ -95,7 +95,7 @@ public class LocationWidget : BaseWidgetView<LocationWidgetViewModel>
                                             HorizontalOptions = LayoutOptions.Fill,
                                             VerticalOptions = LayoutOptions.Start
                                         }.Bind(SegmentedButtonsView.SelectedValueProperty, 
-                                            nameof(LocationWidgetViewModel.IsNearbyLocations)),
+                                            nameof(LocationWidgetViewModel.IsNearbyLocations), Microsoft.Maui.Controls.BindingMode.TwoWay),
 
                                         Carousel
                                             .Bind(CarouselView.ItemsSourceProperty,

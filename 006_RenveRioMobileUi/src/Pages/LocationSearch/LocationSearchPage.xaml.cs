@@ -307,7 +307,7 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
                     Value = LocationSearchViewType.List
                 }
             }
-        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.SelectedTab)).Bind(VisualElement.IsVisibleProperty, nameof(ViewModel.ShowTabbar));
+        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.SelectedTab), Microsoft.Maui.Controls.BindingMode.TwoWay).Bind(VisualElement.IsVisibleProperty, nameof(ViewModel.ShowTabbar));
         return _tabBarView;
     }
 
