@@ -34,7 +34,7 @@ public static class AddressCheckerApi
                 if (street.Length == 0)
                 {
                     // Only zip or town asked: one result per zip and town.
-                    results = streets.DistinctBy(s => ((string?)s["zip"], (string?)s["town"])).Select(s => Result(s, null));
+                    results = streets.DistinctBy(s => ((string?)s["zip"], (string?)s["town"])).Select(s => Result(s, null, false));
                 }
                 else if (house.Length == 0 && streets.Count > 1)
                 {
@@ -111,11 +111,11 @@ public static class AddressCheckerApi
 
     private static bool Contains(string? text, string part) => part.Length == 0 || text?.Contains(part, StringComparison.CurrentCultureIgnoreCase) == true;
 
-    private static JsonObject Result(JsonObject street, JsonNode? house) => new()
+    private static JsonObject Result(JsonObject street, JsonNode? house, bool withStreet = true) => new()
     {
         ["Zipcode"] = (string?)street["zip"],
         ["TownName"] = (string?)street["town"],
-        ["Streetname"] = (string?)street["street"],
+        ["Streetname"] = withStreet ? (string?)street["street"] : null,
         ["HouseNumber"] = (string?)house?["no"],
         ["HouseNumberAddition"] = (string?)house?["addition"],
         ["HouseKey"] = (string?)house?["houseKey"],

@@ -43,8 +43,8 @@ namespace RenveRio.Mobile.ViewModel.Pages.ZipCodeSearch
             AddressCheckerViewModel.WhenAnyValue(p => p.Status)
                 .Subscribe(status =>
                 {
-                    // Nil means no search result yet, so no toast is shown.
-                    if (status == Business.Models.AddressChecker.AddressCheckerStatus.Nil)
+                    // Nil, Standby and Checking mean no search result yet, so no toast is shown.
+                    if (status is Business.Models.AddressChecker.AddressCheckerStatus.Nil or Business.Models.AddressChecker.AddressCheckerStatus.Standby or Business.Models.AddressChecker.AddressCheckerStatus.Checking)
                     {
                         return;
                     }
