@@ -325,7 +325,7 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
             ItemTemplate = new LocationSearchResultTemplateSelector(ServiceProvider, TranslationService),
             SeparatorVisibility = SeparatorVisibility.None
         }
-        .Bind(ListView.SelectedItemProperty, nameof(ViewModel.CurrentLocation))
+        .Bind(ListView.SelectedItemProperty, nameof(ViewModel.CurrentLocation), Microsoft.Maui.Controls.BindingMode.TwoWay)
         .Bind(ItemsView<Cell>.ItemsSourceProperty, nameof(ViewModel.Results));
     }
 

@@ -294,7 +294,7 @@ public partial class LocationSearchPageViewModel : BaseViewModel
                 return;
             }
 
-            SetSemanticFocusOnList = true;
+            SetSemanticFocusOnList = PlatformFeatures.IsScreenReaderEnabled();
             MapRegion = found.BboxFrom is not null && found.BboxTo is not null
                 ? new MapSpan(new MapPosition((found.BboxFrom.Latitude + found.BboxTo.Latitude) / 2, (found.BboxFrom.Longitude + found.BboxTo.Longitude) / 2),
                     Math.Abs(found.BboxTo.Latitude - found.BboxFrom.Latitude), Math.Abs(found.BboxTo.Longitude - found.BboxFrom.Longitude))
