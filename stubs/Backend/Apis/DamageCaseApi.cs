@@ -77,8 +77,9 @@ public static class DamageCaseApi
                 var response = new JsonObject { ["flowId"] = flowId.ToString(), ["status"] = "INCOMPLETE" };
                 if (!Http.Has(mailpieceId))
                 {
-                    // Without a number the dates must come from the user.
+                    // Without a number the dates must come from the user; the detail shows the case until they do.
                     response["specialCaseInfo"] = SpecialCase(true, "DATE_PICKER", "SHIPMENT_NO_IDENTIFIER", "Sendung ohne Nummer", "Bitte geben Sie das Aufgabedatum an.");
+                    report["_specialCase"] = response["specialCaseInfo"]!.DeepClone();
                 }
 
                 return Http.Json(response);
@@ -112,6 +113,7 @@ public static class DamageCaseApi
             ["numberOfDocuments"] = ((JsonArray)report["documents"]!).Count(d => (string?)d!["fileType"] == "OTHER_DOCUMENT"),
             ["evaluation"] = report["evaluation"] is JsonObject evaluation ? Evaluation(report, evaluation) : null,
             ["contacts"] = new JsonArray(((JsonArray)report["contacts"]!).Select(c => Seed.Public(c)).ToArray()),
+            ["specialCase"] = report["shipment"]!["postingDate"] is null ? report["_specialCase"]?.DeepClone() : null,
         })));
 
         group.MapDelete("/reports/{flowId:guid}", (Guid flowId, HttpContext context) => WithReport(store, context, flowId, report =>
@@ -141,6 +143,10 @@ public static class DamageCaseApi
             if (report["evaluation"] is null)
             {
                 missing["evaluation"] = ["The evaluation is required."];
+            }
+            else if ((string?)report["evaluation"]!["solution"] is "COMPENSATION" or "PARTIAL_COMPENSATION" && report["evaluation"]!["iban"] is null)
+            {
+                missing["iban"] = ["A compensation needs an IBAN."];
             }
 
             if ((string?)report["status"] != "INCOMPLETE")
@@ -214,6 +220,7 @@ public static class DamageCaseApi
                     ["contentType"] = Http.Str(body, "contentType"),
                     ["fileType"] = Http.Str(body, "fileType"),
                     ["fileSizeThumbnail"] = Http.Has(thumbnail) ? Math.Round(thumbnail!.Length * 3 / 4 / 1024.0, 1) : null,
+                    ["thumbnailDataAsBase64"] = thumbnail,
                     ["scanStatus"] = "SCANNED",
                     ["_size"] = data.Length,
                 };
@@ -308,11 +315,11 @@ public static class DamageCaseApi
                     return Http.Invalid("solution", "The evaluation is required.");
                 }
 
-                var solution = Http.Str(body, "solution") ?? (string?)report["evaluation"]?["solution"];
                 var iban = (Http.Str(body, "iban") ?? (string?)report["evaluation"]?["iban"])?.Replace(" ", string.Empty);
-                if (solution is "COMPENSATION" or "PARTIAL_COMPENSATION" && (iban is null || !Regex.IsMatch(iban, "^[A-Z]{2}[0-9]{2}[A-Z0-9]{11,30}$")))
+                // The IBAN is asked for after the solution: checked when given, required at submit.
+                if (Http.Str(body, "iban") is not null && !Regex.IsMatch(iban!, "^[A-Z]{2}[0-9]{2}[A-Z0-9]{11,30}$"))
                 {
-                    return Http.Invalid("iban", "A valid IBAN is required for a compensation.");
+                    return Http.Invalid("iban", "The IBAN is not valid.");
                 }
 
                 if (report["evaluation"] is not JsonObject evaluation)

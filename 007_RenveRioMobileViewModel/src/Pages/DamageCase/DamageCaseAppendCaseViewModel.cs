@@ -122,6 +122,9 @@ public class DamageCaseAppendCaseViewModel : BaseDamageCaseDocumentUploadViewMod
         .Subscribe(async ex => await HandleExceptionAsync(ex))
         .DisposeWith(SubscriptionDisposables);
         
+        // The description alone can enable saving, so every change of it re-validates.
+        this.ObservableForProperty(x => x.Content).Subscribe(_ => ValidateMandatory()).DisposeWith(SubscriptionDisposables);
+
         var canAppend = this.WhenAnyValue(x => x.IsNextButtonEnabled);
         
         // Both save commands share the same Save task and the same enablement from

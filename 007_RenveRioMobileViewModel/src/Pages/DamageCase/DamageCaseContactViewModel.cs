@@ -446,8 +446,7 @@ public partial class DamageCaseContactViewModel : BaseDamageCaseViewModel
                      && ReferenceNrValidator.Validate(ReferenceNr).IsValid
                      && Country?.EnumValue != null;
 
-        // The result is also stored in IsComplete, which SaveData reads; SaveData sends nothing
-        // until this method has returned true.
+        // The result is also stored in IsComplete; SaveData sends nothing unless it is true.
         return IsComplete = result;
     }
 
@@ -455,7 +454,7 @@ public partial class DamageCaseContactViewModel : BaseDamageCaseViewModel
     {
         // Nothing is sent while the form is incomplete; the method then just returns and the
         // caller still continues.
-        if (IsComplete)
+        if (ValidateMandatory())
         {
             var request = new ContactRequest
             {

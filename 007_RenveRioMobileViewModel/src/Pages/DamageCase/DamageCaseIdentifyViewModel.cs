@@ -215,6 +215,8 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase
             }
 
             IsCustomInputAreaVisible = false;
+            // A listed item never asks for the owner type; hidden before the changes below validate.
+            ShowOwnerType = false;
             SelectedMailpieceId = SelectedMailpieceRadioButtonOption;
             var mailpiece = MailpieceRadioButtonOptions
                 .FirstOrDefault(option => option.Value?.Equals(SelectedMailpieceRadioButtonOption) ?? false)?.MailPiece;
@@ -223,21 +225,18 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase
             if (mailpiece?.Tags?.Contains(MailpieceTag.CONSUMER) == true)
             {
                 SelectedOwnerTypeRadioButtonOption = MailpieceOwnerType.SENDER.ToString();
-                ShowOwnerType = false;
                 return;
             }
 
             if (mailpiece?.Tags?.Contains(MailpieceTag.BUSINESS) == true)
             {
                 SelectedOwnerTypeRadioButtonOption = MailpieceOwnerType.RECIPIENT.ToString();
-                ShowOwnerType = false;
                 return;
             }
 
             // Without a known tag the owner type is hidden and left empty, so SaveDataToModel
             // leaves IsRecipient unchanged.
             SelectedOwnerTypeRadioButtonOption = string.Empty;
-            ShowOwnerType = false;
         }
 
         private void HandleInternational()

@@ -205,8 +205,8 @@ public partial class DamageCaseOverviewViewModel : BaseDamageCaseViewModel
         IsCompensationComplete = DamageCaseServiceModel.InputState.IsCompensationComplete();
         IsPackageDamaged = CurrentReport.Shipment?.IsMailpieceDamaged ?? false;
         IsPackageMissing = CurrentReport.Shipment?.IsMailpieceMissing ?? false;
-        // Only an Amount or Goodwill solution counts as a compensation evaluation. A missing
-        // evaluation or solution gives false.
+        // Only a compensation or partial compensation (Amount, Goodwill) counts as a compensation
+        // evaluation. A missing evaluation or solution gives false.
         IsEvaluationCompensation = SolutionType.Amount.Equals(CurrentReport.Evaluation?.Solution) ||
                                    SolutionType.Goodwill.Equals(CurrentReport.Evaluation?.Solution);
         // The card mappers read IsPackageDamaged and IsPackageMissing, so those flags must be set

@@ -12,6 +12,7 @@ using RenveRio.Mobile.Business.Services.Authentication;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Navigation;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
+using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
 using RenveRio.Mobile.ViewModel.Controls;
 using RenveRio.Mobile.ViewModel.Pages.Settings;
 using RenveRio.Mobile.ViewModel.Services.Detectors;
@@ -304,7 +305,7 @@ public partial class DashboardMoreViewModel : BaseDashboardViewModel
                     {
                         FeatureIdentifier = EFeatureIdentifier.DamageCase,
                         Text = TranslationService.Translate("AppMenu_Services_Receive_DamageCase"),
-                        TappedCommand = OpenServiceCommand, CommandParameter = new NavigationMessage(PageConstants.DamageCaseView)
+                        TappedCommand = OpenServiceCommand, CommandParameter = new NavigationMessage(PageConstants.DamageCaseView, new DamageCasePageMessage("entry"))
                     },
                     new(ServiceProvider)
                     {

@@ -327,7 +327,11 @@ public class BaseDamageCaseDocumentUploadPage<TViewModel> : BaseDamageCasePage<T
 
         // The whole file is buffered in memory, because the resize calls and the size check below
         // both need a complete byte array.
+#if __ANDROID__
         using (Stream stream = await file.OpenReadAsync()) {
+#else
+        using (Stream stream = File.OpenRead(file.FullPath)) {
+#endif
             using (MemoryStream ms = new MemoryStream()) {
                 await stream.CopyToAsync(ms);
                 FileData = ms.ToArray();

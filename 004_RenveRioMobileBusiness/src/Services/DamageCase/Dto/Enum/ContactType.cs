@@ -9,8 +9,8 @@ public enum ContactType
     PARTNER,
 
     // Names the app's screens use as well
-    OPERATOR = 2,
-    PARSENDER = 3,
-    ReceiverCaseSolution = 4,
-    Sender = 5
+    OPERATOR = PARTNER,
+    PARSENDER = REPORTER,
+    ReceiverCaseSolution = REPORTER,
+    Sender = REPORTER
 }

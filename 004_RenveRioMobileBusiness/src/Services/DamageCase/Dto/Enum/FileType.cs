@@ -14,11 +14,11 @@ public enum FileType
     OTHER_DOCUMENT = 6,
 
     // Names the app's screens use as well
-    AdditionalProof = 7,
-    Document = 8,
-    Other = 9,
-    Pdf = 10,
-    ProofDelivery = 11,
-    ProofDispatch = 12,
-    Provided = 13
+    AdditionalProof = PACKAGING_MATERIAL_IMAGE,
+    Document = OTHER_DOCUMENT,
+    Other = OTHER_DAMAGE_IMAGE,
+    Pdf = OTHER_DOCUMENT,
+    ProofDelivery = OUTER_PACKAGING_IMAGE,
+    ProofDispatch = ETIQUETTE_IMAGE,
+    Provided = DAMAGE_IMAGE
 }

@@ -10,10 +10,10 @@ public enum GoodsType
     UNDAMAGED,
 
     // Names the app's screens use as well
-    ACBike = 3,
-    DamagedGoods = 4,
-    Motorbike = 5,
-    UndamagedGoods = 6,
+    ACBike = MISSING,
+    DamagedGoods = DAMAGED,
+    Motorbike = DAMAGED,
+    UndamagedGoods = UNDAMAGED,
     Damaged = DAMAGED,
     Missing = MISSING,
     Undamaged = UNDAMAGED

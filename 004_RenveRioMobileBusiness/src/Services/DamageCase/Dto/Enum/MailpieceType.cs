@@ -12,10 +12,10 @@ public enum MailpieceType
     LETTER_B = 4,
 
     // Names the app's screens use as well
-    APost = 5,
-    BPost = 6,
-    BuendelsendungEinschreiben = 7,
-    BuendelsendungNichtEingeschrieben = 8,
+    APost = LETTER_A,
+    BPost = LETTER_B,
+    BuendelsendungEinschreiben = LETTER_A,
+    BuendelsendungNichtEingeschrieben = LETTER_B,
     CONSIGNMENT = 9,
     DELIVERY = 10,
     Letter = LETTER,

@@ -12,11 +12,11 @@ public enum SalutationType
     COMPANY,
 
     // Names the app's screens use as well
-    Diverse = 5,
-    EMPTY = 6,
-    Mr = 7,
-    Ms = 8,
-    Undefined = 9,
+    Diverse = NEUTRAL,
+    EMPTY = UNKNOWN,
+    Mr = MALE,
+    Ms = FEMALE,
+    Undefined = UNKNOWN,
     Company = COMPANY,
     Firm = COMPANY,
     Unknown = UNKNOWN

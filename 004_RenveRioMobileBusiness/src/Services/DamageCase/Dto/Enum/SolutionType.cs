@@ -11,11 +11,11 @@ public enum SolutionType
     PARTIAL_COMPENSATION,
 
     // Names the app's screens use as well
-    Amount = 4,
-    ArticleReplacement = 5,
-    Decline = 6,
-    Goodwill = 7,
-    None = 8,
-    PartialArticleReplacement = 9,
+    Amount = COMPENSATION,
+    ArticleReplacement = REPLACEMENT,
+    Decline = UNKNOWN,
+    Goodwill = PARTIAL_COMPENSATION,
+    None = UNKNOWN,
+    PartialArticleReplacement = PARTIAL_COMPENSATION,
     Compensation = COMPENSATION
 }

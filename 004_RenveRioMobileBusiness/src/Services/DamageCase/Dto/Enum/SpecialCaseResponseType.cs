@@ -9,7 +9,7 @@ public enum SpecialCaseResponseType
     INFO,
 
     // Names the app's screens use as well
-    Email = 2,
-    HasSpecialFlow = 3,
+    Email = DATE_PICKER,
+    HasSpecialFlow = INFO,
     Info = INFO
 }

@@ -59,13 +59,7 @@ public class ContactResponse
     {
         get
         {
-            string name= Firstname + " " +Lastname;
-            if (!string.IsNullOrEmpty(name.Trim()))
-            {
-                // When both names are missing, name is left as a single space, not an empty
-                // string.
-                name = name.Trim() ?? "";
-            }
+            string name= (Firstname + " " +Lastname).Trim();
             string companyName = !string.IsNullOrEmpty(Company) ? Company + "\n" : string.Empty;
             return companyName + name;
         }
