@@ -73,7 +73,7 @@ public static class WebStampApi
                 var total = price * items;
                 var orderId = (int)store.NextNumber();
                 var bill = BillingApi.Open(store, context.Request, "webstamp", $"{items} x {product["displayName"]}", (double)total, new JsonObject { ["webStampOrderId"] = orderId });
-                var code = Labels.NewCode(8);
+                var code = Labels.NewCode(12);
                 var stored = new JsonObject
                 {
                     ["orderId"] = orderId,

@@ -57,7 +57,7 @@ public class McsParcelConfigurationPage : BaseMcsPage<McsParcelConfigurationView
             },
             HorizontalOptions = LayoutOptions.Fill,
             VerticalOptions = LayoutOptions.Start
-        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.SelectedMaximumWeight));
+        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.SelectedMaximumWeight), BindingMode.TwoWay);
         
         // The first row takes the remaining height and scrolls. The second row sizes to its
         // content, so the payment or Next bar stays fixed at the bottom.

@@ -239,7 +239,7 @@ public class McsParcelEntryPage : BaseMcsPage<McsParcelEntryViewModel>
                         VerticalOptions = LayoutOptions.Start
 
 
-                    }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.IsPickAtHome))
+                    }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.IsPickAtHome), BindingMode.TwoWay)
             }
         };
 
@@ -407,7 +407,7 @@ public class McsParcelEntryPage : BaseMcsPage<McsParcelEntryViewModel>
                         Margin = new Thickness(0,0,0,8),
                     }.Style(StyleSheets.LabelAppStyleSheet.BodyMediumLabelStyle),
                 new ConsignmentScannerSearchView (ServiceProvider, _deviceInfo.Platform.Equals(Microsoft.Maui.Devices.DevicePlatform.Android) ? Keyboard.Text : Keyboard.Numeric, 21)
-                    .Bind(ConsignmentScannerSearchView.ViewModelProperty, nameof(ViewModel.ConsignmentScannerSearchViewModel)),
+                    .Bind(ConsignmentScannerSearchView.ViewModelProperty, nameof(ViewModel.ConsignmentScannerSearchViewModel), source: ViewModel),
                 new Label
                     {
                         Text = TranslationService.Translate("McsParcelEntryConsignmentNumberHint"),

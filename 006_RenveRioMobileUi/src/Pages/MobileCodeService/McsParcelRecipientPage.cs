@@ -88,7 +88,7 @@ public class McsParcelRecipientPage : BaseMcsPage<McsParcelRecipientViewModel>
             HorizontalOptions = LayoutOptions.Fill,
             VerticalOptions = LayoutOptions.Center,
             Margin = new Thickness(0, 0, 0, 4),
-        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.IsRecipientCompany));
+        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.IsRecipientCompany), BindingMode.TwoWay);
 
         CompanyNameEntry = new EntryCell(serviceProvider, ViewModel.CompanyNameEntryViewModel, displayOptionalLabel: true, returnType: ReturnType.Next)
             .Bind(EntryCell.InputTextProperty, nameof(ViewModel.CompanyName), source: ViewModel);

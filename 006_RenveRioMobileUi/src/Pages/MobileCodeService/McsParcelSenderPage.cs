@@ -59,7 +59,7 @@ public class McsParcelSenderPage : BaseMcsPage<McsParcelSenderViewModel>
             HorizontalOptions = LayoutOptions.Fill,
             VerticalOptions = LayoutOptions.Center
         }
-        .Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.IsSenderCompany));
+        .Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.IsSenderCompany), BindingMode.TwoWay);
 
         CompanyNameEntry = new EntryCell(serviceProvider, ViewModel.CompanyNameEntryViewModel)
 #pragma warning disable MVVMTK0034 // Direct field reference to [ObservableProperty] backing field

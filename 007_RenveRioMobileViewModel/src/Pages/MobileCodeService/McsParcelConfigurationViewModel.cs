@@ -172,14 +172,14 @@ public partial class McsParcelConfigurationViewModel : BaseMcsParcelPayingViewMo
         {
             var paymentMethods = await McsServiceModel.GetAvailableParcelPaymentMethods();
 
-            var creditCardPaymentMethod = paymentMethods?.FirstOrDefault(method => PaymentType.CREDITCARD.Equals(method.Type));
+            var creditCardPaymentMethod = paymentMethods?.FirstOrDefault(method => PaymentType.CREDIT_CARD.Equals(method.Type));
             var creditCardPaymentMethodNumber = creditCardPaymentMethod?.CardNumber;
 
             // A missing credit card method passes a null number and a null expiry date to the
             // helpers.
             var cardNumberUnMasked = CreditCardHelper.GetCreditCardString(creditCardPaymentMethodNumber);
-            var expiryDate = CreditCardHelper.GetExpiryDate(paymentMethods?.FirstOrDefault(method => PaymentType.CREDITCARD.Equals(method.Type))?.ExpiryDate, CreditCardExpiryDateFormat);
-            var balance = paymentMethods?.FirstOrDefault(method => PaymentType.BALANCE.Equals(method.Type))?.Balance;
+            var expiryDate = CreditCardHelper.GetExpiryDate(paymentMethods?.FirstOrDefault(method => PaymentType.CREDIT_CARD.Equals(method.Type))?.ExpiryDate, CreditCardExpiryDateFormat);
+            var balance = paymentMethods?.FirstOrDefault(method => PaymentType.PREPAID.Equals(method.Type))?.Balance;
 
             EPaymentMethod selectedPaymentMethod = EPaymentMethod.NONE;
             string selectedPaymentMethodId = await _settingsService.GetLastSelectedPaymentMethod();

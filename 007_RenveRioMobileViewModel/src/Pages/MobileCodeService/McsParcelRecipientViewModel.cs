@@ -116,12 +116,12 @@ public partial class McsParcelRecipientViewModel : BaseMcsPageViewModel
         NavigationButtonGlyph = null;
 
         // Length limits per field: names, company and city 35, street 60, house number 40, address
-        // addition 65, zip 4. The house number is the only optional field here.
+        // addition 65, zip 4. The house number and the address addition are optional.
         FirstnameValidator = new StringValidator(serviceProvider) { IsRequired = true, isActive = true, MaxLength = 35 };
         LastnameValidator = new StringValidator(serviceProvider) { IsRequired = true, isActive = true, MaxLength = 35 };
         CompanyNameValidator = new StringValidator(serviceProvider) { IsRequired = true, isActive = true, MaxLength = 35 };
         CompanyAdditionalValidator = new StringValidator(serviceProvider) { IsRequired = true, isActive = true, MaxLength = 35 };
-        AddressAdditonalValidator = new PoBoxNotAllowedValidator(serviceProvider) { IsRequired = true, isActive = true, MaxLength = 65 };
+        AddressAdditonalValidator = new PoBoxNotAllowedValidator(serviceProvider) { IsRequired = false, isActive = true, MaxLength = 65 };
         StreetValidator = new StringValidator(serviceProvider) { IsRequired = true, isActive = true, MaxLength = 60 };
         HouseNumberValidator = new StringValidator(serviceProvider) { IsRequired = false, isActive = true, MaxLength = 40 };
         CityValidator = new StringValidator(serviceProvider) { IsRequired = true, isActive = true, MaxLength = 35 };
@@ -272,7 +272,7 @@ public partial class McsParcelRecipientViewModel : BaseMcsPageViewModel
             try
             {
                 var user = await McsServiceModel.GetParcelUserType();
-                if (user == EUserType.NoUser)
+                if (user is EUserType.NoUser or EUserType.Private)
                 {
                     await NavigateTo("mcs", new McsPageMessage("parcel-entry", null));
                 }

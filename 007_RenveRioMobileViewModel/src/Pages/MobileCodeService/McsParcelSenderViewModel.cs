@@ -71,7 +71,7 @@ public partial class McsParcelSenderViewModel : BaseMcsPageViewModel
 
         AddressAdditonalValidator = new PoBoxNotAllowedValidator(serviceProvider)
         {
-            IsRequired = true,
+            IsRequired = false,
             isActive = true,
             MaxLength = 65
         };

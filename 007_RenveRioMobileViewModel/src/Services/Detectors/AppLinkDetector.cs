@@ -57,22 +57,22 @@ namespace RenveRio.Mobile.ViewModel.Services.Detectors
             // starting with "/" matches that text anywhere in the path on any host.
             IReadOnlyCollection<string> allowedUrls =
             [
-                "service.courier.example",
-                "www.courier.example/track",
-                "www.courier.example/courier-tracking",
+                "portal.courier.example",
+                "web.courier.example/track",
+                "web.courier.example/sellevex-tracking",
                 "/e-ticket",
-                "www.courier.example/de/pages",
-                "www.courier.example/de/briefe-versenden",
-                "www.courier.example/de/pakete-versenden",
-                "www.courier.example/fr/pages",
-                "www.courier.example/fr/expedier-des-lettres",
-                "www.courier.example/fr/expedier-des-colis",
-                "www.courier.example/it/pages",
-                "www.courier.example/it/spedire-lettere",
-                "www.courier.example/it/spedire-pacchi",
-                "www.courier.example/en/pages",
-                "www.courier.example/en/sending-letters",
-                "www.courier.example/en/sending-parcels",
+                "web.courier.example/de/pages",
+                "web.courier.example/de/briefe-versenden",
+                "web.courier.example/de/pakete-versenden",
+                "web.courier.example/fr/pages",
+                "web.courier.example/fr/expedier-des-lettres",
+                "web.courier.example/fr/expedier-des-colis",
+                "web.courier.example/it/pages",
+                "web.courier.example/it/spedire-lettere",
+                "web.courier.example/it/spedire-pacchi",
+                "web.courier.example/en/pages",
+                "web.courier.example/en/sending-letters",
+                "web.courier.example/en/sending-parcels",
             ];
 
             if (string.IsNullOrWhiteSpace(code) || !TryParseWebUri(code, out var uri))

@@ -10,6 +10,6 @@ public enum EMaximumDinSize
     B5,
 
     // Names the app's screens use as well
-    DIN_ISO_B4 = 2,
-    DIN_ISO_B5 = 3
+    DIN_ISO_B4 = B4,
+    DIN_ISO_B5 = B5
 }

@@ -10,7 +10,7 @@ public enum IdentifierType
     B,
 
     // Names the app's screens use as well
-    Franking = 3,
-    MailpieceId = 4,
+    Franking = B,
+    MailpieceId = A,
     Stamp = 5
 }

@@ -12,8 +12,8 @@ public enum PaymentType
     TWINT,
 
     // Names the app's screens use as well
-    CreditCard = 4,
-    MobileCodeStamps = 5,
+    CreditCard = ALIAS,
+    MobileCodeStamps = PREPAID,
     Einmaleinkauf = 6,
     Gutschein = 7,
     Wallet = 8,
