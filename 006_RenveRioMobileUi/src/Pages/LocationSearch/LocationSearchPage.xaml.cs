@@ -307,7 +307,7 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
                     Value = LocationSearchViewType.List
                 }
             }
-        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.SelectedTab)).Bind(VisualElement.IsVisibleProperty, nameof(ViewModel.ShowTabbar));
+        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ViewModel.SelectedTab), Microsoft.Maui.Controls.BindingMode.TwoWay).Bind(VisualElement.IsVisibleProperty, nameof(ViewModel.ShowTabbar));
         return _tabBarView;
     }
 
@@ -325,7 +325,7 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
             ItemTemplate = new LocationSearchResultTemplateSelector(ServiceProvider, TranslationService),
             SeparatorVisibility = SeparatorVisibility.None
         }
-        .Bind(ListView.SelectedItemProperty, nameof(ViewModel.CurrentLocation))
+        .Bind(ListView.SelectedItemProperty, nameof(ViewModel.CurrentLocation), Microsoft.Maui.Controls.BindingMode.TwoWay)
         .Bind(ItemsView<Cell>.ItemsSourceProperty, nameof(ViewModel.Results));
     }
 
