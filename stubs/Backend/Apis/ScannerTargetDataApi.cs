@@ -1,6 +1,7 @@
 // Stand-in for the app's servers: the image scanner API (IScannerTargetDataServiceApi, base path
-// /scanner/v1). Image targets and their actions come from Data/scanner.json; each target's picture
-// is drawn from its name, and the Android image database is a zip of those pictures with an index.
+// /scanner/v1). Image targets and their actions come from Data/scanner.json, where "{backend}" in an
+// action's address stands for this server's own address; each target's picture is drawn from its
+// name, and the Android image database is a zip of those pictures with an index.
 using System.IO.Compression;
 using System.Text;
 using System.Text.Json.Nodes;
@@ -34,6 +35,7 @@ public static class ScannerTargetDataApi
 
         group.MapGet("/targets/{targetId:guid}/actions", (Guid targetId, HttpRequest request) =>
         {
+            var backend = $"{request.Scheme}://{request.Host}";
             string? platform = request.Query["platformType"];
             lock (store.Gate)
             {
@@ -47,7 +49,8 @@ public static class ScannerTargetDataApi
                 var actions = ((JsonArray)target["_actions"]!)
                     .Where(a => a!["_platforms"] is not JsonArray platforms || platforms.Any(p => (string?)p == platform))
                     .OrderBy(a => (int)a!["sortOrder"]!)
-                    .Select(Seed.Public).ToArray();
+                    .Select(Seed.Public)
+                    .Select(a => JsonNode.Parse(a!.ToJsonString().Replace("{backend}", backend))).ToArray();
                 return Http.Json(new JsonObject { ["actions"] = new JsonArray(actions) });
             }
         });

@@ -218,14 +218,16 @@ namespace RenveRio.Mobile.ViewModel.Pages.Scanner
 					{
 						var language = CurrentAppContext.TwoLetterISOLanguageName;
 						var url = HttpUtility.UrlEncode(action.Url);
-						var deepLink = $"https://auth.example/idp/?login&targetURL={url}&lang={language}&service=&renverio=true&inMobileApp=true&inIframe=false";
+						// The web sign-in follows the base-address setting (RENVERIO_BACKEND_URL) like the API clients.
+						var authHost = new Uri(Environment.GetEnvironmentVariable("RENVERIO_BACKEND_URL") is { Length: > 0 } backend ? backend : "https://auth.example");
+						var deepLink = $"{authHost.GetLeftPart(UriPartial.Authority)}/idp/?login&targetURL={url}&lang={language}&service=&renverio=true&inMobileApp=true&inIframe=false";
 						await NavigateTo("webview",
 							new WebViewPageParameters
 							{
 								Title = action.Title ?? string.Empty,
 								Url = deepLink,
 								AuthType = AuthType.PostLoginMES,
-                                AuthHost = "auth.example",
+                                AuthHost = authHost.Host,
                             }, true, true, true, false, null);
 					});
 				}
