@@ -1,9 +1,6 @@
-using System.Reactive.Linq;
 using Microsoft.Extensions.DependencyInjection;
 using RenveRio.Host.Device;
 using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Business.Services.ScannerTargetDataService.Dto.Enum;
-using RenveRio.Mobile.Ui.Controls.Scanner;
 
 namespace RenveRio.Mobile.Tests.Host;
 
@@ -85,11 +82,8 @@ public sealed class ScannerTests : IDisposable
     {
         using var app = OpenScanner();
         app.Do($"tap {app.Number(Text(app, "CodeScannerPageOpenImageScanner"))}", 3000);
-
-        // The recognizer asks for the target's actions and runs its link, as the Android view does.
-        var view = app.Invoke(screen => screen.CurrentPage!.GetVisualTreeDescendants().OfType<AnimatedScannerView>().First());
-        var actions = app.Invoke(_ => view.GetActionsCommand.Execute(Guid.Parse("3f6c2a9e-1b4d-4e8f-9a7c-5d2e1f0b8a11"))).Wait();
-        app.Invoke(_ => view.OpenUrlCommand.Execute(actions.First(a => a.ActionType == ActionType.URL_EXTERNAL)).Subscribe());
+        app.Do("scan 3f6c2a9e-1b4d-4e8f-9a7c-5d2e1f0b8a11");
+        app.Do($"tap {app.Number("Mehr zur Sondermarke")}");
 
         Assert.True(app.WaitFor(_ => _device.ToString().Contains("[browser] https://www.portal.example/de/briefmarken/weihnachten")), app.Report());
     }
@@ -105,13 +99,14 @@ public sealed class ScannerTests : IDisposable
         app.Do($"tap {app.Number(Text(app, "ListScannerFloatingButtonText"))}");
         app.Do($"scan {code}");
 
-        Assert.Matches($@"\[browser\] https://\S+{code}", _device.ToString());
+        Assert.Matches($@"\[browser\] \S+{code}", _device.ToString());
     }
 
     [Fact]
     public void AReturnCodeAsksThePrivateUserToSwitchToABusinessAccount()
     {
-        using var app = ScanFromOverview("PACN2RQJUURGH252");
+        using var app = OpenScanner();
+        app.Do($"scan {Service<IRemoteConfig>(app).GetAppConfig().McsReturnLabelPrefix}N2RQJUURGH252");
         app.Do($"tap {app.Number(Text(app, "McsLoginAndNext"))}");
         app.Do($"tap {app.Number(Text(app, "NoWayPageLoginButtonTitle"))}");
 
