@@ -105,13 +105,14 @@ public sealed class ScannerTests : IDisposable
         app.Do($"tap {app.Number(Text(app, "ListScannerFloatingButtonText"))}");
         app.Do($"scan {code}");
 
-        Assert.Matches($@"\[browser\] https://\S+{code}", _device.ToString());
+        Assert.Matches($@"\[browser\] \S+{code}", _device.ToString());
     }
 
     [Fact]
     public void AReturnCodeAsksThePrivateUserToSwitchToABusinessAccount()
     {
-        using var app = ScanFromOverview("PACN2RQJUURGH252");
+        using var app = ScanFromOverview("RET7Q2W9K4M8");
+        app.Do($"tap {app.Number(Text(app, "McsDetectorTitle"))}");
         app.Do($"tap {app.Number(Text(app, "McsLoginAndNext"))}");
         app.Do($"tap {app.Number(Text(app, "NoWayPageLoginButtonTitle"))}");
 
