@@ -1,0 +1,101 @@
+using Microsoft.Extensions.DependencyInjection;
+using RenveRio.Mobile.Business.Abstraction;
+using RenveRio.Mobile.Ui;
+
+namespace RenveRio.Mobile.Tests.Host;
+
+/// <summary>
+/// Finding a location as a new user: the dashboard's widget, the location search, its details and favourites.
+/// The device stands in Bern.
+/// </summary>
+[Collection("Host")]
+public class LocationTests
+{
+    private static HostedApp Dashboard()
+    {
+        var app = HostedApp.Start();
+        Assert.True(app.ReachDashboard(), app.Report());
+        return app;
+    }
+
+    /// <summary>
+    /// Opens the location search's list and searches the place.
+    /// </summary>
+    private static void Search(HostedApp app, string place, string expected)
+    {
+        app.Do($"tap {app.Number("Location search")}", 3000);
+        app.Do($"tap {app.Number("List")}");
+        app.Do($"type 1 {place}");
+        Assert.True(app.WaitFor(text => text.Contains(expected)), app.Report());
+    }
+
+    [Fact]
+    public void NearbyListsTheNearestLocationOnceLocationIsShared()
+    {
+        using var app = Dashboard();
+        Assert.True(app.WaitFor(text => text.Contains("*WidgetLocationsOpenLocationSettings")), app.Report());
+
+        app.Do($"tap {app.Number("[tap] *WidgetLocationsOpenLocationSettings")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("Briefeinwurf Bern Zytglogge")), app.Report());
+    }
+
+    [Fact]
+    public void SearchByPlaceListsItsLocationsWithoutError()
+    {
+        using var app = Dashboard();
+
+        Search(app, "Zürich", "Zürich Sihlpost");
+
+        Assert.DoesNotContain("Bern Bahnhof", app.Text);
+        Assert.Empty(app.Errors);
+    }
+
+    [Fact]
+    public void AFilterNarrowsTheList()
+    {
+        using var app = Dashboard();
+        app.Invoke(_ => ((App)Application.Current!).ServiceProvider.GetRequiredService<IRemoteConfig>().GetAppConfig().LocationFilterKeys =
+            new Dictionary<string, string> { ["KeyBranch"] = "001PST", ["KeyDalmeNix24"] = "004PSTMAT" });
+        Search(app, "Bern", "DalmeNix 24 Bern Bahnhof");
+
+        app.Do($"tap {app.Number("Filters")}");
+        app.Do($"tap {app.Number("Location types")}");
+        app.Do("tap 1");
+        app.Do($"tap {app.Number("DalmeNix 24") + 1}");
+        app.Do($"tap {app.Number("OK")}", 3000);
+
+        Assert.Contains("Bern Bahnhof", app.Text);
+        Assert.DoesNotContain("DalmeNix 24 Bern Bahnhof", app.Text);
+    }
+
+    [Fact]
+    public void DetailsShowOpeningHoursAndServicesAndAFavouriteAppearsUnderFavourites()
+    {
+        using var app = Dashboard();
+        Search(app, "Bern", "Bern Bahnhof");
+
+        app.Do($"tap {app.Number("Bern Bahnhof | Bahnhofplatz")}", 3000);
+        Assert.Contains("Monday", app.Text);
+        app.Do($"tap {app.Number("Services")}");
+        Assert.Contains("PickPost", app.Text);
+
+        app.Do($"tap {app.Number("Save as favourite")}");
+        app.Do("back");
+        app.Do("back", 3000);
+        app.Do($"tap {app.Number("Favourites")}", 3000);
+
+        Assert.True(app.WaitFor(text => text.Contains("Bern Bahnhof Bahnhofplatz 10")), app.Report());
+    }
+
+    [Fact]
+    public void ADeepLinkOpensTheLocation()
+    {
+        using var app = Dashboard();
+
+        app.Do("open sellevex://location/8001-PM-01", 3000);
+        app.Do($"tap {app.Number("List")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("DalmeNix 24 Zürich HB")), app.Report());
+    }
+}
