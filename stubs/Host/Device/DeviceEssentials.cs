@@ -79,7 +79,9 @@ public sealed class DeviceEssentials
         Set(typeof(Microsoft.Maui.Authentication.WebAuthenticator), device.WebAuthenticator);
         Set(typeof(Microsoft.Maui.Media.MediaPicker), new DeviceMediaPicker(settings.Folder));
         Set(typeof(Microsoft.Maui.Storage.FilePicker), new DeviceFilePicker(settings.Folder));
-        // MAUI's own version tracking, now over the device's preferences and app info.
+        // MAUI's own version tracking, now over the device's preferences and app info (made anew, so that a
+        // second start in one process reads the folder's versions).
+        Set(typeof(Microsoft.Maui.ApplicationModel.VersionTracking), null!);
         Microsoft.Maui.ApplicationModel.VersionTracking.Track();
         SetAppWebAuthenticator(app, device.WebAuthenticator);
         return device;
