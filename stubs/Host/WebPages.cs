@@ -6,6 +6,7 @@ using System.Net;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
+using RenveRio.Mobile.Device;
 using RenveRio.Mobile.Ui.Extensions;
 
 namespace RenveRio.Host;
@@ -15,8 +16,8 @@ namespace RenveRio.Host;
 /// </summary>
 internal sealed class WebPages
 {
-    // One cookie jar for every web view, as the platform's cookie manager is the app's.
-    private static readonly HttpClient Http = new(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = new CookieContainer() });
+    // The web views keep their cookies in the device's cookie store, as Android's cookie manager is the app's.
+    private static readonly HttpClient Http = new(new HttpClientHandler { AllowAutoRedirect = false, CookieContainer = DeviceCookieStoreService.Cookies });
     private readonly ConditionalWeakTable<WebView, Shown> _pages = new();
 
     /// <summary>
@@ -82,6 +83,8 @@ internal sealed class WebPages
         var page = _pages.GetOrCreateValue(view);
         var load = ++page.Load;
         var controller = (IWebView)view;
+        // The platform's web view loads after the source is set, never within the setter.
+        await Task.Yield();
         for (var hops = 0; hops < 20; hops++)
         {
             List<(string, string?)> lines;
