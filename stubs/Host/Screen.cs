@@ -1,11 +1,11 @@
 // Host/device stand-in: the screen and the finger. Prints the current page as numbered text lines and
 // carries out the user's commands on it: tap N, type N text, back, scan CODE, open URL, quit.
 using System.Collections;
-using CommunityToolkit.Maui.Views;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Input;
+using CommunityToolkit.Maui.Views;
 using Microsoft.Maui.Controls.Internals;
 using Mopups.Services;
 using RenveRio.Mobile.Ui.Controls.Scanner;
@@ -239,7 +239,7 @@ public sealed class Screen
                 return;
             case Picker picker:
                 Add(text, $"[picker] {picker.Title}: {picker.SelectedItem} ({string.Join(", ", picker.Items)})", tap,
-                    typed => picker.SelectedIndex = picker.Items.IndexOf(typed));
+                    typed => Type(picker, () => picker.SelectedIndex = picker.Items.IndexOf(typed)));
                 return;
             case DrawingView pad:
                 Add(text, $"[signature pad] {pad.Lines.Count} lines", pad.IsEnabled ? () => Draw(pad) : null);
@@ -399,10 +399,10 @@ public sealed class Screen
         .Select(words => words!.ReplaceLineEndings(" "));
 
     /// <summary>
-    /// A finger focuses the view (the view focused before loses focus), the keys write, and the keyboard's
-    /// done leaves the view.
+    /// A finger focuses the view (the view focused before loses focus), the keys write (or the picker's
+    /// dialog chooses), and the keyboard's done (or the dialog's closing) leaves the view.
     /// </summary>
-    private void Type(InputView view, Action keys)
+    private void Type(VisualElement view, Action keys)
     {
         foreach (var other in (CurrentPage == null ? [] : Descendants(CurrentPage)).OfType<VisualElement>().Where(e => e.IsFocused && e != view).ToList())
         {
@@ -416,16 +416,17 @@ public sealed class Screen
     /// <summary>
     /// A finger draws one stroke on the pad, below the strokes drawn before.
     /// </summary>
-    private static void Draw(IGraphicsView pad)
+    private static void Draw(DrawingView pad)
     {
-        var y = 20 + ((DrawingView)pad).Lines.Count * 10 % 100;
+        var y = 20 + pad.Lines.Count * 10 % 100;
         var stroke = Enumerable.Range(0, 8).Select(i => new PointF(10 + i * 20, y + (i % 2) * 30)).ToArray();
-        pad.StartInteraction([stroke[0]]);
+        IGraphicsView finger = pad;
+        finger.StartInteraction([stroke[0]]);
         foreach (var point in stroke.Skip(1))
         {
-            pad.DragInteraction([point]);
+            finger.DragInteraction([point]);
         }
-        pad.EndInteraction([stroke[^1]], true);
+        finger.EndInteraction([stroke[^1]], true);
     }
 
     /// <summary>
