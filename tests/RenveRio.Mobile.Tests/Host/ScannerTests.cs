@@ -105,8 +105,8 @@ public sealed class ScannerTests : IDisposable
     [Fact]
     public void AReturnCodeAsksThePrivateUserToSwitchToABusinessAccount()
     {
-        using var app = OpenScanner();
-        app.Do($"scan {Service<IRemoteConfig>(app).GetAppConfig().McsReturnLabelPrefix}N2RQJUURGH252");
+        using var app = ScanFromOverview("RET7Q2W9K4M8");
+        app.Do($"tap {app.Number(Text(app, "McsDetectorTitle"))}");
         app.Do($"tap {app.Number(Text(app, "McsLoginAndNext"))}");
         app.Do($"tap {app.Number(Text(app, "NoWayPageLoginButtonTitle"))}");
 
