@@ -102,13 +102,36 @@ public sealed class ScannerTests : IDisposable
         Assert.Matches($@"\[browser\] \S+{code}", _device.ToString());
     }
 
-    [Fact]
-    public void AReturnCodeAsksThePrivateUserToSwitchToABusinessAccount()
+    /// <summary>
+    /// Scans the seeded return code, picks the return label and signs in as the backend's user of that kind.
+    /// </summary>
+    private static HostedApp SignInAtTheReturnLabel(string user)
     {
-        using var app = ScanFromOverview("RET7Q2W9K4M8");
+        var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = user });
+        Assert.True(app.ReachDashboard(), app.Report());
+        app.Do($"tap {app.Number("Scan")}");
+        app.Do("scan RET7Q2W9K4M8");
         app.Do($"tap {app.Number(Text(app, "McsDetectorTitle"))}");
         app.Do($"tap {app.Number(Text(app, "McsLoginAndNext"))}");
         app.Do($"tap {app.Number(Text(app, "NoWayPageLoginButtonTitle"))}");
+        return app;
+    }
+
+    [Fact]
+    public void AReturnCodeShowsTheBusinessUserItsLabelAndPrintsIt()
+    {
+        using var app = SignInAtTheReturnLabel("business");
+        Assert.True(app.WaitFor(text => text.Contains("R-5521")), app.Report());
+
+        app.Do($"tap {app.Number(Text(app, "McsParcelSendSelfPrintLabelPrint"))}");
+
+        Assert.Contains("[share] 990012345600000079.pdf", _device.ToString());
+    }
+
+    [Fact]
+    public void AReturnCodeAsksThePrivateUserToSwitchToABusinessAccount()
+    {
+        using var app = SignInAtTheReturnLabel("private");
 
         Assert.True(app.WaitFor(text => text.Contains(Text(app, "McsLoginNeededMessagePrivate")) && text.Contains(Text(app, "McsLogout"))), app.Report());
     }
