@@ -33,9 +33,9 @@ public class LocationTests
     public void NearbyListsTheNearestLocationOnceLocationIsShared()
     {
         using var app = Dashboard();
-        Assert.True(app.WaitFor(text => text.Contains("*WidgetLocationsOpenLocationSettings")), app.Report());
+        Assert.True(app.WaitFor(text => text.Contains("Open location settings")), app.Report());
 
-        app.Do($"tap {app.Number("[tap] *WidgetLocationsOpenLocationSettings")}");
+        app.Do($"tap {app.Number("[tap] Open location settings")}");
 
         Assert.True(app.WaitFor(text => text.Contains("Briefeinwurf Bern Zytglogge")), app.Report());
     }
@@ -55,8 +55,6 @@ public class LocationTests
     public void AFilterNarrowsTheList()
     {
         using var app = Dashboard();
-        app.Invoke(_ => ((App)Application.Current!).ServiceProvider.GetRequiredService<IRemoteConfig>().GetAppConfig().LocationFilterKeys =
-            new Dictionary<string, string> { ["KeyBranch"] = "001PST", ["KeyDalmeNix24"] = "004PSTMAT" });
         Search(app, "Bern", "DalmeNix 24 Bern Bahnhof");
 
         app.Do($"tap {app.Number("Filters")}");
