@@ -1,6 +1,3 @@
-using Microsoft.Extensions.DependencyInjection;
-using RenveRio.Mobile.Business.Abstraction;
-using RenveRio.Mobile.Ui;
 
 namespace RenveRio.Mobile.Tests.Host;
 
