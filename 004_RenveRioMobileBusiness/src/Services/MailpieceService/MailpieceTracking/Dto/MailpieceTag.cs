@@ -25,11 +25,11 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         BUSINESS = 9,
         BulkConsignment = 10,
         CONSUMER = 11,
-        CREATED = 12,
+        CREATED = DELETABLE,
         Delivered = 13,
-        FromLS = 14,
+        FromLS = DELETABLE,
         HasEvidence = 15,
         NotFound = 16,
-        OwnConsignment = 17
+        OwnConsignment = OPEN
     }
 }
