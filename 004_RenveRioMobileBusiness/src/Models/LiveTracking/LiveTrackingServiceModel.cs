@@ -3,6 +3,7 @@ using Microsoft.Extensions.Logging;
 using RenveRio.Mobile.Business.Models.Base;
 using RenveRio.Mobile.Business.Services.LiveTracking;
 using RenveRio.Mobile.Business.Services.LiveTracking.Dto;
+using RenveRio.Mobile.Business.Services.LiveTracking.Dto.Enum;
 using Refit;
 
 namespace RenveRio.Mobile.Business.LiveTracking;
@@ -30,7 +31,18 @@ public class LiveTrackingServiceModel : BaseServiceModel, ILiveTrackingServiceMo
         CheckParameter(nameof(mailpieceId), mailpieceId);
         try
         {
-            return await _liveTrackingApi.GetMailpieceStatus(mailpieceId);
+            var status = await _liveTrackingApi.GetMailpieceStatus(mailpieceId);
+            // The screens name the states the service sends by what they show: the courier on
+            // the map once the tour has a position, else waiting for one.
+            status.TrackingStatus = status.TrackingStatus switch
+            {
+                TrackingStatus.INSIDE_WINDOW or TrackingStatus.OUTSIDE_WINDOW => status.CurrentPosition is null ? TrackingStatus.WAITING_FOR_LOCATION : TrackingStatus.READY,
+                TrackingStatus.STOP_COMPLETED => TrackingStatus.DELIVERED,
+                TrackingStatus.NOTIFIED_FOR_PICKUP => TrackingStatus.NOT_AVAILABLE,
+                TrackingStatus.LIVETRACKING_UNAVAILABLE => TrackingStatus.NO_LOCATION,
+                var other => other
+            };
+            return status;
         }
         catch (Polly.CircuitBreaker.IsolatedCircuitException)
         {

@@ -13,10 +13,10 @@ namespace RenveRio.Mobile.Business.Services.LiveTracking.Enum
         UNKNOWN_DELAY,
 
         // Names the app's screens use as well
-        NoLiveTrackingRequestPossible = 6,
+        NoLiveTrackingRequestPossible = TOUR_NOT_ACTIVE,
         NoMatch = 7,
-        NotEnoughServices = 8,
-        ProductFilteredEarlyDeliveryCard = 9,
-        SenderReceiverNotReleased = 10
+        NotEnoughServices = ADDITIONAL_SERVICE_FILTERED,
+        ProductFilteredEarlyDeliveryCard = PRODUCT_FILTERED,
+        SenderReceiverNotReleased = AMPKEY_WHITELIST_FILTERED
     }
 }
