@@ -412,7 +412,7 @@ public class MyConsignmentsDetailsInformationView : ContentView
         };
 
         // The pickup-code button goes into column 1 and is hidden from the accessibility tree. It
-        // shows only when HasPickupCode is true, and only inside a visible handover block.
+        // shows only when HasPickupCode is true, which also shows the handover block.
         handoverDetailsLayout.Children.Add(new ExtendedButton
                              {
                                  Padding = new Thickness(4),
@@ -433,8 +433,15 @@ public class MyConsignmentsDetailsInformationView : ContentView
 
 
         // Bind returns the same grid, so the property points at the layout that now carries the
-        // visibility binding. The block is hidden when HandoverDetails is null or empty.
-        HandoverDetailsLayout = handoverDetailsLayout.Bind(VisualElement.IsVisibleProperty, nameof(MyConsignmentDetailsInformationViewModel.HandoverDetails), converter: new IsStringNotNullOrEmptyConverter());
+        // visibility binding. The block is hidden when HandoverDetails is null or empty and there
+        // is no pickup code.
+        HandoverDetailsLayout = handoverDetailsLayout.Bind(VisualElement.IsVisibleProperty,
+            new List<BindingBase>
+            {
+                new Binding(nameof(MyConsignmentDetailsInformationViewModel.HandoverDetails), converter: new IsStringNotNullOrEmptyConverter()),
+                new Binding(nameof(MyConsignmentDetailsInformationViewModel.HasPickupCode))
+            },
+            new VariableMultiValueConverter { ConditionType = MultiBindingCondition.Any });
     }
 
     private void SetupToggleButton()

@@ -12,7 +12,7 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         OTHER,
 
         // Names the app's screens use as well
-        Avis = 5,
+        Avis = POST_OFFICE,
         DalmeNix24 = 6,
         Unknown = 7
     }
