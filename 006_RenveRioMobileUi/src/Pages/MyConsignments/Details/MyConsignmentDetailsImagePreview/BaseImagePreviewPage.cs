@@ -81,8 +81,8 @@ public abstract class BaseImagePreviewPage : BasePage<BaseImagePreviewViewModel>
     {
         this.OneWayBind(ViewModel, vm => vm.ConsignmentImageSource, v => v.ConsignmentImage.Source).DisposeWith(SubscriptionDisposables);
         // The spinner is visible and running only while IsImageLoaded is false.
-        this.OneWayBind(ViewModel, vm => vm.IsImageLoaded, v => v.LoadingIndicator.IsVisible, new NegatingTypeConverter()).DisposeWith(SubscriptionDisposables);
-        this.OneWayBind(ViewModel, vm => vm.IsImageLoaded, v => v.LoadingIndicator.IsRunning, new NegatingTypeConverter()).DisposeWith(SubscriptionDisposables);
+        this.OneWayBind(ViewModel, vm => vm.IsImageLoaded, v => v.LoadingIndicator.IsVisible, vmToViewConverterOverride: new NegatingTypeConverter()).DisposeWith(SubscriptionDisposables);
+        this.OneWayBind(ViewModel, vm => vm.IsImageLoaded, v => v.LoadingIndicator.IsRunning, vmToViewConverterOverride: new NegatingTypeConverter()).DisposeWith(SubscriptionDisposables);
         this.OneWayBind(ViewModel, vm => vm.IsLoadedError, v => v.ErrorContent.IsVisible).DisposeWith(SubscriptionDisposables);
     }
 }
