@@ -111,7 +111,7 @@ public partial class MyConsignmentDetailsCustomsSmartViewModel : BaseViewModel
 
     private void UpdateData(BillingItem billingItem)
     {
-        IsCustomSmartVisible = billingItem?.Status == BillingItemStatus.ToBePayed;
+        IsCustomSmartVisible = billingItem?.Status is BillingItemStatus.OPEN or BillingItemStatus.UNPAID;
         Title = billingItem?.Title ?? string.Empty;
         Subtitle = billingItem?.Subtitle ?? string.Empty;
         // Comparing HasValue with true also covers a null item or a null Amount, both of which

@@ -14,7 +14,6 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
 
         // Names the app's screens use as well
         NotCompleted = 4,
-        ToBePayed = 5,
         Paid = PAID
     }
 }
