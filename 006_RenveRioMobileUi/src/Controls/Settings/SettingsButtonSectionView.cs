@@ -80,7 +80,7 @@ public partial class SettingsButtonSectionView : ContentView
                             IconButton = new PostIconSecondaryButton()
                             .Bind(PostIconButton.GlyphProperty, nameof(ActionGlyph), source: this)
                             .Bind(PostIconButton.GlyphSizeProperty, nameof(ActionGlyphSize), source: this)
-                            .Bind(WidgetButton.IsEnabledProperty, nameof(IsEnabled), source: this)
+                            .Bind(WidgetButton.IsEnabledProperty, nameof(IsEnabled), BindingMode.OneWay, source: this)
                             .Bind(WidgetButton.WidgetLocationProperty, nameof(ActionGlyphPosition), source: this)
                         }
                         .Bind(LoadingIndicatorOnButton.TextProperty, nameof(ActionText), source: this)
@@ -94,7 +94,7 @@ public partial class SettingsButtonSectionView : ContentView
                             IconButton = new PostIconPrimaryButton()
                             .Bind(PostIconButton.GlyphProperty, nameof(ActionGlyph), source: this)
                             .Bind(PostIconButton.GlyphSizeProperty, nameof(ActionGlyphSize), source: this)
-                            .Bind(WidgetButton.IsEnabledProperty, nameof(IsEnabled), source: this)
+                            .Bind(WidgetButton.IsEnabledProperty, nameof(IsEnabled), BindingMode.OneWay, source: this)
                             .Bind(WidgetButton.WidgetLocationProperty, nameof(ActionGlyphPosition), source: this)
                         }
                         .Bind(LoadingIndicatorOnButton.TextProperty, nameof(ActionText), source: this)

@@ -267,7 +267,7 @@ public partial class PushSubscriptionsViewModel : BaseViewModel
                     {
                         await HandleLogin();
                     }
-                    else if (pushTopic.Preconditions.Any())
+                    else if (pushTopic.Preconditions?.Any() == true)
                     {
                         // A topic with preconditions is never switched on directly. The switch
                         // goes back to off, and the user is asked to complete the precondition.
