@@ -1,3 +1,4 @@
+using System.Net;
 using System.Text.RegularExpressions;
 using CommunityToolkit.Mvvm.Messaging;
 using RenveRio.Mobile.Business.Abstraction;
@@ -7,6 +8,7 @@ using RenveRio.Mobile.Business.Services.Scanner;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.MyConsignments;
+using Refit;
 // ReSharper disable ConvertIfStatementToReturnStatement
 
 namespace RenveRio.Mobile.ViewModel.Services.Detectors;
@@ -78,8 +80,9 @@ public class ConsignmentDetector : IConsignmentDetector
         }
         else
         {
-            // Any failure while following or navigating is logged and swallowed, so the user stays
-            // on the current screen without a message.
+            // An unknown number gets the not-found alert; any other failure while following or
+            // navigating is logged and swallowed, so the user stays on the current screen without a
+            // message.
             try
             {
                 // new codes structure
@@ -98,6 +101,14 @@ public class ConsignmentDetector : IConsignmentDetector
                 _messenger.Send(new SyncMessage("Consignment"));
                 await _navigationService.NavigateTo(new NavigationMessage("mys-shipment-list", message, true));
             }
+            catch (ApiException ex) when (ex.StatusCode == HttpStatusCode.NotFound)
+            {
+                // The server knows no consignment with this number.
+                await _dialogService.DisplayAlert(
+                    _translationService.Translate("MyConsignmentsAddInvalidConsignmentTitle"),
+                    _translationService.Translate("MyConsignmentsAddInvalidConsignmentContent"),
+                    _translationService.Translate("Confirm"));
+            }
             catch (Exception ex)
             {
                 _logger.LogError(ex, "Error in ConsignmentDetector.UseCode");
@@ -107,7 +118,8 @@ public class ConsignmentDetector : IConsignmentDetector
 
     /// <summary>
     /// Keys from every number are collected in order; if one follow call throws, the keys gathered
-    /// so far are still returned, and the rest are not attempted.
+    /// so far are still returned, and the rest are not attempted. A number the server doesn't know
+    /// (404) is passed on to the caller.
     /// </summary>
     protected async Task<IList<string>> AddConsignments(IList<string>? consignmentNumbers)
     {
@@ -124,7 +136,7 @@ public class ConsignmentDetector : IConsignmentDetector
 
             return mailpieceKeys;
         }
-        catch (Exception ex)
+        catch (Exception ex) when (ex is not ApiException { StatusCode: HttpStatusCode.NotFound })
         {
             _logger.LogError(ex, "Error while trying to follow Mailpiece");
             return mailpieceKeys;
