@@ -38,7 +38,7 @@ public class MockLiveTrackingServiceModel : ILiveTrackingServiceModel
 
             var route = Enumerable.Range(0, SimulationSteps + 1).Select(Interpolate).ToList();
             var position = route[Math.Min(step, SimulationSteps)];
-            var status = step >= SimulationSteps ? TrackingStatus.STOP_COMPLETED : TrackingStatus.INSIDE_WINDOW;
+            var status = step >= SimulationSteps ? TrackingStatus.DELIVERED : TrackingStatus.READY;
 
             return Task.FromResult(new MailpieceStatus
             {
