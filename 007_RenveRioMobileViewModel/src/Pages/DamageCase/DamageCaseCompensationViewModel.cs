@@ -124,6 +124,9 @@ public partial class DamageCaseCompensationViewModel
 
         ValidateCommand = ReactiveCommand.Create(ValidateMandatory).DisposeWith(SubscriptionDisposables);
         ValidateCommand.ThrownExceptions.Subscribe(async void (ex) => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
+        // The amount and the IBAN are validated on every change, as the page's cells check only themselves.
+        this.ObservableForProperty(x => x.Total).Subscribe(_ => ValidateMandatory()).DisposeWith(SubscriptionDisposables);
+        this.ObservableForProperty(x => x.Iban).Subscribe(_ => ValidateMandatory()).DisposeWith(SubscriptionDisposables);
     }
 
     #endregion

@@ -495,7 +495,12 @@ public partial class DamageCaseOverviewViewModel : BaseDamageCaseViewModel
         if (contact is not null && contact.Salutation != SalutationType.EMPTY)
         {
             sb.AppendLine(TranslationService.Translate($"DamageCaseContactSalutation{contact.Salutation.ToString().FirstCharToUpper()}"));
-            sb.AppendLine($"{contact.Company}\n{contact.Firstname} {contact.Lastname}");
+            if (!string.IsNullOrWhiteSpace(contact.Company))
+            {
+                sb.AppendLine(contact.Company);
+            }
+
+            sb.AppendLine($"{contact.Firstname} {contact.Lastname}".Trim());
             if (!string.IsNullOrWhiteSpace(contact.PostBox))
             {
                 sb.AppendLine(contact.PostBox);
