@@ -288,7 +288,7 @@ public partial class PaymentView : ContentView
             })
         .Bind(LoadingIndicatorOnButton.TextProperty, 
             "TotalAmount", 
-            BindingMode.Default,
+            BindingMode.OneWay,
             source: this);
 
         Content = new Grid
