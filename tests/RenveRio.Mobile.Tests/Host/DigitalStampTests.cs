@@ -37,6 +37,68 @@ public class DigitalStampTests
         Assert.Contains("CHF 1.20", BillingPage(app));
     }
 
+    [Fact]
+    public void ParcelLabelOfTheBusinessUserReachesThePaymentWithItsPrice()
+    {
+        using var app = OpenParcelRecipient();
+        FillRecipient(app, "3011");
+        app.Do($"tap {app.Number("*McsNext")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("*McsParcelConfigurationPageTitle") && text.Contains("10.50")), app.Report());
+        app.Do($"tap {app.Number("*McsParcelConfigurationWeightMediumText")}");
+        app.Do($"tap {app.Number("*McsParcelConfigurationEconomyTitle")}");
+        app.Do($"tap {app.Number("*TermsOfServiceUnchecked")}");
+        app.Do($"tap {app.Number("*PaymentChooseMethodButton")}");
+        app.Do($"tap {app.Number("*PaymentOtherTitle")}");
+        app.Do($"tap {app.Number("11.50")}");
+
+        Assert.Contains("CHF 11.50", BillingPage(app));
+    }
+
+    [Fact]
+    public void AWrongPostcodeKeepsNextDisabled()
+    {
+        using var app = OpenParcelRecipient();
+        FillRecipient(app, "99");
+
+        Assert.Contains("[button, disabled] *McsNext", app.Text);
+    }
+
+    [Fact]
+    public void ThePrivateUserIsAskedToSwitchForAParcelLabel()
+    {
+        using var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = "private" });
+        OpenSignedIn(app, "Send a parcel", "*McsLoginNeededMessagePrivate");
+
+        Assert.Contains("*McsLogout", app.Text);
+    }
+
+    /// <summary>
+    /// The business user opens Send a parcel, drops the parcel off and signs in: the recipient's form.
+    /// </summary>
+    private static HostedApp OpenParcelRecipient()
+    {
+        var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = "business" });
+        Assert.True(app.ReachDashboard(), app.Report());
+        app.Do("tap 2");
+        app.Do($"tap {app.Number("Send a parcel")}", 3000);
+        app.Do($"tap {app.Number("*McsParcelEntryDropOff")}");
+        app.Do($"tap {app.Number("*McsLoginAndNext")}");
+        app.Do($"tap {app.Number("*NoWayPageLoginButtonTitle")}");
+        Assert.True(app.WaitFor(text => text.Contains("*McsParcelAddressFormStreet") && !text.Contains("[busy]")), app.Report());
+        return app;
+    }
+
+    private static void FillRecipient(HostedApp app, string postcode)
+    {
+        app.Do($"type {app.Number("*McsParcelAddressFormFirstname")} Hans");
+        app.Do($"type {app.Number("*McsParcelAddressFormLastname")} Muster");
+        app.Do($"type {app.Number("*McsParcelAddressFormPlz4")} {postcode}");
+        app.Do($"type {app.Number("*McsParcelAddressFormCity")} Bern");
+        app.Do($"type {app.Number("*McsParcelAddressFormStreet")} Bahnhofstrasse");
+        app.Do($"type {app.Number("*McsParcelAddressFormHouseNr")} 5", 3000);
+    }
+
     /// <summary>
     /// The text of the billing page that the app's web view opened.
     /// </summary>
