@@ -17,8 +17,8 @@ public class DigitalStampTests
         Assert.True(app.ReachDashboard(), app.Report());
         app.Do("tap 2");
         app.Do($"tap {app.Number(tile)}", 3000);
-        app.Do($"tap {app.Number("*McsLoginAndNext")}");
-        app.Do($"tap {app.Number("*NoWayPageLoginButtonTitle")}");
+        app.Do($"tap {app.Number("] Log in and continue")}");
+        app.Do($"tap {app.Number("] Log in")}");
         Assert.True(app.WaitFor(text => text.Contains(page) && !text.Contains("[busy]")), app.Report());
     }
 
@@ -26,12 +26,12 @@ public class DigitalStampTests
     public void LetterB5APostReachesTheBillingPageWithItsPrice()
     {
         using var app = HostedApp.Start();
-        OpenSignedIn(app, "Frank a letter", "*McsLetterConfigurationTitle");
+        OpenSignedIn(app, "Frank a letter", "Pay CHF 1.20");
 
         Assert.True(app.WaitFor(text => text.Contains("1.20")), app.Report());
-        app.Do($"tap {app.Number("*TermsOfServiceUnchecked")}");
-        app.Do($"tap {app.Number("*PaymentChooseMethodButton")}");
-        app.Do($"tap {app.Number("*PaymentOtherTitle")}");
+        app.Do($"tap {app.Number("Please accept the terms of use.")}");
+        app.Do($"tap {app.Number("Choose payment method")}");
+        app.Do($"tap {app.Number("Other payment methods")}");
         app.Do($"tap {app.Number("1.20")}");
 
         Assert.Contains("CHF 1.20", BillingPage(app));
@@ -42,14 +42,14 @@ public class DigitalStampTests
     {
         using var app = OpenParcelRecipient();
         FillRecipient(app, "3011");
-        app.Do($"tap {app.Number("*McsNext")}");
+        app.Do($"tap {app.Number("] Next")}");
 
-        Assert.True(app.WaitFor(text => text.Contains("*McsParcelConfigurationPageTitle") && text.Contains("10.50")), app.Report());
-        app.Do($"tap {app.Number("*McsParcelConfigurationWeightMediumText")}");
-        app.Do($"tap {app.Number("*McsParcelConfigurationEconomyTitle")}");
-        app.Do($"tap {app.Number("*TermsOfServiceUnchecked")}");
-        app.Do($"tap {app.Number("*PaymentChooseMethodButton")}");
-        app.Do($"tap {app.Number("*PaymentOtherTitle")}");
+        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
+        app.Do($"tap {app.Number("up to 10 kg")}");
+        app.Do($"tap {app.Number("] Economy")}");
+        app.Do($"tap {app.Number("Please accept the terms of use.")}");
+        app.Do($"tap {app.Number("Choose payment method")}");
+        app.Do($"tap {app.Number("Other payment methods")}");
         app.Do($"tap {app.Number("11.50")}");
 
         Assert.Contains("CHF 11.50", BillingPage(app));
@@ -61,16 +61,16 @@ public class DigitalStampTests
         using var app = OpenParcelRecipient();
         FillRecipient(app, "99");
 
-        Assert.Contains("[button, disabled] *McsNext", app.Text);
+        Assert.Contains("[button, disabled] Next", app.Text);
     }
 
     [Fact]
     public void ThePrivateUserIsAskedToSwitchForAParcelLabel()
     {
         using var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = "private" });
-        OpenSignedIn(app, "Send a parcel", "*McsLoginNeededMessagePrivate");
+        OpenSignedIn(app, "Send a parcel", "Please log in with a private account.");
 
-        Assert.Contains("*McsLogout", app.Text);
+        Assert.Contains("Log out", app.Text);
     }
 
     /// <summary>
@@ -82,21 +82,21 @@ public class DigitalStampTests
         Assert.True(app.ReachDashboard(), app.Report());
         app.Do("tap 2");
         app.Do($"tap {app.Number("Send a parcel")}", 3000);
-        app.Do($"tap {app.Number("*McsParcelEntryDropOff")}");
-        app.Do($"tap {app.Number("*McsLoginAndNext")}");
-        app.Do($"tap {app.Number("*NoWayPageLoginButtonTitle")}");
-        Assert.True(app.WaitFor(text => text.Contains("*McsParcelAddressFormStreet") && !text.Contains("[busy]")), app.Report());
+        app.Do($"tap {app.Number("drop it off myself")}");
+        app.Do($"tap {app.Number("] Log in and continue")}");
+        app.Do($"tap {app.Number("] Log in")}");
+        Assert.True(app.WaitFor(text => text.Contains("Street") && !text.Contains("[busy]")), app.Report());
         return app;
     }
 
     private static void FillRecipient(HostedApp app, string postcode)
     {
-        app.Do($"type {app.Number("*McsParcelAddressFormFirstname")} Hans");
-        app.Do($"type {app.Number("*McsParcelAddressFormLastname")} Muster");
-        app.Do($"type {app.Number("*McsParcelAddressFormPlz4")} {postcode}");
-        app.Do($"type {app.Number("*McsParcelAddressFormCity")} Bern");
-        app.Do($"type {app.Number("*McsParcelAddressFormStreet")} Bahnhofstrasse");
-        app.Do($"type {app.Number("*McsParcelAddressFormHouseNr")} 5", 3000);
+        app.Do($"type {app.Number("First name")} Hans");
+        app.Do($"type {app.Number("Last name")} Muster");
+        app.Do($"type {app.Number("Postcode")} {postcode}");
+        app.Do($"type {app.Number("Town")} Bern");
+        app.Do($"type {app.Number("Street")} Bahnhofstrasse");
+        app.Do($"type {app.Number("No.")} 5", 3000);
     }
 
     /// <summary>
