@@ -1,3 +1,6 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Web;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
 
@@ -23,7 +26,7 @@ public class DigitalStampTests
     }
 
     [Fact]
-    public void LetterB5APostReachesTheBillingPageWithItsPrice()
+    public void LetterB5APostIsPaidOnTheBillingPageAndShowsItsCode()
     {
         using var app = HostedApp.Start();
         OpenSignedIn(app, "Frank a letter", "Pay CHF 1.20");
@@ -35,6 +38,11 @@ public class DigitalStampTests
         app.Do($"tap {app.Number("1.20")}");
 
         Assert.Contains("CHF 1.20", BillingPage(app));
+
+        // Paid by the test, the provider's page links back to the app with the code.
+        var code = PayAndReturn(app);
+        app.Do($"tap {app.Number("Show code")}", 3000);
+        Assert.True(app.WaitFor(text => text.Contains(code[..4]) && text.Contains(code[4..8]) && text.Contains(code[8..])), app.Report());
     }
 
     [Fact]
@@ -100,12 +108,32 @@ public class DigitalStampTests
     }
 
     /// <summary>
+    /// Marks the open bill paid and opens the page's link back to the app, as the provider's page
+    /// does once paid; returns the mailpiece id it carries.
+    /// </summary>
+    private static string PayAndReturn(HostedApp app)
+    {
+        var url = BillingUrl(app);
+        using var http = new HttpClient();
+        http.PostAsync(url.Replace("/billing/pay/", "/billing/orders/") + "/paid", null).Result.EnsureSuccessStatusCode();
+        var link = WebUtility.HtmlDecode(Regex.Match(http.GetStringAsync(url).Result, "href=\"([^\"]+)\"").Groups[1].Value);
+        Assert.Contains("billingonline/SUCCESS", link);
+        app.Do($"open {link}", 3000);
+        return HttpUtility.ParseQueryString(new Uri(link).Query)["mailpieceId"]!;
+    }
+
+    private static string BillingUrl(HostedApp app)
+    {
+        Assert.True(app.WaitFor(_ => app.PageName == "WebViewPage"), app.Report());
+        return app.Invoke(screen => screen.CurrentPage!.GetVisualTreeDescendants().OfType<WebView>().Select(view => (view.Source as UrlWebViewSource)?.Url).FirstOrDefault())!;
+    }
+
+    /// <summary>
     /// The text of the billing page that the app's web view opened.
     /// </summary>
     private static string BillingPage(HostedApp app)
     {
-        Assert.True(app.WaitFor(_ => app.PageName == "WebViewPage"), app.Report());
-        var url = app.Invoke(screen => screen.CurrentPage!.GetVisualTreeDescendants().OfType<WebView>().Select(view => (view.Source as UrlWebViewSource)?.Url).FirstOrDefault());
+        var url = BillingUrl(app);
         Assert.StartsWith(app.BackendUrl + "/billing/pay/", url);
         return new HttpClient().GetStringAsync(url).Result;
     }
