@@ -1,17 +1,23 @@
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Web;
-using Microsoft.Maui;
-using Microsoft.Maui.Controls;
+using RenveRio.Host.Device;
 
 namespace RenveRio.Mobile.Tests.Host;
 
 /// <summary>
-/// Franking a letter and sending a parcel with a label made online, as a new user does.
+/// Franking a letter and sending a parcel with a label made online, as a new user does. What the
+/// device shows outside the app (the share sheet) is read from its output.
 /// </summary>
 [Collection("Host")]
-public class DigitalStampTests
+public sealed class DigitalStampTests : IDisposable
 {
+    private readonly StringWriter _device = new();
+
+    public DigitalStampTests() => DeviceOutput.Writer = _device;
+
+    public void Dispose() => DeviceOutput.Writer = Console.Out;
+
     /// <summary>
     /// Opens Send, taps the tile and signs in from the entry page's login button.
     /// </summary>
@@ -30,14 +36,12 @@ public class DigitalStampTests
     {
         using var app = HostedApp.Start();
         OpenSignedIn(app, "Frank a letter", "Pay CHF 1.20");
-
-        Assert.True(app.WaitFor(text => text.Contains("1.20")), app.Report());
         app.Do($"tap {app.Number("Please accept the terms of use.")}");
         app.Do($"tap {app.Number("Choose payment method")}");
         app.Do($"tap {app.Number("Other payment methods")}");
         app.Do($"tap {app.Number("1.20")}");
 
-        Assert.Contains("CHF 1.20", BillingPage(app));
+        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 1.20")), app.Report());
 
         // Paid by the test, the provider's page links back to the app with the code.
         var code = PayAndReturn(app);
@@ -46,7 +50,7 @@ public class DigitalStampTests
     }
 
     [Fact]
-    public void ParcelLabelOfTheBusinessUserReachesThePaymentWithItsPrice()
+    public void ParcelLabelOfTheBusinessUserIsPaidAndItsPdfShared()
     {
         using var app = OpenParcelRecipient();
         FillRecipient(app, "3011");
@@ -60,7 +64,13 @@ public class DigitalStampTests
         app.Do($"tap {app.Number("Other payment methods")}");
         app.Do($"tap {app.Number("11.50")}");
 
-        Assert.Contains("CHF 11.50", BillingPage(app));
+        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 11.50")), app.Report());
+
+        PayAndReturn(app);
+        app.Do($"tap {app.Number("Show label")}", 3000);
+        app.Do($"tap {app.Number("Print label")}", 3000);
+
+        Assert.Matches(@"\[share\] .*\.pdf", _device.ToString());
     }
 
     [Fact]
@@ -108,33 +118,17 @@ public class DigitalStampTests
     }
 
     /// <summary>
-    /// Marks the open bill paid and opens the page's link back to the app, as the provider's page
+    /// Marks the bill on screen paid and opens the page's link back to the app, as the provider's page
     /// does once paid; returns the mailpiece id it carries.
     /// </summary>
     private static string PayAndReturn(HostedApp app)
     {
-        var url = BillingUrl(app);
+        var url = Regex.Match(app.Text, @"\[web\] (\S+)").Groups[1].Value;
         using var http = new HttpClient();
         http.PostAsync(url.Replace("/billing/pay/", "/billing/orders/") + "/paid", null).Result.EnsureSuccessStatusCode();
         var link = WebUtility.HtmlDecode(Regex.Match(http.GetStringAsync(url).Result, "href=\"([^\"]+)\"").Groups[1].Value);
         Assert.Contains("billingonline/SUCCESS", link);
         app.Do($"open {link}", 3000);
         return HttpUtility.ParseQueryString(new Uri(link).Query)["mailpieceId"]!;
-    }
-
-    private static string BillingUrl(HostedApp app)
-    {
-        Assert.True(app.WaitFor(_ => app.PageName == "WebViewPage"), app.Report());
-        return app.Invoke(screen => screen.CurrentPage!.GetVisualTreeDescendants().OfType<WebView>().Select(view => (view.Source as UrlWebViewSource)?.Url).FirstOrDefault())!;
-    }
-
-    /// <summary>
-    /// The text of the billing page that the app's web view opened.
-    /// </summary>
-    private static string BillingPage(HostedApp app)
-    {
-        var url = BillingUrl(app);
-        Assert.StartsWith(app.BackendUrl + "/billing/pay/", url);
-        return new HttpClient().GetStringAsync(url).Result;
     }
 }
