@@ -291,6 +291,7 @@ namespace RenveRio.Mobile.Ui.Config
             .AddAuthenticationClient()
             .AddNamedHttpClient("Client_OAuth_Authorization_Flow")
             .AddNamedHttpClient("Client_OAuth_Client_Credentials_Flow")
+            .AddNamedAuthenticatedClient(nameof(MobileAuthenticatorServiceModel))
             .AddSingleton<ITokenService, TokenService>()
             .AddSingleton<ITokenStore, CachedTokenStore>()
             // No refresh-authentication or auth service is in the tree, and nothing resolves either.

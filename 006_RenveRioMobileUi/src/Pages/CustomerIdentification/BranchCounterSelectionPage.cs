@@ -113,7 +113,7 @@ public class BranchCounterSelectionPage : BasePage<BranchCounterSelectionViewMod
                 }.Style(StyleSheets.LabelAppStyleSheet.LabelLargeLabelStyle),
                 new VerticalStackLayout()
                     .SetItemTemplate(new DataTemplate(() => new QueueView { Padding = new(0, 4), PriorityColor = AppColors.PostYellow }
-                        .BindTapGesture(nameof(ViewModel.OpenQueueCommand), commandSource: ViewModel)))
+                        .BindTapGesture(nameof(ViewModel.OpenQueueCommand), commandSource: ViewModel, parameterPath: Binding.SelfPath)))
                     .Bind(BindableLayout.ItemsSourceProperty, nameof(ViewModel.PriorityQueues), mode: BindingMode.OneWay),
             },
         };
@@ -132,7 +132,7 @@ public class BranchCounterSelectionPage : BasePage<BranchCounterSelectionViewMod
                 }.Style(StyleSheets.LabelAppStyleSheet.LabelLargeLabelStyle),
                 new VerticalStackLayout()
                     .SetItemTemplate(new DataTemplate(() => new QueueView { Padding = new(0, 4) }
-                        .BindTapGesture(nameof(ViewModel.OpenQueueCommand), commandSource: ViewModel)))
+                        .BindTapGesture(nameof(ViewModel.OpenQueueCommand), commandSource: ViewModel, parameterPath: Binding.SelfPath)))
                     .Bind(BindableLayout.ItemsSourceProperty, nameof(ViewModel.RegularQueues), mode: BindingMode.OneWay),
             },
         };
