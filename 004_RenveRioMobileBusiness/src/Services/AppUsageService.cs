@@ -16,12 +16,12 @@ public class AppUsageService : IAppUsageService
 
     /// <summary>
     /// Returns true when a rating prompt should be shown. A visit is counted only after onboarding
-    /// is finished, when a stored record exists, no feedback has been given, and the interval has
-    /// passed; a null record never counts.
+    /// is finished, when no feedback has been given and the interval has passed; the first such
+    /// visit starts the stored record.
     /// </summary>
     public async Task<bool> TriggerUserVisit()
     {
-        var storedVisit = _settingsService.AppUserVisit;
+        var storedVisit = _settingsService.AppUserVisit ?? new StoredAppUserVisit(0, DateTimeOffset.MinValue);
         var onboardingHasBeenFinished = await _settingsService.GetOnboardingHasBeenFinished();
         if (onboardingHasBeenFinished && storedVisit != null && !storedVisit.HasGaveFeedback &&
             IsLastVisitExpired(storedVisit))

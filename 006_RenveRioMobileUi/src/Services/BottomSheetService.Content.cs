@@ -24,6 +24,7 @@ public partial class BottomSheetService
         BottomSheetConstants.LocationSearchFilters => new LocationSearchFiltersPopupView(_serviceProvider, (LocationSearchFiltersPopupViewModel)parameter!),
         BottomSheetConstants.OptionPicker => new RadioOptionPickerView(_serviceProvider, (BottomSheetOptionPickerViewModel)parameter!),
         BottomSheetConstants.InputAction => new InputActionView(_serviceProvider, (BaseInputActionViewModel)parameter!),
+        BottomSheetConstants.AppFeedbackRequestor => new AppFeedbackLogRequestorView(_serviceProvider, (AppFeedbackLogRequestorViewModel)parameter!),
         _ => throw new NotSupportedException($"No bottom sheet for {pageKey}."),
     };
 }

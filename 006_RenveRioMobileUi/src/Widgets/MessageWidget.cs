@@ -38,8 +38,10 @@ public class MessageWidget : BaseWidgetView<MessageWidgetViewModel>
         // Load
         ViewModel.LoadCommand.Execute().Subscribe().DisposeWith(SubscriptionDisposables);
         
-        // Change visibility
-        ViewModel.WhenAnyValue(vm => vm.IsVisible)
+        // Change visibility: the widget starts hidden, so the view model's hidden values before its
+        // first shown message fade nothing out
+        IsVisible = false;
+        ViewModel.WhenAnyValue(vm => vm.IsVisible).SkipWhile(isVisible => !isVisible)
             .ObserveOn(RxApp.MainThreadScheduler)
             .Subscribe(async isVisible =>
             {

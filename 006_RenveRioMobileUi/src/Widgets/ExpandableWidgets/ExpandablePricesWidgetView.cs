@@ -66,7 +66,7 @@ public class ExpandablePricesWidgetView : BaseExpandableWidget<PricesWidgetViewM
                                 }.Assign(out _parcePrices) 
                             }
                         }
-                        .Bind(SegmentedButtonsView.SelectedValueProperty, path: nameof(PricesWidgetViewModel.IsLettersSelected)),
+                        .Bind(SegmentedButtonsView.SelectedValueProperty, path: nameof(PricesWidgetViewModel.IsLettersSelected), mode: BindingMode.TwoWay),
                         //Content Area
                         new VerticalStackLayout
                         {

@@ -10,7 +10,7 @@ public enum ProductType
     Brief,
     International,
 
-    // Names the app's screens use as well
-    letters = 4,
-    parcels = 5
+    // Names the app's screens use for the CMS's types
+    letters = Brief,
+    parcels = Paket
 }
