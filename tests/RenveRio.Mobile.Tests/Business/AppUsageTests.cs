@@ -44,6 +44,17 @@ public class AppUsageTests
         Assert.True(await VisitOn(Start.AddDays(21)));
     }
 
+    [Fact]
+    public async Task TheFirstVisitAfterOnboardingStartsTheRecord()
+    {
+        _settings.AppUserVisit = null;
+
+        Assert.False(await VisitOn(Start));
+
+        Assert.Equal(1, _settings.AppUserVisit!.VisitedCounter);
+        Assert.Equal(Start, _settings.AppUserVisit.LastVisit);
+    }
+
     private async Task<bool> VisitOn(DateTimeOffset day)
     {
         using var clock = new DateTimeContext(day);

@@ -28,7 +28,8 @@ public class AppFeedbackLogRequestorView : ReactiveContentView<AppFeedbackLogReq
             {
                 new SwitchView
                 {
-                    Text = translationService.Translate("FeedbackSendLogsSwitch")
+                    Title = translationService.Translate("LogPageTitle"),
+                    Text = translationService.Translate("LogDescription")
                 }
                 .Bind(SwitchView.IsToggledProperty, nameof(ViewModel.IsLocalLogSyncWithHubEnabled)),
 
