@@ -1,3 +1,5 @@
+using Microsoft.Extensions.DependencyInjection;
+using RenveRio.Mobile.Business.Services.ApiService;
 using RenveRio.Mobile.Ui.Pages.Settings;
 
 namespace RenveRio.Mobile.Tests.Host;
@@ -33,6 +35,18 @@ public class AccountTests
 
         app.Do($"open {ETicket}?branchCode=XX9999&qrCodeLocationId=MAIN");
         Assert.True(app.WaitFor(text => text.Contains("404")), app.Report());
+    }
+
+    [Fact]
+    public void WhileTheCircuitIsHeldOpenAnETicketLinkLoadsNothingAndRaisesNothing()
+    {
+        using var app = SignedIn();
+        app.Invoke(_ => Application.Current!.Handler!.MauiContext!.Services.GetRequiredService<ICircuitBreakerService>().Stop());
+
+        app.Do($"open {ETicket}?branchCode=BE3011&qrCodeLocationId=ENTRANCE-1", 3000);
+
+        Assert.Empty(app.Errors);
+        Assert.DoesNotContain("3. [tap]", app.Text);
     }
 
     [Fact]

@@ -97,7 +97,7 @@ public class ConsignmentTrackingTests
         using var app = Start();
         OpenTab(app, "Menu");
         app.Do($"tap {app.Number("Notifications")}");
-        app.Do($"tap {app.Number("Settings_MainPushButton_Caption")}", 4000);
+        app.Do($"tap {app.Number("Get messages about your consignments.")}", 4000);
 
         app.Do($"tap {app.Number("News and offers") + 1}");
         app.Do("back");

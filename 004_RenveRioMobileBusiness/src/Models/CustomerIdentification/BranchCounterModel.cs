@@ -58,7 +58,7 @@ public class BranchCounterModel : BaseServiceModel, IBranchCounterModel
             var theme = Application.Current?.RequestedTheme == AppTheme.Dark ? AppTheme.Dark : AppTheme.Light;
             return await _branchCounterService.GetBranch(info.BranchCode, theme);
         }
-        catch (Refit.ApiRequestException e) when (e.InnerException is Polly.CircuitBreaker.IsolatedCircuitException)
+        catch (Polly.CircuitBreaker.IsolatedCircuitException)
         {
             throw;
         }
@@ -127,7 +127,7 @@ public class BranchCounterModel : BaseServiceModel, IBranchCounterModel
             NewTicketIssued?.Invoke(ticket);
             return ticket;
         }
-        catch (Refit.ApiRequestException e) when (e.InnerException is Polly.CircuitBreaker.IsolatedCircuitException)
+        catch (Polly.CircuitBreaker.IsolatedCircuitException)
         {
             throw;
         }

@@ -246,7 +246,7 @@ public static class NetworkConfigExtensions
                 .AddHttpMessageHandler<AcceptLanguageHandler>()
                 .AddHttpMessageHandler<PostApiHeadersHandler>()
                 .ConfigurePrimaryMessageHandler()
-                .AddTypedClient(c => { return RestService.For<T>(c, new RefitSettings { ContentSerializer = contentSerializer ?? GetContentSerializer() }); })
+                .AddTypedClient(c => { return RestService.For<T>(c, new RefitSettings { ContentSerializer = contentSerializer ?? GetContentSerializer(), TransportExceptionFactory = PassTransportException }); })
                 .AddResiliencePipelineHandlerFromRegistry(RetryPipeline);
 
         return services;
@@ -264,11 +264,17 @@ public static class NetworkConfigExtensions
                 .AddHttpMessageHandler<AcceptLanguageHandler>()
                 .AddHttpMessageHandler<PostApiHeadersHandler>()
                 .ConfigurePrimaryMessageHandler()
-                .AddTypedClient(c => { return RestService.For<T>(c, new RefitSettings { ContentSerializer = contentSerializer ?? GetContentSerializer() }); })
+                .AddTypedClient(c => { return RestService.For<T>(c, new RefitSettings { ContentSerializer = contentSerializer ?? GetContentSerializer(), TransportExceptionFactory = PassTransportException }); })
                 .AddResiliencePipelineHandlerFromRegistry(RetryPipeline);
 
         return services;
     }
+
+    /// <summary>
+    ///     A failure before any response (no network, a held-open circuit) reaches the services as it was thrown,
+    ///     which is what they catch, instead of wrapped in Refit's ApiRequestException.
+    /// </summary>
+    private static Exception PassTransportException(HttpRequestMessage request, Exception exception, CancellationToken cancellationToken) => exception;
 
     private static void ConfigureHttpClient(HttpClient client, Uri uri)
     {

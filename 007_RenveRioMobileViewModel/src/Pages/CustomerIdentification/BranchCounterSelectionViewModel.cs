@@ -126,7 +126,7 @@ public partial class BranchCounterSelectionViewModel : BaseViewModel
             PriorityQueues = partitionedQueues.TryGetValue(true, out var priorityQueues) ? priorityQueues.AsList() : [];
             RegularQueues = partitionedQueues.TryGetValue(false, out var regularQueues) ? regularQueues.AsList() : [];
         }
-        catch (Refit.ApiRequestException e) when (e.InnerException is IsolatedCircuitException)
+        catch (IsolatedCircuitException)
         {
         }
     }
