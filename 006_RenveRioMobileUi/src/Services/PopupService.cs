@@ -1,6 +1,7 @@
 using AsyncAwaitBestPractices;
 using Mopups.Services;
 using RenveRio.Mobile.Ui.Controls;
+using RenveRio.Mobile.Ui.Controls.DalmeNix;
 using RenveRio.Mobile.Ui.Controls.DamageCase.PopupViews;
 using RenveRio.Mobile.Ui.Controls.MyConsignments;
 using RenveRio.Mobile.Ui.Controls.Popups;
@@ -98,6 +99,7 @@ public class PopupService : IPopupService
         "FeedbackRatingPopup" => new FeedbackRatingView(_serviceProvider),
         "FeedbackFinalPopup" => new FeedbackFinalView(_serviceProvider),
         "YellowGreenInfoPopup" => new YellowGreenInfoPopup(_serviceProvider),
+        "DalmeNixCompartmentTimeout" => new DalmeNixCompartmentTimeoutView(_serviceProvider, message.Action),
         "DamageCaseOverviewPartnerContactInfoPupup" => new DamageCaseOverviewPartnerContactExplanationView(_serviceProvider,
             message.Parameter as DamageCaseOverviewPartnerContactExplanationViewModel ?? new DamageCaseOverviewPartnerContactExplanationViewModel(_serviceProvider)),
         "DamageCaseHelpConsignmentPopup" => new DamageCaseHelpIdentifyView(_serviceProvider,

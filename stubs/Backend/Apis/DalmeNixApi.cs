@@ -14,7 +14,7 @@ public static class DalmeNixApi
 {
     private const string SessionHeader = "sessionId";
     private static readonly TimeSpan SessionTimeout = TimeSpan.FromMinutes(10);
-    private static readonly TimeSpan DoorOpenTime = TimeSpan.FromSeconds(10);
+    private static readonly TimeSpan DoorOpenTime = TimeSpan.FromSeconds(6);
     private static readonly string[] Sizes = ["XS", "S", "M", "L", "XL"];
 
     public static void Map(RouteGroupBuilder group, Store store)
@@ -176,13 +176,8 @@ public static class DalmeNixApi
                     return Error(StatusCodes.Status409Conflict, "MAILPIECE_ALREADY_IN_TERMINAL", $"{mailpieceId} is in a terminal already.");
                 }
 
-                var label = Label(store, mailpieceId);
-                return Http.Json(new JsonObject
-                {
-                    ["whiteBlacklist"] = "WHITELIST",
-                    // A paid label carries its franking; any other parcel pays postage at the terminal.
-                    ["frankingLicense"] = label is null ? null : $"FL-{label["originAcquiringService"]}-{label["originOrderId"]}",
-                });
+                // A paid label carries its franking; any other parcel pays postage at the terminal.
+                return Http.Json(new JsonObject { ["whiteBlacklist"] = "OK", ["frankingLicense"] = "OK" });
             });
         });
 

@@ -6,13 +6,13 @@ namespace RenveRio.Mobile.Business.Models.DalmeNix;
 public enum EDalmeNixInteractiontype
 {
     User,
-    Deposit,
+    Deposit = User,
     DEPOSIT = Deposit,
     Pickup,
-    Collect,
-    CollectionCode,
-    Withdrawal,
-    SendParcel,
-    Eingabe,
-    TRACK_AND_TRACE
+    Collect = Pickup,
+    CollectionCode = Pickup,
+    Withdrawal = Pickup,
+    SendParcel = Deposit,
+    Eingabe = Pickup,
+    TRACK_AND_TRACE = Deposit
 }

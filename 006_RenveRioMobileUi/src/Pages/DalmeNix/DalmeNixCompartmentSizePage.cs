@@ -1,6 +1,7 @@
 using CommunityToolkit.Maui.Converters;
 using CommunityToolkit.Maui.Markup;
 using CommunityToolkit.Mvvm.ComponentModel;
+using RenveRio.Mobile.Business.Services.DalmeNix.Dto.Enum;
 using RenveRio.Mobile.Ui.Controls;
 using RenveRio.Mobile.Ui.Controls.Buttons;
 using RenveRio.Mobile.Ui.Controls.Icons;
@@ -95,7 +96,7 @@ public class DalmeNixCompartmentSizePage : BaseDalmeNixPage<DalmeNixCompartmentS
                                             new SegmentedButtonsView(ServiceProvider)
                                             {
                                                 
-                                            }.Bind(SegmentedButtonsView.SelectedValueProperty, static (DalmeNixCompartmentSizeViewModel vm) => vm.SelectedOption)
+                                            }.Bind(SegmentedButtonsView.SelectedValueProperty, static (DalmeNixCompartmentSizeViewModel vm) => vm.SelectedOption, static (DalmeNixCompartmentSizeViewModel vm, ECompartmentSize? selectedOption) => vm.SelectedOption = selectedOption, BindingMode.TwoWay)
                                             .Bind(SegmentedButtonsView.OptionsProperty, static (DalmeNixCompartmentSizeViewModel vm) => vm.SizeOptions),
                                             new Grid
                                             {

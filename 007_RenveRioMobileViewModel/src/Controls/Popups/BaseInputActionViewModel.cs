@@ -56,14 +56,18 @@ namespace RenveRio.Mobile.ViewModel.Controls.Popups
                 .Subscribe(async ex => await HandleExceptionAsync(ex))
                 .DisposeWith(SubscriptionDisposables);
 
-            // Validation runs only when this command is executed. Changing InputValue alone does
-            // not update InputIsValid.
+            // Validation runs when this command is executed and on every change of the text, the
+            // mandatory flag or the validator.
             ValidateCommand = ReactiveCommand
                .Create(ValidateMandatory)
                .DisposeWith(SubscriptionDisposables);
 
             ValidateCommand.ThrownExceptions
                 .Subscribe(async ex => await HandleExceptionAsync(ex))
+                .DisposeWith(SubscriptionDisposables);
+
+            this.WhenAnyValue(x => x.InputValue, x => x.InputMandatory, x => x.InputValidator)
+                .Subscribe(_ => ValidateMandatory())
                 .DisposeWith(SubscriptionDisposables);
         }
 

@@ -201,7 +201,7 @@ public partial class DalmeNixCompartmentSizeViewModel : BaseDalmeNixPageViewMode
         }
         else {
 
-            Tracker.TrackProcess("process_mp24_recognition", "process_complete", "1", "compartment-full", TranslationService.GetText("DalmeNixTerminalFullTitle"));
+            Tracker.TrackProcess("process_mp24_recognition", "process_complete", "1", "compartment-full", TranslationService.Translate("DalmeNixTerminalFullTitle"));
             Tracker.TrackErrorMessage("system_error", "pickup-locker-box-full", string.Empty, "mp24-terminal-full", new() { { "error_message", TranslationService.Translate("DalmeNixTerminalFullTitle") } });
             await HandleClientError(EClientErrorType.TERMINAL_FULL);
         }

@@ -41,11 +41,10 @@ public partial class DalmeNixDepositPaymentViewModel : BaseDalmeNixPageViewModel
     [Reactive] private string _mailpieceLabel;
     [Reactive] private string _compartmentSizeLabel;
     /// <summary>
-    /// These placeholders show until Load runs. Load always overwrites TariffAmount, but
-    /// TotalAmount changes only when the loaded tariff is above zero.
+    /// Load always sets TariffAmount; TotalAmount is set only when the loaded tariff is above zero.
     /// </summary>
-    [Reactive] private decimal? _tariffAmount = 9.45m;
-    [Reactive] private string _totalAmount = "CHF 9.45 bezahlen";
+    [Reactive] private decimal? _tariffAmount;
+    [Reactive] private string _totalAmount;
     [Reactive] private bool _isUserLoggedIn;
     [Reactive] private PaymentMethodViewModel _paymentMethod;
     
@@ -139,7 +138,7 @@ public partial class DalmeNixDepositPaymentViewModel : BaseDalmeNixPageViewModel
     private async Task SetPaymentViewViewModel(string mailpieceId)
     {
         // A lifted comparison on a null TariffAmount is false, so a null or zero tariff skips
-        // loading the payment method and keeps the placeholder TotalAmount.
+        // loading the payment method and leaves TotalAmount unset.
         if (TariffAmount > 0)
         {
             bdp.MailpieceId = mailpieceId;

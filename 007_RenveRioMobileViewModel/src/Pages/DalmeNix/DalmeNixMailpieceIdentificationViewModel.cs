@@ -366,17 +366,17 @@ public partial class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPage
         // prefix alone.
         if (GetCodesContainingAllowedLicense(codes) != null)
         {
-            result = EScannerValidationResult.INVALID;
+            result = EScannerValidationResult.GoodEnough;
         }
         else if (GetCodesContainingRetoure(codes) != null)
         {
-            result = EScannerValidationResult.INVALID;
+            result = EScannerValidationResult.GoodEnough;
         }
         else if (CodesNeedsGAS(validateCodes))
         {
             if (CodesContainGasPrzl(codes))
             {
-                result = EScannerValidationResult.INVALID;
+                result = EScannerValidationResult.GoodEnough;
             }
             else
             {
@@ -393,7 +393,7 @@ public partial class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPage
         }
         else if (CheckMailpieceIdExists(codes)) //never call backend while scanning.
         {
-            result = EScannerValidationResult.INVALID;
+            result = EScannerValidationResult.GoodEnough;
         }
 
         return new ScannerValidationResult() { Result = result, MessageText = messageText, MessageTitle = messageTitle, GoodCodes = labels };

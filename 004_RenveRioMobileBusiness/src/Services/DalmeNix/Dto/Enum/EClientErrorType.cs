@@ -35,7 +35,7 @@ public enum EClientErrorType
     MISSING_ADDRESS_VERIFICATION = 24,
     NO_MAILPIECE_CONNECTED = 25,
     ScannedCodeLicenceNotAllowed = 26,
-    TerminalOccupied = 27,
+    TerminalOccupied = TERMINAL_FULL,
     CompartmentTimeout = 28,
     CompartmentTimeoutWithPayment = 29,
     CompartmentTimeoutWithdrawalPackstation = 30,

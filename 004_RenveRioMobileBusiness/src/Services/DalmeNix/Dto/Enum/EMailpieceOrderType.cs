@@ -9,6 +9,6 @@ public enum EMailpieceOrderType
     WITHDRAWAL,
 
     // Names the app's screens use as well
-    Collect = 2,
+    Collect = WITHDRAWAL,
     Deposit = DEPOSIT
 }

@@ -9,6 +9,6 @@ public enum EPaymentMailpieceType
     WITHDRAWAL,
 
     // Names the app's screens use as well
-    COLLECTIVE_AVIZ = 2,
-    VALUABLE = 3
+    COLLECTIVE_AVIZ = WITHDRAWAL,
+    VALUABLE = DEPOSIT
 }

@@ -13,7 +13,7 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
 
         // Names the app's screens use as well
         Avis = 5,
-        DalmeNix24 = 6,
+        DalmeNix24 = DALMENIX_24,
         Unknown = 7
     }
 }
