@@ -289,12 +289,8 @@ public static class DamageCaseApi
 
         group.MapGet("/reports/shipment/mailpiece-information/{mailpieceId}", (string mailpieceId, HttpContext context) => WithUser(store, context, _ =>
         {
+            // Information on the number itself: an unknown consignment is the prerequisite's special case.
             var mailpiece = MailpieceTrackingApi.ById(store, mailpieceId);
-            if (mailpiece is null && !InternationalId.IsMatch(mailpieceId))
-            {
-                return Http.NotFound($"No mailpiece {mailpieceId}.");
-            }
-
             return Http.Json(new JsonObject
             {
                 ["mailpieceId"] = (string?)mailpiece?["mailpieceId"] ?? mailpieceId,
