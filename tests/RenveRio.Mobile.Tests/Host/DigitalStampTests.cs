@@ -1,0 +1,134 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Web;
+using RenveRio.Host.Device;
+
+namespace RenveRio.Mobile.Tests.Host;
+
+/// <summary>
+/// Franking a letter and sending a parcel with a label made online, as a new user does. What the
+/// device shows outside the app (the share sheet) is read from its output.
+/// </summary>
+[Collection("Host")]
+public sealed class DigitalStampTests : IDisposable
+{
+    private readonly StringWriter _device = new();
+
+    public DigitalStampTests() => DeviceOutput.Writer = _device;
+
+    public void Dispose() => DeviceOutput.Writer = Console.Out;
+
+    /// <summary>
+    /// Opens Send, taps the tile and signs in from the entry page's login button.
+    /// </summary>
+    private static void OpenSignedIn(HostedApp app, string tile, string page)
+    {
+        Assert.True(app.ReachDashboard(), app.Report());
+        app.Do("tap 2");
+        app.Do($"tap {app.Number(tile)}", 3000);
+        app.Do($"tap {app.Number("] Log in and continue")}");
+        app.Do($"tap {app.Number("] Log in")}");
+        Assert.True(app.WaitFor(text => text.Contains(page) && !text.Contains("[busy]")), app.Report());
+    }
+
+    [Fact]
+    public void LetterB5APostIsPaidOnTheBillingPageAndShowsItsCode()
+    {
+        using var app = HostedApp.Start();
+        OpenSignedIn(app, "Frank a letter", "Pay CHF 1.20");
+        app.Do($"tap {app.Number("Please accept the terms of use.")}");
+        app.Do($"tap {app.Number("Choose payment method")}");
+        app.Do($"tap {app.Number("Other payment methods")}");
+        app.Do($"tap {app.Number("1.20")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 1.20")), app.Report());
+
+        // Paid by the test, the provider's page links back to the app with the code.
+        var code = PayAndReturn(app);
+        app.Do($"tap {app.Number("Show code")}", 3000);
+        Assert.True(app.WaitFor(text => text.Contains(code[..4]) && text.Contains(code[4..8]) && text.Contains(code[8..])), app.Report());
+    }
+
+    [Fact]
+    public void ParcelLabelOfTheBusinessUserIsPaidAndItsPdfShared()
+    {
+        using var app = OpenParcelRecipient();
+        FillRecipient(app, "3011");
+        app.Do($"tap {app.Number("] Next")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
+        app.Do($"tap {app.Number("up to 10 kg")}");
+        app.Do($"tap {app.Number("] Economy")}");
+        app.Do($"tap {app.Number("Please accept the terms of use.")}");
+        app.Do($"tap {app.Number("Choose payment method")}");
+        app.Do($"tap {app.Number("Other payment methods")}");
+        app.Do($"tap {app.Number("11.50")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 11.50")), app.Report());
+
+        PayAndReturn(app);
+        app.Do($"tap {app.Number("Show label")}", 3000);
+        app.Do($"tap {app.Number("Print label")}", 3000);
+
+        Assert.Matches(@"\[share\] .*\.pdf", _device.ToString());
+    }
+
+    [Fact]
+    public void AWrongPostcodeKeepsNextDisabled()
+    {
+        using var app = OpenParcelRecipient();
+        FillRecipient(app, "99");
+
+        Assert.Contains("[button, disabled] Next", app.Text);
+    }
+
+    [Fact]
+    public void ThePrivateUserIsAskedToSwitchForAParcelLabel()
+    {
+        using var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = "private" });
+        OpenSignedIn(app, "Send a parcel", "Please log in with a private account.");
+
+        Assert.Contains("Log out", app.Text);
+    }
+
+    /// <summary>
+    /// The business user opens Send a parcel, drops the parcel off and signs in: the recipient's form.
+    /// </summary>
+    private static HostedApp OpenParcelRecipient()
+    {
+        var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = "business" });
+        Assert.True(app.ReachDashboard(), app.Report());
+        app.Do("tap 2");
+        app.Do($"tap {app.Number("Send a parcel")}", 3000);
+        app.Do($"tap {app.Number("drop it off myself")}");
+        app.Do($"tap {app.Number("] Log in and continue")}");
+        app.Do($"tap {app.Number("] Log in")}");
+        Assert.True(app.WaitFor(text => text.Contains("Street") && !text.Contains("[busy]")), app.Report());
+        return app;
+    }
+
+    private static void FillRecipient(HostedApp app, string postcode)
+    {
+        app.Do($"type {app.Number("First name")} Hans");
+        app.Do($"type {app.Number("Last name")} Muster");
+        app.Do($"type {app.Number("Postcode")} {postcode}");
+        app.Do($"type {app.Number("Town")} Bern");
+        app.Do($"type {app.Number("Street")} Bahnhofstrasse");
+        app.Do($"type {app.Number("No.")} 5", 3000);
+    }
+
+    /// <summary>
+    /// Marks the bill on screen paid and opens the page's link back to the app, as the provider's page
+    /// does once paid; returns the mailpiece id it carries.
+    /// </summary>
+    private static string PayAndReturn(HostedApp app)
+    {
+        var url = Regex.Match(app.Text, @"\[web\] (\S+)").Groups[1].Value;
+        using var http = new HttpClient();
+        http.PostAsync(url.Replace("/billing/pay/", "/billing/orders/") + "/paid", null).Result.EnsureSuccessStatusCode();
+        var link = WebUtility.HtmlDecode(Regex.Match(http.GetStringAsync(url).Result, "href=\"([^\"]+)\"").Groups[1].Value);
+        Assert.Contains("billingonline/SUCCESS", link);
+        app.Do($"open {link}", 3000);
+        return HttpUtility.ParseQueryString(new Uri(link).Query)["mailpieceId"]!;
+    }
+}
