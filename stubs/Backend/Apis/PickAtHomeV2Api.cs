@@ -45,7 +45,7 @@ public static class PickAtHomeV2Api
                 .ToList();
             return Http.Json(new JsonObject
             {
-                ["orders"] = new JsonArray(orders.Skip(offset).Take(limit).Select(Seed.Public).ToArray()),
+                ["orders"] = new JsonArray(orders.Skip(offset).Take(limit > 0 ? limit : orders.Count).Select(Seed.Public).ToArray()),
                 ["_Metadata"] = new JsonObject { ["totalCount"] = orders.Count, ["offset"] = offset, ["limit"] = limit },
             });
         }));

@@ -64,7 +64,7 @@ namespace RenveRio.Mobile.Ui.Pages.Activity
                 HorizontalOptions = LayoutOptions.Fill,
                 VerticalOptions = LayoutOptions.Center,
             }
-             .Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ActivityViewModel.CurrentActivityStatus))
+             .Bind(SegmentedButtonsView.SelectedValueProperty, nameof(ActivityViewModel.CurrentActivityStatus), Microsoft.Maui.Controls.BindingMode.TwoWay)
              .Bind(IsVisibleProperty, nameof(ViewModel.MultipleParcels), converter: new InvertedBoolConverter());
 
             // This must run after ViewModel is assigned, or ItemsSource would be null. It must

@@ -12,7 +12,8 @@ using RenveRio.Mobile.Business.Services.Mcs.Dto;
 using RenveRio.Mobile.Business.Services.Mcs.Dto.Enum;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
 using RenveRio.Mobile.ViewModel.Pages.Base;
-using RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details;
+using RenveRio.Mobile.ViewModel.Pages.HouseService;
+using RenveRio.Mobile.ViewModel.Pages.MobileCodeService.ParcelSend;
 using ReactiveUI;
 using Order = RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto.Order;
 
@@ -31,6 +32,7 @@ public partial class ActivityViewModel : BaseViewModel
     private readonly IHouseServiceModel _houseServiceModel;
     private readonly ActivityMessage? _message;
     private int _pageNumber;
+    private bool _itemOpened;
 
     [Reactive] private string _pageTitle;
     [Reactive] private ActivityStatus _currentActivityStatus;
@@ -95,6 +97,14 @@ public partial class ActivityViewModel : BaseViewModel
             {
                 ShowParcels(_message!.Order);
                 return;
+            }
+
+            // The widget opens this page with one of its items: that item's detail opens first,
+            // once, over the list.
+            if (_message is { Mailpiece: not null } or { Order: not null } or { DomicileOrder: not null } && !_itemOpened)
+            {
+                _itemOpened = true;
+                await SelectionChanged(ToDisplay(_message.Mailpiece, _message.Order, _message.DomicileOrder));
             }
 
             HasHouseService = await HasHouseServiceSafe();
@@ -191,7 +201,8 @@ public partial class ActivityViewModel : BaseViewModel
                          $"{parcel.Recipient?.LastName ?? string.Empty}" +
                          $"{parcel.Recipient?.OrganisationName}").Trim(),
                 IsBadgeInfoDisplayed = parcel.UnsuccessfulReason is not null,
-                Order = order
+                Order = order,
+                OrderParcelMailPieceId = parcel.Identifier?.MailpieceId
             });
         }
         IsLoadMoreEnabled = false;
@@ -244,14 +255,21 @@ public partial class ActivityViewModel : BaseViewModel
     }
 
     /// <summary>
-    /// A multi-parcel order opens its parcel list; a mailpiece opens its consignment details.
+    /// A multi-parcel order opens its parcel list; an order, a house service order, a letter code
+    /// or a parcel code opens its own detail page.
     /// </summary>
     private async Task SelectionChanged(ActivityDisplay activity)
     {
         if (activity.Order?.Detail?.Parcel?.Parcels?.Count > 1 && !MultipleParcels)
             await OpenModal("activity-page", new ActivityMessage { Order = activity.Order });
-        else if (!string.IsNullOrEmpty(activity.MailpieceData?.MailpieceId))
-            await NavigateTo("mys-shipment-details", new MyConsignmentDetailsMessage(MailpieceId: activity.MailpieceData.MailpieceId));
+        else if (activity.Order is not null)
+            await OpenModal("mcs", new McsPageMessage("pick-at-home-detail", new PickAtHomeParcelSendViewModel.PickAtHomeParcelSendMessage(activity.Order, null, activity.OrderParcelMailPieceId)));
+        else if (activity.DomicileOrder is not null)
+            await NavigateTo("houseservice", new HouseServicePageMessage("details", new HouseServiceSendViewModel.HouseServiceSendMessage(activity.DomicileOrder)));
+        else if (activity.MailpieceData?.Product?.MailpieceType is MailpieceType.Letter)
+            await OpenModal("mcs", new McsPageMessage("stamp-detail", new McsMessage(activity.MailpieceData)));
+        else if (activity.MailpieceData is not null)
+            await OpenModal("mcs", new McsPageMessage("parcel-detail", new McsParcelSendViewModel.McsParcelSendMessage(activity.MailpieceData)));
     }
 
     private async Task<bool> HasHouseServiceSafe()

@@ -134,7 +134,7 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
         // The key suffix is the service enum name, so every service needs its own translation
         // entry. A missing summary leaves only the bare prefix as the key.
         OrderTitle = TranslationService.Translate($"HouseServiceSendOrderTitle{_currentOrder.Summary?.Service}");
-        IsValid = DomicileServiceOrderStatus.Valid.Equals(_currentOrder.Summary?.Status);
+        IsValid = DomicileServiceOrderStatus.OPEN.Equals(_currentOrder.Summary?.Status);
 
         CreatedAt = _currentOrder.Summary?.CreationTimestamp?.GetCompactDate();
 
@@ -206,7 +206,7 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
         // The tracking hint is shown only for pickup orders while it is being picked up. It is
         // never cleared here, so a reload keeps any earlier value.
         if (_currentOrder?.Summary?.Service.Equals(Service.PICKUP) == true && _currentOrder.Summary?.StatusDetail?.Equals(
-                DomicileServiceOrderStatusDetail.PickingUp) == true)
+                DomicileServiceOrderStatusDetail.PROCESSING) == true)
         {
             InfoDescription = TranslationService.Translate(key: "HouseServiceSendTrackingInfo");
         }
@@ -230,9 +230,7 @@ public partial class HouseServiceSendViewModel : BaseHouseServicePageViewModel
     /// </summary>
     private static bool IsCancelable(DomicileServiceOrderStatusDetail? status)
     {
-        return status?.IsOneOf(DomicileServiceOrderStatusDetail.Unknown,
-                               DomicileServiceOrderStatusDetail.PickupIn,
-                               DomicileServiceOrderStatusDetail.PickupAt) == true;
+        return DomicileServiceOrderStatusDetail.OPEN.Equals(status);
     }
 
     private void SetNextStepDescriptions(Service? service)

@@ -342,10 +342,9 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
 
     private async Task SetCurrentPickAtHomeOrder(IEnumerable<Order> existingOrders)
     {
-        // Any order still in the Created state is reused, so scanning the same parcel again does
-        // not book a second pickup. An empty result or only non-Created orders leads to a new
-        // order.
-        if (existingOrders.Any(order => OrderStateType.Created.Equals(order.State)))
+        // Any order still pending is reused, so scanning the same parcel again does not book a
+        // second pickup. An empty result or only non-pending orders leads to a new order.
+        if (existingOrders.Any(order => OrderStateType.PENDING.Equals(order.State)))
         {
             CurrentPickAtHomeOrder = existingOrders.FirstOrDefault();
             Validate();

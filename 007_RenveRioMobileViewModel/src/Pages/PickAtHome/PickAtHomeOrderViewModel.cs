@@ -179,9 +179,8 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
             PickAtHomeLocationCommand.ThrownExceptions
                 .Subscribe(async ex => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
 
-            // Can-execute follows the size-open flag, which also stops ChooseSize from opening a
-            // second picker.
-            PickAtHomeSizeCommand = ReactiveCommand.CreateFromTask(ChooseSize, this.WhenAnyValue(vm => vm._isSizeOptionsOpen))
+            // ChooseSize itself stops a second picker from opening while one is showing.
+            PickAtHomeSizeCommand = ReactiveCommand.CreateFromTask(ChooseSize)
                 .DisposeWith(SubscriptionDisposables);
 
             PickAtHomeSizeCommand.ThrownExceptions
@@ -615,9 +614,9 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                         CurrentOrder.Domicile?.Address?.HouseNumber);
 
                     // With the address checker on, collection is offered only when the domicile's
-                    // house-key check returns OK. With it off, a complete street, city and
+                    // house-key check finds it. With it off, a complete street, city and
                     // postcode is enough.
-                    IsCollectionInformationActive = AddressCheckerStatus.OK.Equals(addressCheckStatus);
+                    IsCollectionInformationActive = AddressCheckerStatus.Found.Equals(addressCheckStatus);
                 }
                 else
                 {
@@ -669,7 +668,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                     CurrentOrder.Domicile?.LastName,
                     CurrentOrder.Domicile?.Address?.Postcode,
                     CurrentOrder.Domicile?.Address?.City,
-                    CurrentOrder.Domicile?.Address?.Street) == AddressCheckerStatus.OK;
+                    CurrentOrder.Domicile?.Address?.Street) == AddressCheckerStatus.Complete;
             }
 
             var sender = CurrentOrder.Detail?.Parcel?.Parcels?.FirstOrDefault()?.Sender;
@@ -685,7 +684,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                     sender?.LastName,
                     sender?.Address?.Postcode,
                     sender?.Address?.City,
-                    sender?.Address?.Street) == AddressCheckerStatus.OK;
+                    sender?.Address?.Street) == AddressCheckerStatus.Complete;
             }
 
             CollectionAddress = CollectionAddressValidAndComplete
@@ -706,7 +705,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
             address?.Street,
             address?.HouseNumber);
 
-            return AddressCheckerStatus.OK.Equals(addressCheckStatus);
+            return AddressCheckerStatus.Found.Equals(addressCheckStatus);
 
         }
 
@@ -727,7 +726,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 addressToCheck.Postcode
             );
 
-            return status == AddressCheckerStatus.OK;
+            return status == AddressCheckerStatus.Complete;
         }
 
         private async Task ChooseDate()

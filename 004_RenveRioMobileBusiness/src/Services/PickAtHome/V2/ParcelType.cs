@@ -14,8 +14,8 @@ public enum ParcelType
     // Names the app's screens use as well
     CHARGEABLE = 5,
     ChargeableItem = 6,
-    Goods = 7,
+    Goods = GAS,
     Letter = 8,
     REGISTERED = 9,
-    Regular = 10
+    Regular = ZERO_ONE
 }

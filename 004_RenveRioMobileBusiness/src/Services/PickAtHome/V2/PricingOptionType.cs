@@ -14,6 +14,6 @@ public enum PricingOptionType
     COLLECT,
 
     // Names the app's screens use as well
-    IN_APARTMENT_FEE = 7,
-    MAILPIECE_COLLECTION = 8
+    IN_APARTMENT_FEE = FLOOR,
+    MAILPIECE_COLLECTION = COLLECT
 }

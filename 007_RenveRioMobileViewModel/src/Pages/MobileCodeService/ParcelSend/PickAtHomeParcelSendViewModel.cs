@@ -286,8 +286,8 @@ public class PickAtHomeParcelSendViewModel : BaseMcsParcelSendViewModel
         // order or state counts as valid.
         IsValid =
             _message.PickAtHomeOrder?.State?.IsOneOf(
-                OrderStateType.Created,
-                OrderStateType.TransportContainerCreated
+                OrderStateType.PENDING,
+                OrderStateType.APPROVED
             ) ?? true;
 
         return Task.CompletedTask;
