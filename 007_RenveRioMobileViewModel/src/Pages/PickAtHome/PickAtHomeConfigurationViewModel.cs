@@ -142,15 +142,15 @@ public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
 
         if (matchingParcel != null)
         {
-            // Any format other than BULKY, including no selection yet, maps to PACK.
+            // Any format other than BULKY, including no selection yet, maps to economy.
             matchingParcel.ProductCode = SelectedFormatOption == FormatOption.BULKY
-                ? ProductCodeType.PACKAGE
-                : ProductCodeType.PACK;
+                ? ProductCodeType.ECOSP
+                : ProductCodeType.ECO;
 
             matchingParcel.PhysicalProperties ??= new PhysicalProperties();
 
             // Size is cleared when switching away from BULKY, so an earlier SIZE_2 does not stay
-            // on a PACK.
+            // on a standard parcel.
             matchingParcel.PhysicalProperties!.Size = SelectedFormatOption == FormatOption.BULKY
                 ? ParcelSizeType.SIZE_2
                 : null;
@@ -158,8 +158,8 @@ public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
             matchingParcel.PhysicalProperties.WeightUpperBound = SelectedMaximumWeight;
         }
         
-        // Both product code and weight bound must match exactly, e.g. a PACK at 2000 matches only
-        // a product listed as PACK with bound 2000.
+        // Both product code and weight bound must match exactly, e.g. an ECO at 2000 matches only
+        // a product listed as ECO with bound 2000.
         var correctParcelProduct = _parcelCollectionInstructions?
             .Products
             ?.FirstOrDefault(product =>
