@@ -1,0 +1,103 @@
+using System.Net;
+using System.Text.RegularExpressions;
+
+namespace RenveRio.Mobile.Tests.Host;
+
+/// <summary>
+/// Collection at home, house services and My orders, as a new user who signs in during onboarding.
+/// </summary>
+[Collection("Host")]
+public class OrderTests
+{
+    private static HostedApp SignedIn()
+    {
+        var app = HostedApp.Start();
+        Assert.True(app.WaitFor(text => text.Contains("Log in") || app.Do("tap 1").Contains("Log in")), app.Report());
+        app.Do($"tap {app.Number("Log in")}", 3000);
+        Assert.True(app.ReachDashboard(), app.Report());
+        return app;
+    }
+
+    private static void Tap(HostedApp app, string words, int offset = 0)
+    {
+        Assert.True(app.WaitFor(text => text.Contains(words), 20), app.Report());
+        app.Do($"tap {app.Number(words) + offset}", 2500);
+    }
+
+    [Fact]
+    public async Task APickAtHomeParcelIsPaidAndItsOrderShown()
+    {
+        using var app = SignedIn();
+        Tap(app, "Send");
+        Tap(app, "Collection at home");
+        app.Do("scan 990012345600000123", 3000);
+        Tap(app, "Standard");
+        Tap(app, "up to 10 kg");
+        Tap(app, "Next");
+        Tap(app, "Which size?", -1);
+        Tap(app, "Medium");
+        Tap(app, "Additional information", -1);
+        Tap(app, "In person at the door");
+        Tap(app, "I have read", -1);
+        Tap(app, "Pay CHF 4.00");
+
+        Assert.True(app.WaitFor(text => text.Contains("Status: UNPAID")), app.Report());
+        var bill = Regex.Match(app.Text, @"billing/pay/(\d+)").Groups[1].Value;
+        using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
+        (await http.PostAsync($"/billing/orders/{bill}/paid", null)).EnsureSuccessStatusCode();
+        var page = await http.GetStringAsync($"/billing/pay/{bill}");
+        app.Do("open " + WebUtility.HtmlDecode(Regex.Match(page, "href=\"([^\"]+)\"").Groups[1].Value));
+
+        Tap(app, "Show order");
+        Assert.True(app.WaitFor(text => text.Contains("Order PAH-") && text.Contains("Pickup on")), app.Report());
+    }
+
+    [Fact]
+    public void AWrongCodeSaysSo()
+    {
+        using var app = HostedApp.Start();
+        Assert.True(app.ReachDashboard(), app.Report());
+        Tap(app, "Send");
+        Tap(app, "Collection at home");
+        app.Do("scan 12345");
+
+        Assert.True(app.WaitFor(text => text.Contains("This code can't be used here.")), app.Report());
+    }
+
+    [Fact]
+    public void AHouseServiceOrderIsPlacedShownAndCancelled()
+    {
+        using var app = SignedIn();
+        Tap(app, "Menu");
+        Tap(app, "House service");
+        Tap(app, "Find out more");
+        Tap(app, "Stamp order");
+        Tap(app, "Mailbox");
+        Tap(app, "Front door", 1);
+        Tap(app, "Next");
+        Tap(app, "I have read", -1);
+        Tap(app, "Order");
+        Tap(app, "View order");
+        Tap(app, "Cancel order");
+        Tap(app, "Yes, cancel");
+
+        Assert.True(app.WaitFor(text => text.Contains("Cancelled") && !text.Contains("Cancel order")), app.Report());
+    }
+
+    [Fact]
+    public void MyOrdersOpenEachItemsDetail()
+    {
+        using var app = SignedIn();
+        Tap(app, "Menu");
+        Tap(app, "My orders");
+        foreach (var (item, detail) in new[] { ("990012345600000079", "Order R-5521"), ("QK7M2X9PHT4C", "Order 900"), ("Pick@home", "Order PAH-900") })
+        {
+            Tap(app, item);
+            Assert.True(app.WaitFor(text => text.Contains(detail), 20), app.Report());
+            app.Do("back");
+        }
+
+        Tap(app, "Completed");
+        Assert.True(app.WaitFor(text => text.Contains("ZT4H8N3RW6LN")), app.Report());
+    }
+}
