@@ -4,6 +4,8 @@ using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto;
 using AvgkOrder = RenveRio.Mobile.Business.Services.AVGK.Dto.Order;
 using ParcelSizeType = RenveRio.Mobile.Business.Services.PickAtHome.V2.ParcelSizeType;
+using ParcelType = RenveRio.Mobile.Business.Services.PickAtHome.V2.ParcelType;
+using PricingOptionType = RenveRio.Mobile.Business.Services.PickAtHome.V2.PricingOptionType;
 
 namespace RenveRio.Mobile.Tests.Business;
 
@@ -36,5 +38,16 @@ public class DtoParsingTests
 
         Assert.Contains("\"Sizes\":[\"SMALL\",\"LARGE\"]", json);
         Assert.Equal([ParcelSizeType.SMALL, ParcelSizeType.LARGE], JsonSerializer.Deserialize<PhysicalPropertiesRange>(json)!.Sizes);
+    }
+
+    [Fact]
+    public void ThePickAtHomeApisParcelTypeAndPricingNamesReadAsTheNamesTheScreensCompare()
+    {
+        var parcel = JsonSerializer.Deserialize<Parcel>("{\"Type\":\"ZERO_ONE\"}");
+        var services = JsonSerializer.Deserialize<List<AdditionalPriceService>>("[{\"Type\":\"COLLECT\"},{\"Type\":\"FLOOR\"},{\"Type\":\"GAS\"}]");
+
+        Assert.Equal(ParcelType.Regular, parcel!.Type);
+        Assert.Equal(ParcelType.Goods, JsonSerializer.Deserialize<Parcel>("{\"Type\":\"GAS\"}")!.Type);
+        Assert.Equal([PricingOptionType.MAILPIECE_COLLECTION, PricingOptionType.IN_APARTMENT_FEE, null], services!.Select(s => s.Type));
     }
 }
