@@ -369,9 +369,9 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
                 SelectedColletionLocation = CurrentOrder.Collection?.Place;
             }
 
-            // A stored floor means the order was sent as ATDOMICILE plus floor, which is how an
-            // in-apartment pick-up is saved. This maps it back to INAPTORHOUSE so the floor entry
-            // is shown again.
+            // A stored floor means the order was sent as upper-floor collection plus floor, which
+            // is how an in-apartment pick-up is saved. This maps it back to INAPTORHOUSE so the
+            // floor entry is shown again.
             if (!string.IsNullOrEmpty(FloorOrAppartmentNumber))
             {
                 SelectedColletionLocation = PlaceType.INAPTORHOUSE;
@@ -455,13 +455,13 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
 
             CurrentOrder.Collection ??= new CollectionInformation();
 
-            // INAPTORHOUSE is never sent as a place. It goes to the service as ATDOMICILE, with
-            // the floor text carrying the apartment detail. On reload, the non-empty floor in
+            // INAPTORHOUSE is never sent as a place. It goes to the service as the upper-floor
+            // collection, with the floor text carrying the apartment detail. On reload, the non-empty floor in
             // LoadInitialData turns it back into INAPTORHOUSE.
             if (PlaceType.INAPTORHOUSE.Equals(SelectedColletionLocation))
             {
                 CurrentOrder.Collection.Floor = FloorOrAppartmentNumber;
-                CurrentOrder.Collection.Place = PlaceType.ATDOMICILE;
+                CurrentOrder.Collection.Place = PlaceType.PICK_AT_HOME_COLLECT_FROM_UPPER_FLOOR;
             }
 
             // Always overwritten, so clearing the field clears the stored value.
@@ -474,12 +474,12 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
 
             try
             {
-                // Same mapping as in UpdateDataOnModel, because the service takes ATDOMICILE
-                // rather than INAPTORHOUSE.
+                // Same mapping as in UpdateDataOnModel, because the service takes the upper-floor
+                // collection rather than INAPTORHOUSE.
                 if (PlaceType.INAPTORHOUSE.Equals(SelectedColletionLocation)
                 && CurrentOrder.Collection != null)
                 {
-                    CurrentOrder.Collection.Place = PlaceType.ATDOMICILE;
+                    CurrentOrder.Collection.Place = PlaceType.PICK_AT_HOME_COLLECT_FROM_UPPER_FLOOR;
                 }
 
                 await PickAtHomeV2ServiceModel.UpdateOrder(CurrentOrder);
