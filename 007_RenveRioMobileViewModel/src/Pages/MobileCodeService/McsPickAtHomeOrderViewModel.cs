@@ -802,10 +802,10 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
         var address = McsServiceModel.CurrentParcelOrder?.PickAtHome?.CollectionAddress;
         var addressCheck = await HouseKeyForAddress(address?.Postcode4, address?.City, address?.Street, address?.HouseNumber);
 
-        CollectionAddressValidAndComplete = addressCheck.AddressChecked == AddressCheckerStatus.Exact && addressCheck.HouseKey > 0;
+        CollectionAddressValidAndComplete = addressCheck.AddressChecked == AddressCheckerStatus.Found && addressCheck.HouseKey > 0;
         if (CollectionAddressValidAndComplete)
         {
-            CollectionAddressValidAndComplete = IsAddressComplete(address?.CompanyName, address?.FirstName, address?.LastName, address?.Postcode4, address?.City, address?.Street) == AddressCheckerStatus.Exact;
+            CollectionAddressValidAndComplete = IsAddressComplete(address?.CompanyName, address?.FirstName, address?.LastName, address?.Postcode4, address?.City, address?.Street) == AddressCheckerStatus.Complete;
             if (CollectionAddressValidAndComplete)
             {
                 await CheckHouseService();
@@ -814,10 +814,10 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
 
         var sender = McsServiceModel.CurrentParcelOrder?.SenderAddress;
         var senderAddressCheck = await CheckAddress(sender?.Postcode4, sender?.City, sender?.Street, sender?.HouseNumber);
-        SenderAddressValidAndComplete = senderAddressCheck == AddressCheckerStatus.Exact;
+        SenderAddressValidAndComplete = senderAddressCheck == AddressCheckerStatus.Found;
         if (SenderAddressValidAndComplete)
         {
-            SenderAddressValidAndComplete = IsAddressComplete(sender?.CompanyName, sender?.FirstName, sender?.LastName, sender?.Postcode4, sender?.City, sender?.Street) == AddressCheckerStatus.Exact;
+            SenderAddressValidAndComplete = IsAddressComplete(sender?.CompanyName, sender?.FirstName, sender?.LastName, sender?.Postcode4, sender?.City, sender?.Street) == AddressCheckerStatus.Complete;
         }
 
         // Invalid or incomplete addresses show the placeholder text. Leading line breaks from the
