@@ -86,7 +86,7 @@ public sealed class DigitalStampTests : IDisposable
     public void ThePrivateUserIsAskedToSwitchForAParcelLabel()
     {
         using var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = "private" });
-        OpenSignedIn(app, "Send a parcel", "Please log in with a private account.");
+        OpenSignedIn(app, "Send a parcel", "Please log out and log in with a business account.");
 
         Assert.Contains("Log out", app.Text);
     }
