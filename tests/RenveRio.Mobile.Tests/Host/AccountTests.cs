@@ -12,19 +12,10 @@ public class AccountTests
 {
     private const string ETicket = "https://web.courier.example/de/standorte/filialen/e-ticket";
 
-    private static HostedApp SignedIn()
-    {
-        var app = HostedApp.Start();
-        Assert.True(app.WaitFor(text => text.Contains("Log in") || app.Do("tap 1").Contains("Log in")), app.Report());
-        app.Do($"tap {app.Number("Log in")}", 3000);
-        Assert.True(app.ReachDashboard(), app.Report());
-        return app;
-    }
-
     [Fact]
     public void TwoETicketLinksGiveTicketsOnTheOverviewAndAWrongBranchShowsTheServersError()
     {
-        using var app = SignedIn();
+        using var app = HostedApp.StartSignedIn();
         foreach (var (link, queue, ticket) in new[] { ("branchCode=BE3011&qrCodeLocationId=ENTRANCE-1", 3, "B001"), ("branchCode=ZH8004&qrCodeLocationId=MAIN", 2, "D001") })
         {
             app.Do($"open {ETicket}?{link}");
@@ -40,7 +31,7 @@ public class AccountTests
     [Fact]
     public void WhileTheCircuitIsHeldOpenAnETicketLinkLoadsNothingAndRaisesNothing()
     {
-        using var app = SignedIn();
+        using var app = HostedApp.StartSignedIn();
         app.Invoke(_ => Application.Current!.Handler!.MauiContext!.Services.GetRequiredService<ICircuitBreakerService>().Stop());
 
         app.Do($"open {ETicket}?branchCode=BE3011&qrCodeLocationId=ENTRANCE-1", 3000);
@@ -52,7 +43,7 @@ public class AccountTests
     [Fact]
     public void TheAccountCardShowsTheQrCode()
     {
-        using var app = SignedIn();
+        using var app = HostedApp.StartSignedIn();
         app.Do("tap 4");
         app.Do($"tap {app.Number("Anna Berg")}");
 
@@ -62,7 +53,7 @@ public class AccountTests
     [Fact]
     public void ANewPickPostIdIsSavedAndAMalformedOneShowsTheAppsMessage()
     {
-        using var app = SignedIn();
+        using var app = HostedApp.StartSignedIn();
         app.Do("tap 4");
         app.Do($"tap {app.Number("My profile")}", 3000);
         app.Do($"tap {app.Number("[switch off]")}", 3000);
@@ -78,7 +69,7 @@ public class AccountTests
     [Fact]
     public void LogoutEndsTheSession()
     {
-        using var app = SignedIn();
+        using var app = HostedApp.StartSignedIn();
         app.Do("tap 4");
         app.Do($"tap {app.Number("[button] Log out")}");
         app.Do($"tap {app.Number("Yes")}", 3000);

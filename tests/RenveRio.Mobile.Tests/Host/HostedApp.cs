@@ -93,6 +93,18 @@ public sealed class HostedApp : IDisposable
     }
 
     /// <summary>
+    /// Starts the app and signs in from the onboarding's "log in", through to the dashboard.
+    /// </summary>
+    public static HostedApp StartSignedIn(string? deviceFolder = null)
+    {
+        var app = Start(deviceFolder);
+        Assert.True(app.WaitFor(text => text.Contains("Log in") || app.Do("tap 1").Contains("Log in")), app.Report());
+        app.Do($"tap {app.Number("Log in")}", 3000);
+        Assert.True(app.ReachDashboard(), app.Report());
+        return app;
+    }
+
+    /// <summary>
     /// Runs <paramref name="func"/> on the UI thread with the screen.
     /// </summary>
     public T Invoke<T>(Func<Screen, T> func) => _loop.Invoke(() => func(_screen!));

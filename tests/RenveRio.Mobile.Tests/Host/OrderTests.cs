@@ -9,15 +9,6 @@ namespace RenveRio.Mobile.Tests.Host;
 [Collection("Host")]
 public class OrderTests
 {
-    private static HostedApp SignedIn()
-    {
-        var app = HostedApp.Start();
-        Assert.True(app.WaitFor(text => text.Contains("Log in") || app.Do("tap 1").Contains("Log in")), app.Report());
-        app.Do($"tap {app.Number("Log in")}", 3000);
-        Assert.True(app.ReachDashboard(), app.Report());
-        return app;
-    }
-
     private static void Tap(HostedApp app, string words, int offset = 0)
     {
         Assert.True(app.WaitFor(text => text.Contains(words), 20), app.Report());
@@ -27,7 +18,7 @@ public class OrderTests
     [Fact]
     public async Task APickAtHomeParcelIsPaidAndItsOrderShown()
     {
-        using var app = SignedIn();
+        using var app = HostedApp.StartSignedIn();
         Tap(app, "Send");
         Tap(app, "Collection at home");
         app.Do("scan 990012345600000123", 3000);
@@ -67,7 +58,7 @@ public class OrderTests
     [Fact]
     public void AHouseServiceOrderIsPlacedShownAndCancelled()
     {
-        using var app = SignedIn();
+        using var app = HostedApp.StartSignedIn();
         Tap(app, "Menu");
         Tap(app, "House service");
         Tap(app, "Find out more");
@@ -87,7 +78,7 @@ public class OrderTests
     [Fact]
     public void MyOrdersOpenEachItemsDetail()
     {
-        using var app = SignedIn();
+        using var app = HostedApp.StartSignedIn();
         Tap(app, "Menu");
         Tap(app, "My orders");
         foreach (var (item, detail) in new[] { ("990012345600000079", "Order R-5521"), ("QK7M2X9PHT4C", "Order 900"), ("Pick@home", "Order PAH-900") })

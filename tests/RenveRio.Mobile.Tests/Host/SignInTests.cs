@@ -12,13 +12,8 @@ public class SignInTests
         var folder = Directory.CreateTempSubdirectory("renverio-device-").FullName;
         try
         {
-            using (var app = HostedApp.Start(folder))
-            {
-                // Past the update notes to the onboarding's login step, then sign in there.
-                Assert.True(app.WaitFor(text => text.Contains("Log in") || app.Do("tap 1").Contains("Log in")), app.Report());
-                app.Do($"tap {app.Number("Log in")}", 3000);
-                Assert.True(app.ReachDashboard(), app.Report());
-            }
+            // Past the update notes to the onboarding's login step, then sign in there.
+            HostedApp.StartSignedIn(folder).Dispose();
 
             // The backend starts anew too; the menu shows the signed-in user, not "session expired".
             using var again = HostedApp.Start(folder);
