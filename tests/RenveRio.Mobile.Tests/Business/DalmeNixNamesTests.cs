@@ -13,14 +13,15 @@ public class DalmeNixNamesTests
 {
     private static readonly JsonSerializerOptions Options = new() { Converters = { new JsonStringEnumConverter() } };
 
-    [Theory]
-    [InlineData(EDalmeNixInteractiontype.Eingabe, EDalmeNixInteractiontype.Withdrawal)]
-    [InlineData(EDalmeNixInteractiontype.CollectionCode, EDalmeNixInteractiontype.Collect)]
-    [InlineData(EDalmeNixInteractiontype.User, EDalmeNixInteractiontype.Deposit)]
-    [InlineData(EDalmeNixInteractiontype.TRACK_AND_TRACE, EDalmeNixInteractiontype.Deposit)]
-    [InlineData(EDalmeNixInteractiontype.SendParcel, EDalmeNixInteractiontype.Deposit)]
-    public void EachEntryStartsTheFlowItMeans(EDalmeNixInteractiontype entry, EDalmeNixInteractiontype compared) =>
-        Assert.Equal(compared, entry);
+    [Fact]
+    public void EachEntryStartsTheFlowItMeans()
+    {
+        Assert.Equal(EDalmeNixInteractiontype.Withdrawal, EDalmeNixInteractiontype.Eingabe);
+        Assert.Equal(EDalmeNixInteractiontype.Collect, EDalmeNixInteractiontype.CollectionCode);
+        Assert.Equal(EDalmeNixInteractiontype.Deposit, EDalmeNixInteractiontype.User);
+        Assert.Equal(EDalmeNixInteractiontype.Deposit, EDalmeNixInteractiontype.TRACK_AND_TRACE);
+        Assert.Equal(EDalmeNixInteractiontype.Deposit, EDalmeNixInteractiontype.SendParcel);
+    }
 
     [Fact]
     public void PaymentsReceiptsAndErrorsUseTheApiNames()
