@@ -1,6 +1,6 @@
 // Stand-in for the app's servers: one ASP.NET Core minimal API on 127.0.0.1 that serves every Refit
 // API of the app under the path of its base URI, plus the OpenID Connect sign-in, on in-memory state
-// seeded from the files in Data/.
+// seeded from the files in Data/ (or from the state an earlier start kept in the device folder).
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Backend;
@@ -21,13 +21,30 @@ builder.Services.ConfigureHttpJsonOptions(options =>
     options.SerializerOptions.Converters.Add(new JsonStringEnumConverter());
 });
 
-var store = Store.Load(Path.Combine(AppContext.BaseDirectory, "Data"));
-builder.Services.AddSingleton(store);
-// The sign-in keeps its key and tokens beside the device's state (RENVERIO_DEVICE_DIR, as ./start names it).
+// The state that requests changed and the sign-in's key and tokens are kept beside the device's
+// state (RENVERIO_DEVICE_DIR, as ./start names it), so that they outlive a restart.
 var stateFolder = Directory.CreateDirectory(Environment.GetEnvironmentVariable("RENVERIO_DEVICE_DIR") is { Length: > 0 } folder ? folder : ".device");
+var stateFile = Path.Combine(stateFolder.FullName, "backend-state.json");
+var store = Store.Load(Path.Combine(AppContext.BaseDirectory, "Data"), stateFile);
+builder.Services.AddSingleton(store);
 builder.Services.AddSingleton(new Oidc(store, Path.Combine(stateFolder.FullName, "backend-signin.json")));
 
 var app = builder.Build();
+
+// The server is killed, not stopped: a request that may have changed the state saves it before its answer goes out.
+app.Use((context, next) =>
+{
+    if (!HttpMethods.IsGet(context.Request.Method) && !HttpMethods.IsHead(context.Request.Method))
+    {
+        context.Response.OnStarting(() =>
+        {
+            store.Save(stateFile);
+            return Task.CompletedTask;
+        });
+    }
+
+    return next(context);
+});
 
 // Every API keeps the path of its base URI, so one host and port serves them all.
 app.Services.GetRequiredService<Oidc>().Map(app);

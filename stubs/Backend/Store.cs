@@ -1,5 +1,6 @@
 // Stand-in for the app's servers: the in-memory state of every API, seeded from Data/*.json at
-// start and changed by the requests; nothing is written back to the files.
+// start and changed by the requests; the changed documents are kept in a state file of their own
+// (the data files are never written), which the next start loads in their place.
 using System.Text.Json;
 using System.Text.Json.Nodes;
 
@@ -13,6 +14,8 @@ namespace Backend;
 public sealed class Store
 {
     private readonly Dictionary<string, JsonNode> _documents = new(StringComparer.OrdinalIgnoreCase);
+    // The documents as seeded from Data; one that is still the same is not kept, so its relative dates stay fresh.
+    private readonly Dictionary<string, string> _seeded = new(StringComparer.OrdinalIgnoreCase);
     private long _nextNumber = 1000;
 
     public object Gate { get; } = new();
@@ -22,17 +25,56 @@ public sealed class Store
     /// </summary>
     public Dictionary<string, IssuedToken> Tokens { get; } = new();
 
-    public static Store Load(string folder)
+    /// <summary>
+    /// The documents of the data folder, those that the state file keeps taken from there instead.
+    /// </summary>
+    public static Store Load(string folder, string stateFile)
     {
         var store = new Store();
+        var state = File.Exists(stateFile) ? JsonNode.Parse(File.ReadAllText(stateFile))!.AsObject() : new JsonObject();
+        var kept = state["documents"]?.AsObject() ?? new JsonObject();
+        store._nextNumber = (long?)state["nextNumber"] ?? store._nextNumber;
         foreach (var file in Directory.GetFiles(folder, "*.json"))
         {
-            var node = JsonNode.Parse(File.ReadAllText(file), documentOptions: new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true });
-            Apis.Seed.Dated(node);
-            store._documents[Path.GetFileNameWithoutExtension(file)] = node!;
+            var name = Path.GetFileNameWithoutExtension(file);
+            if (kept[name] is { } node)
+            {
+                kept.Remove(name);
+            }
+            else
+            {
+                node = JsonNode.Parse(File.ReadAllText(file), documentOptions: new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip, AllowTrailingCommas = true })!;
+                Apis.Seed.Dated(node);
+                store._seeded[name] = node.ToJsonString();
+            }
+
+            store._documents[name] = node;
         }
 
         return store;
+    }
+
+    /// <summary>
+    /// Writes the documents that differ from their seed, and the next number, to the state file
+    /// (through a temporary file, so that a kill leaves the old or the new state).
+    /// </summary>
+    public void Save(string stateFile)
+    {
+        lock (Gate)
+        {
+            var documents = new JsonObject();
+            foreach (var (name, node) in _documents)
+            {
+                var text = node.ToJsonString();
+                if (!_seeded.TryGetValue(name, out var seeded) || seeded != text)
+                {
+                    documents[name] = JsonNode.Parse(text);
+                }
+            }
+
+            File.WriteAllText(stateFile + ".tmp", new JsonObject { ["nextNumber"] = Interlocked.Read(ref _nextNumber), ["documents"] = documents }.ToJsonString());
+            File.Move(stateFile + ".tmp", stateFile, true);
+        }
     }
 
     public JsonNode this[string name] => _documents[name];

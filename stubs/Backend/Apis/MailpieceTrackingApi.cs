@@ -118,6 +118,11 @@ public static class MailpieceTrackingApi
                 var owner = Owner(store, context, user);
                 var detail = (JsonObject)Seed.Public(mailpiece)!;
                 detail["personalDescription"] = Description(store, owner, mailpieceKey);
+                if (Description(store, owner, mailpieceKey) is { } own)
+                {
+                    detail["summaryDescription"] = own;
+                }
+
                 detail["tags"] = Tags(store, mailpiece, owner, user);
                 detail["events"] = new JsonArray(((JsonArray)mailpiece["events"]!)
                     .OrderByDescending(e => (string?)e!["timestamp"], StringComparer.Ordinal)
@@ -280,8 +285,7 @@ public static class MailpieceTrackingApi
     private static JsonObject Contexts(Store store) => (JsonObject)store.Object("mailpieces")["clientContexts"]!;
 
     /// <summary>
-    /// The context with that id; an id this server has not seen (it keeps no state over a restart)
-    /// is registered on first use.
+    /// The context with that id; an id this server has not seen is registered on first use.
     /// </summary>
     private static JsonObject Context(Store store, string id)
     {
@@ -363,6 +367,11 @@ public static class MailpieceTrackingApi
 
         compact["lastUpdateTimestamp"] = lastEvent;
         compact["personalDescription"] = Description(store, owner, key);
+        if (Description(store, owner, key) is { } own)
+        {
+            compact["summaryDescription"] = own;
+        }
+
         compact["tags"] = Tags(store, mailpiece, owner, user);
         return compact;
     }
