@@ -20,20 +20,30 @@ public class DevicePermissionService : IPermissionService
 
     /// <summary>
     /// A permission never asked for is denied, as Android reports it. Asking shows the device's
-    /// permission prompt, which the person on this device answers with "allow"; the answer is kept.
+    /// permission prompt, which the person on this device answers with "allow", or with "deny" for a
+    /// permission that RENVERIO_DEVICE_REFUSED_PERMISSIONS names (comma separated; a name refuses each
+    /// permission whose type name contains it, so "location" refuses LocationWhenInUse); the answer is
+    /// kept. A refused permission is denied even where an earlier start allowed it, as after the person
+    /// took it back in the system settings.
     /// </summary>
     public Task<PermissionStatus> CheckAndRequestPermissionAsync<T>(bool shouldShowRequest) where T : BasePermission, new()
     {
         var name = typeof(T).Name;
-        var status = Enum.TryParse<PermissionStatus>(_preferences.Get(name, string.Empty, SharedName), out var stored)
+        var refused = (Environment.GetEnvironmentVariable("RENVERIO_DEVICE_REFUSED_PERMISSIONS") ?? string.Empty)
+            .Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
+            .Any(refusal => name.Contains(refusal, StringComparison.OrdinalIgnoreCase));
+        var status = Enum.TryParse<PermissionStatus>(_preferences.Get(name, string.Empty, SharedName), out var stored) && !refused
             ? stored
             : PermissionStatus.Denied;
 
-        if (status != PermissionStatus.Granted && shouldShowRequest)
+        if ((status != PermissionStatus.Granted && shouldShowRequest) || refused)
         {
-            status = PermissionStatus.Granted;
+            status = refused ? PermissionStatus.Denied : PermissionStatus.Granted;
             _preferences.Set(name, status.ToString(), SharedName);
-            Console.WriteLine($"[permission] {name}: {status}");
+            if (shouldShowRequest)
+            {
+                Console.WriteLine($"[permission] {name}: {status}");
+            }
         }
 
         return Task.FromResult(status);

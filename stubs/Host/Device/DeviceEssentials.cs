@@ -52,8 +52,9 @@ public sealed class DeviceEssentials
     public static DeviceEssentials Install(DeviceSettings settings, Assembly app)
     {
         var device = new DeviceEssentials(settings, app);
-        // The app's other device stand-ins find the same folder.
+        // The app's other device stand-ins find the same folder and the same answers to the permission prompts.
         Environment.SetEnvironmentVariable("RENVERIO_DEVICE_DIR", settings.Folder);
+        Environment.SetEnvironmentVariable("RENVERIO_DEVICE_REFUSED_PERMISSIONS", settings.RefusedPermissions);
         var vibration = new DeviceVibration();
         // Preferences and AppInfo first: VersionTracking's own implementation reads both when first touched.
         Set(typeof(Microsoft.Maui.Storage.Preferences), device.Preferences);

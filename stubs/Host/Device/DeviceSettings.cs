@@ -37,6 +37,12 @@ public sealed class DeviceSettings
 
     public string? AppBuild { get; init; }
 
+    /// <summary>
+    /// The permissions the person refuses at the prompt, comma separated (e.g. "location,camera,notifications");
+    /// the others are allowed. RENVERIO_DEVICE_REFUSED_PERMISSIONS.
+    /// </summary>
+    public string RefusedPermissions { get; init; } = string.Empty;
+
     public static DeviceSettings FromEnvironment()
     {
         var defaults = new DeviceSettings();
@@ -49,6 +55,7 @@ public sealed class DeviceSettings
             OsVersion = Environment.GetEnvironmentVariable("RENVERIO_DEVICE_OS_VERSION") is { Length: > 0 } os ? os : defaults.OsVersion,
             AppVersion = Environment.GetEnvironmentVariable("RENVERIO_APP_VERSION") is { Length: > 0 } version ? version : null,
             AppBuild = Environment.GetEnvironmentVariable("RENVERIO_APP_BUILD") is { Length: > 0 } build ? build : null,
+            RefusedPermissions = Environment.GetEnvironmentVariable("RENVERIO_DEVICE_REFUSED_PERMISSIONS") ?? defaults.RefusedPermissions,
         };
     }
 
