@@ -8,9 +8,9 @@ namespace RenveRio.Mobile.Tests.Host;
 [Collection("Host")]
 public class ConsignmentTrackingTests
 {
-    private static HostedApp Start(bool signIn = false)
+    private static HostedApp Start(bool signIn = false, string? deviceFolder = null)
     {
-        var app = HostedApp.Start();
+        var app = HostedApp.Start(deviceFolder);
         Assert.True(app.ReachDashboard(), app.Report());
         if (signIn)
         {
@@ -104,6 +104,46 @@ public class ConsignmentTrackingTests
         app.Do($"tap {app.Number("Notifications")}");
 
         Assert.True(app.WaitFor(text => Regex.IsMatch(text, "News and offers.*\n.*\\[switch on\\]")), app.Report());
+    }
+
+    [Fact]
+    public void FollowedConsignmentsAndAPushTopicOutliveARestart()
+    {
+        var folder = Directory.CreateTempSubdirectory("renverio-device-").FullName;
+        try
+        {
+            using (var app = Start(deviceFolder: folder))
+            {
+                OpenTab(app, "Menu");
+                app.Do($"tap {app.Number("Notifications")}");
+                app.Do($"tap {app.Number("Get messages about your consignments.")}", 4000);
+                app.Do($"tap {app.Number("News and offers") + 1}");
+                app.Do("back");
+                OpenTab(app, "Receive");
+                Follow(app, "990012345600000017");
+                app.Do("back");
+                Follow(app, "980012345600000031");
+            }
+
+            // The backend starts anew too, on what the first start changed; the list the app cached is
+            // cleared (as Android clears an app's cache), so that the list comes from the backend.
+            foreach (var cached in Directory.GetFiles(Path.Combine(folder, "cache"), "*.json", SearchOption.AllDirectories))
+            {
+                File.Delete(cached);
+            }
+
+            using var again = Start(deviceFolder: folder);
+            again.Do($"tap {again.Number("My consignments")}");
+            Assert.True(again.WaitFor(text => text.Contains("990012345600000017") && text.Contains("980012345600000031")), again.Report());
+            again.Do("back");
+            OpenTab(again, "Menu");
+            again.Do($"tap {again.Number("Notifications")}");
+            Assert.True(again.WaitFor(text => Regex.IsMatch(text, "News and offers.*\n.*\\[switch on\\]")), again.Report());
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
     }
 
     [Fact]
