@@ -55,6 +55,18 @@ public class ConsignmentTrackingTests
     }
 
     [Fact]
+    public void ATypedDescriptionShowsInTheList()
+    {
+        using var app = Start();
+
+        Follow(app, "990012345600000017");
+        app.Do($"type {app.Number("Edit description")} Bike parts");
+        app.Do("back");
+
+        Assert.True(app.WaitFor(text => text.StartsWith("=== My consignments") && text.Contains("[item] Bike parts | Parcel Priority | 990012345600000017")), app.Report());
+    }
+
+    [Fact]
     public void DetailsShowLiveTrackingAndEvents()
     {
         using var app = Start(signIn: true);
