@@ -2,7 +2,7 @@
 // APIs point to. A payment page shows the bill and the provider's link back to the app, which reports
 // the payment not completed while the bill is unpaid; nothing here takes a payment. A test
 // marks a bill paid with its own call (POST /billing/orders/{orderId}/paid), and the API that
-// opened the bill then reports the order as paid.
+// opened the bill then reports the order as paid; a parcel terminal opens the bill's compartment.
 using System.Text.Json.Nodes;
 
 namespace Backend.Apis;
@@ -48,6 +48,11 @@ public static class BillingApi
 
                 bill["status"] = "PAID";
                 bill["paidAt"] = Http.Now();
+                if (((string?)bill["kind"])?.StartsWith("dalmenix-") == true)
+                {
+                    DalmeNixApi.Paid(store, bill);
+                }
+
                 return Http.Json(bill.DeepClone());
             }
         });

@@ -1,7 +1,8 @@
 // Stand-in for the app's servers: the parcel terminal API (IDalmeNixServiceApi, base path
 // /logistics/delivery/parcel/customer/mp24hub). Terminals, their compartments and the parcels in
 // them come from Data/dalmenix.json. Sessions, withdrawals, deposits and fees change that state;
-// fees and postage are bills of the billing stand-in, so they stay unpaid until a test pays them.
+// fees and postage are bills of the billing stand-in, so they stay unpaid until a test pays them;
+// a deposit's payment reserves its compartment, and the paid bill opens the compartment (Paid).
 // A compartment's door is reported closed again some seconds after it opened (the customer shuts
 // it); the Bluetooth side of the terminal is the device's and not served here.
 using System.Text;
@@ -75,6 +76,12 @@ public static class DalmeNixApi
             if (compartment is null)
             {
                 return Error(StatusCodes.Status404NotFound, "UNKNOWN", $"No compartment {compartmentId}.");
+            }
+
+            // A door opened on payment is shut some seconds after the app first asks after it.
+            if ((string?)compartment["door"] == "OPEN")
+            {
+                compartment["openedAt"] ??= Http.Now();
             }
 
             var closed = (string?)compartment["door"] != "OPEN" || DateTimeOffset.Parse((string)compartment["openedAt"]!) + DoorOpenTime <= DateTimeOffset.UtcNow;
@@ -171,7 +178,7 @@ public static class DalmeNixApi
                     return Error(StatusCodes.Status400BadRequest, "PRODUCT_NOT_ALLOWED", "Only parcels with an 18-digit number can be deposited.");
                 }
 
-                if (Terminals(store).SelectMany(Compartments).Any(c => (string?)c["mailpiece"]?["mailpieceId"] == mailpieceId && (string?)c["mailpiece"]?["state"] != "COLLECTED"))
+                if (Terminals(store).SelectMany(Compartments).Any(c => (string?)c["mailpiece"]?["mailpieceId"] == mailpieceId && (string?)c["mailpiece"]?["state"] is not ("COLLECTED" or "RESERVED")))
                 {
                     return Error(StatusCodes.Status409Conflict, "MAILPIECE_ALREADY_IN_TERMINAL", $"{mailpieceId} is in a terminal already.");
                 }
@@ -447,16 +454,49 @@ public static class DalmeNixApi
         }
     }
 
-    private static void Deposit(JsonObject compartment, JsonObject session, JsonObject request)
+    private static void Deposit(JsonObject compartment, JsonObject session, JsonObject request, string state = "DEPOSITING")
     {
         compartment["mailpiece"] = new JsonObject
         {
             ["mailpieceId"] = Http.Str(request, "mailpieceId"),
             ["additionalServices"] = request["additionalServices"]?.DeepClone() ?? new JsonArray(),
-            ["state"] = "DEPOSITING",
+            ["state"] = state,
             ["sessionId"] = (string?)session["sessionId"],
         };
-        Open(compartment, session);
+        if (state == "DEPOSITING")
+        {
+            Open(compartment, session);
+        }
+    }
+
+    private static JsonObject Reference(JsonObject terminal, JsonObject compartment, JsonObject session) => new()
+    {
+        ["terminalId"] = (string?)terminal["terminalId"],
+        ["compartmentId"] = (string?)compartment["compartmentId"],
+        ["sessionId"] = (string?)session["sessionId"],
+    };
+
+    /// <summary>
+    /// A terminal's bill has been paid: the terminal opens the compartment of the bill, as the
+    /// withdrawal or deposit-open request would have done, while the paying session lasts.
+    /// </summary>
+    public static void Paid(Store store, JsonObject bill)
+    {
+        var reference = bill["reference"];
+        WithTerminal(store, (string?)reference?["terminalId"] ?? string.Empty, terminal =>
+        {
+            var compartment = Compartment(terminal, (string)reference!["compartmentId"]!);
+            var session = Sessions(terminal).FirstOrDefault(s => (string?)s!["sessionId"] == (string?)reference["sessionId"]) as JsonObject;
+            var mailpiece = compartment?["mailpiece"];
+            if (session is not null && (string?)mailpiece?["_billId"] == (string?)bill["orderId"] && (string?)mailpiece?["state"] is "STORED" or "RESERVED")
+            {
+                mailpiece!["state"] = (string?)mailpiece["state"] == "STORED" ? "WITHDRAWING" : "DEPOSITING";
+                Open(compartment!, session);
+                compartment!.Remove("openedAt");
+            }
+
+            return Results.NoContent();
+        });
     }
 
     private static JsonObject? Bigger(JsonObject terminal, JsonObject compartment)
@@ -503,7 +543,7 @@ public static class DalmeNixApi
                 return Error(StatusCodes.Status400BadRequest, "MAILPIECE_MISSMATCH", "Nothing to pay for this compartment.");
             }
 
-            var bill = BillingApi.Open(store, http, "dalmenix-withdrawal", $"Gebühren {compartment!["mailpiece"]!["mailpieceId"]}", fee / 100.0);
+            var bill = BillingApi.Open(store, http, "dalmenix-withdrawal", $"Gebühren {compartment!["mailpiece"]!["mailpieceId"]}", fee / 100.0, Reference(terminal, compartment, session));
             compartment["mailpiece"]!["_billId"] = (string?)bill["orderId"];
             return Http.Json(new JsonObject { ["billingonlineUrl"] = (string?)bill["paymentUrl"], ["location"] = (string?)bill["paymentUrl"], ["compartmentId"] = compartmentId });
         }
@@ -518,10 +558,26 @@ public static class DalmeNixApi
                 return Error(StatusCodes.Status400BadRequest, "COMPARTMENT_DIMENSIONS_MISSING", "The parcel number and compartment size are required.");
             }
 
-            var bill = BillingApi.Open(store, http, "dalmenix-deposit", $"Porto {mailpieceId}", Tariff(store, size!) / 100.0);
+            // The compartment is reserved for the parcel until the bill is paid; a new payment of the
+            // parcel gives up the earlier reservation.
+            foreach (var reserved in Compartments(terminal).Where(c => (string?)c["mailpiece"]?["mailpieceId"] == mailpieceId && (string?)c["mailpiece"]?["state"] == "RESERVED").ToList())
+            {
+                reserved.Remove("mailpiece");
+            }
+
+            var accessible = (bool?)deposit!["accessibleZone"] == true;
+            var compartment = Compartments(terminal).FirstOrDefault(c => Free(c) && (string?)c["size"] == size && (!accessible || (bool?)c["accessibleZone"] == true));
+            if (compartment is null)
+            {
+                return Error(StatusCodes.Status409Conflict, "TERMINAL_FULL", $"No free {size} compartment.");
+            }
+
+            var bill = BillingApi.Open(store, http, "dalmenix-deposit", $"Porto {mailpieceId}", Tariff(store, size!) / 100.0, Reference(terminal, compartment, session));
             session["depositMailpieceId"] = mailpieceId;
             session["depositBillId"] = (string?)bill["orderId"];
-            return Http.Json(new JsonObject { ["billingonlineUrl"] = (string?)bill["paymentUrl"], ["location"] = (string?)bill["paymentUrl"] });
+            Deposit(compartment, session, (JsonObject)deposit, "RESERVED");
+            compartment["mailpiece"]!["_billId"] = (string?)bill["orderId"];
+            return Http.Json(new JsonObject { ["billingonlineUrl"] = (string?)bill["paymentUrl"], ["location"] = (string?)bill["paymentUrl"], ["compartmentId"] = (string?)compartment["compartmentId"] });
         }
 
         return Error(StatusCodes.Status400BadRequest, "UNKNOWN", "paymentMailpieceType must be DEPOSIT or WITHDRAWAL.");

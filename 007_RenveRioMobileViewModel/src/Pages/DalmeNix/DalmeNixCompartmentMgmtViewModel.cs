@@ -277,57 +277,65 @@ namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
             Tracker.TrackEvent("view_content", "info", "opening-compartment",
                 TranslationService.Translate("DalmeNixCompartmentMgmtOpening"), "mp24-open-compartment");
 
-            // The door opens on this request, also after a payment: paying opens none.
-            try
+            // When payment has already succeeded, the door is treated as open without a request.
+            // Asking for a bigger compartment always goes through the request path.
+            if (bdp.PaymentSuccess && !OpenBigger)
             {
-                if (IsDeposit)
+                Open = true;
+            }
+            else
+            {
+                try
                 {
-                    if (!OpenBigger)
+                    if (IsDeposit)
                     {
-                        var compartment = await bdp.OpenDeposit(bdp?.DepositRequest);
-                        bdp.CompartmentId = compartment.CompartmentId;
+                        if (!OpenBigger)
+                        {
+                            var compartment = await bdp.OpenDeposit(bdp?.DepositRequest);
+                            bdp.CompartmentId = compartment.CompartmentId;
+                        }
+                        else
+                        {
+                            var compartment = await bdp.OpenBiggerDeposit(bdp?.DepositRequest);
+                            bdp.CompartmentId = compartment.CompartmentId;
+                        }
+
+                        Tracker.TrackProcess("process_mp24_compartment_handling",
+                            "process_progress", "2",
+                            "compartment-open",
+                            TranslationService.Translate("DalmeNixCompartmentMgmtOpen"));
+
+                        Open = true;
+
+                        // This runs again after each deposit open, because the new CompartmentId
+                        // may change whether a bigger compartment is available.
+                        await SetOpenBiggerPossible();
+
+                        _logger.LogInformation("Opened CompartmentId " + bdp?.CompartmentId);
                     }
                     else
                     {
-                        var compartment = await bdp.OpenBiggerDeposit(bdp?.DepositRequest);
-                        bdp.CompartmentId = compartment.CompartmentId;
+                        await bdp.PickupMailpiece(bdp?.CompartmentId);
+
+                        Tracker.TrackProcess("process_mp24_compartment_handling",
+                            "process_progress", "2",
+                            "compartment-open",
+                            TranslationService.Translate("DalmeNixCompartmentMgmtOpen"));
+
+                        Open = true;
+                        _logger.LogInformation("Opened CompartmentId " + bdp?.CompartmentId);
                     }
-
-                    Tracker.TrackProcess("process_mp24_compartment_handling",
-                        "process_progress", "2",
-                        "compartment-open",
-                        TranslationService.Translate("DalmeNixCompartmentMgmtOpen"));
-
-                    Open = true;
-
-                    // This runs again after each deposit open, because the new CompartmentId
-                    // may change whether a bigger compartment is available.
-                    await SetOpenBiggerPossible();
-
-                    _logger.LogInformation("Opened CompartmentId " + bdp?.CompartmentId);
                 }
-                else
+                catch (Polly.CircuitBreaker.IsolatedCircuitException)
                 {
-                    await bdp.PickupMailpiece(bdp?.CompartmentId);
-
-                    Tracker.TrackProcess("process_mp24_compartment_handling",
-                        "process_progress", "2",
-                        "compartment-open",
-                        TranslationService.Translate("DalmeNixCompartmentMgmtOpen"));
-
-                    Open = true;
-                    _logger.LogInformation("Opened CompartmentId " + bdp?.CompartmentId);
                 }
-            }
-            catch (Polly.CircuitBreaker.IsolatedCircuitException)
-            {
-            }
-            catch (Exception e)
-            {
-                _logger.LogError(e,
-                    "Error in OpenCompartment, " +
-                    (IsDeposit ? $"DepositMailpiece, OpenBigger {OpenBigger}" : "PickupMailpiece"));
-                await ShowError(e);
+                catch (Exception e)
+                {
+                    _logger.LogError(e,
+                        "Error in OpenCompartment, " +
+                        (IsDeposit ? $"DepositMailpiece, OpenBigger {OpenBigger}" : "PickupMailpiece"));
+                    await ShowError(e);
+                }
             }
         }
 
