@@ -81,6 +81,45 @@ public sealed class DalmeNixTests : IDisposable
         return Regex.Match(app.Text, @"/billing/pay/(\w+)").Groups[1].Value;
     }
 
+    /// <summary>
+    /// Marks the bill paid with the test's own call and follows the billing page's link back to the app.
+    /// </summary>
+    private static void Paid(HostedApp app, string bill)
+    {
+        using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
+        http.PostAsync($"/billing/orders/{bill}/paid", null).Result.EnsureSuccessStatusCode();
+        var back = Regex.Match(http.GetStringAsync($"/billing/pay/{bill}").Result, "href=\"([^\"]+)\"").Groups[1].Value;
+        app.Do($"open {back.Replace("&amp;", "&")}");
+    }
+
+    /// <summary>
+    /// A parcel without a label deposited in a medium compartment by a user who signs in during the
+    /// flow and pays the postage.
+    /// </summary>
+    private static HostedApp PaidDeposit()
+    {
+        var app = Deposit("MP24-3011-BHF", "980012345600000123", "DalmeNixNext");
+        Tap(app, "DalmeNixCompartmentSizeM");
+        Tap(app, "DalmeNixNext");
+        Assert.True(app.WaitFor(text => text.Contains(Text(app, "DalmeNixDepositLogin"))), app.Report());
+        SignIn(app, "DalmeNixDepositLogin", "PaymentChooseMethodButton");
+        Assert.Contains(string.Format(Text(app, "PaymentPayAmount"), "CHF 11.00"), app.Text);
+        Paid(app, PayOnBillingPage(app));
+        return app;
+    }
+
+    /// <summary>
+    /// Whether the terminal's compartment holds a parcel, as its front seen in a new session shows it.
+    /// </summary>
+    private static bool Occupied(HostedApp app, string compartmentId)
+    {
+        const string terminal = "/logistics/delivery/parcel/customer/mp24hub/v1/public/api/terminals/T-3011-01";
+        using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
+        var session = Regex.Match(http.PostAsync(terminal + "/sessions", null).Result.Content.ReadAsStringAsync().Result, "\"sessionId\":\"([^\"]+)\"").Groups[1].Value;
+        http.DefaultRequestHeaders.Add("sessionId", session);
+        return !Regex.IsMatch(http.GetStringAsync(terminal + "/illustration").Result, $"id=\"{compartmentId}\"[^>]*fill=\"#e0e0e0\"");
+    }
+
     [Fact]
     public void AParcelWithoutFeeIsCollectedOnceSigned()
     {
@@ -95,14 +134,16 @@ public sealed class DalmeNixTests : IDisposable
     }
 
     [Fact]
-    public void AParcelWithAFeeIsPaidOnTheBillingPage()
+    public void AParcelWithAFeeIsCollectedOncePaid()
     {
         using var app = Pickup("N3MD8V5TQ2XP", "DalmeNixPickupLogin");
         SignIn(app, "DalmeNixPickupLogin", "PaymentChooseMethodButton");
 
-        PayOnBillingPage(app);
-
+        var bill = PayOnBillingPage(app);
         Assert.Contains("CHF 18.50", app.Text);
+        Paid(app, bill);
+
+        Assert.True(app.WaitFor(text => text.Contains(Text(app, "DalmeNixConfirmationConsignmentCollectedTitle"))), app.Report());
     }
 
     [Fact]
@@ -114,26 +155,29 @@ public sealed class DalmeNixTests : IDisposable
     [Fact]
     public void ADepositOpensTheCompartmentOncePaidAndSendsTheReceipt()
     {
-        using var app = Deposit("MP24-3011-BHF", "980012345600000123", "DalmeNixNext");
-        Tap(app, "DalmeNixCompartmentSizeM");
-        Tap(app, "DalmeNixNext");
-        Assert.True(app.WaitFor(text => text.Contains(Text(app, "DalmeNixDepositLogin"))), app.Report());
-        SignIn(app, "DalmeNixDepositLogin", "PaymentChooseMethodButton");
-        Assert.Contains(string.Format(Text(app, "PaymentPayAmount"), "CHF 11.00"), app.Text);
-
-        var bill = PayOnBillingPage(app);
-        using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
-        http.PostAsync($"/billing/orders/{bill}/paid", null).Result.EnsureSuccessStatusCode();
-        var back = Regex.Match(http.GetStringAsync($"/billing/pay/{bill}").Result, "href=\"([^\"]+)\"").Groups[1].Value;
-        app.Do($"open {back.Replace("&amp;", "&")}");
+        using var app = PaidDeposit();
 
         Assert.True(app.WaitFor(_ => app.PageName == "DalmeNixConfirmationPage"), app.Report());
+        // The payment opened one compartment: the other medium one is still free.
+        Assert.True(Occupied(app, "C05") && !Occupied(app, "C10"), app.Report());
         var entry = app.Number("[entry]");
         app.Do($"type {entry} anna.berg@example");
         Assert.Contains("[button, disabled] " + Text(app, "DalmeNixConfirmationConsignmentPostedPrimaryButton"), app.Text);
         app.Do($"type {entry} anna.berg@example.org");
         Tap(app, "DalmeNixConfirmationConsignmentPostedPrimaryButton");
         Assert.True(app.WaitFor(_ => app.PageName == "DalmeNixSuccessPage"), app.Report());
+    }
+
+    [Fact]
+    public void ABiggerCompartmentIsAskedForAfterPaying()
+    {
+        using var app = PaidDeposit();
+        Assert.True(app.WaitFor(text => text.Contains(Text(app, "DalmeNixCompartmentMgmtOpenBigger"))), app.Report());
+
+        Tap(app, "DalmeNixCompartmentMgmtOpenBigger");
+
+        Assert.True(app.WaitFor(_ => app.PageName == "DalmeNixConfirmationPage"), app.Report());
+        Assert.True(Occupied(app, "C06") && !Occupied(app, "C05"), app.Report());
     }
 
     [Fact]
