@@ -26,12 +26,13 @@ public static class HubApi
             Guid.TryParse(request.Query["translationTag"], out var knownTag);
             var excluded = Http.Many(request, "excludeVersions").Select(v => int.TryParse(v, out var n) ? n : -1).ToHashSet();
             var user = store.UserOf(context);
+            var language = Seed.Language(request, Languages);
             JsonArray steps;
             lock (store.Gate)
             {
                 steps = new JsonArray(store.Array("hub", "migrationSteps")
                     .Where(s => !excluded.Contains((int)s!["migrationVersion"]!) && AppliesTo(s!, request))
-                    .Select(Seed.Public).ToArray());
+                    .Select(s => (JsonNode)Localised(s!, language)).ToArray());
             }
 
             var config = new JsonObject
@@ -160,18 +161,36 @@ public static class HubApi
                 return start <= now && now <= end && AppliesTo(a, request);
             });
             var language = Seed.Language(request, Languages);
-            return new JsonObject { ["alerts"] = new JsonArray(alerts.Select(a =>
-            {
-                // Texts in the app's language where the alert has them, else the German ones.
-                var alert = (JsonObject)Seed.Public(a)!;
-                if (a!["_texts"]?[language] is JsonObject texts)
-                {
-                    Http.Merge(alert, texts);
-                }
-
-                return (JsonNode)alert;
-            }).ToArray()) };
+            return new JsonObject { ["alerts"] = new JsonArray(alerts.Select(a => (JsonNode)Localised(a!, language)).ToArray()) };
         }
+    }
+
+    /// <summary>
+    /// The entry with its texts in the app's language where it has them, else the German ones; a
+    /// list of texts (the infos and actions of a migration step) is merged item by item.
+    /// </summary>
+    private static JsonObject Localised(JsonNode entry, string language)
+    {
+        var result = (JsonObject)Seed.Public(entry)!;
+        if (entry["_texts"]?[language] is JsonObject texts)
+        {
+            foreach (var (key, value) in texts)
+            {
+                if (value is JsonArray items && result[key] is JsonArray own)
+                {
+                    for (var i = 0; i < items.Count && i < own.Count; i++)
+                    {
+                        Http.Merge((JsonObject)own[i]!, items[i] as JsonObject);
+                    }
+                }
+                else
+                {
+                    result[key] = value?.DeepClone();
+                }
+            }
+        }
+
+        return result;
     }
 
     /// <summary>

@@ -236,7 +236,8 @@ public static class NotificaApi
     }
 
     /// <summary>
-    /// The topic with its texts in one language; active is left out of the plain topic list.
+    /// The topic with its texts (and its preconditions' texts, else the German ones) in one language;
+    /// active is left out of the plain topic list.
     /// </summary>
     private static JsonObject Localised(JsonNode topic, string language, bool? active)
     {
@@ -245,6 +246,14 @@ public static class NotificaApi
         result["displayName"] = (string?)texts["displayName"];
         result["displayDescription"] = (string?)texts["displayDescription"];
         result["groupDisplayName"] = (string?)texts["groupDisplayName"];
+        if (texts["preconditions"] is JsonArray preconditions && result["preconditions"] is JsonArray own)
+        {
+            for (var i = 0; i < preconditions.Count && i < own.Count; i++)
+            {
+                Http.Merge((JsonObject)own[i]!, preconditions[i] as JsonObject);
+            }
+        }
+
         if (active is not null)
         {
             result["active"] = active;
