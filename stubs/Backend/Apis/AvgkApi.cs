@@ -117,7 +117,8 @@ public static class AvgkApi
                 JsonObject Address(JsonNode? a) => new()
                 {
                     ["firstName"] = (string?)a?["firstName"],
-                    ["lastName"] = (string?)a?["lastName"] ?? (string?)a?["companyName"],
+                    ["lastName"] = (string?)a?["lastName"],
+                    ["companyName"] = (string?)a?["companyName"],
                     ["street"] = (string?)a?["street"],
                     ["houseNumber"] = (string?)a?["houseNumber"],
                     ["postcode"] = (string?)a?["postcode4"],

@@ -18,6 +18,12 @@ public static class Labels
         new(Enumerable.Range(0, length).Select(_ => CodeAlphabet[RandomNumberGenerator.GetInt32(CodeAlphabet.Length)]).ToArray());
 
     /// <summary>
+    /// The name line of a label address: the company, then the person, where given.
+    /// </summary>
+    public static string Name(JsonNode? address) =>
+        string.Join(" ", new[] { (string?)address?["companyName"], (string?)address?["firstName"], (string?)address?["lastName"] }.Where(Http.Has));
+
+    /// <summary>
     /// An 18-digit parcel number whose last digit is a mod-10 check digit.
     /// </summary>
     public static string NewParcelNumber(Store store)
@@ -74,12 +80,12 @@ public static class Labels
         {
             ["title"] = title,
             ["address"] = new JsonArray(
-                $"{a?["firstName"]} {a?["lastName"]}".Trim(),
+                Name(a),
                 $"{a?["street"]} {a?["houseNumber"]}".Trim(),
                 $"{a?["postcode"]} {a?["city"]}".Trim()),
             ["details"] = new JsonObject
             {
-                ["name1"] = $"{a?["firstName"]} {a?["lastName"]}".Trim(),
+                ["name1"] = Name(a),
                 ["street"] = (string?)a?["street"],
                 ["houseNumber"] = (string?)a?["houseNumber"],
                 ["zipCode"] = (string?)a?["postcode"],
@@ -94,7 +100,7 @@ public static class Labels
             ["type"] = "PARCEL",
             ["productName"] = (string?)mailpiece["product"]?["description"],
             ["summaryDescription"] = "Noch nicht aufgegeben",
-            ["senderDescription"] = $"Von {sender?["firstName"]} {sender?["lastName"]}".Trim(),
+            ["senderDescription"] = $"Von {Name(sender)}".Trim(),
             ["status"] = new JsonObject { ["status"] = "NOT_YET_SENT", ["title"] = "Elektronisch angekündigt", ["subtitle"] = "Die Sendung wurde noch nicht aufgegeben" },
             ["senderAddress"] = Address(sender, "Absender"),
             ["deliveryAddress"] = Address(recipient, "Empfänger"),

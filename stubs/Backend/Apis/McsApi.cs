@@ -97,12 +97,12 @@ public static class McsApi
         yield return $"Handover code: {mailpiece["handoverCode"]}";
         if (sender is not null)
         {
-            yield return $"From: {sender["firstName"]} {sender["lastName"]}, {sender["street"]} {sender["houseNumber"]}, {sender["postcode"]} {sender["city"]}";
+            yield return $"From: {Labels.Name(sender)}, {sender["street"]} {sender["houseNumber"]}, {sender["postcode"]} {sender["city"]}";
         }
 
         if (recipient is not null)
         {
-            yield return $"To: {recipient["firstName"]} {recipient["lastName"]}, {recipient["street"]} {recipient["houseNumber"]}, {recipient["postcode"]} {recipient["city"]}";
+            yield return $"To: {Labels.Name(recipient)}, {recipient["street"]} {recipient["houseNumber"]}, {recipient["postcode"]} {recipient["city"]}";
         }
 
         yield return $"Valid until: {mailpiece["activation"]?["inactiveFrom"]}";
