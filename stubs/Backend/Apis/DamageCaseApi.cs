@@ -11,6 +11,29 @@ public static class DamageCaseApi
 {
     private static readonly Regex InternationalId = new("^[A-Z]{2}[0-9]{9}[A-Z]{2}$");
 
+    private static readonly string[] Languages = ["de", "fr", "it", "en"];
+
+    /// <summary>
+    /// The title and text of each special case per language.
+    /// </summary>
+    private static readonly Dictionary<string, Dictionary<string, string[]>> SpecialCaseTexts = new()
+    {
+        ["SHIPMENT_NOT_KNOWN"] = new()
+        {
+            ["de"] = ["Sendung unbekannt", "Zu dieser Sendungsnummer ist uns nichts bekannt. Bitte prüfen Sie die Nummer."],
+            ["fr"] = ["Envoi inconnu", "Nous ne connaissons pas ce numéro d'envoi. Veuillez vérifier le numéro."],
+            ["it"] = ["Invio sconosciuto", "Non conosciamo questo numero d'invio. Verifichi il numero."],
+            ["en"] = ["Consignment unknown", "We know nothing of this consignment number. Please check the number."],
+        },
+        ["SHIPMENT_NO_IDENTIFIER"] = new()
+        {
+            ["de"] = ["Sendung ohne Nummer", "Bitte geben Sie das Aufgabedatum an."],
+            ["fr"] = ["Envoi sans numéro", "Veuillez indiquer la date de dépôt."],
+            ["it"] = ["Invio senza numero", "Indichi la data di impostazione."],
+            ["en"] = ["Consignment without a number", "Please enter the posting date."],
+        },
+    };
+
     public static void Map(RouteGroupBuilder group, Store store)
     {
         group.MapPost("/reports/prerequisite", async (HttpContext context, CancellationToken cancellationToken) =>
@@ -29,6 +52,7 @@ public static class DamageCaseApi
 
             var mailpieceId = Http.Str(request, "mailpieceId");
             var mailpiece = MailpieceTrackingApi.ById(store, mailpieceId);
+            var language = Seed.Language(context.Request, Languages);
             lock (store.Gate)
             {
                 if (Http.Has(mailpieceId) && Reports(store).Any(r => (string?)r["_sub"] == (string?)user["sub"] && (string?)r["shipment"]?["mailpieceId"] == mailpieceId))
@@ -40,7 +64,7 @@ public static class DamageCaseApi
                 {
                     return Http.Json(new JsonObject
                     {
-                        ["specialCaseInfo"] = SpecialCase(false, "INFO", "SHIPMENT_NOT_KNOWN", "Sendung unbekannt", "Zu dieser Sendungsnummer ist uns nichts bekannt. Bitte prüfen Sie die Nummer."),
+                        ["specialCaseInfo"] = SpecialCase(false, "INFO", "SHIPMENT_NOT_KNOWN", language),
                     });
                 }
 
@@ -78,7 +102,7 @@ public static class DamageCaseApi
                 if (!Http.Has(mailpieceId))
                 {
                     // Without a number the dates must come from the user; the detail shows the case until they do.
-                    response["specialCaseInfo"] = SpecialCase(true, "DATE_PICKER", "SHIPMENT_NO_IDENTIFIER", "Sendung ohne Nummer", "Bitte geben Sie das Aufgabedatum an.");
+                    response["specialCaseInfo"] = SpecialCase(true, "DATE_PICKER", "SHIPMENT_NO_IDENTIFIER", language);
                     report["_specialCase"] = response["specialCaseInfo"]!.DeepClone();
                 }
 
@@ -177,11 +201,7 @@ public static class DamageCaseApi
                     return Http.Invalid("flowId", "Only a submitted report can be amended.");
                 }
 
-                if (!Http.Has(Http.Str(body, "description")))
-                {
-                    return Http.Invalid("description", "The description is required.");
-                }
-
+                // The text is optional: an amendment may bring documents alone, uploaded before it.
                 ((JsonArray)report["amendments"]!).Add(new JsonObject { ["description"] = Http.Str(body, "description"), ["at"] = Http.Now() });
                 return Results.NoContent();
             });
@@ -311,7 +331,7 @@ public static class DamageCaseApi
                     return Http.Invalid("solution", "The evaluation is required.");
                 }
 
-                var iban = (Http.Str(body, "iban") ?? (string?)report["evaluation"]?["iban"])?.Replace(" ", string.Empty);
+                var iban = (Http.Str(body, "iban") ?? (string?)report["evaluation"]?["iban"])?.Replace(" ", string.Empty).Replace("-", string.Empty);
                 // The IBAN is asked for after the solution: checked when given, required at submit.
                 if (Http.Str(body, "iban") is not null && !Regex.IsMatch(iban!, "^[A-Z]{2}[0-9]{2}[A-Z0-9]{11,30}$"))
                 {
@@ -393,9 +413,9 @@ public static class DamageCaseApi
                     return Http.Invalid("value", "Goods need a description and a value of zero or more.");
                 }
 
-                // One entry per goods type and description: a repeated one is updated.
+                // One entry per goods type: a repeated one is replaced.
                 var goods = (JsonArray)report["goods"]!;
-                if (goods.FirstOrDefault(g => (string?)g!["goodsType"] == goodsType && (string?)g["description"] == Http.Str(body, "description")) is not JsonObject entry)
+                if (goods.FirstOrDefault(g => (string?)g!["goodsType"] == goodsType) is not JsonObject entry)
                 {
                     entry = new JsonObject { ["goodsId"] = store.NextNumber() };
                     goods.Add(entry);
@@ -429,14 +449,14 @@ public static class DamageCaseApi
         return report is null ? Http.NotFound($"No report {flowId}.") : action(report);
     });
 
-    private static JsonObject SpecialCase(bool canContinue, string responseType, string caseType, string title, string text) => new()
+    private static JsonObject SpecialCase(bool canContinue, string responseType, string caseType, string language) => new()
     {
         ["canContinue"] = canContinue,
         ["responseType"] = responseType,
         ["caseType"] = caseType,
         ["infoElements"] = new JsonArray(
-            new JsonObject { ["type"] = "TITLE", ["text"] = title },
-            new JsonObject { ["type"] = "TEXT", ["text"] = text }),
+            new JsonObject { ["type"] = "TITLE", ["text"] = SpecialCaseTexts[caseType][language][0] },
+            new JsonObject { ["type"] = "TEXT", ["text"] = SpecialCaseTexts[caseType][language][1] }),
     };
 
     private static JsonObject Goods(JsonNode goods) => new()
