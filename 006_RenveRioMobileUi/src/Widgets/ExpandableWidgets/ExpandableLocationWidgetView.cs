@@ -60,7 +60,7 @@ public class ExpandableLocationWidgetView : BaseExpandableWidget<NearbyLocationW
                             ],
                             HorizontalOptions = LayoutOptions.Fill,
                             VerticalOptions = LayoutOptions.Start
-                        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(NearbyLocationWidgetViewModel.IsServicedLocation)),
+                        }.Bind(SegmentedButtonsView.SelectedValueProperty, nameof(NearbyLocationWidgetViewModel.IsServicedLocation), BindingMode.TwoWay),
                         locationControls.LocationView(),
                         locationControls.MessageView(),
                         new Separator {
