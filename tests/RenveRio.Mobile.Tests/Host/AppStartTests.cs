@@ -11,6 +11,8 @@ public class AppStartTests
     {
         using var app = HostedApp.Start();
 
+        // The update notes come in the device's language.
+        Assert.True(app.WaitFor(text => text.Contains("Welcome to the new app")), app.Report());
         Assert.True(app.ReachDashboard(), $"The app stayed on {app.Report()}");
     }
 }

@@ -20,7 +20,7 @@ public class DamageCaseTests
         app.Do($"tap {app.Number("Parcel")}");
         app.Do($"tap {app.Number("Next")}");
 
-        Assert.True(app.WaitFor(text => text.Contains("Zu dieser Sendungsnummer ist uns nichts bekannt")), app.Report());
+        Assert.True(app.WaitFor(text => text.Contains("We know nothing of this consignment number")), app.Report());
     }
 
     [Fact]
@@ -52,7 +52,7 @@ public class DamageCaseTests
         Contact(app, "Ms", "anna@example.ch", "Anna", "Muster", "Bahnhofstrasse 1", "3000", "Bern");
         Contact(app, "Mr", null, "Peter", "Sender", "Marktgasse 5", "8000", "Zuerich");
         app.Do("tap 6", 3000);
-        app.Do($"type {app.Number("IBAN")} CH9300762011623852957");
+        app.Do($"type {app.Number("IBAN")} CH93-0076-2011-6238-5295-7");
         app.Do($"tap {app.Number("Next")}", 3000);
         app.Do($"tap {app.Number("I confirm")}");
         app.Do($"tap {app.Number("Please accept")}");
@@ -63,8 +63,10 @@ public class DamageCaseTests
         app.Do($"tap {app.Number("Receive")}");
         app.Do($"tap {app.Number("Report damage")}", 3000);
         Assert.True(app.WaitFor(text => text.Contains("Open reports") && text.Contains("980012345600000031")), app.Report());
+        // The amendment brings a photo alone: the message is optional.
         app.Do($"tap {app.Number("Add documents")}", 3000);
-        app.Do($"type {app.Number("Your message")} The base is cracked as well.");
+        app.Do($"tap {app.Number("[item] Document")}");
+        app.Do($"tap {app.Number("Choose a photo")}", 4000);
         app.Do($"tap {app.Number("Save and close")}", 3000);
         Assert.True(app.WaitFor(text => text.Contains("Back to start")), app.Report());
     }

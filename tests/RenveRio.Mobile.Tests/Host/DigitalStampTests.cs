@@ -74,6 +74,19 @@ public sealed class DigitalStampTests : IDisposable
     }
 
     [Fact]
+    public void AParcelUpTo30KgHasAPrice()
+    {
+        using var app = OpenParcelRecipient();
+        FillRecipient(app, "3011");
+        app.Do($"tap {app.Number("] Next")}");
+        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
+
+        app.Do($"tap {app.Number("up to 30 kg")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("Pay CHF 22.50")), app.Report());
+    }
+
+    [Fact]
     public void AWrongPostcodeKeepsNextDisabled()
     {
         using var app = OpenParcelRecipient();

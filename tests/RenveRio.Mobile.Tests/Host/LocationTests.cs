@@ -72,6 +72,10 @@ public class LocationTests
 
         app.Do($"tap {app.Number("Bern Bahnhof | Bahnhofplatz")}", 3000);
         Assert.Contains("Monday", app.Text);
+        app.Do($"tap {app.Number("All opening hours")}");
+        Assert.DoesNotContain("01.01.0001", app.Text);
+        app.Do($"tap {app.Number("Last acceptance")}");
+        Assert.Contains("18:00", app.Text);
         app.Do($"tap {app.Number("Services")}");
         Assert.Contains("PickPost", app.Text);
 
@@ -81,6 +85,20 @@ public class LocationTests
         app.Do($"tap {app.Number("Favourites")}", 3000);
 
         Assert.True(app.WaitFor(text => text.Contains("Bern Bahnhof Bahnhofplatz 10")), app.Report());
+    }
+
+    [Fact]
+    public void ReceivesSelfServiceCardShowsATerminal()
+    {
+        using var app = Dashboard();
+        Assert.True(app.WaitFor(text => text.Contains("Open location settings")), app.Report());
+        app.Do($"tap {app.Number("[tap] Open location settings")}");
+        app.Do($"tap {app.Number("Receive")}");
+        app.Do($"tap {app.Number("Locations nearby")}", 3000);
+
+        app.Do($"tap {app.Number("Self-service locations")}", 3000);
+
+        Assert.True(app.WaitFor(text => text.Contains("Nearest DalmeNix 24 DalmeNix 24 Bern")), app.Report());
     }
 
     [Fact]
