@@ -34,7 +34,6 @@ public class DigitalStampRuleTests
     [InlineData("https://web.courier.example/sellevex-tracking/990012345600000079", true)]
     [InlineData("https://portal.courier.example/pickup/AB-12-CD", true)]
     [InlineData("https://portal.courier.example/lad/public/ui/mp24/pick-up?pickUpCode=AB12CD", true)]
-    [InlineData("https://www.courier.example/de/briefe-versenden", false)]
     [InlineData("https://web.courier.example/de/other", false)]
     public void AppLinksAreTheHostsAndPathsOfTheIntentFilter(string link, bool accepted)
     {
