@@ -67,7 +67,7 @@ namespace RenveRio.Mobile.ViewModel.Widgets.ExpandableWidgets
             // the first location of any kind, or null if there are none.
             if (matchingLocations.Count > 1)
             {
-                NearbyLocation = matchingLocations.OrderBy(l => l.Distance).FirstOrDefault();
+                NearbyLocation = matchingLocations.OrderBy(l => l.Location.Distance).FirstOrDefault();
                 return;
             }
 
