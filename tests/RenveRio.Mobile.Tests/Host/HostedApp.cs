@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using Microsoft.Maui.Devices.Sensors;
 using RenveRio.Host;
 using RenveRio.Host.Device;
 using RenveRio.Mobile.Ui;
@@ -69,14 +70,15 @@ public sealed class HostedApp : IDisposable
     }
 
     /// <summary>
-    /// Starts the backend and the app; a device folder that is given keeps what an earlier start stored.
+    /// Starts the backend and the app; a device folder that is given keeps what an earlier start stored, and a
+    /// location that is given is where the device stands (else Bern).
     /// </summary>
-    public static HostedApp Start(string? deviceFolder = null, IDictionary<string, string>? backendEnvironment = null)
+    public static HostedApp Start(string? deviceFolder = null, IDictionary<string, string>? backendEnvironment = null, Location? location = null)
     {
         var app = new HostedApp(deviceFolder, backendEnvironment);
         app.WaitForBackend();
         Environment.SetEnvironmentVariable("RENVERIO_BACKEND_URL", app.BackendUrl);
-        DeviceEssentials.Install(new DeviceSettings { Folder = app.DeviceFolder }, typeof(MauiProgram).Assembly);
+        DeviceEssentials.Install(new DeviceSettings { Folder = app.DeviceFolder, Location = location ?? new DeviceSettings().Location }, typeof(MauiProgram).Assembly);
         new Thread(() => app._loop.Run(() =>
         {
             app._host = AppHost.Start(MauiProgram.CreateMauiApp);

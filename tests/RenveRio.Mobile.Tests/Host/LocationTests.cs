@@ -1,3 +1,4 @@
+using Microsoft.Maui.Devices.Sensors;
 
 namespace RenveRio.Mobile.Tests.Host;
 
@@ -35,6 +36,19 @@ public class LocationTests
         app.Do($"tap {app.Number("[tap] Open location settings")}");
 
         Assert.True(app.WaitFor(text => text.Contains("Briefeinwurf Bern Zytglogge")), app.Report());
+    }
+
+    [Fact]
+    public void ReceiveNamesTheNearestBranchInZurich()
+    {
+        using var app = HostedApp.Start(location: new Location(47.378, 8.54));
+        Assert.True(app.ReachDashboard(), app.Report());
+        app.Do($"tap {app.Number("Receive")}", 3000);
+        app.Do($"tap {app.Number("Locations nearby")}", 3000);
+
+        app.Do($"tap {app.Number("[tap] Open location settings")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("Nearest branch Zürich Sihlpost")), app.Report());
     }
 
     [Fact]

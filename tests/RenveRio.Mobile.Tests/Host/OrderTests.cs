@@ -76,6 +76,27 @@ public class OrderTests
     }
 
     [Fact]
+    public void AHouseServiceOrderIsListedUnderMyActivitiesOnTheOverview()
+    {
+        using var app = HostedApp.StartSignedIn();
+        Tap(app, "Order now");
+        Tap(app, "Stamp order");
+        Tap(app, "Mailbox");
+        Tap(app, "Front door", 1);
+        Tap(app, "Next");
+        Tap(app, "I have read", -1);
+        Tap(app, "Order");
+        Assert.True(app.WaitFor(text => text.Contains("Thank you for your order")), app.Report());
+        foreach (var _ in Enumerable.Range(0, 4))
+        {
+            app.Do("back");
+        }
+
+        // The confirmation's sync message reloads the widget after the configured delay.
+        Assert.True(app.WaitFor(text => text.Contains("My activities") && text.Contains("House service ordered"), 30), app.Report());
+    }
+
+    [Fact]
     public void MyOrdersOpenEachItemsDetail()
     {
         using var app = HostedApp.StartSignedIn();
