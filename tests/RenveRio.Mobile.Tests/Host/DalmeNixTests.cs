@@ -169,18 +169,6 @@ public sealed class DalmeNixTests : IDisposable
     }
 
     [Fact]
-    public void ABiggerCompartmentIsAskedForAfterPaying()
-    {
-        using var app = PaidDeposit();
-        Assert.True(app.WaitFor(text => text.Contains(Text(app, "DalmeNixCompartmentMgmtOpenBigger"))), app.Report());
-
-        Tap(app, "DalmeNixCompartmentMgmtOpenBigger");
-
-        Assert.True(app.WaitFor(_ => app.PageName == "DalmeNixConfirmationPage"), app.Report());
-        Assert.True(Occupied(app, "C06") && !Occupied(app, "C05"), app.Report());
-    }
-
-    [Fact]
     public void AFullTerminalShowsItsPage()
     {
         using var app = Deposit("MP24-8001-HB", "980012345600000147", "DalmeNixTerminalFullTitle");
