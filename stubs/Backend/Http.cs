@@ -71,5 +71,16 @@ public static class Http
         }
     }
 
+    /// <summary>
+    /// Merges each object of <paramref name="patches"/> into the object at the same place of <paramref name="targets"/>.
+    /// </summary>
+    public static void MergeItems(JsonArray targets, JsonArray patches)
+    {
+        for (var i = 0; i < patches.Count && i < targets.Count; i++)
+        {
+            Merge((JsonObject)targets[i]!, patches[i] as JsonObject);
+        }
+    }
+
     public static string Now() => DateTimeOffset.UtcNow.ToString("o");
 }

@@ -32,11 +32,11 @@ public class DevicePermissionService : IPermissionService
         var refused = (Environment.GetEnvironmentVariable("RENVERIO_DEVICE_REFUSED_PERMISSIONS") ?? string.Empty)
             .Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries)
             .Any(refusal => name.Contains(refusal, StringComparison.OrdinalIgnoreCase));
-        var status = Enum.TryParse<PermissionStatus>(_preferences.Get(name, string.Empty, SharedName), out var stored) && !refused
+        var status = Enum.TryParse<PermissionStatus>(_preferences.Get(name, string.Empty, SharedName), out var stored)
             ? stored
             : PermissionStatus.Denied;
 
-        if ((status != PermissionStatus.Granted && shouldShowRequest) || refused)
+        if (refused || (status != PermissionStatus.Granted && shouldShowRequest))
         {
             status = refused ? PermissionStatus.Denied : PermissionStatus.Granted;
             _preferences.Set(name, status.ToString(), SharedName);

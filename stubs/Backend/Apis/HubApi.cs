@@ -178,10 +178,7 @@ public static class HubApi
             {
                 if (value is JsonArray items && result[key] is JsonArray own)
                 {
-                    for (var i = 0; i < items.Count && i < own.Count; i++)
-                    {
-                        Http.Merge((JsonObject)own[i]!, items[i] as JsonObject);
-                    }
+                    Http.MergeItems(own, items);
                 }
                 else
                 {

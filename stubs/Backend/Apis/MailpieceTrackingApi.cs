@@ -117,10 +117,11 @@ public static class MailpieceTrackingApi
                 SettleBills(store, mailpiece);
                 var owner = Owner(store, context, user);
                 var detail = (JsonObject)Seed.Public(mailpiece)!;
-                detail["personalDescription"] = Description(store, owner, mailpieceKey);
-                if (Description(store, owner, mailpieceKey) is { } own)
+                var description = Description(store, owner, mailpieceKey);
+                detail["personalDescription"] = description;
+                if (description is not null)
                 {
-                    detail["summaryDescription"] = own;
+                    detail["summaryDescription"] = description;
                 }
 
                 detail["tags"] = Tags(store, mailpiece, owner, user);
@@ -366,10 +367,11 @@ public static class MailpieceTrackingApi
         }
 
         compact["lastUpdateTimestamp"] = lastEvent;
-        compact["personalDescription"] = Description(store, owner, key);
-        if (Description(store, owner, key) is { } own)
+        var description = Description(store, owner, key);
+        compact["personalDescription"] = description;
+        if (description is not null)
         {
-            compact["summaryDescription"] = own;
+            compact["summaryDescription"] = description;
         }
 
         compact["tags"] = Tags(store, mailpiece, owner, user);

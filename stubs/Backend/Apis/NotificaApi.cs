@@ -248,10 +248,7 @@ public static class NotificaApi
         result["groupDisplayName"] = (string?)texts["groupDisplayName"];
         if (texts["preconditions"] is JsonArray preconditions && result["preconditions"] is JsonArray own)
         {
-            for (var i = 0; i < preconditions.Count && i < own.Count; i++)
-            {
-                Http.Merge((JsonObject)own[i]!, preconditions[i] as JsonObject);
-            }
+            Http.MergeItems(own, preconditions);
         }
 
         if (active is not null)
