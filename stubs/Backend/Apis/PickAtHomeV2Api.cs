@@ -62,6 +62,14 @@ public static class PickAtHomeV2Api
                     return invalid;
                 }
 
+                // A parcel whose collection is ordered and paid can't be ordered again.
+                var used = ((JsonArray?)content!["detail"]?["parcel"]?["parcels"] ?? []).Select(p => Http.Str(p, "mailpieceId"))
+                    .FirstOrDefault(id => id is not null && Orders(store).Any(o => (string?)o["state"] == "APPROVED" && Parcels(o).Any(p => (string?)p["identifier"]?["mailpieceId"] == id)));
+                if (used is not null)
+                {
+                    return Results.Problem(statusCode: StatusCodes.Status409Conflict, title: "MailpieceIdAlreadyUsed", type: "MailpieceIdAlreadyUsedException", detail: $"Parcel {used} already has an order.");
+                }
+
                 var order = new JsonObject
                 {
                     ["orderKey"] = Guid.NewGuid().ToString(),
@@ -125,6 +133,7 @@ public static class PickAtHomeV2Api
                 return Http.Json(new JsonObject { ["paymentUrl"] = null });
             }
 
+            // After a declined payment the order is approved again: it gets a new bill for what it now costs.
             var bill = BillingApi.Open(store, context.Request, "pick-at-home", $"Abholung {order["orderId"]}", (double)gross, new JsonObject { ["orderKey"] = orderKey.ToString() });
             order["_billId"] = (string?)bill["orderId"];
             return Http.Json(new JsonObject { ["paymentUrl"] = (string?)bill["paymentUrl"] });
@@ -313,7 +322,7 @@ public static class PickAtHomeV2Api
     });
 
     private static IResult WithPendingOrder(Store store, HttpContext context, Guid orderKey, Func<JsonObject, IResult> action) => WithOrder(store, context, orderKey, order =>
-        (string?)order["state"] == "PENDING" && order["_billId"] is null ? action(order) : Http.Invalid("orderKey", $"Order {orderKey} is {order["state"]} and can't be changed."));
+        (string?)order["state"] == "PENDING" && !BillingApi.IsPaid(store, (string?)order["_billId"]) ? action(order) : Http.Invalid("orderKey", $"Order {orderKey} is {order["state"]} and can't be changed."));
 
     private static IResult WithParcel(Store store, HttpContext context, Guid orderKey, Guid parcelKey, Func<JsonObject, JsonObject, IResult> action) => WithOrder(store, context, orderKey, order =>
     {

@@ -44,6 +44,47 @@ public class OrderTests
     }
 
     [Fact]
+    public async Task ADeclinedPickAtHomeOrderIsPaidOnASecondTryAndItsParcelCantBeOrderedAgain()
+    {
+        using var app = HostedApp.StartSignedIn();
+        using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
+        foreach (var paid in new[] { false, true })
+        {
+            Tap(app, "Send");
+            Tap(app, "Collection at home");
+            app.Do("scan 990012345600000123", 3000);
+            Tap(app, "Standard");
+            Tap(app, "up to 10 kg");
+            Tap(app, "Next");
+            Tap(app, "Which size?", -1);
+            Tap(app, "Medium");
+            Tap(app, "Additional information", -1);
+            Tap(app, "In person at the door");
+            if (app.Text.Contains("Terms of use not accepted"))
+            {
+                Tap(app, "I have read", -1);
+            }
+            Tap(app, "Pay CHF 4.00");
+
+            Assert.True(app.WaitFor(text => text.Contains("Status: UNPAID")), app.Report());
+            var bill = Regex.Match(app.Text, @"billing/pay/(\d+)").Groups[1].Value;
+            if (paid)
+            {
+                (await http.PostAsync($"/billing/orders/{bill}/paid", null)).EnsureSuccessStatusCode();
+            }
+            var page = await http.GetStringAsync($"/billing/pay/{bill}");
+            app.Do("open " + WebUtility.HtmlDecode(Regex.Match(page, "href=\"([^\"]+)\"").Groups[1].Value));
+            Assert.True(app.WaitFor(text => text.Contains(paid ? "Pickup ordered" : "Something went wrong")), app.Report());
+            Tap(app, paid ? "Later" : "Back to start");
+        }
+
+        Tap(app, "Send");
+        Tap(app, "Collection at home");
+        app.Do("scan 990012345600000123", 3000);
+        Assert.True(app.WaitFor(text => text.Contains("A pickup was already ordered for this consignment.")), app.Report());
+    }
+
+    [Fact]
     public void AWrongCodeSaysSo()
     {
         using var app = HostedApp.Start();
