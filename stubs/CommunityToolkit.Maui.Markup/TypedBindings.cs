@@ -89,12 +89,13 @@ static class TypedBindings
 
 		protected override Expression VisitMember(MemberExpression node)
 		{
+			var visited = base.VisitMember(node);
 			if (node.Expression is not null && IsRootedAtParameter(node.Expression)
 				&& seen.Add(node.Expression.ToString() + "|" + node.Member.Name))
 			{
 				accesses.Add((node.Expression, node.Member.Name));
 			}
-			return base.VisitMember(node);
+			return visited;
 		}
 
 		bool IsRootedAtParameter(Expression expression) => expression switch
