@@ -180,7 +180,10 @@ public static class AvgkApi
                     ["_validDays"] = 30,
                     ["_mailpiece"] = mailpiece,
                 });
-                return Http.Json(new JsonObject { ["orderId"] = orderId, ["handoverCode"] = handoverCode, ["paymentUrl"] = (string?)bill["paymentUrl"] }, StatusCodes.Status201Created);
+                // Charging a stored card or balance is billing, which this stand-in never does: such an
+                // order gets no handover code, and only its payment page (as for Gutschein or Twint) pays it.
+                var stored = Http.Str(order, "paymentType") is not (null or "Gutschein" or "Twint");
+                return Http.Json(new JsonObject { ["orderId"] = orderId, ["handoverCode"] = stored ? null : handoverCode, ["paymentUrl"] = (string?)bill["paymentUrl"] }, StatusCodes.Status201Created);
             }
         });
 

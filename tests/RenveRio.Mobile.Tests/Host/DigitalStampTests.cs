@@ -74,6 +74,22 @@ public sealed class DigitalStampTests : IDisposable
     }
 
     [Fact]
+    public void ParcelLabelPaidWithTheStoredCardShowsThePaymentError()
+    {
+        using var app = OpenParcelRecipient();
+        FillRecipient(app, "3011");
+        app.Do($"tap {app.Number("] Next")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
+        app.Do($"tap {app.Number("Please accept the terms of use.")}");
+        app.Do($"tap {app.Number("Choose payment method")}");
+        app.Do($"tap {app.Number("Saved credit card")}");
+        app.Do($"tap {app.Number("10.50")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("The payment was not completed.")), app.Report());
+    }
+
+    [Fact]
     public void AParcelUpTo30KgHasAPrice()
     {
         using var app = OpenParcelRecipient();
