@@ -180,7 +180,7 @@ public static class LocationSearchApi
     }
 
     /// <summary>
-    /// The location as the app reads it: the stored record with the next seven days' opening hours
+    /// The location as the app reads it: the stored record with the next seven days' opening hours (none on a closed day)
     /// and the counters' state computed for the given time, else for now (Swiss time).
     /// </summary>
     private static JsonObject Full(JsonObject location, DateTimeOffset? at = null)
@@ -191,10 +191,11 @@ public static class LocationSearchApi
         for (var i = 0; i < 7; i++)
         {
             var date = now.Date.AddDays(i);
+            var hours = HoursOn(location, date).Select(h => (JsonNode)h.DeepClone()).ToArray();
             days.Add(new JsonObject
             {
                 ["date"] = date.ToString("yyyy-MM-dd'T'00:00:00"),
-                ["openingHours"] = new JsonArray(HoursOn(location, date).Select(h => (JsonNode)h.DeepClone()).ToArray()),
+                ["openingHours"] = hours.Length == 0 ? null : new JsonArray(hours),
             });
         }
 

@@ -85,8 +85,8 @@ public class LocationTests
         Search(app, "Bern", "Bern Bahnhof");
 
         app.Do($"tap {app.Number("Bern Bahnhof | Bahnhofplatz")}", 3000);
-        Assert.Contains("Monday", app.Text);
         app.Do($"tap {app.Number("All opening hours")}");
+        Assert.Contains("Friday", app.Text);
         Assert.DoesNotContain("01.01.0001", app.Text);
         app.Do($"tap {app.Number("Last acceptance")}");
         Assert.Contains("18:00", app.Text);

@@ -15,10 +15,9 @@ public class OrderTests
         app.Do($"tap {app.Number(words) + offset}", 2500);
     }
 
-    [Fact]
-    public async Task APickAtHomeParcelIsPaidAndItsOrderShown()
+    /// <summary>Orders the collection of one parcel up to the payment page and answers its bill.</summary>
+    private static string OrderPickAtHome(HostedApp app)
     {
-        using var app = HostedApp.StartSignedIn();
         Tap(app, "Send");
         Tap(app, "Collection at home");
         app.Do("scan 990012345600000123", 3000);
@@ -29,11 +28,21 @@ public class OrderTests
         Tap(app, "Medium");
         Tap(app, "Additional information", -1);
         Tap(app, "In person at the door");
-        Tap(app, "I have read", -1);
+        if (app.Text.Contains("Terms of use not accepted"))
+        {
+            Tap(app, "I have read", -1);
+        }
         Tap(app, "Pay CHF 4.00");
 
         Assert.True(app.WaitFor(text => text.Contains("Status: UNPAID")), app.Report());
-        var bill = Regex.Match(app.Text, @"billing/pay/(\d+)").Groups[1].Value;
+        return Regex.Match(app.Text, @"billing/pay/(\d+)").Groups[1].Value;
+    }
+
+    [Fact]
+    public async Task APickAtHomeParcelIsPaidAndItsOrderShown()
+    {
+        using var app = HostedApp.StartSignedIn();
+        var bill = OrderPickAtHome(app);
         using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
         (await http.PostAsync($"/billing/orders/{bill}/paid", null)).EnsureSuccessStatusCode();
         var page = await http.GetStringAsync($"/billing/pay/{bill}");
@@ -50,24 +59,7 @@ public class OrderTests
         using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
         foreach (var paid in new[] { false, true })
         {
-            Tap(app, "Send");
-            Tap(app, "Collection at home");
-            app.Do("scan 990012345600000123", 3000);
-            Tap(app, "Standard");
-            Tap(app, "up to 10 kg");
-            Tap(app, "Next");
-            Tap(app, "Which size?", -1);
-            Tap(app, "Medium");
-            Tap(app, "Additional information", -1);
-            Tap(app, "In person at the door");
-            if (app.Text.Contains("Terms of use not accepted"))
-            {
-                Tap(app, "I have read", -1);
-            }
-            Tap(app, "Pay CHF 4.00");
-
-            Assert.True(app.WaitFor(text => text.Contains("Status: UNPAID")), app.Report());
-            var bill = Regex.Match(app.Text, @"billing/pay/(\d+)").Groups[1].Value;
+            var bill = OrderPickAtHome(app);
             if (paid)
             {
                 (await http.PostAsync($"/billing/orders/{bill}/paid", null)).EnsureSuccessStatusCode();
