@@ -34,7 +34,7 @@ public static class PickAtHomeV2Api
             var limit = Http.Int(request, "limit", 20);
             var orders = Orders(store).Where(o => (string?)o["_sub"] == (string?)user["sub"])
                 .Where(o => !Http.Has(profileId) || (string?)o["detail"]?["parcel"]?["userProfileId"] == profileId)
-                .Where(o => !Http.Has(mailpieceId) || Parcels(o).Any(p => (string?)p["identifier"]?["mailpieceId"] == mailpieceId))
+                .Where(o => !Http.Has(mailpieceId) || HasParcel(o, mailpieceId))
                 .Where(o => state switch
                 {
                     "OPEN" => (string?)o["state"] is "PENDING" or "APPROVED" or "PARTIALLY_COMPLETED",
@@ -63,8 +63,8 @@ public static class PickAtHomeV2Api
                 }
 
                 // A parcel whose collection is ordered and paid can't be ordered again.
-                var used = ((JsonArray?)content!["detail"]?["parcel"]?["parcels"] ?? []).Select(p => Http.Str(p, "mailpieceId"))
-                    .FirstOrDefault(id => id is not null && Orders(store).Any(o => (string?)o["state"] == "APPROVED" && Parcels(o).Any(p => (string?)p["identifier"]?["mailpieceId"] == id)));
+                var used = Parcels(content!).Select(p => Http.Str(p, "mailpieceId"))
+                    .FirstOrDefault(id => id is not null && Orders(store).Any(o => (string?)o["state"] == "APPROVED" && HasParcel(o, id)));
                 if (used is not null)
                 {
                     return Results.Problem(statusCode: StatusCodes.Status409Conflict, title: "MailpieceIdAlreadyUsed", type: "MailpieceIdAlreadyUsedException", detail: $"Parcel {used} already has an order.");
@@ -299,6 +299,8 @@ public static class PickAtHomeV2Api
     private static JsonArray Orders(Store store) => store.Array("pickathome", "orders");
 
     private static List<JsonObject> Parcels(JsonNode order) => ((JsonArray?)order["detail"]?["parcel"]?["parcels"] ?? []).OfType<JsonObject>().ToList();
+
+    private static bool HasParcel(JsonNode order, string? mailpieceId) => Parcels(order).Any(p => (string?)p["identifier"]?["mailpieceId"] == mailpieceId);
 
     private static IResult WithUser(Store store, HttpContext context, Func<JsonObject, IResult> action)
     {

@@ -52,11 +52,7 @@ public sealed class DigitalStampTests : IDisposable
     [Fact]
     public void ParcelLabelOfTheBusinessUserIsPaidAndItsPdfShared()
     {
-        using var app = OpenParcelRecipient();
-        FillRecipient(app, "3011");
-        app.Do($"tap {app.Number("] Next")}");
-
-        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
+        using var app = OpenParcelProducts();
         app.Do($"tap {app.Number("up to 10 kg")}");
         app.Do($"tap {app.Number("] Economy")}");
         app.Do($"tap {app.Number("Please accept the terms of use.")}");
@@ -76,11 +72,7 @@ public sealed class DigitalStampTests : IDisposable
     [Fact]
     public void ParcelLabelPaidWithTheStoredCardShowsThePaymentError()
     {
-        using var app = OpenParcelRecipient();
-        FillRecipient(app, "3011");
-        app.Do($"tap {app.Number("] Next")}");
-
-        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
+        using var app = OpenParcelProducts();
         app.Do($"tap {app.Number("Please accept the terms of use.")}");
         app.Do($"tap {app.Number("Choose payment method")}");
         app.Do($"tap {app.Number("Saved credit card")}");
@@ -92,11 +84,7 @@ public sealed class DigitalStampTests : IDisposable
     [Fact]
     public void AParcelUpTo30KgHasAPrice()
     {
-        using var app = OpenParcelRecipient();
-        FillRecipient(app, "3011");
-        app.Do($"tap {app.Number("] Next")}");
-        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
-
+        using var app = OpenParcelProducts();
         app.Do($"tap {app.Number("up to 30 kg")}");
 
         Assert.True(app.WaitFor(text => text.Contains("Pay CHF 22.50")), app.Report());
@@ -118,6 +106,18 @@ public sealed class DigitalStampTests : IDisposable
         OpenSignedIn(app, "Send a parcel", "Please log out and log in with a business account.");
 
         Assert.Contains("Log out", app.Text);
+    }
+
+    /// <summary>
+    /// The recipient's form filled with an address in Bern: the parcel products and their prices.
+    /// </summary>
+    private static HostedApp OpenParcelProducts()
+    {
+        var app = OpenParcelRecipient();
+        FillRecipient(app, "3011");
+        app.Do($"tap {app.Number("] Next")}");
+        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
+        return app;
     }
 
     /// <summary>

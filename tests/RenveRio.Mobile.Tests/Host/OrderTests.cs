@@ -38,15 +38,23 @@ public class OrderTests
         return Regex.Match(app.Text, @"billing/pay/(\d+)").Groups[1].Value;
     }
 
+    /// <summary>Marks the bill paid when asked, then follows the payment page's link back to the app.</summary>
+    private static async Task ReturnFromPayment(HostedApp app, string bill, bool paid)
+    {
+        using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
+        if (paid)
+        {
+            (await http.PostAsync($"/billing/orders/{bill}/paid", null)).EnsureSuccessStatusCode();
+        }
+        var page = await http.GetStringAsync($"/billing/pay/{bill}");
+        app.Do("open " + WebUtility.HtmlDecode(Regex.Match(page, "href=\"([^\"]+)\"").Groups[1].Value));
+    }
+
     [Fact]
     public async Task APickAtHomeParcelIsPaidAndItsOrderShown()
     {
         using var app = HostedApp.StartSignedIn();
-        var bill = OrderPickAtHome(app);
-        using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
-        (await http.PostAsync($"/billing/orders/{bill}/paid", null)).EnsureSuccessStatusCode();
-        var page = await http.GetStringAsync($"/billing/pay/{bill}");
-        app.Do("open " + WebUtility.HtmlDecode(Regex.Match(page, "href=\"([^\"]+)\"").Groups[1].Value));
+        await ReturnFromPayment(app, OrderPickAtHome(app), paid: true);
 
         Tap(app, "Show order");
         Assert.True(app.WaitFor(text => text.Contains("Order PAH-") && text.Contains("Pickup on")), app.Report());
@@ -56,16 +64,9 @@ public class OrderTests
     public async Task ADeclinedPickAtHomeOrderIsPaidOnASecondTryAndItsParcelCantBeOrderedAgain()
     {
         using var app = HostedApp.StartSignedIn();
-        using var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) };
         foreach (var paid in new[] { false, true })
         {
-            var bill = OrderPickAtHome(app);
-            if (paid)
-            {
-                (await http.PostAsync($"/billing/orders/{bill}/paid", null)).EnsureSuccessStatusCode();
-            }
-            var page = await http.GetStringAsync($"/billing/pay/{bill}");
-            app.Do("open " + WebUtility.HtmlDecode(Regex.Match(page, "href=\"([^\"]+)\"").Groups[1].Value));
+            await ReturnFromPayment(app, OrderPickAtHome(app), paid);
             Assert.True(app.WaitFor(text => text.Contains(paid ? "Pickup ordered" : "Something went wrong")), app.Report());
             Tap(app, paid ? "Later" : "Back to start");
         }
