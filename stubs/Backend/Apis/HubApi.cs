@@ -212,29 +212,15 @@ public static class HubApi
 
     /// <summary>
     /// The key/value list of one language and its tag, which changes whenever the texts change.
-    /// Keys missing in that language fall back to German.
+    /// A language serves only its own keys; the app's built-in files give the others.
     /// </summary>
     private static (Guid Tag, JsonArray Items) Translations(Store store, string language)
     {
         lock (store.Gate)
         {
-            var all = store.Object("translations");
-            var texts = new Dictionary<string, string>();
-            foreach (var (key, value) in (JsonObject)all["de"]!)
-            {
-                texts[key] = (string)value!;
-            }
-
-            if (language != "de" && all[language] is JsonObject own)
-            {
-                foreach (var (key, value) in own)
-                {
-                    texts[key] = (string)value!;
-                }
-            }
-
+            var texts = (JsonObject)store.Object("translations")[language]!;
             var items = new JsonArray(texts.OrderBy(t => t.Key, StringComparer.Ordinal)
-                .Select(t => (JsonNode)new JsonObject { ["key"] = t.Key, ["value"] = t.Value }).ToArray());
+                .Select(t => (JsonNode)new JsonObject { ["key"] = t.Key, ["value"] = (string)t.Value! }).ToArray());
             return (Seed.TagOf(language + items.ToJsonString()), items);
         }
     }
