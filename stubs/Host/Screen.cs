@@ -208,25 +208,13 @@ public sealed class Screen
                 Add(text, $"[image button] {SemanticProperties.GetDescription(image) ?? AutomationProperties.GetName(image)}", image.IsEnabled ? () => Press(image) : null);
                 return;
             case SearchBar search:
-                Add(text, $"[search] {search.Placeholder}: {search.Text}", tap, typed => Type(search, () =>
-                {
-                    search.Text = typed;
-                    ((ISearchBarController)search).OnSearchButtonPressed();
-                }));
+                Add(text, $"[search] {search.Placeholder}: {search.Text}", tap, typed => Type(search, () => search.Text = typed, ((ISearchBarController)search).OnSearchButtonPressed));
                 return;
             case Entry entry:
-                Add(text, $"[entry] {entry.Placeholder}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}", tap, typed => Type(entry, () =>
-                {
-                    entry.Text = typed;
-                    entry.SendCompleted();
-                }));
+                Add(text, $"[entry] {entry.Placeholder}: {(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}", tap, typed => Type(entry, () => entry.Text = typed, entry.SendCompleted));
                 return;
             case Editor editor:
-                Add(text, $"[editor] {editor.Placeholder}: {editor.Text}", tap, typed => Type(editor, () =>
-                {
-                    editor.Text = typed;
-                    editor.SendCompleted();
-                }));
+                Add(text, $"[editor] {editor.Placeholder}: {editor.Text}", tap, typed => Type(editor, () => editor.Text = typed, editor.SendCompleted));
                 return;
             case Switch toggle:
                 Add(text, $"[switch {(toggle.IsToggled ? "on" : "off")}]", () => toggle.IsToggled = !toggle.IsToggled);
@@ -400,9 +388,10 @@ public sealed class Screen
 
     /// <summary>
     /// A finger focuses the view (the view focused before loses focus), the keys write (or the picker's
-    /// dialog chooses), and the keyboard's done (or the dialog's closing) leaves the view.
+    /// dialog chooses); after a typing pause, in which the view keeps its focus as search-as-you-type
+    /// expects, the keyboard's done (or the dialog's closing) leaves the view.
     /// </summary>
-    private void Type(VisualElement view, Action keys)
+    private void Type(VisualElement view, Action keys, Action? done = null)
     {
         foreach (var other in (CurrentPage == null ? [] : Descendants(CurrentPage)).OfType<VisualElement>().Where(e => e.IsFocused && e != view).ToList())
         {
@@ -410,7 +399,11 @@ public sealed class Screen
         }
         ((IView)view).IsFocused = true;
         keys();
-        ((IView)view).IsFocused = false;
+        view.Dispatcher.DispatchDelayed(TimeSpan.FromMilliseconds(600), () =>
+        {
+            done?.Invoke();
+            ((IView)view).IsFocused = false;
+        });
     }
 
     /// <summary>

@@ -38,11 +38,13 @@ public static class AvgkApi
             }
         });
 
-        // Home collection for the address: the next working days, the time windows and places.
+        // Home collection for the address: the next working days, the time windows and places (in the
+        // app's language).
         group.MapPost("/collections", async (HttpContext context, CancellationToken cancellationToken) =>
         {
             var address = await Http.BodyAsync(context.Request);
             var zip = Http.Str(address, "postcode4");
+            var language = Seed.Language(context.Request, "de", "fr", "it", "en");
             if (zip is null || zip.Length != 4 || !zip.All(char.IsDigit))
             {
                 return Http.Invalid("postcode4", "A four-digit postcode is required.");
@@ -50,14 +52,10 @@ public static class AvgkApi
 
             lock (store.Gate)
             {
+                // Outside the areas there is no collection date, time window or place.
                 var area = store.Array("avgk", "collectionAreas").FirstOrDefault(a => zip.StartsWith((string)a!["zipPrefix"]!));
-                if (area is null)
-                {
-                    return Http.NotFound($"No home collection at {zip}.");
-                }
-
                 var dates = new JsonArray();
-                for (var day = DateTime.UtcNow.Date.AddDays(1); dates.Count < 5; day = day.AddDays(1))
+                for (var day = DateTime.UtcNow.Date.AddDays(1); area is not null && dates.Count < 5; day = day.AddDays(1))
                 {
                     if (day.DayOfWeek is not (DayOfWeek.Saturday or DayOfWeek.Sunday))
                     {
@@ -67,12 +65,12 @@ public static class AvgkApi
 
                 return Http.Json(new JsonObject
                 {
-                    ["pickAtHomeBaseServiceIsFree"] = (bool?)area["baseServiceIsFree"] == true,
+                    ["pickAtHomeBaseServiceIsFree"] = (bool?)area?["baseServiceIsFree"] == true,
                     ["collectionAvailability"] = new JsonObject
                     {
                         ["collectionDates"] = dates,
-                        ["collectionTimeWindows"] = Seed.Public(store.Array("avgk", "timeWindows")),
-                        ["collectionPlaces"] = Seed.Public(store.Array("avgk", "places")),
+                        ["collectionTimeWindows"] = area is null ? new JsonArray() : Seed.Public(store.Array("avgk", "timeWindows")),
+                        ["collectionPlaces"] = new JsonArray(area is null ? [] : store.Array("avgk", "places").Select(p => (JsonNode)HubApi.Localised(p!, language)).ToArray()),
                     },
                 });
             }

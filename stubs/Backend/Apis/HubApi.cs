@@ -169,7 +169,7 @@ public static class HubApi
     /// The entry with its texts in the app's language where it has them, else the German ones; a
     /// list of texts (the infos and actions of a migration step) is merged item by item.
     /// </summary>
-    private static JsonObject Localised(JsonNode entry, string language)
+    internal static JsonObject Localised(JsonNode entry, string language)
     {
         var result = (JsonObject)Seed.Public(entry)!;
         if (entry["_texts"]?[language] is JsonObject texts)

@@ -14,13 +14,15 @@ public enum AddressCheckerStatus
     Success,
     Found,
     Exact,
-    Valid,
-    Complete,
-    AddressValid,
-    AddressSelected,
     AddressSchouldBeValid,
     NotFound,
     NoMatches,
     NoEntriesFound,
-    Unreachable
+    Unreachable,
+
+    // The forms' names of an address the checker found, complete with its house: one value.
+    Valid = Found,
+    Complete = Found,
+    AddressValid = Found,
+    AddressSelected = Found
 }

@@ -324,14 +324,16 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
 
     /// <summary>
     /// Matches the location against the product's additional services by comparing enum names as
-    /// strings, so a CollectionLocation name must equal the IdentifierType name it pays for.
+    /// strings, so a CollectionLocation name must equal the IdentifierType name it pays for;
+    /// ByArrangement is paid by CollectionByArrangement.
     /// Returns null when nothing matches or the product has no services.
     /// </summary>
     private AdditionalService GetService(CollectionLocation? location)
     {
         try
         {
-            return McsServiceModel.CurrentProduct?.AdditionalServices?.FirstOrDefault(s => s.Identifier?.Type?.ToString() == location?.ToString());
+            var name = location == CollectionLocation.ByArrangement ? nameof(IdentifierType.CollectionByArrangement) : location?.ToString();
+            return McsServiceModel.CurrentProduct?.AdditionalServices?.FirstOrDefault(s => s.Identifier?.Type?.ToString() == name);
         }
         catch (IsolatedCircuitException)
         {
