@@ -70,6 +70,34 @@ public sealed class DigitalStampTests : IDisposable
     }
 
     [Fact]
+    public void ParcelLabelWithPickupAtHomeIsPaidAndItsPdfShared()
+    {
+        using var app = OpenParcelProducts(pickupAtHome: true);
+        app.Do($"tap {app.Number("] Economy")}");
+        app.Do($"tap {app.Number("] Next")}");
+        Assert.True(app.WaitFor(text => text.Contains("Pickup date") && text.Contains("From 07:30")), app.Report());
+        app.Do($"tap {NumberBelow(app, "Choose the handover location")}");
+        app.Do($"tap {app.Number("In person at the front door")}");
+        app.Do($"tap {NumberBelow(app, "Choose the size")}");
+        app.Do($"tap {app.Number("Small")}");
+        app.Do($"tap {app.Number("] Next")}");
+
+        Assert.True(app.WaitFor(text => text.Contains("Handover") && text.Contains("In person at the entrance")), app.Report());
+        app.Do($"tap {app.Number("Please accept the terms of use.")}");
+        app.Do($"tap {app.Number("Choose payment method")}");
+        app.Do($"tap {app.Number("Other payment methods")}");
+        app.Do($"tap {app.Number("12.50")}");
+        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 12.50")), app.Report());
+
+        PayAndReturn(app);
+        Assert.True(app.WaitFor(text => text.Contains("Pickup ordered")), app.Report());
+        app.Do($"tap {app.Number("Show details")}", 3000);
+        app.Do($"tap {app.Number("Print label")}", 3000);
+
+        Assert.Matches(@"\[share\] .*\.pdf", _device.ToString());
+    }
+
+    [Fact]
     public void ParcelLabelPaidWithTheStoredCardShowsThePaymentError()
     {
         using var app = OpenParcelProducts();
@@ -109,29 +137,42 @@ public sealed class DigitalStampTests : IDisposable
     }
 
     /// <summary>
-    /// The recipient's form filled with an address in Bern: the parcel products and their prices.
+    /// The recipient's form filled with an address in Bern: the parcel products and their prices, Priority
+    /// up to 2 kg chosen (with the pickup's fee added).
     /// </summary>
-    private static HostedApp OpenParcelProducts()
+    private static HostedApp OpenParcelProducts(bool pickupAtHome = false)
     {
-        var app = OpenParcelRecipient();
+        var app = OpenParcelRecipient(pickupAtHome);
         FillRecipient(app, "3011");
         app.Do($"tap {app.Number("] Next")}");
-        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains("10.50")), app.Report());
+        Assert.True(app.WaitFor(text => text.Contains("Economy") && text.Contains(pickupAtHome ? "15.00" : "10.50")), app.Report());
         return app;
     }
 
     /// <summary>
-    /// The business user opens Send a parcel, drops the parcel off and signs in: the recipient's form.
+    /// The business user opens Send a parcel, signs in and drops the parcel off or has it picked up with a
+    /// label printed at home: the recipient's form.
     /// </summary>
-    private static HostedApp OpenParcelRecipient()
+    private static HostedApp OpenParcelRecipient(bool pickupAtHome = false)
     {
         var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = "business" });
         Assert.True(app.ReachDashboard(), app.Report());
         app.Do("tap 2");
         app.Do($"tap {app.Number("Send a parcel")}", 3000);
-        app.Do($"tap {app.Number("drop it off myself")}");
+        if (!pickupAtHome)
+        {
+            app.Do($"tap {app.Number("drop it off myself")}");
+        }
         app.Do($"tap {app.Number("] Log in and continue")}");
         app.Do($"tap {app.Number("] Log in")}");
+        if (pickupAtHome)
+        {
+            // Signed in, the user is back on the entry page and asks there for a label printed at home.
+            Assert.True(app.WaitFor(text => text.Contains("I need a label")), app.Report());
+            app.Do($"tap {app.Number("I need a label")}");
+            app.Do($"tap {app.Number("Own printer")}");
+            app.Do($"tap {app.Number("] Next")}");
+        }
         Assert.True(app.WaitFor(text => text.Contains("Street") && !text.Contains("[busy]")), app.Report());
         return app;
     }
@@ -140,11 +181,18 @@ public sealed class DigitalStampTests : IDisposable
     {
         app.Do($"type {app.Number("First name")} Hans");
         app.Do($"type {app.Number("Last name")} Muster");
+        // The address checker fills the town from the postcode and picks the only street number that matches.
         app.Do($"type {app.Number("Postcode")} {postcode}");
-        app.Do($"type {app.Number("Town")} Bern");
         app.Do($"type {app.Number("Street")} Bahnhofstrasse");
         app.Do($"type {app.Number("No.")} 5", 3000);
     }
+
+    /// <summary>
+    /// The number of the first view listed below the text <paramref name="words"/>.
+    /// </summary>
+    private static int NumberBelow(HostedApp app, string words) =>
+        int.Parse(app.Text.Split('\n').SkipWhile(line => !line.Contains(words)).Skip(1)
+            .First(line => char.IsDigit(line.TrimStart().FirstOrDefault())).TrimStart().Split('.')[0]);
 
     /// <summary>
     /// Marks the bill on screen paid and opens the page's link back to the app, as the provider's page
