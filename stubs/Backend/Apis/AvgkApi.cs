@@ -155,13 +155,30 @@ public static class AvgkApi
                 };
                 if (order["pickAtHome"] is JsonObject pickAtHome)
                 {
+                    // A place this API doesn't offer (the upper floor, by arrangement) is UNKNOWN; its floor says where.
+                    var place = (string?)pickAtHome["collectionLocation"];
+                    var domicile = pickAtHome["collectionAddress"] ?? order["senderAddress"];
                     mailpiece["collectionOrder"] = new JsonObject
                     {
                         ["orderKey"] = Guid.NewGuid().ToString(),
+                        ["domicile"] = new JsonObject
+                        {
+                            ["firstName"] = (string?)domicile?["firstName"],
+                            ["lastName"] = (string?)domicile?["lastName"],
+                            ["organisationName"] = (string?)domicile?["companyName"],
+                            ["email"] = (string?)pickAtHome["eMail"],
+                            ["address"] = new JsonObject
+                            {
+                                ["street"] = (string?)domicile?["street"],
+                                ["houseNumber"] = (string?)domicile?["houseNumber"],
+                                ["postcode"] = (string?)domicile?["postcode4"],
+                                ["city"] = (string?)domicile?["city"],
+                            },
+                        },
                         ["collection"] = new JsonObject
                         {
                             ["date"] = (string?)pickAtHome["collectionDate"],
-                            ["place"] = (string?)pickAtHome["collectionLocation"] ?? "UNKNOWN",
+                            ["place"] = store.Array("avgk", "places").Any(p => (string?)p!["type"] == place) ? place : "UNKNOWN",
                             ["timeWindow"] = "UNKNOWN",
                             ["floor"] = (string?)pickAtHome["floorOrAppartmentNumber"],
                             ["additionalInformation"] = (string?)pickAtHome["collectionLocationAdditionalInformation"],

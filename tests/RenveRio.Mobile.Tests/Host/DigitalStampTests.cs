@@ -77,7 +77,7 @@ public sealed class DigitalStampTests : IDisposable
         app.Do($"tap {app.Number("] Next")}");
         Assert.True(app.WaitFor(text => text.Contains("Pickup date") && text.Contains("From 07:30")), app.Report());
         app.Do($"tap {NumberBelow(app, "Choose the handover location")}");
-        app.Do($"tap {app.Number("In person at the front door")}");
+        app.Do($"tap {app.Number("In person at the entrance")}");
         app.Do($"tap {NumberBelow(app, "Choose the size")}");
         app.Do($"tap {app.Number("Small")}");
         app.Do($"tap {app.Number("] Next")}");
@@ -86,8 +86,8 @@ public sealed class DigitalStampTests : IDisposable
         app.Do($"tap {app.Number("Please accept the terms of use.")}");
         app.Do($"tap {app.Number("Choose payment method")}");
         app.Do($"tap {app.Number("Other payment methods")}");
-        app.Do($"tap {app.Number("12.50")}");
-        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 12.50")), app.Report());
+        app.Do($"tap {app.Number("13.00")}");
+        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 13.00")), app.Report());
 
         PayAndReturn(app);
         Assert.True(app.WaitFor(text => text.Contains("Pickup ordered")), app.Report());
