@@ -36,15 +36,8 @@ public sealed class DigitalStampTests : IDisposable
     {
         using var app = HostedApp.Start();
         OpenSignedIn(app, "Frank a letter", "Pay CHF 1.20");
-        app.Do($"tap {app.Number("Please accept the terms of use.")}");
-        app.Do($"tap {app.Number("Choose payment method")}");
-        app.Do($"tap {app.Number("Other payment methods")}");
-        app.Do($"tap {app.Number("1.20")}");
-
-        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 1.20")), app.Report());
-
         // Paid by the test, the provider's page links back to the app with the code.
-        var code = PayAndReturn(app);
+        var code = PayOnTheBillingPage(app, "1.20");
         app.Do($"tap {app.Number("Show code")}", 3000);
         Assert.True(app.WaitFor(text => text.Contains(code[..4]) && text.Contains(code[4..8]) && text.Contains(code[8..])), app.Report());
     }
@@ -55,14 +48,7 @@ public sealed class DigitalStampTests : IDisposable
         using var app = OpenParcelProducts();
         app.Do($"tap {app.Number("up to 10 kg")}");
         app.Do($"tap {app.Number("] Economy")}");
-        app.Do($"tap {app.Number("Please accept the terms of use.")}");
-        app.Do($"tap {app.Number("Choose payment method")}");
-        app.Do($"tap {app.Number("Other payment methods")}");
-        app.Do($"tap {app.Number("11.50")}");
-
-        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 11.50")), app.Report());
-
-        PayAndReturn(app);
+        PayOnTheBillingPage(app, "11.50");
         app.Do($"tap {app.Number("Show label")}", 3000);
         app.Do($"tap {app.Number("Print label")}", 3000);
 
@@ -83,13 +69,7 @@ public sealed class DigitalStampTests : IDisposable
         app.Do($"tap {app.Number("] Next")}");
 
         Assert.True(app.WaitFor(text => text.Contains("Handover") && text.Contains("In person at the entrance")), app.Report());
-        app.Do($"tap {app.Number("Please accept the terms of use.")}");
-        app.Do($"tap {app.Number("Choose payment method")}");
-        app.Do($"tap {app.Number("Other payment methods")}");
-        app.Do($"tap {app.Number("13.00")}");
-        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains("Amount: CHF 13.00")), app.Report());
-
-        PayAndReturn(app);
+        PayOnTheBillingPage(app, "13.00");
         Assert.True(app.WaitFor(text => text.Contains("Pickup ordered")), app.Report());
         app.Do($"tap {app.Number("Show details")}", 3000);
         app.Do($"tap {app.Number("Print label")}", 3000);
@@ -193,6 +173,21 @@ public sealed class DigitalStampTests : IDisposable
     private static int NumberBelow(HostedApp app, string words) =>
         int.Parse(app.Text.Split('\n').SkipWhile(line => !line.Contains(words)).Skip(1)
             .First(line => char.IsDigit(line.TrimStart().FirstOrDefault())).TrimStart().Split('.')[0]);
+
+    /// <summary>
+    /// Accepts the terms, pays the amount with other payment methods on the billing page, and returns
+    /// what <see cref="PayAndReturn"/> returns.
+    /// </summary>
+    private static string PayOnTheBillingPage(HostedApp app, string amount)
+    {
+        app.Do($"tap {app.Number("Please accept the terms of use.")}");
+        app.Do($"tap {app.Number("Choose payment method")}");
+        app.Do($"tap {app.Number("Other payment methods")}");
+        app.Do($"tap {app.Number(amount)}");
+
+        Assert.True(app.WaitFor(text => text.Contains("/billing/pay/") && text.Contains($"Amount: CHF {amount}")), app.Report());
+        return PayAndReturn(app);
+    }
 
     /// <summary>
     /// Marks the bill on screen paid and opens the page's link back to the app, as the provider's page
