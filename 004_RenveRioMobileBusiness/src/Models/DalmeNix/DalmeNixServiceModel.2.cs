@@ -242,7 +242,7 @@ public class DalmeNixServiceModel : BaseDalmeNixServiceModel, IDalmeNixServiceMo
         {
             var payload = await _serviceApi.IsClosed(SessionId, TerminalId!, CompartmentId!);
             // A missing DoorClosed value counts as false.
-            IsCompartmentedOpened = payload.DoorClosed ?? false;
+            IsCompartmentedOpened = !(payload.DoorClosed ?? false);
 
             return payload;
         }
