@@ -227,6 +227,7 @@ public abstract class BaseDalmeNixServiceModel : Base.BaseServiceModel, IDalmeNi
         }
 
         WithdrawalSuccessCount = 0;
+        WithdrawalError = false;
 
         ResetCurrentMailpieceWithdrawal();
         DepositRequest = null;
