@@ -107,6 +107,7 @@ namespace RenveRio.Mobile.Business.Models.DalmeNix
             }
 
             WithdrawalSuccessCount = 0;
+            WithdrawalError = false;
             ResetCurrentMailpieceWithdrawal();
             DepositRequest = null;
             IsCompartmentedOpened = false;
@@ -349,9 +350,9 @@ namespace RenveRio.Mobile.Business.Models.DalmeNix
                 };
             }
 
-            // This copies DoorClosed into IsCompartmentedOpened as it stands, so a closed door
-            // sets the flag to true. A null DoorClosed maps to false.
-            IsCompartmentedOpened = mock.DoorClosed ?? false;
+            // This sets IsCompartmentedOpened to the inverse of DoorClosed, so a closed door
+            // sets the flag to false. A null DoorClosed maps to false.
+            IsCompartmentedOpened = mock.DoorClosed == false;
 
             return mock;
         }
