@@ -75,9 +75,9 @@ public class PostUserProfile
 	/// With no given name, two letters of the family name are used. For example, Anna Berg gives
 	/// "AB" and Berg alone gives "Be".
 	/// </summary>
-	public string UserInitials => (this.GivenName?[..1] ?? "") is var a && !string.IsNullOrEmpty(this.FamilyName)
-		? a + (this.FamilyName?[..(a.Length == 1 ? 1 : 2)] ?? "?")
-		: this.GivenName?[..2] ?? "?";
+	public string UserInitials => (this.GivenName?[..Math.Min(1, this.GivenName.Length)] ?? "") is var a && !string.IsNullOrEmpty(this.FamilyName)
+		? a + (this.FamilyName?[..Math.Min(a.Length == 1 ? 1 : 2, this.FamilyName.Length)] ?? "?")
+		: string.IsNullOrEmpty(this.GivenName) ? "?" : this.GivenName[..Math.Min(2, this.GivenName.Length)];
 
 	/// <summary>
 	/// When the profile was fetched. It is stored with the profile, so a profile read back from
