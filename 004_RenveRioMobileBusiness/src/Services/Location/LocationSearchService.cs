@@ -55,7 +55,7 @@ public class LocationSearchService : BaseServiceModel, ILocationSearchService
             counter++;
             aggregates = locationDataDto?.Aggregates;
         }
-        while (aggregates is not null && counter < 21);
+        while (aggregates is not null && aggregates.Count > 0 && counter < 21);
 
         // The caller always gets the last extent tried and a non-null Locations, even if every
         // response was null.
