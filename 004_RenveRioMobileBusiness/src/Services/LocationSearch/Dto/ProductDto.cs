@@ -12,8 +12,8 @@ public class ProductDto
 
     /// <summary>
     /// Deadlines ordered Monday to Sunday and merged into day ranges sharing the same last time. A
-    /// key is a day or "first - last" range and its value is the time as hh:mm. Null Deadlines
-    /// gives an empty dictionary.
+    /// key is a day or "first - last" range and its value is the time as hh:mm, or several such
+    /// times joined by ", " when a day has more than one. Null Deadlines gives an empty dictionary.
     /// </summary>
     public IDictionary<string, string> GetSortedDeadlines(string delimiter = "-")
     {
@@ -55,7 +55,7 @@ public class ProductDto
             // Every entry in a run has the same time, so the first one stands for all.
             var time = monday.LastTime.ToString(@"hh\:mm");
 
-            dictionary.Add(description, time);
+            dictionary[description] = dictionary.TryGetValue(description, out var earlier) ? $"{earlier}, {time}" : time;
 
             index = count;
         }
