@@ -1,7 +1,7 @@
 namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto
 {
     /// <summary>
-    /// MAILPIECE_PDF and OTHER share the value 0.
+    /// Each document type has its own value.
     /// </summary>
     public enum DocumentType
     {
@@ -10,6 +10,6 @@ namespace RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.D
         SIGNATURE_IMAGE,
         PAYMENT_INVOICE,
         PAYMENT_RECEIPT,
-        OTHER = 0
+        OTHER
     }
 }
