@@ -85,13 +85,13 @@ namespace RenveRio.Mobile.Business.Services.PickAtHome.V2.Dto
             if (!string.IsNullOrEmpty(personString.Trim()))
                 personString = $"{personString.Trim()}";
 
-            var organisationName = string.IsNullOrEmpty(OrganisationName) ? string.Empty : $"{OrganisationName}";
+            var organisationName = string.IsNullOrEmpty(OrganisationName) ? string.Empty : $"{OrganisationName}\n";
             // AddOn2 comes right after the organisation, before the person name.
-            var address2 = !string.IsNullOrEmpty(Address?.AddOn2) ? $"\n{Address?.AddOn2}" : string.Empty;
+            var address2 = !string.IsNullOrEmpty(Address?.AddOn2) ? $"{Address?.AddOn2}\n" : string.Empty;
             var address1 = !string.IsNullOrEmpty(Address?.AddOn1) ? $"\n{Address?.AddOn1}" : string.Empty;
 
-            // No line break separates organisation or AddOn2 from the person name, so "Acme" and
-            // "Ann Lee" print as "AcmeAnn Lee".
+            // Organisation and AddOn2 each end with a line break, so "Acme" and "Ann Lee" print on
+            // separate lines.
             return
                 $"{organisationName}{address2}{personString}{address1}\n{Address?.Street} {Address?.HouseNumber}\n{Address?.Postcode} {Address?.City}";
         }
