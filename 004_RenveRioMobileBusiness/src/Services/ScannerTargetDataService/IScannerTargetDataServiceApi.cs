@@ -14,7 +14,7 @@ public interface IScannerTargetDataServiceApi
     Task<TargetList> GetTargets(AppPlatformType platformType, int? maxTargets = null);
     
     [Get("/actions")] 
-    Task<ActionList> GetActions([Path] Guid targetId, AppPlatformType platformType);
+    Task<ActionList> GetActions([Query] Guid targetId, AppPlatformType platformType);
     
     /// <summary>
     /// Returns the raw response content, so the caller reads and disposes it.
