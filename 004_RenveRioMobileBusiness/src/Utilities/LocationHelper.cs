@@ -43,7 +43,7 @@ public static class LocationHelper
         }
 
         // Calculate angle
-        var angle = Math.Acos(Math.Sin(location2LatitudeRadians) * Math.Sin(location1LatitudeRadians) + Math.Cos(location2LatitudeRadians) * Math.Cos(location1LatitudeRadians) * Math.Cos(deltaLongitude));
+        var angle = Math.Acos(Math.Clamp(Math.Sin(location2LatitudeRadians) * Math.Sin(location1LatitudeRadians) + Math.Cos(location2LatitudeRadians) * Math.Cos(location1LatitudeRadians) * Math.Cos(deltaLongitude), -1d, 1d));
 
         // Calculate angle as percent of total circumference and return circumference in km instead of radians
         var radius = r * angle / (2 * Math.PI);
