@@ -435,7 +435,7 @@ namespace RenveRio.Mobile.Ui
 			}
 			catch (Exception e)
 			{
-				TrackError(e);
+				TrackError(e, false);
 			}
 		}
 
@@ -639,7 +639,7 @@ namespace RenveRio.Mobile.Ui
 			}
 			catch (Exception ex)
 			{
-				TrackError(ex);
+				TrackError(ex, false);
 			}
 		}
 
@@ -666,7 +666,7 @@ namespace RenveRio.Mobile.Ui
 			}
 			catch (Exception e)
 			{
-				TrackError(e);
+				TrackError(e, false);
 			}
 		}
 
@@ -685,7 +685,7 @@ namespace RenveRio.Mobile.Ui
 			}
 			catch (Exception e)
 			{
-				TrackError(e);
+				TrackError(e, false);
 			}
 		}
 
@@ -774,10 +774,10 @@ namespace RenveRio.Mobile.Ui
 			// Check if this is the "current" app instance
 			if (Current != this)
 			{
-				// Ignore the action here and unsubscribe the current instance's handler
-				if (Current is App app)
+				// Ignore the action here and unsubscribe this stale instance's handler
+				if (Current is App)
 				{
-					AppActions.OnAppAction -= app.AppActions_OnAppAction;
+					AppActions.OnAppAction -= AppActions_OnAppAction;
 					return;
 				}
 			}
