@@ -164,7 +164,7 @@ public partial class ExtendedButton : Border
         // Each first fill of a null colour raises OnChanged and re-enters SetColorBinding. The
         // nested call sees that colour set, so the recursion ends after one level per property.
         LabelColor ??= StyleConstants.SecondaryButtonTextColor;
-        LabelColorDark ??= StyleConstants.SecondaryButtonTextColor;
+        LabelColorDark ??= StyleConstants.SecondaryButtonTextColorDark;
         LabelColorDisabled ??= StyleConstants.SecondaryButtonDisabledTextColor;
         LabelColorDisabledDark ??= StyleConstants.SecondaryButtonDisabledTextColorDark;
         // With HasBorder false the stroke colour is still bound, but a thickness of 0 hides it.
