@@ -37,7 +37,7 @@ public partial class PostIconButton : WidgetButton
             nameof(Glyph),
             convert: static (string glyph) => !string.IsNullOrWhiteSpace(glyph),
             source: this)
-        .Bind(PostIcon.IsEnabledProperty, nameof(IsEnabled))
+        .Bind(PostIcon.IsEnabledProperty, nameof(IsEnabled), source: this)
         .Bind(PostIcon.GlyphProperty, nameof(Glyph), source: this)
         .Bind(PostIcon.GlyphSizeProperty, nameof(GlyphSize), source: this)
         .Bind(PostIcon.GlyphColorProperty, nameof(GlyphColor), source: this)
