@@ -67,6 +67,7 @@ public abstract partial class WidgetButton : Border
     private View? _widget;
     private Label? _label;
     private Grid? _mainGrid;
+    private string? _defaultedDescription;
     /// <summary>
     /// Implemented by derived classes. It is called on every layout rebuild, and its result is
     /// placed into a newly built grid each time.
@@ -106,11 +107,12 @@ public abstract partial class WidgetButton : Border
     
     private void SetAccessibilityToDefault()
     {
-        if (SemanticDescription == null)
+        if (SemanticDescription == null || SemanticDescription == _defaultedDescription)
         {
             // Setting SemanticDescription fires its own SetupLayout through OnChanged. This
-            // fallback applies only while no description is set, so a description set later is not
-            // overwritten by Text.
+            // fallback applies only while no description is set or it still holds the text copied
+            // here, so a description set later is not overwritten by Text.
+            _defaultedDescription = Text;
             SemanticDescription = Text;
         }
 
