@@ -29,6 +29,10 @@ public class CarouselViewHandler : LayoutHandler
 
     #region Constructors
 
+    public CarouselViewHandler()
+    {
+    }
+
     public CarouselViewHandler(Context context)
     {
         _context = context;
@@ -40,7 +44,7 @@ public class CarouselViewHandler : LayoutHandler
 
     protected override LayoutViewGroup CreatePlatformView()
     {
-        return new CustomLayoutViewGroup(_context, this);
+        return new CustomLayoutViewGroup(_context ?? MauiContext?.Context, this);
     }
 
     public override void SetVirtualView(IView view)
