@@ -259,6 +259,8 @@ public class EntryCell : ReactiveContentView<EntryCellViewModel>
             {
                 if (ViewModel?.IsRequired ?? false)
                     Input.SemanticHint(_translationService.Translate("EntryRequiredLabel"));
+                else
+                    Input.SemanticHint(string.Empty);
             }
         }
     }
