@@ -27,6 +27,7 @@ public class PickerCell : ContentView, IViewFor<PickerCellViewModel>, IActivatab
     private readonly ITranslationService _translationService;
     private readonly ILogger<PickerCell> _logger;
     private readonly IDeviceInfo _deviceInfo;
+    private readonly string _optionalText;
     private CompositeDisposable _subscriptionDisposables { get; } = new();
 
     /// <summary>
@@ -61,7 +62,7 @@ public class PickerCell : ContentView, IViewFor<PickerCellViewModel>, IActivatab
 
         // The "(optional)" suffix is added only when the field is not required and
         // displayOptionalLabel is true; otherwise the title is used as is.
-        var optionalText = (viewModel.IsRequired || !displayOptionalLabel) ? string.Empty : " (" + _translationService.Translate("EntryOptionalLabel") + ")";
+        var optionalText = _optionalText = (viewModel.IsRequired || !displayOptionalLabel) ? string.Empty : " (" + _translationService.Translate("EntryOptionalLabel") + ")";
 
         Input = new BasePicker(UpdateBorder)
         {
@@ -112,7 +113,7 @@ public class PickerCell : ContentView, IViewFor<PickerCellViewModel>, IActivatab
         BindingContext = ViewModel;
         this.Bind(ViewModel, vm => vm.SelectedItem, v => v.SelectedItem);
 
-        Input.SetBinding(Picker.TitleProperty, new Binding("Title", BindingMode.OneWay));
+        Input.SetBinding(Picker.TitleProperty, new Binding("Title", BindingMode.OneWay, stringFormat: "{0}" + _optionalText.Replace("{", "{{").Replace("}", "}}")));
         Input.SetBinding(Picker.ItemsSourceProperty, new Binding(nameof(ViewModel.PickerItems), BindingMode.OneWay));
 
         if (ViewModel is not null)
