@@ -147,7 +147,7 @@ public partial class DropdownOptionPicker : ContentView
             new Border()
             {
                 ZIndex = 9,
-                InputTransparent = true,
+                InputTransparent = false,
                 StrokeThickness = StyleConstants.DropdownOptionPickerBorderThickness,
                 StrokeShape = new RoundRectangle { CornerRadius = (double)StyleConstants.BaseButtonCornerRadius },
                 Margin = 0,
@@ -161,9 +161,8 @@ public partial class DropdownOptionPicker : ContentView
                             Children =
                             {
                                 new RadioSelectBox(serviceProvider){
-                                    // The panel border is InputTransparent, so taps would pass
-                                    // through it; each option sets InputTransparent back to false
-                                    // so it can still be selected.
+                                    // Each option sets InputTransparent to false so it can be
+                                    // selected.
                                     InputTransparent = false,
                                     Title = "RadioButtonArea", Subtitle = "Subtitle", IsChecked = true},
                                 new RadioSelectBox(serviceProvider){
