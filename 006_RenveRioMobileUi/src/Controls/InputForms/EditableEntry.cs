@@ -126,12 +126,15 @@ public partial class EditableEntry : ContentView
 		// Regaining focus resets the flag, so a confirm from an earlier round does not hide a
 		// later cancel.
 		IsCompletedCommandRunning = false;
+
+		ViewEntry.Unfocused -= BaseEntry_Unfocused;
+		ViewEntry.Unfocused += BaseEntry_Unfocused;
 	}
 
 	void BaseEntry_Unfocused(object? sender, FocusEventArgs e)
 	{
-		// The handler removes itself, so only the first loss of focus over this control's lifetime
-		// schedules a cancel check; later losses of focus schedule nothing.
+		// The handler removes itself and is added again on the next focus, so each loss of focus
+		// schedules one cancel check.
 		ViewEntry.Unfocused -= BaseEntry_Unfocused;
 
 		SendCancelIfNeededAsync()
