@@ -189,11 +189,11 @@ public partial class NumericInput : ContentView
     private async void OnValueChanged()
     {
         // Runs after every change to Value, MinValue or MaxValue, so an inverted range (for
-        // example MinValue 10 with MaxValue 5) throws here. Because this is async void, the
-        // exception is not returned to the caller that set the property.
+        // example MinValue 10 with MaxValue 5) can appear here while the bounds are being set
+        // one after the other. Clamping waits until a later change makes the range valid again.
         if (MinValue > MaxValue)
         {
-            throw new InvalidDataException($"MinValue ({MinValue}) must not be greater than MaxValue ({MaxValue})");
+            return;
         }
         // Clamping writes Value again, and that write calls this method once more. On that second
         // pass the value is in range, so it falls to the else branch and also gives haptic
