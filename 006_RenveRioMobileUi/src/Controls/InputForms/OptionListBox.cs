@@ -162,7 +162,8 @@ public class OptionListBox : ContentView
 		if (_deviceInfo.Platform == Microsoft.Maui.Devices.DevicePlatform.iOS)
 		{
 			mainBoxGrid.Bind(AccessibilityRoutingEffect.IsSelectedProperty,
-				nameof(IsSelected));
+				nameof(IsSelected),
+				source: this);
 		}
 		else
 		{
@@ -175,7 +176,8 @@ public class OptionListBox : ContentView
 					Bindings =
 					[
 						new Binding(nameof(IsSelected),
-							converter: new BooleanToStringConverter(_translationService.Translate("A11YSelected"), null))
+							converter: new BooleanToStringConverter(_translationService.Translate("A11YSelected"), null),
+							source: this)
 					],
 					StringFormat = "{0}"
 				});
