@@ -53,9 +53,10 @@ namespace RenveRio.Mobile.Ui.Controls.InputForms
             // int.MaxValue leaves the input length effectively unlimited by default.
             MaxLength = int.MaxValue;
 
-            // The entry copies MaxLength once, here, so it takes the int.MaxValue set above.
+            // The entry's MaxLength is bound to this view's MaxLength, starting from the int.MaxValue set above.
             _customEntry = new BaseEntry(){ Margin = new Thickness(0, 4, 8, 4), BackgroundColor = Colors.Transparent, Keyboard = keyboard ?? Keyboard.Plain, HorizontalOptions = LayoutOptions.Fill, VerticalOptions = LayoutOptions.Center, HorizontalTextAlignment = TextAlignment.Start, MaxLength = MaxLength}
                                 .Row(0).Column(1)
+                                .Bind(Entry.MaxLengthProperty, nameof(MaxLength), source: this)
                                 .Bind(Entry.FontSizeProperty, nameof(SearchViewViewModel.FontSize))
                                 .Bind(Entry.PlaceholderProperty, nameof(SearchViewViewModel.PlaceHolder))
                                 .Bind(Entry.ReturnTypeProperty, nameof(SearchViewViewModel.ReturnType))
@@ -108,8 +109,7 @@ namespace RenveRio.Mobile.Ui.Controls.InputForms
             
             // The stroke is recomputed every time IsValid changes, so the border turns red or back
             // without any other call.
-            this.ViewModel
-                .ObservableForProperty(vm => vm.IsValid)
+            this.WhenAnyValue(x => x.ViewModel.IsValid)
                 .Subscribe(_ => { SetStrokeColor(); });
             // The OnChanged hooks fire only when a colour property is set, so the background needs
             // this first call to get its fallback colours.
