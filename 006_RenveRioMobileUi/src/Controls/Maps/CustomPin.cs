@@ -32,7 +32,7 @@ public partial class CustomPin : Pin
     {
         // The anchor defaults to the image centre, (0.5, 0.5), as fractions of the marker image
         // size.
-        _anchor = new Point(.5, .5);
+        Anchor = new Point(.5, .5);
     }
 
     #endregion
