@@ -113,8 +113,8 @@ public class PinchToZoomView : ContentView
                 // and also snaps to 0.
                 if (width > Application.Current?.MainPage?.Width)
                 {
-                    var minX = (width - Application.Current.MainPage.Width / 2) * -1;
-                    var maxX = Math.Min(Application.Current.MainPage.Width / 2, width / 2);
+                    var minX = (width - Content.Width) * (Content.AnchorX - 1);
+                    var maxX = (width - Content.Width) * Content.AnchorX;
                     x = Clamp(x, minX, maxX);
                 }
                 else
@@ -124,8 +124,8 @@ public class PinchToZoomView : ContentView
                 
                 if (height > Application.Current?.MainPage?.Height)
                 {
-                    var minY = (height - Application.Current.MainPage.Height / 2) * -1;
-                    var maxY = Math.Min(Application.Current.MainPage.Height / 2, height / 2);
+                    var minY = (height - Content.Height) * (Content.AnchorY - 1);
+                    var maxY = (height - Content.Height) * Content.AnchorY;
                     y = Clamp(y, minY, maxY);
                 }
                 else
@@ -152,17 +152,18 @@ public class PinchToZoomView : ContentView
         {
             Content.ScaleTo(1, 250, Easing.CubicInOut);
             Content.TranslateTo(0, 0, 250, Easing.CubicInOut);
+            currentScale = 1;
         }
         else
         {
-            AnchorX = AnchorY = 0.5;
+            Content.AnchorX = Content.AnchorY = 0.5;
             Content.ScaleTo(8, 250, Easing.CubicInOut);
+            currentScale = 8;
         }
 
-        // The animations are not awaited, so these read the translation from before the animation
-        // runs.
-        xOffset = Content.TranslationX;
-        yOffset = Content.TranslationY;
+        // Both cases end with the translation at 0, so the stored offsets are set to match.
+        xOffset = 0;
+        yOffset = 0;
     }
     
     /// <summary>
