@@ -218,6 +218,15 @@ namespace RenveRio.Mobile.Ui.Controls
 			// or removed.
 			this.WhenAnyValue(i => i.Items.Count).Subscribe((_) =>
 			{
+				var itemsCount = Items?.Count ?? 0;
+
+				if (itemsCount > 0 && SelectedIndex >= itemsCount)
+				{
+					// Setting the index reruns the selection through its change handler.
+					SelectedIndex = itemsCount - 1;
+					return;
+				}
+
 				UpdateSelectedIndex();
 			});
 		}
