@@ -14,9 +14,8 @@ public class Base64StringToImageSourceConverter : IValueConverter
         // Throws FormatException when the text is not valid Base64. The whole image is decoded
         // here, during conversion.
         byte[] imageAsBytes = System.Convert.FromBase64String(validBase64String);
-        var imageDecodeStream = new MemoryStream(imageAsBytes);
-        // The factory returns the same stream instance on every call.
-        return ImageSource.FromStream(() => imageDecodeStream);
+        // The factory returns a new stream instance over the decoded bytes on every call.
+        return ImageSource.FromStream(() => new MemoryStream(imageAsBytes));
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
