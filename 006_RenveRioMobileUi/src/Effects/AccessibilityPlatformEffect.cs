@@ -17,9 +17,10 @@ namespace RenveRio.Mobile.Ui.Effects
         {
             try
             {
-                // Only IsButton is applied on attach; IsSelected and IsDisabled are set only when
-                // those properties later change.
+                // All three properties are applied on attach and again whenever they change.
                 UpdateIsButton();
+                UpdateIsSelected();
+                UpdateIsDisabled();
             }
             catch (Exception ex)
             {
@@ -63,9 +64,9 @@ namespace RenveRio.Mobile.Ui.Effects
                 // Get our Property Value 
                 var isButtonValue = AccessibilityRoutingEffect.GetIsButton(Element);
 
-                // CreateAccessibilityNodeInfo may return null, and the null check below covers
+                // Control may be null, and the null check below covers
                 // that case.
-                var control = this.Control.CreateAccessibilityNodeInfo();
+                var control = this.Control;
                 if (control is not null)
                 {
                     control.Clickable = isButtonValue;
@@ -84,7 +85,7 @@ namespace RenveRio.Mobile.Ui.Effects
             {
                 //Get our Property Value 
                 var isSelectedValue = AccessibilityRoutingEffect.GetIsSelected(Element);
-                var control = this.Control.CreateAccessibilityNodeInfo();
+                var control = this.Control;
                 if (control is not null)
                 {
                     control.Selected = isSelectedValue;
@@ -102,7 +103,7 @@ namespace RenveRio.Mobile.Ui.Effects
             try
             {
                 bool isDisabledValue = AccessibilityRoutingEffect.GetIsDisabled(Element);
-                var control = this.Control.CreateAccessibilityNodeInfo();
+                var control = this.Control;
                 if (control is not null)
                 {
                     // The flag is inverted: IsDisabled true marks the node as not enabled.
