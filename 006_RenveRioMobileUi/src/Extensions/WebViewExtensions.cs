@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Handlers;
 
@@ -20,6 +21,10 @@ public static class WebViewExtensions
             typeof(WebView),
             null,
             propertyChanged: OnAdditionalHttpHeadersChanged);
+
+    private static readonly ConditionalWeakTable<WebView, IDictionary<string, string>> HeadersByView = new();
+
+    private static bool sourceMappingAdded;
 
     private static void LoadRequest(IWebViewHandler handler, String url, IDictionary<string, string> headers)
     {
@@ -50,8 +55,8 @@ public static class WebViewExtensions
     }
 
     /// <summary>
-    /// Each assignment appends another Source mapping to the shared WebViewHandler mapper, which
-    /// affects every WebView, not only this one.
+    /// Each assignment stores the headers for this WebView; a single Source mapping is appended
+    /// once to the shared WebViewHandler mapper and applies each view's own headers.
     /// </summary>
     static void OnAdditionalHttpHeadersChanged(WebView webView, ICollection newValue)
     {
@@ -82,6 +87,15 @@ public static class WebViewExtensions
             })
             .ToDictionary(pair => pair.Key, pair => pair.Value);
 
+        HeadersByView.AddOrUpdate(webView, headers);
+
+        if (sourceMappingAdded)
+        {
+            return;
+        }
+
+        sourceMappingAdded = true;
+
         WebViewHandler.Mapper
             .AppendToMapping(nameof(IWebView.Source), (handler, view) =>
             {
@@ -90,9 +104,12 @@ public static class WebViewExtensions
                 if (view.Source is not UrlWebViewSource urlSource)
                     return;
 
+                if (view is not WebView mappedView || !HeadersByView.TryGetValue(mappedView, out var viewHeaders))
+                    return;
+
                 string url = urlSource.Url;
 
-                LoadRequest(handler, url, headers);
+                LoadRequest(handler, url, viewHeaders);
             });
     }
 }
