@@ -73,6 +73,11 @@ namespace RenveRio.Mobile.Ui.Handlers.Renderer
         /// </summary>
         protected override void UpdateToolbarItems(WSBToolbar toolbar, Microsoft.Maui.Controls.Page page)
         {
+            // Drops any earlier page's subscription, so a page without initials cannot be driven
+            // by a previous page.
+            UserInitialsUpdatedDisposable?.Dispose();
+            UserInitialsUpdatedDisposable = null;
+
             var customToolbar = GetCustomToolbar(toolbar);
 
             if (IsCustomToolbarPage(page))
@@ -176,8 +181,15 @@ namespace RenveRio.Mobile.Ui.Handlers.Renderer
         private WSBToolbar GetCustomToolbar(WSBToolbar customToolbar)
         {
             var toolbar = new AppToolbarLayout(ShellContext.AndroidContext);
-            // Adds a new layout each time it is called; the view fields are replaced so they
-            // always point at the newest views.
+            // Replaces any earlier layout with a new one each time it is called; the view fields
+            // are replaced so they always point at the newest views.
+            for (var i = customToolbar.ChildCount - 1; i >= 0; i--)
+            {
+                if (customToolbar.GetChildAt(i) is AppToolbarLayout oldLayout)
+                {
+                    customToolbar.RemoveView(oldLayout);
+                }
+            }
             customToolbar.AddView(toolbar, new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
 
             var titleView = CreateTitleView();
