@@ -23,16 +23,16 @@ public class OkHttpGzipInterceptor : OkHttpBaseInterceptor
 
         // The body is inflated lazily as the consumer reads the wrapped source.
         var raw = new GzipSource(response.Body().Source());
-        var headers = response.Headers().NewBuilder().Build();
+        var headers = response.Headers().NewBuilder().RemoveAll("Content-Encoding").RemoveAll("Content-Length").Build();
         return response.NewBuilder()
             .Headers(headers)
-            .Body(new BufferedResponseBody(response.Body().ContentType(), response.Body().ContentLength(), Square.OkIO.OkIO.Buffer(raw)))
+            .Body(new BufferedResponseBody(response.Body().ContentType(), -1L, Square.OkIO.OkIO.Buffer(raw)))
             .Build();
     }
 
     /// <summary>
-    /// Lets the decompressed source be returned under the original content type and the length
-    /// taken from the original body.
+    /// Lets the decompressed source be returned under the original content type and the given
+    /// length.
     /// </summary>
     private class BufferedResponseBody : ResponseBody
     {
