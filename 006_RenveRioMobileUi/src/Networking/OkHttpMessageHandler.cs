@@ -123,9 +123,9 @@ public class OkHttpMessageHandler : HttpClientHandler
         foreach (var name in headers.Names())
         {
             // Each header is offered to both collections, and each collection rejects names that
-            // belong to the other. OkHttp's Get returns only the last value of a repeated header.
-            _ = httpResponse.Headers.TryAddWithoutValidation(name, headers.Get(name));
-            _ = httpResponse.Content.Headers.TryAddWithoutValidation(name, headers.Get(name));
+            // belong to the other. Every value of a repeated header is copied.
+            _ = httpResponse.Headers.TryAddWithoutValidation(name, headers.Values(name));
+            _ = httpResponse.Content.Headers.TryAddWithoutValidation(name, headers.Values(name));
         }
 
         return httpResponse;
