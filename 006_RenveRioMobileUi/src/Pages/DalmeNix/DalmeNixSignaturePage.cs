@@ -334,8 +334,7 @@ public class DalmeNixSignaturePage : BaseDalmeNixPage<DalmeNixSignatureViewModel
         {
             quality -= 10;
 
-            data = image.Encode(SKEncodedImageFormat.Jpeg, quality);
-            resizedBytes = data.ToArray();
+            resizedBytes = _imageService.ResizeImage(outputBytes, (float)_signatureMaximumPixelLenght, (float)_signatureMaximumPixelLenght, true, quality);
 
             ViewModel.Base64Signature = Convert.ToBase64String(resizedBytes);
         }
