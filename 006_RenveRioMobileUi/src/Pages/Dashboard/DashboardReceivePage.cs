@@ -84,16 +84,19 @@ namespace RenveRio.Mobile.Ui.Pages.Dashboard
         public override void ReloadLanguage()
         {
             // _searchViewNavigation is only assigned when the consignments feature is enabled, so
-            // with the feature off this method never refreshes the view model or the widget
-            // either.
-            if (ViewModel != null && ExpandableNearbyLocationWidget != null && _searchViewNavigation != null)
+            // with the feature off only the view model and the widget are refreshed.
+            if (ViewModel != null && ExpandableNearbyLocationWidget != null)
             {
                 // Language changes can arrive off the UI thread; the label and widgets must be
                 // updated on the dispatcher.
                 Dispatcher.Dispatch(
                     () =>
                     {
-                        _searchViewNavigation.Text = TranslationService.Translate("WidgetMeineSendungenTitle");
+                        if (_searchViewNavigation != null)
+                        {
+                            _searchViewNavigation.Text = TranslationService.Translate("WidgetMeineSendungenTitle");
+                        }
+
                         ViewModel.ReloadLanguage();
                         ExpandableNearbyLocationWidget.ReloadLanguage();
                     });
