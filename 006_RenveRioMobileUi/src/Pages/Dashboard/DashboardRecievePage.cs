@@ -99,12 +99,15 @@ public class DashboardRecievePage : BaseDashboardPage<DashboardRecieveViewModel>
     public override void ReloadLanguage()
     {
         // _searchViewNavigation is only assigned when the search feature is on, so with the
-        // feature off this whole block is skipped.
-        if (ViewModel != null && ExpandableNearbyLocationWidget != null && _searchViewNavigation != null)
+        // feature off only the label update is skipped.
+        if (ViewModel != null && ExpandableNearbyLocationWidget != null)
         {
             // The label text is set only once while the page is built, so it has to be translated
             // again here when the language changes.
-            _searchViewNavigation.Text = TranslationService.Translate("WidgetMeineSendungenTitle");
+            if (_searchViewNavigation != null)
+            {
+                _searchViewNavigation.Text = TranslationService.Translate("WidgetMeineSendungenTitle");
+            }
             ViewModel.ReloadLanguage();
             ExpandableNearbyLocationWidget.ReloadLanguage();
         }
