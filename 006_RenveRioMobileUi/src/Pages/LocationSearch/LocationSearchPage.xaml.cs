@@ -41,6 +41,7 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
     private Grid _mapWrapper;
     private ListView _list;
     private string _selectedPinLocationId;
+    private int _aggregatesVersion;
     private VerticalStackLayout UpperPageContent { get; set; }
     private Grid SearchBarGrid { get; set; }
     private SearchView SearchView { get; set; }
@@ -498,6 +499,8 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
                 .ObserveOn(RxApp.MainThreadScheduler)
                 .Subscribe(async aggregates =>
                 {
+                    var version = ++_aggregatesVersion;
+
                     if (_map is null)
                     {
                         return;
@@ -546,6 +549,12 @@ public partial class LocationSearchPage : BasePage<LocationSearchPageViewModel>
                             pin.MarkerClicked += OnAggregateClicked;
                             return pin;
                         }, 4);
+
+                        // A newer emission has taken over; its own pass adds the current cluster pins.
+                        if (version != _aggregatesVersion)
+                        {
+                            return;
+                        }
 
                         pins.AddRange(newPins);
                     }
