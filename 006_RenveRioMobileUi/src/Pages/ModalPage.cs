@@ -24,9 +24,9 @@ public class ModalPage : NavigationPage
     }
 
     /// <summary>
-    /// With closing disabled this returns false without calling the base method, so the back press
+    /// With closing disabled this returns true without calling the base method, so the back press
     /// never pops the page.
     /// </summary>
     protected override bool OnBackButtonPressed()
-        => _canCloseModal && base.OnBackButtonPressed();
+        => !_canCloseModal || base.OnBackButtonPressed();
 }
