@@ -463,9 +463,11 @@ public class MyConsignmentDetailsLiveTrackingView : ReactiveContentView<MyConsig
                 // already set. A null DestinationLocation is never filled in here.
                 if (ViewModel.DestinationLocation is not null)
                 {
-                    if (ViewModel.MailpieceStatus?.Destination is not null)
+                    var destination = ViewModel.MailpieceStatus?.Destination;
+                    if (destination is not null)
                     {
-                        ViewModel.DestinationLocation = new Location(ViewModel.MailpieceStatus.Destination.Latitude, ViewModel.MailpieceStatus.Destination.Longitude);
+                        // The DestinationLocation change runs the pin subscription, so it is set on the UI thread.
+                        Dispatcher.Dispatch(() => ViewModel.DestinationLocation = new Location(destination.Latitude, destination.Longitude));
                     }
                 }
 
