@@ -360,14 +360,14 @@ public class MyConsignmentsDetailsInformationView : ContentView
         Grid.SetColumn(addressLayout, 0);
         Grid.SetColumn(openLocationButton, 1);
 
-        // The first column sizes to the address text. The Star column takes the rest, and
-        // HorizontalOptions End pushes the button to the right edge of that column.
+        // The Star column gives the address text all remaining width. The second column sizes to
+        // the button, and HorizontalOptions End keeps it at the right edge.
         DeliveryAddressLayout = new Grid()
         {
             ColumnDefinitions = new ColumnDefinitionCollection
             {
-                new ColumnDefinition { Width = GridLength.Auto },
-                new ColumnDefinition { Width = GridLength.Star }
+                new ColumnDefinition { Width = GridLength.Star },
+                new ColumnDefinition { Width = GridLength.Auto }
             },
             Margin = new Thickness(0),
             Children =
