@@ -346,7 +346,8 @@ public class PickAtHomeOrderPage : BasePickAtHomePage<PickAtHomeOrderViewModel>
         {
             // The floor entry takes precedence; returning here keeps the additional-information
             // entry from stealing focus right after.
-            if (_floorOrAppartmentNumberEntry.IsVisible)
+            if (_floorOrAppartmentNumberEntry.IsVisible &&
+                _floorOrAppartmentNumberEntry.Parent is VisualElement { IsVisible: true })
             {
                 _floorOrAppartmentNumberEntry.Focus();
                 return;
