@@ -44,6 +44,7 @@ public partial class AnimatedScannerPage : BasePage<AnimatedScannerViewModel>
     /// </summary>
     private AnimatedScannerView _animatedScannerView;
     private readonly IDeviceOrientationService _deviceOrientationService;
+    private Action _commitScanningAnimation;
 
     public AnimatedScannerPage(IServiceProvider serviceProvider)
         : base(serviceProvider)
@@ -91,6 +92,11 @@ public partial class AnimatedScannerPage : BasePage<AnimatedScannerViewModel>
         // Rotation is locked only while the page is visible. It must stay paired with
         // EnableRotation in OnDisappearing or the rest of the app keeps the lock.
         _deviceOrientationService.DisableRotation();
+        if (!this.AnimationIsRunning("ScanningIndicator"))
+        {
+            _commitScanningAnimation?.Invoke();
+        }
+
         AddInfoNavigationItem();
     }
 
@@ -100,6 +106,7 @@ public partial class AnimatedScannerPage : BasePage<AnimatedScannerViewModel>
 
         // Re-enables the rotation that OnAppearing disabled.
         _deviceOrientationService.EnableRotation();
+        this.AbortAnimation("ScanningIndicator");
     }
 
     private View GetScanningIndicator()
@@ -124,7 +131,8 @@ public partial class AnimatedScannerPage : BasePage<AnimatedScannerViewModel>
         // Runs every 32 ms over a 2000 ms cycle. The repeat callback always returns true, so the
         // pulse loops for as long as the animation is not aborted. The finished callback puts the
         // scale back to 1 so the dot never stays shrunk.
-        recordAnimation.Commit(this, "ScanningIndicator", 32, 2000, Easing.SinInOut, (v, c) => record.Scale = 1, () => true);
+        _commitScanningAnimation = () => recordAnimation.Commit(this, "ScanningIndicator", 32, 2000, Easing.SinInOut, (v, c) => record.Scale = 1, () => true);
+        _commitScanningAnimation();
 
         // The Auto row on top holds the status bar and the Auto row at the bottom holds the
         // buttons. The Star row in between takes the remaining height.
