@@ -119,8 +119,8 @@ public class WebViewPage : BasePage<WebViewPageViewModel>
         // Loading is started here rather than in OnAppearing, so it runs once per page instance.
         ViewModel.LoadCommand.Execute().Subscribe();
 
-        // These window handlers are only removed when a special link is handed to the app, not
-        // when the page disappears.
+        // These window handlers are removed when a special link is handed to the app or when the
+        // page disappears, and attached again when the page appears.
         Shell.Current.Window.Activated += AppActivated;
         Shell.Current.Window.Deactivated += AppDeactivated;
     }
@@ -147,6 +147,9 @@ public class WebViewPage : BasePage<WebViewPageViewModel>
     /// </summary>
     protected override void OnAppearing()
     {
+        DisposeEventHandler();
+        Shell.Current.Window.Activated += AppActivated;
+        Shell.Current.Window.Deactivated += AppDeactivated;
         _webView.Navigated += OnNavigated;
         _webView.Navigating += OnNavigating;
 
@@ -323,6 +326,7 @@ public class WebViewPage : BasePage<WebViewPageViewModel>
         Navigating -= WebView_Navigating;
         NavigationCommitted -= WebView_NavigationCommitted;
         Navigated -= WebView_Navigated;
+        DisposeEventHandler();
         // The spinner is stopped in case a navigation was committed but never reported as
         // finished.
         SetLoadingState(false);
