@@ -21,6 +21,14 @@ public class FirebaseTrackingService : IFirebaseTrackingService, IExtendedTracke
 
     public static void ReportCrash(Exception ex, Dictionary<string, object> data = null)
     {
+        if (data != null)
+        {
+            foreach (var keyValuePair in data)
+            {
+                FirebaseCrashlytics.Instance.SetCustomKey(keyValuePair.Key, keyValuePair.Value?.ToString() ?? string.Empty);
+            }
+        }
+
         FirebaseCrashlytics.Instance.RecordException(Java.Lang.Throwable.FromException(ex));
     }
 
