@@ -40,6 +40,7 @@ public partial class BottomSheetService: IBottomSheetService
     {
         if (_currentPage != null && _isBottomSheetShowing)
         {
+            _currentPage.Dismissed -= BottomSheet_Dismissed;
             await _currentPage.DismissAsync(true);
             // This marks the sheet as hidden rather than closed, so ShowAgainForPopup can restore
             // the same page.
@@ -52,6 +53,7 @@ public partial class BottomSheetService: IBottomSheetService
         if (_currentPage != null && _isHidingForPopup)
         {
             await _currentPage.ShowAsync(true);
+            _currentPage.Dismissed += BottomSheet_Dismissed;
             _isBottomSheetShowing = true;
             _isHidingForPopup = false;
         }
