@@ -50,6 +50,7 @@ public class VCardDetector : IVCardDetector, ICodeDetector
             var intent = CreateContactIntent(addressBook);
 
             // The activity is started from the application context, not from an activity.
+            intent.AddFlags(ActivityFlags.NewTask);
             Platform.AppContext.StartActivity(intent);
         }
     }
@@ -76,7 +77,7 @@ public class VCardDetector : IVCardDetector, ICodeDetector
             var addressType = AddressDataKind.Home;
             // The postal type is taken from the first phone type, because this code reads no
             // separate address type. When there are no phone types it stays Home.
-            if (address.PhoneTypes is { Length: > 0 })
+            if (address.PhoneTypes is { Length: > 0 } && address.PhoneTypes[0] != null)
             {
                 var type = address.PhoneTypes[0];
                 if (type.ToLowerInvariant().Contains("home"))
@@ -115,7 +116,7 @@ public class VCardDetector : IVCardDetector, ICodeDetector
 
             var phoneType = PhoneDataKind.Home;
 
-            if (address.PhoneTypes?.Length > index)
+            if (address.PhoneTypes?.Length > index && address.PhoneTypes[index] != null)
             {
                 var type = address.PhoneTypes[index];
                 if (type.ToLowerInvariant().Contains("home"))
