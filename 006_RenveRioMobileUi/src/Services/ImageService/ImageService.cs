@@ -164,6 +164,10 @@ public class ImageService : IImageService
             newImageData = stream.ToArray();
         }
 
+        bitmapResized.Recycle();
+        if (!ReferenceEquals(bitmapResized, originalImage))
+            originalImage.Recycle();
+
         return newImageData;
     }
 
