@@ -131,7 +131,7 @@ public class KeepAliveService : Service
             .SetAutoCancel(true)
             .SetOngoing(false)
             .SetPriority(NotificationCompat.PriorityLow)
-            .SetSmallIcon(2131558400)
+            .SetSmallIcon(ApplicationInfo?.Icon ?? Android.Resource.Drawable.SymDefAppIcon)
             .SetContentTitle(NOTIFICATION_CHANNEL_NAME)
             .SetTimeoutAfter(NOTIFICATION_TIMEOUT_MILLISECONDS);
 
