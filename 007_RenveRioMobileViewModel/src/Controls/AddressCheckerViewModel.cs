@@ -353,8 +353,10 @@ public partial class AddressCheckerViewModel : BaseViewModel
     private void WhenAndWhen(IObservable<string> whenAnyValue, AddressSearchField field, string currentValue, Action<string> subscriber)
     {
         whenAnyValue
-            .ObserveOn(RxApp.MainThreadScheduler).Throttle(UserTypingThrottle)
-            .Where(newValue => field == CurrentFocusedField && newValue != null && newValue != currentValue && !_updateInProgress)
+            .Select(newValue => (newValue, updating: _updateInProgress))
+            .Throttle(UserTypingThrottle).ObserveOn(RxApp.MainThreadScheduler)
+            .Where(x => field == CurrentFocusedField && x.newValue != null && x.newValue != currentValue && !x.updating)
+            .Select(x => x.newValue)
             .Subscribe(subscriber);
     }
         
