@@ -171,6 +171,7 @@ namespace RenveRio.Mobile.ViewModel.Controls.Popups
                 return;
             }
 
+            SelectedPoiCategories = SelectedFilterGroup.PoiCategories;
             var categories = SelectedFilterGroup.PoiCategories;
             foreach (var filter in filters)
             {
