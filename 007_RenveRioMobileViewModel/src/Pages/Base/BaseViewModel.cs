@@ -157,7 +157,7 @@ public partial class BaseViewModel : ReactiveObject, IDisposable
 
     public async Task OpenModal(string pageKey, object parameters = null, bool needsLogin = false, bool isAnimated = true, bool fullscreen = true, bool canCloseModal = true, bool redoLastNavigation = false, NavigationMessage pendingNavigation = null)
     {
-        await _navigationService.OpenModal(new NavigationModalMessage(pageKey, parameters, fullscreen, isAnimated, false, canCloseModal, redoLastNavigation, pendingNavigation));
+        await _navigationService.OpenModal(new NavigationModalMessage(pageKey, parameters, fullscreen, isAnimated, needsLogin, canCloseModal, redoLastNavigation, pendingNavigation));
     }
 
     public async Task NavigateToRoot(bool closeModal = true, bool isAnimated = true, EDashboardTab? showDashboard = null)
