@@ -465,6 +465,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
                 Tracker.TrackErrorMessage("secondary", "compartment-not-closed",
                     TranslationService.Translate("DalmeNixErrorCompartmentNotClosedTitle"),
                     IsDeposit ? "mp24-deposit-timeout" : "mp24-withdraw-timeout");
+                await CleanUp();
                 await HandleClientError(EClientErrorType.CompartmentNotClosedTimeout);
             }
             else if (!_popupOpen && _closeElapsed.TotalSeconds >= _closeTimeout.TotalSeconds)
