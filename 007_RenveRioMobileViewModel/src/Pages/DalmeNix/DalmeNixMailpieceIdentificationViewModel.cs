@@ -59,6 +59,7 @@ public partial class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPage
     /// </summary>
     private string SwissIdentcodePattern { get; } = @"^[0-9]{18}$";
     private bool scanningPrzlsOnly = false;
+    private bool depositCheckErrorShown;
 
     public DalmeNixMailpieceIdentificationViewModel(IServiceProvider serviceProvider) : base(serviceProvider)
     {
@@ -137,7 +138,10 @@ public partial class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPage
                 var depositCheck = await CheckMailpieceAndPZRLs(mailpieceId, additionalServices);
                 if (!depositCheck)
                 {
-                    await ShowNotAllowedErrorPage();
+                    if (!depositCheckErrorShown)
+                    {
+                        await ShowNotAllowedErrorPage();
+                    }
                 }
                 else
                 {
@@ -222,6 +226,7 @@ public partial class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPage
             return true;
         }
 
+        depositCheckErrorShown = false;
         try
         {
             var depositCheckRequest = new DepositCheckRequest() { MailpieceId = mailpiece, AdditionalServices = additionalServices };
@@ -236,6 +241,7 @@ public partial class DalmeNixMailpieceIdentificationViewModel : BaseDalmeNixPage
         catch (Exception e)
         {
             _logger.LogError(e, "Error in Load");
+            depositCheckErrorShown = true;
             await NavigateToGeneralError(e, null, "CheckMailpieceAndPZRLs");
         }
 
