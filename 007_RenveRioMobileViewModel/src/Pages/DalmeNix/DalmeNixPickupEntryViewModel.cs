@@ -1,6 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Net;
 using System.Reactive;
+using System.Reactive.Linq;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
@@ -133,7 +134,8 @@ public class DalmeNixPickupEntryViewModel : BaseDalmeNixPageViewModel
 
         RefuseFinishCommand = ReactiveCommand.CreateFromTask(RefuseFinish)
             .DisposeWith(SubscriptionDisposables);
-        RefuseFinishCommand.IsExecuting.ToProperty(this, x => x.IsBusy, out _isBusy)
+        RefuseFinishCommand.IsExecuting.CombineLatest(LoadCommand.IsExecuting, (refusing, loading) => refusing || loading)
+            .ToProperty(this, x => x.IsBusy, out _isBusy)
             .DisposeWith(SubscriptionDisposables);
         RefuseFinishCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex))
             .DisposeWith(SubscriptionDisposables);
