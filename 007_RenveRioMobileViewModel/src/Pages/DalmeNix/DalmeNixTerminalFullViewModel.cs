@@ -155,6 +155,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.DalmeNix
             catch
             {
                 // swallow
+                extendRadius += 5;
             }
 
             return extendRadius;
