@@ -223,8 +223,8 @@ public partial class DamageCaseCompensationViewModel
     /// </summary>
     private void ValidateMandatory()
     {
-        // Total is read without a null check; after a load with no evaluation it is null here.
-        IsNextButtonEnabled = IsComplete = TotalValidator.Validate(Total.ToString()).IsValid && IbanValidator.Validate(Iban).IsValid;
+        // Total is null after a load with no evaluation; it is then validated as empty.
+        IsNextButtonEnabled = IsComplete = TotalValidator.Validate(Total ?? string.Empty).IsValid && IbanValidator.Validate(Iban).IsValid;
     }
 
     private async Task SaveAndNextPage()
