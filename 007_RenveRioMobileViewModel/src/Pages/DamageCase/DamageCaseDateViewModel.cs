@@ -173,7 +173,7 @@ public partial class DamageCaseDateViewModel : BaseDamageCaseViewModel
                 var request = new ShipmentRequest
                 {
                     DeliveryDate = new DateTimeOffset(DateTime.SpecifyKind((DateTime)SelectedDeliveryDate, DateTimeKind.Utc)),
-                    PostingDate = IsPostingDateUnkown && SelectedPostingDate is not null
+                    PostingDate = !IsPostingDateUnkown && SelectedPostingDate is not null
                         ? new DateTimeOffset(DateTime.SpecifyKind((DateTime)SelectedPostingDate, DateTimeKind.Utc))
                         : null
                 };
