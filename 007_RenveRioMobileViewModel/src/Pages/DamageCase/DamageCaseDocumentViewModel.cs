@@ -271,10 +271,10 @@ public class DamageCaseDocumentViewModel : BaseDamageCaseDocumentUploadViewModel
             Documents.Remove(document);
         }
             
-        // Only filled slots that are not Other count here, so filled Other images never change the
-        // count. Example: a parcel with its four typed slots filled gives 4, which is at least 4
+        // Every filled slot counts here, filled Other images included. Example: a parcel with its
+        // four typed slots filled gives 4, which is at least 4
         // and below 10, so one empty Other slot is offered.
-        var otherDocumentCount = Documents.Count(d => d.HasImage && d.DocumentType.Equals(FileType.Other) == false);
+        var otherDocumentCount = Documents.Count(d => d.HasImage);
         if (otherDocumentCount >= MinimumDocuments && otherDocumentCount < MaximumDocuments)
         {
             Documents.Add(new DamageCaseSingleDocumentViewModel()
