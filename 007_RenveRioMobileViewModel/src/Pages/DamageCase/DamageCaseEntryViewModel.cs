@@ -211,7 +211,17 @@ public partial class DamageCaseEntryViewModel : BaseDamageCaseViewModel
         // therefore also updates IsValid, which gates NewDamageCaseCommand, and reloads or clears
         // the lists.
         this.ObservableForProperty(x => x.IsFlowDeactivated)
-            .Subscribe(async _ => await Validate());
+            .Subscribe(async _ =>
+            {
+                try
+                {
+                    await Validate();
+                }
+                catch (Exception ex)
+                {
+                    await HandleExceptionAsync(ex);
+                }
+            });
     }
 
     protected override Task NavigatedBack()
