@@ -177,12 +177,14 @@ public partial class DamageCaseOverviewViewModel : BaseDamageCaseViewModel
             }
             catch (IsolatedCircuitException)
             {
+                return;
             }
             catch (Exception e)
             {
                 // Other failures are logged and lead to the general error page.
                 _logger.LogError(e, "Error in Load");
                 await NavigateToGeneralError();
+                return;
             }
         }
         else
