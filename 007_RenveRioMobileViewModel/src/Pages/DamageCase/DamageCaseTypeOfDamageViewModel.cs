@@ -104,7 +104,7 @@ public partial class DamageCaseTypeOfDamageViewModel : BaseDamageCaseViewModel
         this.ObservableForProperty(x => x.SelectedNoConsignmentTypeRadioButtonOption).Subscribe(_ => NoConsignmentOptionChanged())
             .DisposeWith(SubscriptionDisposables);
         this.ObservableForProperty(x => x.IsNoConsignmentDomesticEnabled)
-            .Subscribe(_ => UpdateMailpieceTypeRadioOptions())
+            .Subscribe(_ => TypeInputChanged())
             .DisposeWith(SubscriptionDisposables);
     }
 
@@ -128,8 +128,10 @@ public partial class DamageCaseTypeOfDamageViewModel : BaseDamageCaseViewModel
     private void TypeInputChanged()
     {
         // When the type is unknown, a change of damaged/missing drops the chosen type, because the
-        // offered option set can change.
-        if (IsMailpieceTypeUnknown)
+        // offered option set can change. Without a consignment, a chosen type that is no longer
+        // offered is dropped as well.
+        if (IsMailpieceTypeUnknown || (IsNoConsignmentEnabled &&
+                                       !GetNoConsignmentOptions().Any(o => o.Value == SelectedNoConsignmentTypeRadioButtonOption)))
         {
             SelectedNoConsignmentTypeRadioButtonOption = string.Empty;
         }
@@ -228,8 +230,7 @@ public partial class DamageCaseTypeOfDamageViewModel : BaseDamageCaseViewModel
     private IEnumerable<DamageCaseIdentifyRadioButtonOption> GetNoConsignmentOptions()
     {
         // A domestic, missing and undamaged item without a consignment offers A/B post. Every
-        // other combination offers letter/parcel, so a stale A/B value can stay selected after
-        // switching.
+        // other combination offers letter/parcel.
         if (IsNoConsignmentEnabled && IsNoConsignmentDomesticEnabled && IsPackageMissing && !IsPackageDamaged)
         {
             return LetterALetterBOptions;
