@@ -325,7 +325,8 @@ public partial class DashboardMoreViewModel : BaseDashboardViewModel
         {
             Text = TranslationService.Translate("AppMenu_Settings_MyProfile"),
             TappedCommand = OpenServiceCommand,
-            CommandParameter = new NavigationMessage(PageConstants.SettingsAccount)
+            CommandParameter = new NavigationMessage(PageConstants.SettingsAccount),
+            IsVisible = IsLoggedIn
         };
         SettingsMenuListSections.AddRange(new List<MenuListSection>()
         {
