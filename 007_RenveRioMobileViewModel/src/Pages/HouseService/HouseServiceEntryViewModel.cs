@@ -62,7 +62,17 @@ namespace RenveRio.Mobile.ViewModel.Pages.HouseService
             // Load sets IsFlowDeactivated itself, so a change there triggers Validate, which runs
             // Load again.
             this.ObservableForProperty(x => x.IsFlowDeactivated)
-                .Subscribe(async _ => await Validate());
+                .Subscribe(async _ =>
+                {
+                    try
+                    {
+                        await Validate();
+                    }
+                    catch (Exception ex)
+                    {
+                        await NavigateToGeneralError(ex, nameof(Validate));
+                    }
+                });
         }
         #endregion
 
