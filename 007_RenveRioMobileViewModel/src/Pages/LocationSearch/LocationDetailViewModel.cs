@@ -162,6 +162,8 @@ public class LocationDetailViewModel : BaseViewModel
             .WhenAnyValue(x => x.Location)
             .Subscribe(async location =>
             {
+                try
+                {
                 if (location?.Id == null)
                 {
                     return;
@@ -182,6 +184,8 @@ public class LocationDetailViewModel : BaseViewModel
                 }
 
                 AdditionalInformation = MapAdditionalInformation(location);
+                Phone = location.Details?.Contact?.Phone;
+                Fax = location.Details?.Contact?.Fax;
                 HasContacts = !string.IsNullOrEmpty(Phone) || !string.IsNullOrEmpty(Fax);
 
                 NextDaysOpening = MapNextOpeningHours(location, 3);
@@ -189,6 +193,11 @@ public class LocationDetailViewModel : BaseViewModel
                 Products = await MapProducts(location);
                 Holidays = MapHolidays(location);
                 Services = await MapServices(location);
+                }
+                catch (Exception exception)
+                {
+                    _logger.LogError(exception, "Error while loading location details");
+                }
             })
             .DisposeWith(SubscriptionDisposables);
     }
