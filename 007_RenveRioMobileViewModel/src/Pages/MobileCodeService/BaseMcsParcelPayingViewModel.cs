@@ -56,32 +56,37 @@ public abstract partial class BaseMcsParcelPayingViewModel : BaseMcsPageViewMode
         // Invalid input returns before the busy flag is set.
         if (!IsInputValid) return;
         IsPayingBusy = true;
-        SaveData();
-        
-        await McsServiceModel.UpdateSettings(McsServiceModel.CurrentParcelOrder);
-
-        var selectedPaymentMethod = PaymentMethod?.GetSelectedPaymentMethod() ?? EPaymentMethod.NONE;
-        if (McsServiceModel.CurrentParcelOrder is not null)
+        try
         {
-            // A missing tax amount is stored as a total of 0.
-            McsServiceModel.CurrentParcelOrder.TotalPriceIncVat = TaxAmount ?? 0;
-            McsServiceModel.CurrentParcelOrder.PaymentType = selectedPaymentMethod.ToAvgkPaymentType();
-            McsServiceModel.CurrentParcelOrder.PaymentGateway = PaymentGatewayType.Ipf;
-            // OTHER and TWINT pay on a web page; every other method except NONE charges a stored
-            // method. NONE skips payment but is still saved as the last selection.
-            switch (selectedPaymentMethod)
-            {
-                case EPaymentMethod.OTHER or EPaymentMethod.TWINT:
-                    await PaymentInitiate();
-                    break;
-                case not EPaymentMethod.NONE:
-                    await OneClickPayment();
-                    break;
-            }
-        }
-        await SettingsService.SetLastSelectedPaymentMethod(selectedPaymentMethod.ToString());
+            SaveData();
+            
+            await McsServiceModel.UpdateSettings(McsServiceModel.CurrentParcelOrder);
 
-        IsPayingBusy = false;
+            var selectedPaymentMethod = PaymentMethod?.GetSelectedPaymentMethod() ?? EPaymentMethod.NONE;
+            if (McsServiceModel.CurrentParcelOrder is not null)
+            {
+                // A missing tax amount is stored as a total of 0.
+                McsServiceModel.CurrentParcelOrder.TotalPriceIncVat = TaxAmount ?? 0;
+                McsServiceModel.CurrentParcelOrder.PaymentType = selectedPaymentMethod.ToAvgkPaymentType();
+                McsServiceModel.CurrentParcelOrder.PaymentGateway = PaymentGatewayType.Ipf;
+                // OTHER and TWINT pay on a web page; every other method except NONE charges a stored
+                // method. NONE skips payment but is still saved as the last selection.
+                switch (selectedPaymentMethod)
+                {
+                    case EPaymentMethod.OTHER or EPaymentMethod.TWINT:
+                        await PaymentInitiate();
+                        break;
+                    case not EPaymentMethod.NONE:
+                        await OneClickPayment();
+                        break;
+                }
+            }
+            await SettingsService.SetLastSelectedPaymentMethod(selectedPaymentMethod.ToString());
+        }
+        finally
+        {
+            IsPayingBusy = false;
+        }
     }
 
     private async Task PaymentInitiate()
