@@ -309,6 +309,10 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
             {
                 await SetCurrentPickAtHomeOrder(existingOrders);
             }
+            else
+            {
+                ConsignmentScannerSearchViewModel.ShowLoadingIndicator = false;
+            }
         }
     }
 
@@ -346,15 +350,15 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
         // second pickup. An empty result or only non-pending orders leads to a new order.
         if (existingOrders.Any(order => OrderStateType.PENDING.Equals(order.State)))
         {
-            CurrentPickAtHomeOrder = existingOrders.FirstOrDefault();
+            CurrentPickAtHomeOrder = existingOrders.FirstOrDefault(order => OrderStateType.PENDING.Equals(order.State));
             Validate();
             ConsignmentScannerSearchViewModel.ShowLoadingIndicator = false;
         }
         else
         {
-            PostUserProfile? userInfo = await _klpUserService.CurrentUserInfo();
             try
             {
+                PostUserProfile? userInfo = await _klpUserService.CurrentUserInfo();
                 OrderContent orderContent = await _pickAtHomeV2ServiceModel.GetDefaultOrderContent(
                     PickAtHomeMailpieceId ?? string.Empty,
                     userInfo);
@@ -367,7 +371,15 @@ public partial class McsParcelEntryViewModel : BaseMcsPageViewModel
                 IsValid = false;
                 ConsignmentScannerSearchViewModel.IsConsignmentNumberValidationErrorHidden = false;
                 
-                ProblemDetails? response = await ex.GetContentAsAsync<ProblemDetails>();
+                ProblemDetails? response = null;
+                try
+                {
+                    response = await ex.GetContentAsAsync<ProblemDetails>();
+                }
+                catch (Exception)
+                {
+                    // ignored
+                }
                 
                 // The server's ProblemDetails type picks the message. Any other type, or a body
                 // that cannot be read as ProblemDetails, falls back to the generic invalid-number
