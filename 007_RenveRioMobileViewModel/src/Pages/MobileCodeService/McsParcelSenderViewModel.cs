@@ -454,7 +454,7 @@ public partial class McsParcelSenderViewModel : BaseMcsPageViewModel
             }
         }
         UpdateInProgress = false;
-        CurrentSearch = address;
+        CurrentSearch = address ?? new(null, null, null, null, null);
     }
 
     private async Task SaveData()
@@ -495,36 +495,42 @@ public partial class McsParcelSenderViewModel : BaseMcsPageViewModel
         // This suppresses the search handlers while the profile fills several fields. The flag is
         // cleared on both the found and not-found paths.
         UpdateInProgress = true;
-        var user = await _klpUserService.CurrentUserInfo().ConfigureAwait(false);
-        if (user is not null)
+        try
         {
-            // Values go through the entry cells rather than the bound properties directly.
-            FirstnameEntryViewModel.EntryText = user.GivenName;
-            LastnameEntryViewModel.EntryText = user.FamilyName;
-            StreetEntryViewModel.EntryText = user.Address?.StreetName;
-            HouseNumberEntryViewModel.EntryText = user.Address?.HouseNumber;
-            CityEntryViewModel.EntryText = user.Address?.Locality;
-            PlzEntryViewModel.EntryText = user.Address?.PostalCode.ToString();
+            var user = await _klpUserService.CurrentUserInfo();
+            if (user is not null)
+            {
+                // Values go through the entry cells rather than the bound properties directly.
+                FirstnameEntryViewModel.EntryText = user.GivenName;
+                LastnameEntryViewModel.EntryText = user.FamilyName;
+                StreetEntryViewModel.EntryText = user.Address?.StreetName;
+                HouseNumberEntryViewModel.EntryText = user.Address?.HouseNumber;
+                CityEntryViewModel.EntryText = user.Address?.Locality;
+                PlzEntryViewModel.EntryText = user.Address?.PostalCode.ToString();
 
-            FirstnameEntryViewModel.Validate();
-            LastnameEntryViewModel.Validate();
-            StreetEntryViewModel.Validate();
-            HouseNumberEntryViewModel.Validate();
-            PlzEntryViewModel.Validate();
-            CityEntryViewModel.Validate();
-            AddressAdditionalEntryViewModel.Validate();
+                FirstnameEntryViewModel.Validate();
+                LastnameEntryViewModel.Validate();
+                StreetEntryViewModel.Validate();
+                HouseNumberEntryViewModel.Validate();
+                PlzEntryViewModel.Validate();
+                CityEntryViewModel.Validate();
+                AddressAdditionalEntryViewModel.Validate();
 
-            (AddressCheckerStatus, HouseKey) = await HouseKeyForAddress(Plz4, City, Street, Housenumber);
-            await SaveData();
+                (AddressCheckerStatus, HouseKey) = await HouseKeyForAddress(Plz4, City, Street, Housenumber);
+                await SaveData();
+            }
+            else
+            {
+                // No profile means no fields change; the user only gets an alert.
+                await DialogService.DisplayAlert(TranslationService.Translate("Error"),
+                    TranslationService.Translate("McsParcelAddressFromKlpProfileError"),
+                    TranslationService.Translate("Ok"));
+            }
         }
-        else
+        finally
         {
-            // No profile means no fields change; the user only gets an alert.
-            await DialogService.DisplayAlert(TranslationService.Translate("Error"),
-                TranslationService.Translate("McsParcelAddressFromKlpProfileError"),
-                TranslationService.Translate("Ok"));
+            UpdateInProgress = false;
         }
-        UpdateInProgress = false;
     }
 
     /// <summary>
