@@ -126,8 +126,9 @@ namespace RenveRio.Mobile.ViewModel.Pages.MobileCodeService
             ParcelSize = TranslationService.Translate("McsPickAtHomeOrderParcelSize" + currentParcelOrder?.PickAtHome?.ParcelSize?.ToString()?.FirstCharToUpper());
             Email = currentParcelOrder?.PickAtHome?.EMail;
 
-            // AddRange appends to the existing items. Running LoadCommand again adds the basket
-            // items a second time.
+            // The existing items are cleared first, so running LoadCommand again replaces the
+            // basket items.
+            BasketItems.Clear();
             BasketItems.AddRange(_message.PaymentBasketViewModel?.BasketItems ?? Enumerable.Empty<BasketItem>());
 
             // An absent basket gives a total of 0, which is then shown and passed on as the amount
