@@ -127,6 +127,8 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
 
     private bool _isSizeOptionsOpen = false;
 
+    private readonly CompositeDisposable _loadSubscriptions = new CompositeDisposable();
+
     private readonly ILogger<McsPickAtHomeOrderViewModel> _logger;
     private readonly IPopupService _popupService;
     private readonly IBottomSheetService _bottomSheetService;
@@ -148,6 +150,8 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
 
         LoadCommand = ReactiveCommand.CreateFromTask(Load)
                              .DisposeWith(SubscriptionDisposables);
+
+        _loadSubscriptions.DisposeWith(SubscriptionDisposables);
 
         LoadCommand.IsExecuting
                    .ToProperty(this, x => x.IsBusy, out _isBusy)
@@ -313,13 +317,14 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
 
         // ObservableForProperty emits only later changes, not the current value, so these handlers
         // do not fire for the values set above.
-        this.ObservableForProperty(x => x.SelectedCollectionDate).Subscribe(_ => UpdateDate());
-        this.ObservableForProperty(x => x.SelectedCollectionTime).Subscribe(_ => UpdateDate());
-        this.ObservableForProperty(x => x.SelectedColletionLocation).Subscribe(_ => UpdateLocation());
-        this.ObservableForProperty(x => x.FloorOrAppartmentNumber).Subscribe(_ => Validate());
-        this.ObservableForProperty(x => x.AdditionalInformation).Subscribe(_ => Validate());
-        this.ObservableForProperty(x => x.Email).Subscribe(_ => Validate());
-        this.ObservableForProperty(x => x.SelectedSize).Subscribe(_ => UpdateSize());
+        _loadSubscriptions.Clear();
+        this.ObservableForProperty(x => x.SelectedCollectionDate).Subscribe(_ => UpdateDate()).DisposeWith(_loadSubscriptions);
+        this.ObservableForProperty(x => x.SelectedCollectionTime).Subscribe(_ => UpdateDate()).DisposeWith(_loadSubscriptions);
+        this.ObservableForProperty(x => x.SelectedColletionLocation).Subscribe(_ => UpdateLocation()).DisposeWith(_loadSubscriptions);
+        this.ObservableForProperty(x => x.FloorOrAppartmentNumber).Subscribe(_ => Validate()).DisposeWith(_loadSubscriptions);
+        this.ObservableForProperty(x => x.AdditionalInformation).Subscribe(_ => Validate()).DisposeWith(_loadSubscriptions);
+        this.ObservableForProperty(x => x.Email).Subscribe(_ => Validate()).DisposeWith(_loadSubscriptions);
+        this.ObservableForProperty(x => x.SelectedSize).Subscribe(_ => UpdateSize()).DisposeWith(_loadSubscriptions);
     }
 
     /// <summary>
@@ -610,9 +615,9 @@ public partial class McsPickAtHomeOrderViewModel : BaseMcsPageViewModel
                 var service = GetService(selectedCollectionPlace.Type);
                 LocationTitle = selectedCollectionPlace.DisplayName;
 
-                // The floor entry is shown only when the chosen place maps to the
-                // CollectionByArrangement service.
-                ShowFloorEntry = service?.Identifier?.Type == IdentifierType.CollectionByArrangement;
+                // The floor entry is shown only when the chosen place is the
+                // ByArrangement location.
+                ShowFloorEntry = selectedCollectionPlace.Type == CollectionLocation.ByArrangement;
 
                 if (PaymentBasketViewModel != null && service != null)
                 {
