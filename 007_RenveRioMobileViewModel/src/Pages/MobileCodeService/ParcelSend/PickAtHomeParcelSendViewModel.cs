@@ -48,7 +48,7 @@ public class PickAtHomeParcelSendViewModel : BaseMcsParcelSendViewModel
 
     protected override async Task Load()
     {
-        if (_message?.PickAtHomeOrder != null)
+        if (_message?.PickAtHomeOrder != null || !string.IsNullOrEmpty(_message?.HandoverCode))
         {
             // Set before setup because the product description in the stand-alone path picks its
             // translation key from this flag.
