@@ -204,7 +204,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments.Details
             CopyToClipBoardCommand.ThrownExceptions
                 .Subscribe(async ex => await HandleExceptionAsync(ex));
 
-            ShareCommand = ReactiveCommand.Create<Microsoft.Maui.Devices.Sensors.Location>(async _ =>
+            ShareCommand = ReactiveCommand.CreateFromTask<Microsoft.Maui.Devices.Sensors.Location>(async _ =>
             {
                 await ShareConsignmentAsync();
             }).DisposeWith(SubscriptionDisposables);
