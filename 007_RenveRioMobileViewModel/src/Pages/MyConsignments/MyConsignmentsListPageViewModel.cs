@@ -256,27 +256,34 @@ namespace RenveRio.Mobile.ViewModel.Pages.MyConsignments
 
         private async void OpenPermanentSettings()
         {
-            var isUserSignedIn = await _appStateService.IsUserSignedIn();
-            // Signed-out users get no response from this command.
-            if (!isUserSignedIn)
+            try
             {
-                return;
-            }
+                var isUserSignedIn = await _appStateService.IsUserSignedIn();
+                // Signed-out users get no response from this command.
+                if (!isUserSignedIn)
+                {
+                    return;
+                }
 
-            var result = await _accountService.Load();
-            var url = _remoteConfig.GetUrl("MyConsignmentsPermanentSettings", "OpenPermanentSettings");
+                var result = await _accountService.Load();
+                var url = _remoteConfig.GetUrl("MyConsignmentsPermanentSettings", "OpenPermanentSettings");
 
-            // Accounts holding the configured scope open the settings in the authenticated web
-            // view, which falls back to the auth error URL. All others get the plain URL in the
-            // external browser.
-            if (result.Value.Scopes.Contains(_remoteConfig.GetAppConfig().PaseOAuthScope, StringComparison.InvariantCultureIgnoreCase))
-            {
-                await NavigateToWebAuthenticated(url, TranslationService.Translate("MyConsignmentsListEditPermanentSettings"),
-                    _remoteConfig.GetUrl("ApiAuthenticationErrorUrl", "OpenPermanentSettings"));
+                // Accounts holding the configured scope open the settings in the authenticated web
+                // view, which falls back to the auth error URL. All others get the plain URL in the
+                // external browser.
+                if (result.Value.Scopes.Contains(_remoteConfig.GetAppConfig().PaseOAuthScope, StringComparison.InvariantCultureIgnoreCase))
+                {
+                    await NavigateToWebAuthenticated(url, TranslationService.Translate("MyConsignmentsListEditPermanentSettings"),
+                        _remoteConfig.GetUrl("ApiAuthenticationErrorUrl", "OpenPermanentSettings"));
+                }
+                else
+                {
+                    await PlatformFeatures.OpenURL(url);
+                }
             }
-            else
+            catch (Exception ex)
             {
-                await PlatformFeatures.OpenURL(url);
+                await HandleExceptionAsync(ex);
             }
         }
 
