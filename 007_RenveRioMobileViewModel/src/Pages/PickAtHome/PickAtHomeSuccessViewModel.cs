@@ -91,7 +91,7 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
             #region UseNowCommand
 
             UseNowCommand = ReactiveCommand
-               .Create(UseNow).DisposeWith(SubscriptionDisposables);
+               .CreateFromTask(UseNow).DisposeWith(SubscriptionDisposables);
 
             UseNowCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
 
@@ -142,10 +142,10 @@ namespace RenveRio.Mobile.ViewModel.Pages.PickAtHome
         }
 
         /// <summary>
-        /// The command is built with Create, so this runs fire-and-forget. Exceptions after the
-        /// first await are not seen by ThrownExceptions.
+        /// The command is built with CreateFromTask, so it completes when the modal call ends and
+        /// exceptions are seen by ThrownExceptions.
         /// </summary>
-        private async void UseNow()
+        private async Task UseNow()
         {
             // Opens the order detail for this same order in the mcs modal.
             await OpenModal("mcs", new McsPageMessage("pick-at-home-detail", new PickAtHomeParcelSendViewModel.PickAtHomeParcelSendMessage(_message.Order)));
