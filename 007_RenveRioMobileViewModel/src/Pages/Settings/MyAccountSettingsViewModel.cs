@@ -240,8 +240,9 @@ namespace RenveRio.Mobile.ViewModel.Pages.Settings
                         break;
                 }
             }
-            else if (exception is ApiException)
+            else
             {
+                _logger.LogError(exception, $"Error in {nameof(SavePickPostCustomer)}");
                 DisplayGenericErrorToast();
             }
         }
