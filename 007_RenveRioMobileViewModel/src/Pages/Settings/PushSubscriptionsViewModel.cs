@@ -251,16 +251,17 @@ public partial class PushSubscriptionsViewModel : BaseViewModel
             pushTopic.Active.GetValueOrDefault(),
             isEnabled);
 
-        // Each toggle reacts to its own IsSelected changes. While one change is handled,
-        // ObserveSwitchChanged is false, so the code's own resets of IsSelected (to false, or back
+        // Each toggle reacts to its own IsSelected changes. While one change is handled, this
+        // toggle's observeSwitchChanged is false, so the code's own resets of IsSelected (to false, or back
         // to the old value) do not start another round.
+        var observeSwitchChanged = true;
         viewModel.ObservableForProperty(x => x.IsSelected)
-            .Where(_ => ObserveSwitchChanged)
+            .Where(_ => observeSwitchChanged)
             .Subscribe(async void (newValue) =>
             {
                 try
                 {
-                    ObserveSwitchChanged = false;
+                    observeSwitchChanged = false;
                     viewModel.IsEnabled = false;
 
                     if (await NeedsLogin(pushTopic))
@@ -302,7 +303,7 @@ public partial class PushSubscriptionsViewModel : BaseViewModel
                     // Always re-enable the switch and resume observing, even after a failure, or
                     // the toggle would stay locked.
                     viewModel.IsEnabled = true;
-                    ObserveSwitchChanged = true;
+                    observeSwitchChanged = true;
                 }
             })
             .DisposeWith(SubscriptionDisposables);
