@@ -129,8 +129,7 @@ public class CustomUrlDetector : ICustomUrlDetector
         var parameter = uri.PathAndQuery;
         var categoryName = parameter.Substring(1, parameter.Length - 1);
 
-        // A name that parses as a filter group navigates here, and the checks below then navigate
-        // a second time.
+        // A name that parses as a filter group navigates here and skips the checks below.
         if (Enum.TryParse(categoryName, out FilterGroupType categoryGroup))
         {
             var filters = _locationServiceModel.FilterKeysForCategory(categoryGroup);
@@ -140,6 +139,7 @@ public class CustomUrlDetector : ICustomUrlDetector
                     Filters = filters,
                     FilterGroup = categoryGroup
                 }));
+            return;
         }
 
         // Filter for specific keys
