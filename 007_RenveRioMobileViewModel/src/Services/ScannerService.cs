@@ -89,9 +89,10 @@ public class ScannerService : IScannerService
     {
         // Only the first scanned code is used, and it is null when no codes were returned. First()
         // throws on an empty list, and the catch below tracks that.
-        var scannedCode = scannerResult.codes?.First();
+        string? scannedCode = null;
         try
         {
+            scannedCode = scannerResult.codes?.First();
             List<ICodeDetector> codeDetectors = ScannerEngine.DetectorsForCode(_serviceProvider, scannerResult.targets, scannedCode);
             if (codeDetectors.Count == 1)
             {
