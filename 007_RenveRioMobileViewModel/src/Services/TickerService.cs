@@ -48,7 +48,14 @@ public sealed class TickerService : ITickerService, IDisposable
     public void Add(int tickerInterval, Action<long> onNextTickAction, CompositeDisposable compositeDisposable)
     {
         var interval = new TickerInterval(tickerInterval);
-        Ticker.Where(x => x >= interval.Count + interval.Interval)
+        Ticker.Where(x =>
+            {
+                if (x < interval.Count)
+                {
+                    interval.Count = 0;
+                }
+                return x >= interval.Count + interval.Interval;
+            })
             .ObserveOn(RxApp.MainThreadScheduler)
             .Subscribe(x =>
             {
@@ -62,7 +69,14 @@ public sealed class TickerService : ITickerService, IDisposable
     public void Add(int tickerInterval, Func<long, Task> onNextTickFunc, CompositeDisposable compositeDisposable)
     {
         var interval = new TickerInterval(tickerInterval);
-        Ticker.Where(x => x >= interval.Count + interval.Interval)
+        Ticker.Where(x =>
+            {
+                if (x < interval.Count)
+                {
+                    interval.Count = 0;
+                }
+                return x >= interval.Count + interval.Interval;
+            })
             .ObserveOn(RxApp.MainThreadScheduler)
             .SubscribeAsync(async x =>
             {
