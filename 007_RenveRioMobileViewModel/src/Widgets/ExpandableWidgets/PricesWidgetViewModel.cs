@@ -92,15 +92,20 @@ namespace RenveRio.Mobile.ViewModel.Widgets.ExpandableWidgets
         public override async Task Load()
         {
             IsLoadingContent = true;
+            try
+            {
+                Tracker.TrackSelectMenu("online_services_card", "expand", TranslationService.Translate("PricesWidgetTitle"), "tile-prices");
 
-            Tracker.TrackSelectMenu("online_services_card", "expand", TranslationService.Translate("PricesWidgetTitle"), "tile-prices");
+                var dashboard = await _cmsDashboardServiceModel.GetDashboardAsync();
+                // A null dashboard leaves _cmsProducts null, so MapProducts shows no sub-products.
+                _cmsProducts = dashboard?.Products;
 
-            var dashboard = await _cmsDashboardServiceModel.GetDashboardAsync();
-            // A null dashboard leaves _cmsProducts null, so MapProducts shows no sub-products.
-            _cmsProducts = dashboard?.Products;
-
-            MapProducts();
-            IsLoadingContent = false;
+                MapProducts();
+            }
+            finally
+            {
+                IsLoadingContent = false;
+            }
         }
 
         # region Map Carousel
