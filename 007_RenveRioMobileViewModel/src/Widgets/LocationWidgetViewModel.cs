@@ -72,6 +72,7 @@ public partial class LocationWidgetViewModel : BaseLocationWidgetViewModel
         _favoriteModel.DatasetChanged += async (_, _) =>
         {
             await LoadFavorites();
+            SetDisplayedLocations();
         };
     }
 
