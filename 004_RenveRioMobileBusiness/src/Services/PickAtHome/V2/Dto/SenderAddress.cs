@@ -56,11 +56,10 @@ public class SenderAddress
             name = name.Trim() ?? "";
         }
 
-        // There is no separator after the organisation, so the name runs straight on unless AddOn2
-        // is present.
-        string organisation = string.IsNullOrEmpty(OrganisationName) ? string.Empty : OrganisationName ?? "";
+        // Organisation and AddOn2 each end with a line break, so the name starts a line of its own.
+        string organisation = string.IsNullOrEmpty(OrganisationName) ? string.Empty : OrganisationName + "\n";
         // Address is non-null in this branch because the emptiness check has already passed.
-        string addOn2 = !string.IsNullOrEmpty(Address?.AddOn2) ? "\n" + Address.AddOn2 : string.Empty;
+        string addOn2 = !string.IsNullOrEmpty(Address?.AddOn2) ? Address.AddOn2 + "\n" : string.Empty;
         string addOn1 = !string.IsNullOrEmpty(Address?.AddOn1) ? "\n" + Address.AddOn1 : string.Empty;
 
         return $"{organisation}{addOn2}{name}{addOn1}\n{Address?.Street} {Address?.HouseNumber}\n{Address?.Postcode} {Address?.City}";
