@@ -50,4 +50,13 @@ public class DtoParsingTests
         Assert.Equal(ParcelType.Goods, JsonSerializer.Deserialize<Parcel>("{\"Type\":\"GAS\"}")!.Type);
         Assert.Equal([PricingOptionType.MAILPIECE_COLLECTION, PricingOptionType.IN_APARTMENT_FEE, null], services!.Select(s => s.Type));
     }
+
+    [Fact]
+    public void ADocumentOfAnotherTypeIsNotTakenForTheMailpiecePdf()
+    {
+        var documents = JsonSerializer.Deserialize<List<Document>>("[{\"DocumentType\":\"OTHER\"},{\"DocumentType\":\"MAILPIECE_PDF\"}]");
+
+        Assert.False(documents![0].IsDocumentTypeMailpiecePDF);
+        Assert.True(documents[1].IsDocumentTypeMailpiecePDF);
+    }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using RenveRio.Mobile.Business.Models.Favorites;
 using RenveRio.Mobile.Business.Models.Location;
 using RenveRio.Mobile.Business.Services.Location;
@@ -53,5 +54,24 @@ public class LocationModelsTests
         Assert.False(model.DoesLocationFavoriteExists("L1"));
         Assert.Equal(Enumerable.Range(2, FavoriteModel.MaxFavorites - 2).Reverse().Select(i => $"L{i}"), favorites.Select(f => f.Loc.Id));
         Assert.Equal(FavoriteModel.MaxFavorites + 1, changes);
+    }
+
+    [Fact]
+    public void AProductWithTwoDeadlinesOnOneDayShowsBothTimes()
+    {
+        var product = new ProductDto
+        {
+            Deadlines =
+            [
+                new DeadlineDto { Day = DayOfWeek.Monday, LastTime = new TimeSpan(17, 30, 0) },
+                new DeadlineDto { Day = DayOfWeek.Monday, LastTime = new TimeSpan(12, 0, 0) },
+                new DeadlineDto { Day = DayOfWeek.Tuesday, LastTime = new TimeSpan(16, 0, 0) }
+            ]
+        };
+
+        var deadlines = product.GetSortedDeadlines();
+
+        Assert.Equal("12:00, 17:30", deadlines[DateTimeFormatInfo.CurrentInfo.GetDayName(DayOfWeek.Monday)]);
+        Assert.Equal("16:00", deadlines[DateTimeFormatInfo.CurrentInfo.GetDayName(DayOfWeek.Tuesday)]);
     }
 }
