@@ -230,6 +230,10 @@ public partial class EditorCell : ContentView, IViewFor<EditorCellViewModel>
                 {
                     Input.SemanticHint(_translationService.Translate("EntryRequiredLabel"));
                 }
+                else
+                {
+                    Input.SemanticHint(string.Empty);
+                }
             }
         }
     }
