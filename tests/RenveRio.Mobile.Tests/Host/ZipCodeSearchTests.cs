@@ -50,6 +50,22 @@ public class ZipCodeSearchTests
     }
 
     [Fact]
+    public void APickedTownKeepsItsZipForTheStreetSearch()
+    {
+        using var app = ZipCodeSearch();
+
+        Type(app, Field.City, 2, "Zür");
+        app.Do($"tap {app.Number("8004 Zürich")}");
+        Assert.Contains("Address found", app.Text);
+        app.Do("tap 1");
+        Type(app, Field.Street, 3, "Bahnhofstr");
+
+        var text = app.Text;
+        Assert.DoesNotContain("(8001 Zürich)", text);
+        Assert.Contains("Address not found", text);
+    }
+
+    [Fact]
     public void AnUnknownZipIsNotFoundAndAnIdleSearchSaysNothing()
     {
         using var app = ZipCodeSearch();
