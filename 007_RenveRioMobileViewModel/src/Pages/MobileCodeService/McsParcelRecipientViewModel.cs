@@ -478,7 +478,7 @@ public partial class McsParcelRecipientViewModel : BaseMcsPageViewModel
         // The flag is cleared before CurrentSearch is assigned, so the picked address becomes the
         // current search as a whole.
         UpdateInProgress = false;
-        CurrentSearch = address;
+        CurrentSearch = address ?? new AddressSearch(null, null, null, null, null);
     }
 
     public async Task SaveData()
