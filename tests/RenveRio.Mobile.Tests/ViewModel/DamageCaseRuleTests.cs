@@ -79,6 +79,43 @@ public class DamageCaseRuleTests
         Assert.Equal(enabled, viewModel.IsNextButtonEnabled);
     }
 
+    [Fact]
+    public async Task ACompensationWithoutASavedEvaluationTakesTheIbanAlone()
+    {
+        var viewModel = new DamageCaseCompensationViewModel(Services((m, _) => m.Name switch
+        {
+            nameof(IDamageCaseServiceModel.GetGoods) => (true, Task.FromResult<IEnumerable<GoodsResponse>>([])),
+            nameof(IDamageCaseServiceModel.GetContacts) => (true, Task.FromResult<IEnumerable<ContactResponse>>([])),
+            _ => (false, null),
+        }));
+        await viewModel.LoadCommand.Execute();
+
+        viewModel.Iban = "CH9300762011623852957";
+
+        Assert.True(viewModel.IsNextButtonEnabled);
+    }
+
+    [Fact]
+    public async Task AKnownPostingDateIsSavedWithTheShipment()
+    {
+        var posted = new DateTimeOffset(2026, 3, 2, 0, 0, 0, TimeSpan.Zero);
+        var report = new DetailReportResponse { Shipment = new() { MailpieceId = "RR123456785DE", PostingDate = posted, DeliveryDate = posted.AddDays(3) } };
+        var saved = new List<ShipmentRequest>();
+        var viewModel = new DamageCaseDateViewModel(Services((m, a) => m.Name switch
+        {
+            "get_" + nameof(IDamageCaseServiceModel.CurrentReport) => (true, report),
+            nameof(IDamageCaseServiceModel.GetCurrentReport) => (true, Task.FromResult(report)),
+            nameof(IDamageCaseServiceModel.GetMailpieceIdInformation) => (true, Task.FromResult(new MailpieceIdInformationResponse { IsInternationalMailpieceId = true })),
+            nameof(IDamageCaseServiceModel.UpdateShipment) => (true, Task.FromResult(new ShipmentResponse()).ContinueWith(t => { saved.Add((ShipmentRequest)a![0]!); return t.Result; })),
+            _ => (false, null),
+        }));
+        await viewModel.LoadCommand.Execute();
+
+        await viewModel.SaveAndNextPageCommand.Execute();
+
+        Assert.Equal(posted, Assert.Single(saved).PostingDate);
+    }
+
     private static ServiceProvider Services(Func<System.Reflection.MethodInfo, object?[]?, (bool, object?)> damageCase) => new ServiceCollection()
         .AddLogging()
         .AddSingleton<IMessenger>(new WeakReferenceMessenger())
