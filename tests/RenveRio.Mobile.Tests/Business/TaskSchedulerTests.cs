@@ -1,6 +1,9 @@
+using System.Reactive.Concurrency;
+using System.Reactive.Disposables;
 using RenveRio.Mobile.Business.Abstraction;
 using RenveRio.Mobile.Business.Services.TaskScheduler;
 using RenveRio.Mobile.Business.Services.TaskScheduler.TaskExecutor.Abstraction;
+using RenveRio.Mobile.ViewModel.Services;
 
 namespace RenveRio.Mobile.Tests.Business;
 
@@ -41,6 +44,23 @@ public class TaskSchedulerTests
 
         Assert.Equal(1, link.Runs);
         Assert.Equal(TaskScheduleActions.None, settings.ActionsToSchedule);
+    }
+
+    [Fact]
+    public void TheTickerCallsItsSubscribersAgainAfterAStopAndAStart()
+    {
+        var clock = new HistoricalScheduler();
+        using var ticker = new TickerService(clock);
+        var ticks = new List<long>();
+        ticker.Add(1, ticks.Add, new CompositeDisposable());
+
+        ticker.Start();
+        clock.AdvanceBy(TimeSpan.FromMinutes(4));
+        ticker.Stop();
+        ticker.Start();
+        clock.AdvanceBy(TimeSpan.FromMinutes(2));
+
+        Assert.Equal([1L, 2L, 3L, 1L], ticks);
     }
 
     private sealed class LinkExecutor : ILinkMysTaskExecutor
