@@ -248,10 +248,7 @@ public class SignatureComponentsPage : BaseTabBarPage<SignatureComponentsViewMod
 		while (ViewModel.Base64Signature.Length > _signatureMaximumByteLength && watermarkquality > 10)
 		{
 			watermarkquality -= 10;
-			// Later passes re-encode the full-size watermarked image, not the resized output of
-			// ResizeImage.
-			watermarkedData = watermarkedImage.Encode(SKEncodedImageFormat.Jpeg, watermarkquality);
-			safeByteArray = watermarkedData.ToArray();
+			safeByteArray = imageService.ResizeImage(streamtoUpload, width: _signatureMaximumPixelLenght, height: _signatureMaximumPixelLenght, preserveAspectRatio: true, compressionPercentage: watermarkquality);
 			ViewModel.Base64Signature = Convert.ToBase64String(safeByteArray);
 		}
 
