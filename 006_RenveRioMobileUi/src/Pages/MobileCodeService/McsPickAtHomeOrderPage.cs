@@ -233,7 +233,8 @@ public class McsPickAtHomeOrderPage : BaseMcsPage<McsPickAtHomeOrderViewModel>
         // The form is hidden while busy, so focusing an entry then would have no effect.
         if (ViewModel?.IsBusy == false)
         {
-            if (_floorOrAppartmentNumberEntry.IsVisible)
+            if (_floorOrAppartmentNumberEntry.IsVisible &&
+                _floorOrAppartmentNumberEntry.Parent is VisualElement { IsVisible: true })
             {
                 _floorOrAppartmentNumberEntry.Focus();
                 return;
