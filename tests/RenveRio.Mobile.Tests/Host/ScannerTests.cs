@@ -118,6 +118,22 @@ public sealed class ScannerTests : IDisposable
     }
 
     [Fact]
+    public void TheBackKeyKeepsTheSignInRequestOfAReturnCodeOpen()
+    {
+        using var app = OpenScanner();
+        app.Do("scan RET7Q2W9K4M8");
+        app.Do($"tap {app.Number(Text(app, "McsDetectorTitle"))}");
+        app.Do($"tap {app.Number(Text(app, "McsLoginAndNext"))}");
+        Assert.True(app.WaitFor(text => text.Contains(Text(app, "NoWayPageLoginButtonTitle"))), app.Report());
+
+        // Android's back key, as the screen's "back" offers it: false lets Android close what is on top.
+        var handled = app.Invoke(_ => ((IWindow)Application.Current!.Windows[0]).BackButtonClicked());
+
+        Assert.True(handled, app.Report());
+        Assert.Contains(Text(app, "NoWayPageLoginButtonTitle"), app.Text);
+    }
+
+    [Fact]
     public void AReturnCodeShowsTheBusinessUserItsLabelAndPrintsIt()
     {
         using var app = SignInAtTheReturnLabel("business");
