@@ -233,13 +233,13 @@ public partial class DamageCaseEntryViewModel : BaseDamageCaseViewModel
 
     private void LoadHeader()
     {
-        string haxl_authToken = " ";
+        string authToken = " ";
 
-        if(!string.IsNullOrWhiteSpace(haxl_authToken))
+        if(!string.IsNullOrWhiteSpace(authToken))
         {
             AuthHeaders = new List<DictionaryEntry>
             {
-                new DictionaryEntry("Authorization", haxl_authToken)
+                new DictionaryEntry("Authorization", authToken)
             };
         }
     }

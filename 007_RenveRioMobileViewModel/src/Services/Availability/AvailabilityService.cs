@@ -100,9 +100,8 @@ public partial class AvailabilityService : IAvailabilityService
             var response = await client.SendAsync(new HttpRequestMessage(HttpMethod.Head, string.Empty));
             return response.IsSuccessStatusCode;
         }
-        catch (Exception e)
+        catch (Exception)
         {
-            string logsiiii = e.Message;
         }
 
         return false;
