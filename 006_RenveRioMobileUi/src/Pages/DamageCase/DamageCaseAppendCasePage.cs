@@ -192,7 +192,7 @@ public class DamageCaseAppendCasePage : BaseDamageCaseDocumentUploadPage<DamageC
                              new StringValidator(this.ServiceProvider),
                              isRequired:  false, true),
                         displayOptionalLabel: true,
-                        maxLenght: 500, autoSize: EditorAutoSizeOption.TextChanges)
+                        maxLength: 500, autoSize: EditorAutoSizeOption.TextChanges)
                         .Bind(EditorCell.InputTextProperty, nameof(ViewModel.Content), source: ViewModel),
                     new Label
                     {

@@ -229,7 +229,7 @@ public class McsParcelSendPage : BaseMcsPage<BaseMcsParcelSendViewModel>
                                                 IndicatorAlignment = LayoutOptions.Start,
                                                 Text = TranslationService.Translate("McsExpiredParcelSearchConsignment")
 
-                                            }.Row(2).Column(0).ColumnSpan(2).Bind(LoadingIndicatorOnButton.IsLoadingProperty, nameof(McsParcelSendViewModel.IsLoadingMyConsignments)).Bind(LoadingIndicatorOnButton.OnTapCommandProperty, nameof(McsParcelSendViewModel.OpenMyConsingmnetsCommand))
+                                            }.Row(2).Column(0).ColumnSpan(2).Bind(LoadingIndicatorOnButton.IsLoadingProperty, nameof(McsParcelSendViewModel.IsLoadingMyConsignments)).Bind(LoadingIndicatorOnButton.OnTapCommandProperty, nameof(McsParcelSendViewModel.OpenMyConsignmentsCommand))
                                         }
                                     }.Row(1).Bind(IsVisibleProperty, nameof(BaseMcsParcelSendViewModel.MailpieceId), converter: new IsStringNotNullOrEmptyConverter())
                                 }

@@ -55,7 +55,7 @@ public static class StyleConstants
     #endregion
 
     #region ***** Label Character Spacing *****
-    public static double HealdineSmallCharacterSpacing { get; } = 0.0;
+    public static double HeadlineSmallCharacterSpacing { get; } = 0.0;
     public static double TitleLargeCharacterSpacing { get; } = 0.0;
     public static double TitleMediumCharacterSpacing { get; } = 0.15;
     public static double TitleSmallCharacterSpacing { get; } = 0.1;

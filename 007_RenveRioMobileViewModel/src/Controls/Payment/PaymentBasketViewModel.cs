@@ -46,7 +46,7 @@ public partial class PaymentBasketViewModel : ReactiveObject
         Title = title;
         Subtitle = subtitle;
 
-        BasketItems.CollectionChanged += BasektItems_CollectionChanged;
+        BasketItems.CollectionChanged += BasketItems_CollectionChanged;
         // Shows a zero total before any item is added, because the handler only runs once the
         // collection changes.
         ItemsTotal = CurrencyStringUtility.GetCurrencyString(0d);
@@ -115,7 +115,7 @@ public partial class PaymentBasketViewModel : ReactiveObject
         }
     }
 
-    private void BasektItems_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+    private void BasketItems_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
     {
         BasketItemsChanged();
     }

@@ -47,7 +47,7 @@ public partial class EditorCell : ContentView, IViewFor<EditorCellViewModel>
     public BaseEditor Input { get; set; }
 
     public EditorCell(IServiceProvider serviceProvider, EditorCellViewModel viewModel, bool displayOptionalLabel = true,
-        Label? errorLabel = null, int? maxLenght = null, EditorAutoSizeOption? autoSize = null)
+        Label? errorLabel = null, int? maxLength = null, EditorAutoSizeOption? autoSize = null)
     {
         _subscriptionDisposables = new CompositeDisposable();
 
@@ -89,9 +89,9 @@ public partial class EditorCell : ContentView, IViewFor<EditorCellViewModel>
         // error hint comes later through SetValid.
         SetSemanticHint();
 
-        if (maxLenght != null)
+        if (maxLength != null)
         {
-            Input.MaxLength = maxLenght.Value;
+            Input.MaxLength = maxLength.Value;
         }
 
         if (autoSize != null)

@@ -30,7 +30,7 @@ public class EntryCell : ReactiveContentView<EntryCellViewModel>
         EntryCellViewModel viewModel,
         bool displayOptionalLabel = true,
         Label errorLabel = null,
-        int? maxLenght = null,
+        int? maxLength = null,
         Microsoft.Maui.Keyboard keyboard = null,
         ReturnType returnType = ReturnType.Next,
         Func<string, string> replaceFunction = null)
@@ -64,9 +64,9 @@ public class EntryCell : ReactiveContentView<EntryCellViewModel>
             Input.Effects.Add(new ClearEntryRoutingEffect {  });
         }
 
-        if (maxLenght.HasValue)
+        if (maxLength.HasValue)
         {
-            Input.MaxLength = maxLenght.Value;
+            Input.MaxLength = maxLength.Value;
         }
 
         CellErrorLabel = errorLabel ?? new ErrorLabel();

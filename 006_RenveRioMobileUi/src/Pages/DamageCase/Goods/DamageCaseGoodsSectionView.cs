@@ -89,7 +89,7 @@ public class DamageCaseGoodsSectionView : ReactiveContentView<DamageCaseGoodsSec
                 true,
                 null,
                 autoSize: EditorAutoSizeOption.TextChanges,
-                maxLenght: 500)
+                maxLength: 500)
             .Bind(EditorCell.InputTextProperty, nameof(DamageCaseGoodsSectionViewModel.Content), 
                 BindingMode.Default,
                 source: ViewModel);

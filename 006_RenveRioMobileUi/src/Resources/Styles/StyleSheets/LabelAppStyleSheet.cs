@@ -90,7 +90,7 @@ public class LabelAppStyleSheet : ResourceDictionary
     /// the headline, then Level2 to Level4 for large, medium and small titles.
     /// </summary>
     public static Style HeadlineSmallLabelStyle { get; set; } = new Style<Label>(
-        (Label.CharacterSpacingProperty, StyleConstants.HealdineSmallCharacterSpacing),
+        (Label.CharacterSpacingProperty, StyleConstants.HeadlineSmallCharacterSpacing),
         (Label.FontSizeProperty, StyleConstants.HeadlineSmallFontSize),
         (View.MarginProperty, StyleConstants.LabelMediumMargin),
         (SemanticProperties.HeadingLevelProperty, SemanticHeadingLevel.Level1)

@@ -52,7 +52,7 @@ public abstract partial class BaseMcsParcelSendViewModel : BaseMcsPageViewModel
     private ReactiveCommand<Unit, Unit> _resetBrightnessCommand;
     
     [Reactive]
-    private ReactiveCommand<Unit, Unit> _openMyConsingmnetsCommand;
+    private ReactiveCommand<Unit, Unit> _openMyConsignmentsCommand;
     
     [Reactive]
     private ReactiveCommand<Unit, Unit> _copyMailpieceIdCommand;
@@ -157,8 +157,8 @@ public abstract partial class BaseMcsParcelSendViewModel : BaseMcsPageViewModel
         ResetBrightnessCommand = ReactiveCommand.CreateFromTask(ResetBrightness).DisposeWith(SubscriptionDisposables);
         ResetBrightnessCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
         
-        OpenMyConsingmnetsCommand = ReactiveCommand.CreateFromTask(OpenMys).DisposeWith(SubscriptionDisposables);
-        OpenMyConsingmnetsCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
+        OpenMyConsignmentsCommand = ReactiveCommand.CreateFromTask(OpenMys).DisposeWith(SubscriptionDisposables);
+        OpenMyConsignmentsCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
         
         CopyMailpieceIdCommand = ReactiveCommand.CreateFromTask(CopyMailpieceId).DisposeWith(SubscriptionDisposables);
         CopyMailpieceIdCommand.ThrownExceptions.Subscribe(async ex => await HandleExceptionAsync(ex)).DisposeWith(SubscriptionDisposables);
