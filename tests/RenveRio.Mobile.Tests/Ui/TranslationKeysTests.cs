@@ -18,11 +18,11 @@ public class TranslationKeysTests
             root = Path.GetDirectoryName(root)!;
         }
         var english = JsonSerializer.Deserialize<Dictionary<string, string>>(
-            File.ReadAllText(Path.Combine(root, "006_RenveRioMobileUi", "Resources", "Raw", "translations_en.json")))!;
+            File.ReadAllText(Path.Combine(root, "RenveRio.Mobile.Ui", "Resources", "Raw", "translations_en.json")))!;
         var call = new Regex(@"\b(?:Translate|GetText)\(\s*(?:key:\s*)?(?:""([^""]+)""|nameof\(([\w.\s]+)\))\s*\)");
 
         var missing = new SortedSet<string>();
-        foreach (var project in new[] { "004_RenveRioMobileBusiness", "006_RenveRioMobileUi", "007_RenveRioMobileViewModel" })
+        foreach (var project in new[] { "RenveRio.Mobile.Business", "RenveRio.Mobile.Ui", "RenveRio.Mobile.ViewModel" })
         {
             var folder = Path.Combine(root, project);
             // Files the project leaves out of the build (its Compile Remove list) read nothing.
