@@ -21,7 +21,7 @@ public class SignatureComponentsPage : BaseTabBarPage<SignatureComponentsViewMod
 	private DrawingView _drawingView;
 	private Image _signatureImage;
 
-	private int _signatureMaximumPixelLenght = 512; //lenght in px
+	private int _signatureMaximumPixelLength = 512; //length in px
 	private int _signatureMaximumByteLength = 80000; //size in byte to mantain less 100kb
 	/// <summary>
 	/// Display pixels divided by density give device-independent units, less 16 padding on each
@@ -238,7 +238,7 @@ public class SignatureComponentsPage : BaseTabBarPage<SignatureComponentsViewMod
 		var watermarkedData = watermarkedImage.Encode(SKEncodedImageFormat.Jpeg, watermarkquality);
 		var streamtoUpload = watermarkedData.ToArray();
 
-		var safeByteArray = imageService.ResizeImage(streamtoUpload, width: _signatureMaximumPixelLenght, height: _signatureMaximumPixelLenght, preserveAspectRatio: true, compressionPercentage: watermarkquality);
+		var safeByteArray = imageService.ResizeImage(streamtoUpload, width: _signatureMaximumPixelLength, height: _signatureMaximumPixelLength, preserveAspectRatio: true, compressionPercentage: watermarkquality);
 
 		ViewModel.Base64Signature = Convert.ToBase64String(safeByteArray);
 
@@ -248,7 +248,7 @@ public class SignatureComponentsPage : BaseTabBarPage<SignatureComponentsViewMod
 		while (ViewModel.Base64Signature.Length > _signatureMaximumByteLength && watermarkquality > 10)
 		{
 			watermarkquality -= 10;
-			safeByteArray = imageService.ResizeImage(streamtoUpload, width: _signatureMaximumPixelLenght, height: _signatureMaximumPixelLenght, preserveAspectRatio: true, compressionPercentage: watermarkquality);
+			safeByteArray = imageService.ResizeImage(streamtoUpload, width: _signatureMaximumPixelLength, height: _signatureMaximumPixelLength, preserveAspectRatio: true, compressionPercentage: watermarkquality);
 			ViewModel.Base64Signature = Convert.ToBase64String(safeByteArray);
 		}
 

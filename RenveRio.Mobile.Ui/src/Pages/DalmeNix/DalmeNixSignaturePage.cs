@@ -36,7 +36,7 @@ public class DalmeNixSignaturePage : BaseDalmeNixPage<DalmeNixSignatureViewModel
     /// <summary>
     /// Fallback limits only; the constructor always overwrites both with remote config values.
     /// </summary>
-    private int _signatureMaximumPixelLenght = 512;
+    private int _signatureMaximumPixelLength = 512;
     private int _signatureMaximumByteLength = 80000;
 
     /// <summary>
@@ -53,7 +53,7 @@ public class DalmeNixSignaturePage : BaseDalmeNixPage<DalmeNixSignatureViewModel
 
         // The single pixel length is used for both width and height when resizing. The byte length
         // is compared against the Base64 string length, not the raw JPEG size.
-        _signatureMaximumPixelLenght = RemoteConfig.GetAppConfig().DalmeNixSignatureMaximumPixelLength;
+        _signatureMaximumPixelLength = RemoteConfig.GetAppConfig().DalmeNixSignatureMaximumPixelLength;
         _signatureMaximumByteLength = RemoteConfig.GetAppConfig().DalmeNixSignatureMaximumByteLength;
 
         ViewModel = new DalmeNixSignatureViewModel(serviceProvider);
@@ -323,7 +323,7 @@ public class DalmeNixSignaturePage : BaseDalmeNixPage<DalmeNixSignatureViewModel
         var outputBytes = data.ToArray();
 
         // Scales to fit within a square of the configured pixel length, starting from quality 80.
-        var resizedBytes = _imageService.ResizeImage(outputBytes, (float)_signatureMaximumPixelLenght, (float)_signatureMaximumPixelLenght, true, quality);
+        var resizedBytes = _imageService.ResizeImage(outputBytes, _signatureMaximumPixelLength, _signatureMaximumPixelLength, true, quality);
 
         ViewModel.Base64Signature = Convert.ToBase64String(resizedBytes);
 
@@ -334,7 +334,7 @@ public class DalmeNixSignaturePage : BaseDalmeNixPage<DalmeNixSignatureViewModel
         {
             quality -= 10;
 
-            resizedBytes = _imageService.ResizeImage(outputBytes, (float)_signatureMaximumPixelLenght, (float)_signatureMaximumPixelLenght, true, quality);
+            resizedBytes = _imageService.ResizeImage(outputBytes, _signatureMaximumPixelLength, _signatureMaximumPixelLength, true, quality);
 
             ViewModel.Base64Signature = Convert.ToBase64String(resizedBytes);
         }
