@@ -48,14 +48,7 @@ public sealed class TickerService : ITickerService, IDisposable
     public void Add(int tickerInterval, Action<long> onNextTickAction, CompositeDisposable compositeDisposable)
     {
         var interval = new TickerInterval(tickerInterval);
-        Ticker.Where(x =>
-            {
-                if (x < interval.Count)
-                {
-                    interval.Count = 0;
-                }
-                return x >= interval.Count + interval.Interval;
-            })
+        Ticker.Where(interval.IsDue)
             .ObserveOn(RxApp.MainThreadScheduler)
             .Subscribe(x =>
             {
@@ -69,14 +62,7 @@ public sealed class TickerService : ITickerService, IDisposable
     public void Add(int tickerInterval, Func<long, Task> onNextTickFunc, CompositeDisposable compositeDisposable)
     {
         var interval = new TickerInterval(tickerInterval);
-        Ticker.Where(x =>
-            {
-                if (x < interval.Count)
-                {
-                    interval.Count = 0;
-                }
-                return x >= interval.Count + interval.Interval;
-            })
+        Ticker.Where(interval.IsDue)
             .ObserveOn(RxApp.MainThreadScheduler)
             .SubscribeAsync(async x =>
             {
@@ -107,5 +93,17 @@ public sealed class TickerService : ITickerService, IDisposable
     private record TickerInterval(int Interval)
     {
         public long Count { get; set; }
+
+        /// <summary>
+        /// A tick below Count means the shared timer started again from 0, so Count starts over too.
+        /// </summary>
+        public bool IsDue(long tick)
+        {
+            if (tick < Count)
+            {
+                Count = 0;
+            }
+            return tick >= Count + Interval;
+        }
     }
 }
