@@ -51,7 +51,6 @@ public partial class PushSubscriptionsViewModel : BaseViewModel
     [Reactive]
     private bool _isRegistering;
 
-    private bool ObserveSwitchChanged = true;
     private Func<Task<bool>> _systemPushSettingsNotificationAction;
 
     private readonly IPushPermissionManager _pushPermissionManager;
