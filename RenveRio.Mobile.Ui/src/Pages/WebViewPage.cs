@@ -118,11 +118,6 @@ public class WebViewPage : BasePage<WebViewPageViewModel>
 
         // Loading is started here rather than in OnAppearing, so it runs once per page instance.
         ViewModel.LoadCommand.Execute().Subscribe();
-
-        // These window handlers are removed when a special link is handed to the app or when the
-        // page disappears, and attached again when the page appears.
-        Shell.Current.Window.Activated += AppActivated;
-        Shell.Current.Window.Deactivated += AppDeactivated;
     }
 
     private void AppDeactivated(object obj, EventArgs e)
@@ -147,7 +142,8 @@ public class WebViewPage : BasePage<WebViewPageViewModel>
     /// </summary>
     protected override void OnAppearing()
     {
-        DisposeEventHandler();
+        // The window handlers are removed when a special link is handed to the app or when the
+        // page disappears, and attached again here.
         Shell.Current.Window.Activated += AppActivated;
         Shell.Current.Window.Deactivated += AppDeactivated;
         _webView.Navigated += OnNavigated;
