@@ -169,6 +169,21 @@ public sealed class DalmeNixTests : IDisposable
     }
 
     [Fact]
+    public void TheScannerShowsTheParcelNumberItFoundWhileItWaitsForTheFeeCode()
+    {
+        using var app = AtTerminal("MP24-3011-BHF", app =>
+        {
+            app.Do("tap 2");
+            Tap(app, "DalmeNixSendWidgetText");
+        }, "DalmeNixIdentifyPrimaryActionBeginScanning");
+        Tap(app, "DalmeNixIdentifyPrimaryActionBeginScanning");
+        app.Do("scan 990012345600000123", 3000);
+
+        Assert.True(app.WaitFor(text => app.PageName == "CodeScannerPage" && text.Contains(Text(app, "DalmeNixIdentifyTaskScanGASCodesTitle")), 20), app.Report());
+        Assert.Contains("990012345600000123", app.Text);
+    }
+
+    [Fact]
     public void AFullTerminalShowsItsPage()
     {
         using var app = Deposit("MP24-8001-HB", "980012345600000147", "DalmeNixTerminalFullTitle");

@@ -348,6 +348,7 @@ public class CodeScannerPage : BasePage<CodeScannerPageViewModel>
                 torchLevelGrid.Column(0).ColumnSpan(3).Row(3),
                 GetScanningIndicator().Row(0).Column(0).ColumnSpan(3),
                 scanOverlay.Column(1).Row(1),
+                scannedCodesView.Column(1).Row(1),
             }
         };
 
@@ -434,6 +435,7 @@ public class CodeScannerPage : BasePage<CodeScannerPageViewModel>
                 GetScanningIndicator().Row(0).Column(0).ColumnSpan(3),
                 messageView.Row(2).Column(2),
                 scanOverlay.Row(2).Column(1),
+                scannedCodesView.Row(2).Column(1),
             }
         };
 
