@@ -91,6 +91,35 @@ public sealed class InfoAndFeedbackTests : IDisposable
     }
 
     [Fact]
+    public void TheHubCaseOfASignedInUserKeepsTheAddressAndTheEmailApart()
+    {
+        using var app = HostedApp.StartSignedIn();
+        app.Invoke(_ =>
+        {
+            var settings = Application.Current!.Handler!.MauiContext!.Services.GetRequiredService<ISettingsService>();
+            settings.AppUserVisit = new StoredAppUserVisit(9, DateTimeOffset.UtcNow.AddDays(-2));
+            settings.IsLocalLogEnabled = true;
+            return true;
+        });
+        app.Do("tap 2");
+        app.Do("tap 1");
+        Assert.True(app.WaitFor(text => text.Contains(Text(app, "FeedbackRatingPopupTitle")), 20), app.Report());
+
+        app.Do("tap 1");
+        app.Do($"tap {app.Number(Text(app, "FeedbackRatingPopupNext"))}");
+        app.Do($"tap {app.Number(Text(app, "FeedbackFinalPopupButtonBad"))}");
+        Assert.True(app.WaitFor(text => text.Contains("[switch off]"), 20), app.Report());
+        app.Do($"tap {app.Number("[switch off]")}");
+        app.Do($"tap {app.Number(Text(app, "ContactButtonFeedback"))}", 4000);
+        Assert.Matches(@"\[email\] Case number: [0-9a-f-]{36}", _device.ToString());
+
+        var state = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(app.DeviceFolder, "backend-state.json")))!;
+        var metadata = state["documents"]!["hub"]!["diagnosticCases"]![0]!["diagnosticMetadata"]!;
+        Assert.Contains("Bahnhofstrasse 12", (string?)metadata["userAddress"]);
+        Assert.Equal("anna.berg@example.org", (string?)metadata["userEmail"]);
+    }
+
+    [Fact]
     public void TheMenuShowsTheAppsVersion()
     {
         using var app = Dashboard();

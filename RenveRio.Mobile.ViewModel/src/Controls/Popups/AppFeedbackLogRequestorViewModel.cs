@@ -178,9 +178,7 @@ public class AppFeedbackLogRequestorViewModel : BaseViewModel
         if (userinfo != null)
         {
             diagnosticReport.DiagnosticMetadata.UserAddress = userinfo.CompactAdress;
-            // Both assignments target UserAddress, so the email overwrites the compact address;
-            // only the email reaches the report.
-            diagnosticReport.DiagnosticMetadata.UserAddress = userinfo.Email;
+            diagnosticReport.DiagnosticMetadata.UserEmail = userinfo.Email;
         }
 
         var versionString = $"{TranslationService.Translate("AppVersion")}: {_appInfo.VersionString} ({_appInfo.BuildString}) {FeedbackHelper.GetBuildEnvironmentShort()}";
