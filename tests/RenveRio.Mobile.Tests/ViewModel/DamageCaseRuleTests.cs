@@ -9,6 +9,7 @@ using RenveRio.Mobile.Business.Services.Analytics;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Enum;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Request;
 using RenveRio.Mobile.Business.Services.DamageCase.Dto.Response;
+using RenveRio.Mobile.Business.Services.MailpieceService.MailpieceTracking.Dto;
 using RenveRio.Mobile.Business.Utilities;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Navigation.Messages.WizardMessages;
@@ -114,6 +115,51 @@ public class DamageCaseRuleTests
         await viewModel.SaveAndNextPageCommand.Execute();
 
         Assert.Equal(posted, Assert.Single(saved).PostingDate);
+    }
+
+    [Fact]
+    public async Task AListedItemKnownByItsInternationalNumberIsSavedWithItsType()
+    {
+        ReportPrerequisiteRequest? preReport = null;
+        var item = new MailpieceCompact
+        {
+            InternationalMailpieceId = "RR123456785DE", Type = MailpieceCompactType.TUTConsignment, SummaryDescription = "Parcel",
+            LastUpdateTimestamp = DateTimeOffset.Now.AddDays(-1), Status = new MailpieceCompactStatus { Status = MailpieceStatus.DELIVERED },
+        };
+        var services = new ServiceCollection()
+            .AddLogging()
+            .AddSingleton<IMessenger>(new WeakReferenceMessenger())
+            .AddSingleton(Fake.Translations())
+            .AddSingleton(Fake.Of<IDialogService>())
+            .AddSingleton(Fake.Of<IPopupService>())
+            .AddSingleton(Fake.Of<ITracker>())
+            .AddSingleton(Fake.Of<IExtendedTracker>())
+            .AddSingleton(Fake.Of<IPlatformFeatures>())
+            .AddSingleton(Fake.Of<ICurrentAppContext>((m, _) => (m.Name == "get_CurrentCulture", System.Globalization.CultureInfo.InvariantCulture)))
+            .AddSingleton(Fake.Of<IDispatcher>())
+            .AddSingleton(Fake.Of<IHubServiceModel>())
+            .AddSingleton(Fake.Of<INavigationService>())
+            .AddSingleton(Fake.Of<IAvailabilityService>())
+            .AddSingleton(Fake.Of<RenveRio.Mobile.Business.Services.Scanner.IScanner>())
+            .AddSingleton(Fake.Of<RenveRio.Mobile.ViewModel.Services.Detectors.IConsignmentDetector>())
+            .AddSingleton(Fake.Of<IRemoteConfig>((m, _) => (m.Name == nameof(IRemoteConfig.GetAppConfig), new RenveRio.Mobile.Business.Services.RemoteConfig.AppConfig())))
+            .AddSingleton(Fake.Of<IMailpieceTrackingServiceModel>((m, _) => (m.Name == nameof(IMailpieceTrackingServiceModel.GetTrackingListMailpiecesAsync),
+                Task.FromResult(new MailpiecesCompactResponse { Mailpieces = [item] }))))
+            .AddSingleton(Fake.Of<IDamageCaseServiceModel>((m, a) => m.Name switch
+            {
+                "get_" + nameof(IDamageCaseServiceModel.CurrentPreReport) => (true, preReport),
+                "set_" + nameof(IDamageCaseServiceModel.CurrentPreReport) => (true, preReport = (ReportPrerequisiteRequest?)a![0]),
+                _ => (false, null),
+            }))
+            .AddTransient<DamageCaseIdentifyCustomInputViewModel>()
+            .BuildServiceProvider();
+        var viewModel = new DamageCaseIdentifyViewModel(services);
+        await viewModel.LoadCommand.Execute(new DamageCaseIdentifyMessage());
+
+        viewModel.SelectedMailpieceRadioButtonOption = "RR123456785DE";
+
+        Assert.Equal("RR123456785DE", preReport!.MailpieceId);
+        Assert.Equal(MailpieceType.CONSIGNMENT, preReport.MailpieceType);
     }
 
     private static ServiceProvider Services(Func<System.Reflection.MethodInfo, object?[]?, (bool, object?)> damageCase) => new ServiceCollection()

@@ -258,14 +258,13 @@ namespace RenveRio.Mobile.ViewModel.Pages.DamageCase
         }
 
         /// <summary>
-        /// Looks the type up by MailpieceId although SelectedMailpieceId holds the option value,
-        /// which is the consignment number; null when no loaded item matches or the type has no
-        /// mapping.
+        /// Looks the type up by the consignment number, which SelectedMailpieceId holds as the
+        /// option value; null when no loaded item matches or the type has no mapping.
         /// </summary>
         private MailpieceType? GetMailpieceType()
         {
             var type = _mailpieces?.FirstOrDefault(mailpiece =>
-                    mailpiece.MailpieceId?.Equals(SelectedMailpieceId) ?? false)
+                    mailpiece.ConsignmentNumber?.Equals(SelectedMailpieceId) ?? false)
                 ?.Type;
             if (type == null) return null;
             switch (type)
