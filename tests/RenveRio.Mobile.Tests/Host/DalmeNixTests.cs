@@ -188,4 +188,27 @@ public sealed class DalmeNixTests : IDisposable
     {
         using var app = Deposit("MP24-8001-HB", "980012345600000147", "DalmeNixTerminalFullTitle");
     }
+
+    [Fact]
+    public void ASizeListThatFailsToLoadShowsOnlyTheError()
+    {
+        using var app = AtTerminal("MP24-3011-BHF", app =>
+        {
+            app.Do("tap 2");
+            Tap(app, "DalmeNixSendWidgetText");
+        }, "DalmeNixIdentifyPrimaryActionBeginScanning");
+        // The terminal ends the session before the free sizes are asked for.
+        var session = app.Invoke(_ => Application.Current!.Handler!.MauiContext!.Services.GetRequiredService<IDalmeNixServiceModel>()).SessionId;
+        using (var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) })
+        {
+            http.DeleteAsync($"/logistics/delivery/parcel/customer/mp24hub/v1/public/api/terminals/T-3011-01/sessions/{session}").Result.EnsureSuccessStatusCode();
+        }
+        Tap(app, "DalmeNixIdentifyPrimaryActionBeginScanning");
+        app.Do("scan 980012345600000123", 3000);
+
+        Assert.True(app.WaitFor(text => text.Contains(Text(app, "DalmeNixErrorTitle"))), app.Report());
+        Thread.Sleep(3000);
+        Assert.DoesNotContain(Text(app, "DalmeNixTerminalFullTitle"), app.Text);
+        Assert.Contains(Text(app, "DalmeNixErrorTitle"), app.Text);
+    }
 }

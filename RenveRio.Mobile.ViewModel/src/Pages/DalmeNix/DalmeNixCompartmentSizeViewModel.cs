@@ -119,8 +119,8 @@ public partial class DalmeNixCompartmentSizeViewModel : BaseDalmeNixPageViewMode
     {
         try
         {
-            // If this call throws, the field keeps its previous value, which is null on the first
-            // load. The code below then runs with that value.
+            // If this call throws an isolated-circuit exception, the field keeps its previous value,
+            // which is null on the first load. The code below then runs with that value.
             _availableCompartments = await bdp.GetAvailableCompartmentSizes();
         }
         catch (Polly.CircuitBreaker.IsolatedCircuitException)
@@ -129,6 +129,7 @@ public partial class DalmeNixCompartmentSizeViewModel : BaseDalmeNixPageViewMode
         catch (Exception e) {
             _logger.LogError(e, "Error in Load");
             await NavigateToGeneralError(e, caller: "Load");
+            return;
         }
 
         // A null list, a null inner list or an empty list all take the terminal-full branch.
