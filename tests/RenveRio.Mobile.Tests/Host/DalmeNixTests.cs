@@ -211,4 +211,15 @@ public sealed class DalmeNixTests : IDisposable
         Assert.DoesNotContain(Text(app, "DalmeNixTerminalFullTitle"), app.Text);
         Assert.Contains(Text(app, "DalmeNixErrorTitle"), app.Text);
     }
+
+    [Fact]
+    public void AFreeEasilyReachableLargeCompartmentIsOffered()
+    {
+        // Of the free large compartments the terminal lists one out of reach first, then C07 within reach.
+        using var app = Deposit("MP24-3011-BHF", "980012345600000123", "DalmeNixNext");
+        Tap(app, "DalmeNixCompartmentSizeL");
+
+        Assert.Contains(Text(app, "DalmeNixCompartmentSizeAccessibleDescription"), app.Text);
+        Assert.DoesNotContain(Text(app, "DalmeNixCompartmentSizeAccessibleNoCompartmentDescription"), app.Text);
+    }
 }

@@ -236,9 +236,8 @@ public partial class DalmeNixCompartmentSizeViewModel : BaseDalmeNixPageViewMode
         }
         else
         {        
-            // Otherwise only the first listed compartment of exactly the selected size decides. A
-            // later accessible entry of the same size is not looked at.
-            hasAccessibleCompartments = _availableCompartments.CompartmentAvailable?.FirstOrDefault(availableCompartment => availableCompartment.Size.Equals(SelectedOption))?.AccessibleZone == true;
+            // Otherwise any accessible compartment of exactly the selected size counts.
+            hasAccessibleCompartments = _availableCompartments.CompartmentAvailable?.Any(availableCompartment => availableCompartment.Size.Equals(SelectedOption) && availableCompartment.AccessibleZone == true) == true;
         }
 
         // Only updates whether the accessible option is offered. ShouldBeAccessible is left as it
