@@ -222,4 +222,21 @@ public sealed class DalmeNixTests : IDisposable
         Assert.Contains(Text(app, "DalmeNixCompartmentSizeAccessibleDescription"), app.Text);
         Assert.DoesNotContain(Text(app, "DalmeNixCompartmentSizeAccessibleNoCompartmentDescription"), app.Text);
     }
+
+    [Fact]
+    public void ASizeWithoutEasilyReachableCompartmentIsDepositedAfterTheChoiceWasTickedForAnother()
+    {
+        // The user ticks "easily reachable" for a large compartment, then takes the extra large one, which has none.
+        using var app = Deposit("MP24-3011-BHF", "980012345600000123", "DalmeNixNext");
+        Tap(app, "DalmeNixCompartmentSizeL");
+        Tap(app, "DalmeNixCompartmentSizeAccessibleDescription");
+        Tap(app, "DalmeNixCompartmentSizeXL");
+        Tap(app, "DalmeNixNext");
+        Assert.True(app.WaitFor(text => text.Contains(Text(app, "DalmeNixDepositLogin"))), app.Report());
+        SignIn(app, "DalmeNixDepositLogin", "PaymentChooseMethodButton");
+        Paid(app, PayOnBillingPage(app));
+
+        Assert.True(app.WaitFor(_ => app.PageName == "DalmeNixConfirmationPage"), app.Report());
+        Assert.True(Occupied(app, "C08"), app.Report());
+    }
 }

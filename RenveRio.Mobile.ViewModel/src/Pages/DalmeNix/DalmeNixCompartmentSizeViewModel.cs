@@ -87,7 +87,7 @@ public partial class DalmeNixCompartmentSizeViewModel : BaseDalmeNixPageViewMode
         bdp.DepositRequest = new DepositRequest
         {
             Size = SelectedOption.Value,
-            AccessibleZone = ShouldBeAccessible,
+            AccessibleZone = ShouldBeAccessible && HasAccessibleOption,
             MailpieceId = bdp.MailpieceId,
             AdditionalServices = bdp.AdditionalServices
         };
@@ -241,7 +241,7 @@ public partial class DalmeNixCompartmentSizeViewModel : BaseDalmeNixPageViewMode
         }
 
         // Only updates whether the accessible option is offered. ShouldBeAccessible is left as it
-        // is and is sent in the deposit request as is.
+        // is; the deposit request asks for an accessible compartment only while the option is offered.
         HasAccessibleOption = hasAccessibleCompartments;
 
 		var trackType = string.Empty;
