@@ -78,6 +78,32 @@ public class OrderTests
     }
 
     [Fact]
+    public void APickAtHomeOrderThatCantBeUpdatedStaysOnItsFormat()
+    {
+        using var app = HostedApp.StartSignedIn();
+        var bill = OrderPickAtHome(app);
+        // Paid on the payment page, the user goes back to the format instead of following the link back.
+        using (var http = new HttpClient { BaseAddress = new Uri(app.BackendUrl) })
+        {
+            http.PostAsync($"/billing/orders/{bill}/paid", null).Result.EnsureSuccessStatusCode();
+        }
+        app.Do("back");
+        app.Do("back");
+        Tap(app, "up to 10 kg");
+        Tap(app, "Next");
+
+        // The paid order can't be changed any more: the error shows over the format, not over the order's summary.
+        Assert.True(app.WaitFor(text => text.Contains("Your request could not be processed")), app.Report());
+        Thread.Sleep(3000);
+        // The pages of every stack: the window's and those of its modal pages.
+        var pages = app.Invoke(_ => Application.Current!.Windows[0].Navigation.ModalStack.Prepend(Application.Current.Windows[0].Page!)
+            .SelectMany(page => page is NavigationPage or Shell ? page.Navigation.NavigationStack : [page])
+            .Select(page => page?.GetType().Name).ToList());
+        Assert.Contains("PickAtHomeConfigurationPage", pages);
+        Assert.DoesNotContain("PickAtHomeOrderPage", pages);
+    }
+
+    [Fact]
     public void AWrongCodeSaysSo()
     {
         using var app = HostedApp.Start();

@@ -189,15 +189,16 @@ public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
     {
         IsNextBusy = true;
 
-        await SaveData();
-
-        await NavigateTo("pah",
-            new PickAtHomePageMessage("order-summary", new PickAtHomeMessage(_currentOrder, PaymentBasketViewModel)));
+        if (await SaveData())
+        {
+            await NavigateTo("pah",
+                new PickAtHomePageMessage("order-summary", new PickAtHomeMessage(_currentOrder, PaymentBasketViewModel)));
+        }
 
         IsNextBusy = false;
     }
 
-    private async Task SaveData()
+    private async Task<bool> SaveData()
     {
         if (_currentOrder != null)
         {
@@ -213,8 +214,10 @@ public partial class PickAtHomeConfigurationViewModel : BasePickAtHomeViewModel
             catch (Exception ex)
             {
                 NavigateToGeneralError(label: "pah-update-order-failed", exception: ex, caller: nameof(SaveData));
+                return false;
             }
         }
+        return true;
     }
 
     public enum FormatOption
