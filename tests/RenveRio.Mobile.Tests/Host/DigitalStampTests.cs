@@ -108,6 +108,16 @@ public sealed class DigitalStampTests : IDisposable
     }
 
     [Fact]
+    public void AContactWhoseStreetHasNoNumberFillsTheRecipientsStreet()
+    {
+        using var app = OpenParcelRecipient();
+        File.WriteAllText(Path.Combine(app.DeviceFolder, "contacts.vcf"), "BEGIN:VCARD\nVERSION:3.0\nN:Muster;Hans;;;\nADR:;;Bahnhofplatz;Bern;;3011;CH\nEND:VCARD\n");
+        app.Do($"tap {app.Number("From contacts")}", 3000);
+
+        Assert.True(app.WaitFor(text => text.Contains("Street: Bahnhofplatz") && text.Contains("Town: Bern")), app.Report());
+    }
+
+    [Fact]
     public void ThePrivateUserIsAskedToSwitchForAParcelLabel()
     {
         using var app = HostedApp.Start(backendEnvironment: new Dictionary<string, string> { ["RENVERIO_BACKEND_USER"] = "private" });

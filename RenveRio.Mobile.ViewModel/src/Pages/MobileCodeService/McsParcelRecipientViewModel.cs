@@ -421,7 +421,7 @@ public partial class McsParcelRecipientViewModel : BaseMcsPageViewModel
             Housenumber = numbersAsString;
             // Replace removes every occurrence of the house number text from the street, not only
             // the last one.
-            Street = contact?.Address?.Street?.Replace(Housenumber, string.Empty).Trim() ?? string.Empty;
+            Street = (string.IsNullOrEmpty(Housenumber) ? contact?.Address?.Street : contact?.Address?.Street?.Replace(Housenumber, string.Empty))?.Trim() ?? string.Empty;
             IsRecipientCompany = !string.IsNullOrEmpty(CompanyName);
 
             FirstnameEntryViewModel.Validate();
