@@ -341,12 +341,13 @@ namespace RenveRio.Mobile.Ui.Navigation
             _logger?.LogInformation("Navigate({navigationMessage})", navigationMessage.PageKey);
 
             // When sign-in is required and the user is not signed in, the login-required NoWayPage
-            // opens with this message as its pending navigation. Execution then continues and
-            // still pushes the requested page.
+            // opens with this message as its pending navigation, and the requested page is not
+            // pushed; the NoWayPage replays it after sign-in.
             if (navigationMessage.NeedsLogin && !await CheckLoggedIn())
             {
                 await OpenModalPrivate(new NavigationModalMessage("no-way-page", parameters: NoWayPageType.Login,
                     canCloseModal: true, pendingNavigation: navigationMessage));
+                return;
             }
 
             // Passes closeModal true, so every modal is closed before the stack is unwound to the

@@ -104,6 +104,19 @@ public class ConsignmentTrackingTests
     }
 
     [Fact]
+    public void CustomsFeesPaidSignedOutAskForTheLoginBeforeThePayment()
+    {
+        using var app = Start();
+
+        Follow(app, "990012345600000048");
+        app.Do($"tap {app.Number("Pay now")}", 4000);
+
+        Assert.True(app.WaitFor(text => text.StartsWith("=== NoWayPage") && text.Contains("Login needed"), 20), app.Report());
+        app.Do($"tap {app.Number("[button] Log in")}", 3000);
+        Assert.True(app.WaitFor(text => text.StartsWith("=== Pay import costs") && text.Contains("Customs fee 990012345600000048")), app.Report());
+    }
+
+    [Fact]
     public void APushTopicSwitchedOnStaysOn()
     {
         using var app = Start();
