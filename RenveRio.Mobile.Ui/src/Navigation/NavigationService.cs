@@ -359,10 +359,13 @@ namespace RenveRio.Mobile.Ui.Navigation
 
             var displayPage = await CreatePage(navigationMessage.PageKey, navigationMessage.Parameters, navigationMessage.PendingNavigation);
 
-            // Duplicates are detected by comparing ToString(). For page types that do not override
-            // it, this is the type name, so a second page of the same type on top is skipped even
-            // when its parameters differ.
-            if (displayPage is null || IsNextPageAlreadyOnStack(displayPage))
+            // Duplicates are detected by comparing ToString() with the top page of the stack the
+            // page goes to: the top modal's own stack when a modal is open, else the main stack.
+            // For page types that do not override it, this is the type name, so a second page of
+            // the same type on top is skipped even when its parameters differ.
+            if (displayPage is null || (MainPage?.Navigation.ModalStack.Any() == true
+                    ? IsNextPageAlreadyOnModalStack(displayPage)
+                    : IsNextPageAlreadyOnStack(displayPage)))
             {
                 return;
             }

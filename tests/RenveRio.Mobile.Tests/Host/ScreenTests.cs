@@ -9,6 +9,7 @@ using RenveRio.Mobile.Business.Models;
 using RenveRio.Mobile.ViewModel.Abstraction;
 using RenveRio.Mobile.ViewModel.Messages;
 using RenveRio.Mobile.ViewModel.Navigation.Messages;
+using RenveRio.Mobile.ViewModel.Pages;
 
 namespace RenveRio.Mobile.Tests.Host;
 
@@ -63,5 +64,35 @@ public class ScreenTests
         Assert.Equal(EBillingOnlineState.ERROR, returned?.State);
         Assert.Equal("mcs", returned?.Service);
         Assert.NotEqual("WebViewPage", app.PageName);
+    }
+    [Fact]
+    public void APageOpenedWhileAModalShowsIsCheckedAgainstTheModalsOwnPages()
+    {
+        using var app = HostedApp.Start();
+        Assert.True(app.ReachDashboard(), app.Report());
+        var services = app.Invoke(_ => Application.Current!.Handler!.MauiContext!.Services);
+        var navigation = services.GetRequiredService<INavigationService>();
+        NavigationMessage Web() => new("webview", new WebViewPageParameters { Title = "Terms", Url = app.BackendUrl + "/terms" });
+        int PagesInTheModal() => app.Invoke(_ => Application.Current!.MainPage!.Navigation.ModalStack.Last().Navigation.NavigationStack.Count);
+
+        // Opened twice from within a modal, the page shows once.
+        app.Invoke(_ => navigation.OpenModal(new NavigationModalMessage("no-way-page", NoWayPageType.Login)));
+        Assert.True(app.WaitFor(text => text.StartsWith("=== NoWayPage")), app.Report());
+        app.Invoke(_ => navigation.NavigateTo(Web()));
+        Assert.True(app.WaitFor(text => text.StartsWith("=== Terms")), app.Report());
+        app.Invoke(_ => navigation.NavigateTo(Web()));
+        Thread.Sleep(2000);
+        Assert.Equal(2, PagesInTheModal());
+
+        // Behind the modal a page of the same kind shows; the one opened from within the modal still opens.
+        app.Invoke(_ => navigation.CloseModal(new NavigationCloseModalMessage(false)));
+        app.Invoke(_ => navigation.NavigateTo(Web()));
+        Assert.True(app.WaitFor(text => text.StartsWith("=== Terms") && app.Invoke(_ => Application.Current!.MainPage!.Navigation.ModalStack.Count) == 0), app.Report());
+        app.Invoke(_ => navigation.OpenModal(new NavigationModalMessage("no-way-page", NoWayPageType.Login)));
+        Assert.True(app.WaitFor(text => text.StartsWith("=== NoWayPage")), app.Report());
+        app.Invoke(_ => navigation.NavigateTo(Web()));
+
+        Assert.True(app.WaitFor(text => text.StartsWith("=== Terms"), 20), app.Report());
+        Assert.Equal(2, PagesInTheModal());
     }
 }
