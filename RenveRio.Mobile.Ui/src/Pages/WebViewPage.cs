@@ -148,6 +148,7 @@ public class WebViewPage : BasePage<WebViewPageViewModel>
         Shell.Current.Window.Deactivated += AppDeactivated;
         _webView.Navigated += OnNavigated;
         _webView.Navigating += OnNavigating;
+        _webView.Navigating += OnNavigationCommitted;
 
         Navigating += WebView_Navigating;
         NavigationCommitted += WebView_NavigationCommitted;
@@ -176,9 +177,16 @@ public class WebViewPage : BasePage<WebViewPageViewModel>
         remove => _onNavigationCommittedEventManager.RemoveEventHandler(value);
     }
 
+    /// <summary>
+    /// Attached to the web view's Navigating after OnNavigating, so a navigation the page cancelled
+    /// is not committed.
+    /// </summary>
     private void OnNavigationCommitted(object sender, WebNavigatingEventArgs e)
     {
-        _onNavigationCommittedEventManager.RaiseEvent(sender, e, nameof(NavigationCommitted));
+        if (!e.Cancel)
+        {
+            _onNavigationCommittedEventManager.RaiseEvent(sender, e, nameof(NavigationCommitted));
+        }
     }
 
     private event EventHandler<WebNavigatedEventArgs> Navigated
@@ -318,6 +326,7 @@ public class WebViewPage : BasePage<WebViewPageViewModel>
 
         _webView.Navigated -= OnNavigated;
         _webView.Navigating -= OnNavigating;
+        _webView.Navigating -= OnNavigationCommitted;
 
         Navigating -= WebView_Navigating;
         NavigationCommitted -= WebView_NavigationCommitted;

@@ -66,6 +66,45 @@ public class ScreenTests
         Assert.NotEqual("WebViewPage", app.PageName);
     }
     [Fact]
+    public void AWebPageThatIsLoadingShowsTheSpinnerUntilItHasLoaded()
+    {
+        // A slow web shop, on a port of its own: its second page answers after a few seconds.
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var page = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+        probe.Stop();
+        using var server = new HttpListener { Prefixes = { page } };
+        server.Start();
+        _ = Task.Run(async () =>
+        {
+            while (server.IsListening)
+            {
+                var request = await server.GetContextAsync();
+                var slow = request.Request.Url!.AbsolutePath.EndsWith("/slow");
+                if (slow)
+                {
+                    await Task.Delay(5000);
+                }
+                request.Response.ContentType = "text/html";
+                await request.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(slow
+                    ? "<html><body><h1>Order 7</h1></body></html>"
+                    : "<html><body><h1>Shop</h1><a href=\"" + page + "slow\">My order</a></body></html>"));
+                request.Response.Close();
+            }
+        });
+        using var app = HostedApp.Start();
+        Assert.True(app.ReachDashboard(), app.Report());
+        var services = app.Invoke(_ => Application.Current!.Handler!.MauiContext!.Services);
+        app.Invoke(_ => services.GetRequiredService<INavigationService>().NavigateTo(new NavigationMessage("webview", new WebViewPageParameters { Title = "Shop", Url = page })));
+        Assert.True(app.WaitFor(text => text.Contains("[link] My order") && !text.Contains("[busy]")), app.Report());
+
+        app.Do($"tap {app.Number("My order")}", 0);
+
+        Assert.True(app.WaitFor(text => text.Contains("[busy]"), 4), app.Report());
+        Assert.True(app.WaitFor(text => text.Contains("Order 7") && !text.Contains("[busy]")), app.Report());
+    }
+
+    [Fact]
     public void APageOpenedWhileAModalShowsIsCheckedAgainstTheModalsOwnPages()
     {
         using var app = HostedApp.Start();

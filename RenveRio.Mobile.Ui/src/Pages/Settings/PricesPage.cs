@@ -102,10 +102,10 @@ public class PricesPage : BasePage<PricesViewModel>, IOnThemeChangedPage
 
         _webView.Navigated += OnNavigated;
         _webView.Navigating += OnNavigating;
+        _webView.Navigating += OnNavigationCommitted;
 
-        // The page's own weak-event wrappers. Nothing in this page ever raises
-        // NavigationCommitted, so WebView_NavigationCommitted only runs if another caller raises
-        // it.
+        // The page's own weak-event wrappers. NavigationCommitted is raised from the web view's
+        // Navigating, after OnNavigating, for a navigation the page did not cancel.
         Navigating += WebView_Navigating;
         NavigationCommitted += WebView_NavigationCommitted;
         Navigated += WebView_Navigated;
@@ -118,6 +118,7 @@ public class PricesPage : BasePage<PricesViewModel>, IOnThemeChangedPage
 
         _webView.Navigated -= OnNavigated;
         _webView.Navigating -= OnNavigating;
+        _webView.Navigating -= OnNavigationCommitted;
 
         Navigating -= WebView_Navigating;
         NavigationCommitted -= WebView_NavigationCommitted;
@@ -150,7 +151,13 @@ public class PricesPage : BasePage<PricesViewModel>, IOnThemeChangedPage
         add => _onNavigationCommittedEventManager.AddEventHandler(value);
         remove => _onNavigationCommittedEventManager.RemoveEventHandler(value);
     }
-    private void OnNavigationCommitted(object? sender, WebNavigatingEventArgs e) => _onNavigationCommittedEventManager.RaiseEvent(sender, e, nameof(NavigationCommitted));
+    private void OnNavigationCommitted(object? sender, WebNavigatingEventArgs e)
+    {
+        if (!e.Cancel)
+        {
+            _onNavigationCommittedEventManager.RaiseEvent(sender, e, nameof(NavigationCommitted));
+        }
+    }
 
     private readonly AsyncAwaitBestPractices.WeakEventManager _onNavigatedEventManager = new AsyncAwaitBestPractices.WeakEventManager();
     private event EventHandler<WebNavigatedEventArgs> Navigated
