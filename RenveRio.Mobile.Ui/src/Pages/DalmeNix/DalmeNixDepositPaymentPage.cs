@@ -16,11 +16,11 @@ public class DalmeNixDepositPaymentPage : BaseDalmeNixPage<DalmeNixDepositPaymen
 {
     public DalmeNixDepositPaymentPage(IServiceProvider serviceProvider) : base(serviceProvider)
     {
-        // The layout is built before ViewModel is assigned. The bindings below use property names
-        // only, so they resolve against whatever binding context the page gets later.
+        // The view model must exist before SetupLayout runs, because the toast hand-over reads it
+        // during layout construction.
+        ViewModel = new DalmeNixDepositPaymentViewModel(serviceProvider);
         SetupLayout();
 
-        ViewModel = new DalmeNixDepositPaymentViewModel(serviceProvider);
         // ReactiveUI's Execute returns a cold observable, so the load only runs once something
         // subscribes. The empty Subscribe starts it without using the result.
         ViewModel.LoadCommand.Execute().Subscribe();
