@@ -65,10 +65,11 @@ public sealed class InfoAndFeedbackTests : IDisposable
         Assert.True(app.WaitFor(_ => app.PageName == "LocationSearchPage", 20), app.Report());
     }
 
-    [Fact]
-    public void AfterEnoughVisitsALowRatingLeadsToFeedbackAndTheLogCreatesAHubCase()
+    /// <summary>
+    /// After enough visits, a low rating with the log switched on sends the feedback.
+    /// </summary>
+    private static void RateLowAndSendTheLog(HostedApp app)
     {
-        using var app = Dashboard();
         app.Invoke(_ =>
         {
             var settings = Application.Current!.Handler!.MauiContext!.Services.GetRequiredService<ISettingsService>();
@@ -86,6 +87,13 @@ public sealed class InfoAndFeedbackTests : IDisposable
         Assert.True(app.WaitFor(text => text.Contains("[switch off]"), 20), app.Report());
         app.Do($"tap {app.Number("[switch off]")}");
         app.Do($"tap {app.Number(Text(app, "ContactButtonFeedback"))}", 4000);
+    }
+
+    [Fact]
+    public void AfterEnoughVisitsALowRatingLeadsToFeedbackAndTheLogCreatesAHubCase()
+    {
+        using var app = Dashboard();
+        RateLowAndSendTheLog(app);
 
         Assert.Matches(@"\[email\] Case number: [0-9a-f-]{36}", _device.ToString());
     }
@@ -94,23 +102,7 @@ public sealed class InfoAndFeedbackTests : IDisposable
     public void TheHubCaseOfASignedInUserKeepsTheAddressAndTheEmailApart()
     {
         using var app = HostedApp.StartSignedIn();
-        app.Invoke(_ =>
-        {
-            var settings = Application.Current!.Handler!.MauiContext!.Services.GetRequiredService<ISettingsService>();
-            settings.AppUserVisit = new StoredAppUserVisit(9, DateTimeOffset.UtcNow.AddDays(-2));
-            settings.IsLocalLogEnabled = true;
-            return true;
-        });
-        app.Do("tap 2");
-        app.Do("tap 1");
-        Assert.True(app.WaitFor(text => text.Contains(Text(app, "FeedbackRatingPopupTitle")), 20), app.Report());
-
-        app.Do("tap 1");
-        app.Do($"tap {app.Number(Text(app, "FeedbackRatingPopupNext"))}");
-        app.Do($"tap {app.Number(Text(app, "FeedbackFinalPopupButtonBad"))}");
-        Assert.True(app.WaitFor(text => text.Contains("[switch off]"), 20), app.Report());
-        app.Do($"tap {app.Number("[switch off]")}");
-        app.Do($"tap {app.Number(Text(app, "ContactButtonFeedback"))}", 4000);
+        RateLowAndSendTheLog(app);
         Assert.Matches(@"\[email\] Case number: [0-9a-f-]{36}", _device.ToString());
 
         var state = System.Text.Json.Nodes.JsonNode.Parse(File.ReadAllText(Path.Combine(app.DeviceFolder, "backend-state.json")))!;

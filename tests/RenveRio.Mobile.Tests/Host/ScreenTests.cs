@@ -19,6 +19,18 @@ namespace RenveRio.Mobile.Tests.Host;
 [Collection("Host")]
 public class ScreenTests
 {
+    /// <summary>
+    /// The address of a web server on a free port of this machine.
+    /// </summary>
+    private static string FreePage()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var page = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+        probe.Stop();
+        return page;
+    }
+
     [Fact]
     public void TypingAZipCodeFocusesItsFieldSoTheAddressCheckSearchesIt()
     {
@@ -37,10 +49,7 @@ public class ScreenTests
     public void AnAppLinkTappedOnAWebPageGoesToTheAppInsteadOfLoading()
     {
         // A payment provider's page, on a port of its own.
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var page = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
-        probe.Stop();
+        var page = FreePage();
         using var server = new HttpListener { Prefixes = { page } };
         server.Start();
         _ = Task.Run(async () =>
@@ -65,14 +74,12 @@ public class ScreenTests
         Assert.Equal("mcs", returned?.Service);
         Assert.NotEqual("WebViewPage", app.PageName);
     }
+
     [Fact]
     public void AWebPageThatIsLoadingShowsTheSpinnerUntilItHasLoaded()
     {
         // A slow web shop, on a port of its own: its second page answers after a few seconds.
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var page = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
-        probe.Stop();
+        var page = FreePage();
         using var server = new HttpListener { Prefixes = { page } };
         server.Start();
         _ = Task.Run(async () =>
