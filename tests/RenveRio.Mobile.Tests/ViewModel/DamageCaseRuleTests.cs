@@ -126,6 +126,30 @@ public class DamageCaseRuleTests
             InternationalMailpieceId = "RR123456785DE", Type = MailpieceCompactType.TUTConsignment, SummaryDescription = "Parcel",
             LastUpdateTimestamp = DateTimeOffset.Now.AddDays(-1), Status = new MailpieceCompactStatus { Status = MailpieceStatus.DELIVERED },
         };
+        var services = Services((m, a) => m.Name switch
+            {
+                "get_" + nameof(IDamageCaseServiceModel.CurrentPreReport) => (true, preReport),
+                "set_" + nameof(IDamageCaseServiceModel.CurrentPreReport) => (true, preReport = (ReportPrerequisiteRequest?)a![0]),
+                _ => (false, null),
+            }, more => more
+            .AddSingleton(Fake.Of<IAvailabilityService>())
+            .AddSingleton(Fake.Of<RenveRio.Mobile.Business.Services.Scanner.IScanner>())
+            .AddSingleton(Fake.Of<RenveRio.Mobile.ViewModel.Services.Detectors.IConsignmentDetector>())
+            .AddSingleton(Fake.Of<IRemoteConfig>((m, _) => (m.Name == nameof(IRemoteConfig.GetAppConfig), new RenveRio.Mobile.Business.Services.RemoteConfig.AppConfig())))
+            .AddSingleton(Fake.Of<IMailpieceTrackingServiceModel>((m, _) => (m.Name == nameof(IMailpieceTrackingServiceModel.GetTrackingListMailpiecesAsync),
+                Task.FromResult(new MailpiecesCompactResponse { Mailpieces = [item] }))))
+            .AddTransient<DamageCaseIdentifyCustomInputViewModel>());
+        var viewModel = new DamageCaseIdentifyViewModel(services);
+        await viewModel.LoadCommand.Execute(new DamageCaseIdentifyMessage());
+
+        viewModel.SelectedMailpieceRadioButtonOption = "RR123456785DE";
+
+        Assert.Equal("RR123456785DE", preReport!.MailpieceId);
+        Assert.Equal(MailpieceType.CONSIGNMENT, preReport.MailpieceType);
+    }
+
+    private static ServiceProvider Services(Func<System.Reflection.MethodInfo, object?[]?, (bool, object?)> damageCase, Action<IServiceCollection>? more = null)
+    {
         var services = new ServiceCollection()
             .AddLogging()
             .AddSingleton<IMessenger>(new WeakReferenceMessenger())
@@ -136,47 +160,13 @@ public class DamageCaseRuleTests
             .AddSingleton(Fake.Of<IExtendedTracker>())
             .AddSingleton(Fake.Of<IPlatformFeatures>())
             .AddSingleton(Fake.Of<ICurrentAppContext>((m, _) => (m.Name == "get_CurrentCulture", System.Globalization.CultureInfo.InvariantCulture)))
+            .AddSingleton(Fake.Of<IRemoteConfig>())
             .AddSingleton(Fake.Of<IDispatcher>())
             .AddSingleton(Fake.Of<IHubServiceModel>())
+            .AddSingleton<ICountryUtility, CountryUtility>()
             .AddSingleton(Fake.Of<INavigationService>())
-            .AddSingleton(Fake.Of<IAvailabilityService>())
-            .AddSingleton(Fake.Of<RenveRio.Mobile.Business.Services.Scanner.IScanner>())
-            .AddSingleton(Fake.Of<RenveRio.Mobile.ViewModel.Services.Detectors.IConsignmentDetector>())
-            .AddSingleton(Fake.Of<IRemoteConfig>((m, _) => (m.Name == nameof(IRemoteConfig.GetAppConfig), new RenveRio.Mobile.Business.Services.RemoteConfig.AppConfig())))
-            .AddSingleton(Fake.Of<IMailpieceTrackingServiceModel>((m, _) => (m.Name == nameof(IMailpieceTrackingServiceModel.GetTrackingListMailpiecesAsync),
-                Task.FromResult(new MailpiecesCompactResponse { Mailpieces = [item] }))))
-            .AddSingleton(Fake.Of<IDamageCaseServiceModel>((m, a) => m.Name switch
-            {
-                "get_" + nameof(IDamageCaseServiceModel.CurrentPreReport) => (true, preReport),
-                "set_" + nameof(IDamageCaseServiceModel.CurrentPreReport) => (true, preReport = (ReportPrerequisiteRequest?)a![0]),
-                _ => (false, null),
-            }))
-            .AddTransient<DamageCaseIdentifyCustomInputViewModel>()
-            .BuildServiceProvider();
-        var viewModel = new DamageCaseIdentifyViewModel(services);
-        await viewModel.LoadCommand.Execute(new DamageCaseIdentifyMessage());
-
-        viewModel.SelectedMailpieceRadioButtonOption = "RR123456785DE";
-
-        Assert.Equal("RR123456785DE", preReport!.MailpieceId);
-        Assert.Equal(MailpieceType.CONSIGNMENT, preReport.MailpieceType);
+            .AddSingleton(Fake.Of<IDamageCaseServiceModel>(damageCase));
+        more?.Invoke(services);
+        return services.BuildServiceProvider();
     }
-
-    private static ServiceProvider Services(Func<System.Reflection.MethodInfo, object?[]?, (bool, object?)> damageCase) => new ServiceCollection()
-        .AddLogging()
-        .AddSingleton<IMessenger>(new WeakReferenceMessenger())
-        .AddSingleton(Fake.Translations())
-        .AddSingleton(Fake.Of<IDialogService>())
-        .AddSingleton(Fake.Of<IPopupService>())
-        .AddSingleton(Fake.Of<ITracker>())
-        .AddSingleton(Fake.Of<IExtendedTracker>())
-        .AddSingleton(Fake.Of<IPlatformFeatures>())
-        .AddSingleton(Fake.Of<ICurrentAppContext>((m, _) => (m.Name == "get_CurrentCulture", System.Globalization.CultureInfo.InvariantCulture)))
-        .AddSingleton(Fake.Of<IRemoteConfig>())
-        .AddSingleton(Fake.Of<IDispatcher>())
-        .AddSingleton(Fake.Of<IHubServiceModel>())
-        .AddSingleton<ICountryUtility, CountryUtility>()
-        .AddSingleton(Fake.Of<INavigationService>())
-        .AddSingleton(Fake.Of<IDamageCaseServiceModel>(damageCase))
-        .BuildServiceProvider();
 }
