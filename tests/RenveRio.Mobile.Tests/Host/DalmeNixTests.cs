@@ -171,15 +171,9 @@ public sealed class DalmeNixTests : IDisposable
     [Fact]
     public void TheScannerShowsTheParcelNumberItFoundWhileItWaitsForTheFeeCode()
     {
-        using var app = AtTerminal("MP24-3011-BHF", app =>
-        {
-            app.Do("tap 2");
-            Tap(app, "DalmeNixSendWidgetText");
-        }, "DalmeNixIdentifyPrimaryActionBeginScanning");
-        Tap(app, "DalmeNixIdentifyPrimaryActionBeginScanning");
-        app.Do("scan 990012345600000123", 3000);
+        using var app = Deposit("MP24-3011-BHF", "990012345600000123", "DalmeNixIdentifyTaskScanGASCodesTitle");
 
-        Assert.True(app.WaitFor(text => app.PageName == "CodeScannerPage" && text.Contains(Text(app, "DalmeNixIdentifyTaskScanGASCodesTitle")), 20), app.Report());
+        Assert.Equal("CodeScannerPage", app.PageName);
         Assert.Contains("990012345600000123", app.Text);
     }
 
